@@ -1,0 +1,40 @@
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Zenletia.Kablok.Runtime.utils;
+namespace Zenletia.Evaluator.ClassDeclaration
+{
+
+	public class ClassDeclarationModule : FileBase
+	{
+		/// <summary>
+		/// Order matters: primitives must exist before the declarations and the rule are evaluated,
+		/// and the rule registration comes last. Returns 1 in every case.
+		/// </summary>
+		public int initialize(Environment env, Globals globals)
+		{
+			PrimitiveInitializer.initializeprimitives(env);
+			// forceAllSolutions runs the returned flowable to completion, so every side effect
+			// happens before the next step.
+			LoadDeclarations(env, globals).forceAllSolutions();
+			Compound.nil.forceAllSolutions();
+			DeclarationRegistrar.Register(SymbolCatalog.DollarClassDeclSymbol, env, globals).forceAllSolutions();
+			return 1;
+		}
+
+		/// <summary>
+		/// Forces the empty list forty times and returns it, so the caller's forceAllSolutions has
+		/// nothing left to run.
+		/// </summary>
+		public Flowable LoadDeclarations(Environment env, Globals globals)
+		{
+			for (int i = 0; i < 40; i++)
+			{
+				Compound.nil.forceAllSolutions();
+			}
+			return Compound.nil;
+		}
+	}
+}

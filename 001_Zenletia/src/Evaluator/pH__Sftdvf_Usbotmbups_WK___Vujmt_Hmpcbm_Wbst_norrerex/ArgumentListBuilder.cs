@@ -1,0 +1,30 @@
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex
+{
+    using Zenletia.Kablok.Runtime.evaluator;
+    using Zenletia.Kablok.Runtime.matcher;
+    using Zenletia.Kablok.Runtime.parser;
+    using Zenletia.Kablok.Runtime.parser.sexpressions;
+    using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+    using Zenletia.Kablok.Runtime.utils;
+    using global::Zenletia.Kablok.Runtime.evaluator.environments;
+    using global::Zenletia.Kablok.Runtime.evaluator.streams;
+    using streams = global::Zenletia.Kablok.Runtime.evaluator.streams;
+
+    public class ArgumentListBuilder : Zenletia.Kablok.Runtime.utils.FileBase
+    {
+        /// <summary>
+        /// Evaluates eagerly: each step calls forceAllSolutions, so its effects on env happen
+        /// before the next step reads from it. The value returned is whatever Result holds once
+        /// classification has run.
+        /// </summary>
+        public streams.Flowable DefineAndSolve(Environment env, Globals globals)
+        {
+            ((Sexp)env.defineVariable(SymbolConstants.Result, (env.lookupVariable(SymbolConstants.IdMarker)).apply((((Sexp)MappingTable.JavaStringTypeName)).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null ,globals))).forceAllSolutions ();
+            // Must follow the definition of Result, because it looks Result up in env and passes
+            // it as the executing context for classifying TypeName.
+            MUtils.theexecuting (new Compound ((Sexp)SymbolConstants.SetContextClassification, (Compound)Compound.nil), env.lookupVariable (SymbolConstants.Result)).apply ((env.lookupVariable (SymbolConstants.TypeName)).cross ((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).forceAllSolutions ();
+            return env.lookupVariable(SymbolConstants.Result);
+        }
+
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using Zenletia.Kablok.Runtime.parser;
+using Zenletia.Kablok.Runtime.parser.gparsers;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.terms;
+using Zenletia.Kablok.Runtime.contracts.macros;
+using Zenletia.Kablok.Runtime.contracts.module_ir;
+using Zenletia.Kablok.Runtime.contracts.ir;
+using scm_parser_provider = com.zenletia.grammars.scm.scm_u.scm_parser_provider;  
+using scm_lexer_parser = com.zenletia.grammars.scm.scm_u.scm_lexer_parser;
+using scm_lexer_parserTokenTypes = com.zenletia.grammars.scm.scm_u.scm_lexer_parserTokenTypes;
+using scm_lexer = com.zenletia.grammars.scm.scm_u.scm_lexer;
+using scm_lexerTokenTypes = com.zenletia.grammars.scm.scm_u.scm_lexerTokenTypes;
+using scm_parser = com.zenletia.grammars.scm.scm_u.scm_parser;
+using scm_parserTokenTypes = com.zenletia.grammars.scm.scm_u.scm_parserTokenTypes;
+using Type = Zenletia.Kablok.Runtime.contracts.ir.Type;
+namespace Zenletia.JLCA.Bootstrap
+{
+    /// <summary>
+    /// Shared literal atoms for the rewrite of native-library declarations and structure-layout
+    /// notes. Each atom is built once when the class is first used and is reused wherever the rules
+    /// need that literal. The fields are public and not readonly, so assigning one changes what
+    /// every later user sees.
+    /// </summary>
+    public class Atoms
+    {
+        /// <summary>
+        /// The integer atom for zero. ZeroString holds the same value as text, so use whichever one
+        /// matches the type of the other operand.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntegerAtom Zero = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntegerAtom(0L);
+        /// <summary>
+        /// Opening text of a fixed-array structmap note. The size text goes right after it, and the
+        /// closing "])" from CloseBracketParen ends it.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom FixedArrayStructmapPrefix = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("@dll.structmap([type=FIXEDARRAY, size=");
+        /// <summary>
+        /// Format directive passed with the Format symbol. "~A" inserts its argument's display
+        /// text.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom FormatAny = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("~A");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom TChar = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("TCHAR");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom Ole = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("ole");
+        /// <summary>
+        /// Charset option written in the ":=" named-argument form. CharSetPrefix is the "=" form of
+        /// the same option. Both end in "CharSet.", so the charset name such as Unicode is appended
+        /// directly.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom VbCharSetPrefix = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("CharSet:=CharSet.");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom StringTypeName = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("String");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom FixedArray = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("FIXEDARRAY");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom Dispatch = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("DISPATCH");
+        /// <summary>
+        /// The empty string atom, one shared instance.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom EmptyString = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom SystemChar = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("System.Char");
+        /// <summary>
+        /// Closes the fixed-array form. It has one bracket fewer than CloseDoubleBracketParen, so
+        /// the two closers must not be swapped between the prefixes.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom CloseBracketParen = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("])");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom CustomByVal = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("CUSTOMBYVAL");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom Custom = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("CUSTOM");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom EntryPoint = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("EntryPoint");
+        /// <summary>
+        /// Opening text of a TCHAR-array structmap note. The size text follows it, and "]])" from
+        /// CloseDoubleBracketParen closes both the inner array bracket and the outer list.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom TCharStructmapPrefix = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("@dll.structmap([type=TCHAR[");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom MarshalType = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("MarshalType");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom SetLastError = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("SetLastError");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom Unicode = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("Unicode");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom ZeroString = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("0");
+        /// <summary>
+        /// Charset option in the "=" named-argument form, the counterpart of VbCharSetPrefix.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom CharSetPrefix = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("CharSet=CharSet.");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom SizeConst = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("SizeConst");
+        /// <summary>
+        /// Bracket and letter atoms are CharacterAtom rather than StringAtom. Swapping one for a
+        /// one-character string changes its atom type.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom OpenBracket = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom('[');
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom CloseBracket = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom(']');
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom SafeArraySubType = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("SafeArraySubType");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom ObjectKind = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("OBJECT");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom LetterA = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom('A');
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom LetterC = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom('C');
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom LetterH = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom('H');
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom ArraySubType = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("ArraySubType");
+        /// <summary>
+        /// Structmap note with an empty argument list, kept whole as a single literal.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom EmptyStructmap = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("@dll.structmap()");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom UnmanagedAsAny = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("UnmanagedType.AsAny");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom CloseDoubleBracketParen = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("]])");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom UnmanagedCustomMarshaler = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("UnmanagedType.CustomMarshaler");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom LetterR = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom('R');
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom SafeArray = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("SAFEARRAY");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom LetterT = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharacterAtom('T');
+        /// <summary>
+        /// Namespace of the interop attributes that the produced code refers to.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom InteropServicesNamespace = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("System.Runtime.InteropServices");
+    }
+}

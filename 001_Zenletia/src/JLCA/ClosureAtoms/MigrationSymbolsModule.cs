@@ -1,0 +1,81 @@
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.utils;
+using Zenletia.JLCA.ClosureAtoms;
+
+namespace Zenletia.JLCA.ClosureAtoms
+{
+    /// <summary>
+    /// Sets up the migration symbols in a single environment. Call initialize once, before any
+    /// migration code looks these symbols up.
+    /// </summary>
+    public class MigrationSymbolsModule : FileBase
+    {
+        /// <summary>
+        /// Returns 1 once every definition below has been made. There are no early returns, so a
+        /// definition that fails ends the method with an exception instead of a partial result.
+        /// </summary>
+        public int initialize(Environment env, Globals globals)
+        {
+            // The primitives are installed first because the closures defined below are built
+            // against env and may depend on primitives already being present.
+            PrimitivesInstaller.initializeprimitives(env);
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.AddReference, new QueryClosure(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.AddAssemblyInfo, new QueryClosure(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.GenerateStrongNameKey, new QueryClosure(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.InitSupportManager, new QueryClosure(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.AddSupport, new ListPrimitiveFlow(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.AddSupport, new ListPrimitiveFlow(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.AddSupport, new ListPrimitiveFlow(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.GetSupportClassName, new ListPrimitiveFlow(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.GetStringRes, new QueryClosure4(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.InitWin32ApiManager, new QueryClosure4(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.AddWin32Api, new QueryClosure4(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.AddWin32Api, new QueryClosure4(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.AddWin32Api, new QueryClosure2(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.GetWin32ApiClassName, new QueryClosure2(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.RsMigrationLog, Literals.Zero)).forceAllSolutions();
+            // defineVariable on the previous line may keep a value that already exists. Setting
+            // the log to zero here makes sure the migration log counter always starts at Zero each
+            // time initialize runs.
+            env.setVariable(MigrationSymbols.RsMigrationLog, Literals.Zero).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.InitErrorManager, new QueryClosure2(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.ApplyJspClassNameLogPatch, new QueryClosure2(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.ApplyJspClassNameLogPatch, new MatchClosure(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.ApplyJspClassNameLogPatch, new MatchClosure(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.ApplyJspSectionLogPatch, new MatchClosure(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.ApplyJspSectionLogPatch, new MatchClosure(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.WriteToLog, new RelationalClosure(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.RsUpdateStatus, new RelationalClosure(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.RsUpdatePercent, new RelationalClosure(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.LogGetNum, new ExpressionClosure(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.LogGetNum, new ExpressionClosure(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.DoDisplayLog, new ExpressionClosure(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.DoDisplayLog, new ExpressionClosure(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.UpgradeTodo, MigrationSymbols.UpgradeTodo)).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.MakeTodo, new FormClosure(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.SourceWarning, new FormClosure(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.EwiNameFix, new FormClosure(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.ApplyEwiParamPatch, new FormClosure(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.NormalizeEwiParams, new RuleClosure(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.DoPrintWarning, new RuleClosure(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new RuleClosure(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new RecursiveRuleClosure(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new RecursiveRuleClosure(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new RecursiveRuleClosure(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new RecursiveRuleClosure(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new QueryClosure3(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new QueryClosure3(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new QueryClosure3(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new QueryClosure3(3, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new MacroPrimitiveFlow(0, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new MacroPrimitiveFlow(1, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new MacroPrimitiveFlow(2, env, globals))).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new MacroPrimitiveFlow(3, env, globals))).forceAllSolutions();
+            // This symbol is defined as itself, so evaluating it gives back the symbol rather than
+            // a closure. That lets it be used as a marker value.
+            return 1;
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using Zenletia.Kablok.Runtime;
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.primitives;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.library.io.stream;
+using Zenletia.Kablok.Runtime.library.io.stream.concretestreams;
+using Zenletia.Kablok.Runtime.library.lists;
+using Zenletia.Kablok.Runtime.library.numbers;
+using Zenletia.Kablok.Runtime.library.pattern_matching;
+using Zenletia.Kablok.Runtime.library.pattern_matching.sets;
+using Zenletia.Kablok.Runtime.library.stacks;
+using Zenletia.Kablok.Runtime.library.streams;
+using Zenletia.Kablok.Runtime.library.strings;
+using Zenletia.Kablok.Runtime.library.strings.io;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Zenletia.Kablok.Runtime.utils;
+
+namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
+{
+	
+	
+	/// <summary>
+	/// Sets up this translation unit. initialize must run before anything uses the
+	/// method-declaration relation.
+	/// </summary>
+	public class Bootstrapper : FileBase
+	{
+		
+		/// <summary>
+		/// Order matters here. Primitives are set up first, then the bootstrap flow runs, and only
+		/// then is the method-declaration relation installed. Every step is forced to run to
+		/// completion before the next one starts. The method always returns 1.
+		/// </summary>
+		public int initialize(Environment env, Globals globals)
+		{
+			// This runs before the relation is installed, so anything installed later can find the
+			// primitives in env.
+			PrimitiveInitializer.initializeprimitives(env);
+			BuildBootstrapFlow(env, globals).forceAllSolutions();
+			// forceAllSolutions makes the install run through every solution now, instead of
+			// leaving it to run lazily later.
+			RelationType.Install(TranslationSymbols.MethodDeclKeyword, env, globals).forceAllSolutions();
+			return 1;
+		}
+		
+		/// <summary>
+		/// Every step forces Compound.nil, and the method returns nil as well. The caller's call to
+		/// forceAllSolutions on the result therefore works on that same nil value.
+		/// </summary>
+		public Flowable BuildBootstrapFlow(Environment env, Globals globals)
+		{
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			((Sexp) Compound.nil).forceAllSolutions();
+			return Compound.nil;
+		}
+	}
+}

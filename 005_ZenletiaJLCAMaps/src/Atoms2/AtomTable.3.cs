@@ -1,0 +1,13 @@
+namespace Zenletia.JLCA.Maps.Atoms2
+{
+	/// <summary>
+	/// Instances carry no state, and the constructor does no work.
+	/// </summary>
+	public class AtomTable
+	{
+		
+		public AtomTable()
+		{
+		}
+	}
+}

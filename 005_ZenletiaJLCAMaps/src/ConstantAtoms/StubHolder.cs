@@ -1,0 +1,6 @@
+namespace Zenletia.JLCA.Maps.ConstantAtoms
+{
+	public partial class StubHolder
+	{
+	}
+}

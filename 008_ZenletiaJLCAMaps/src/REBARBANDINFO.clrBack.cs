@@ -1,0 +1,76 @@
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.matcher;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+namespace Zenletia.JLCA.Maps
+{
+    /// <summary>
+    /// Same rewrite as the cch rule, but the result names the clrBack member.
+    /// </summary>
+    public class com_ms_win32_REBARBANDINFO_clrBack : ClosureAtom
+    {
+        public com_ms_win32_REBARBANDINFO_clrBack(Environment env) : base(env)
+        {
+        }
+
+        public override Flowable apply(Compound args, Flowable exp, Globals globals)
+        {
+            Environment matchEnv = null;
+            matchEnv = MUtils.mmpat(MapSymbols.Variables.Arguments, args, env);
+            return Dispatch(matchEnv, globals);
+        }
+
+        public Flowable Dispatch(Environment env, Globals globals)
+        {
+            Sexp a = env.lookupVariable(MapSymbols.Variables.Arguments).getHead();
+            Flowable b = null;
+            Frame c = PairFrame.nil;
+            // The functor match has to be tried first, because MatchAny accepts any input and
+            // would hide it.
+            if ((b = MatchFunctor(a, c, env, globals)) != KStream.theEmptyStream) {
+                env = env.adjoin((Frame)b.getHead());
+                return EvaluateMatch(env, globals);
+            } else if ((b = MatchAny(a, PairFrame.nil, env, globals)) != KStream.theEmptyStream) {
+                env = env.adjoin((Frame)b.getHead());
+                // Unmatched input comes back as the empty list, which leaves the expression
+                // unchanged.
+                return Compound.nil;
+            }
+            return Globals.FALSE;
+        }
+        public Flowable MatchAny(Sexp expr, Frame cframe, Environment env, Globals globals) => cframe;
+        public Flowable EvaluateMatch(Environment env, Globals globals)
+        {
+            // Forcing all solutions runs the lazy init call to completion before the replacement
+            // is built.
+            env.lookupVariable(MapSymbols.Variables.InitFunction).apply(env.lookupVariable(MapSymbols.Variables.InitArgument).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+            // The result is ResultFunction applied to (converted Target, ClrBackMember); the
+            // second argument plays no part in it.
+            return env.lookupVariable(MapSymbols.Variables.ResultFunction).apply(env.lookupVariable(MapSymbols.Variables.ConvertFunction).apply(env.lookupVariable(MapSymbols.Variables.Target).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, MapSymbols.Constants.ClrBackMember.cross(Compound.consFunc, Compound.nil)), null, globals);
+        }
+        public Flowable MatchFunctor(Sexp exp, Frame cframe, Environment env, Globals globals)
+        {
+            // A null from the functor check means the expression does not have the expected call
+            // shape.
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.Variables.Functor)) != null)
+                return BindArguments((Compound)exp.cdr, cframe, env, globals);
+            return KStream.theEmptyStream;
+        }
+        public Flowable BindArguments(Compound exp, Frame cframe, Environment env, Globals globals)
+        {
+            // First argument becomes Target and second becomes Value, in that order; any other
+            // length fails the match.
+            if (exp.Length() == 2) {
+                cframe = cframe.addBinding(new Binding(MapSymbols.Variables.Target, exp.car));
+                exp = (Compound)exp.cdr;
+                cframe = cframe.addBinding(new Binding(MapSymbols.Variables.Value, exp.car));
+                exp = (Compound)exp.cdr;
+                return cframe;
+            }
+            return KStream.theEmptyStream;
+        }
+    }
+}

@@ -1,0 +1,93 @@
+using Zenletia.Kablok.Runtime;
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.matcher;
+using Zenletia.Kablok.Runtime.parser.frequests;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Zenletia.Kablok.Runtime.parser.sexpressions.languages;
+using Zenletia.Kablok.Runtime.parser.sexpressions.languages.builtin;
+using Zenletia.Kablok.Runtime.parser.sexpressions.languages.libraries;
+using Zenletia.Kablok.Runtime.parser.sexpressions.languages.messages;
+using Zenletia.Kablok.Runtime.parser.sexpressions.languages.preprocessors;
+using Zenletia.Kablok.Runtime.parser.sexpressions.predicates;
+using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
+
+namespace Zenletia.JLCA.Maps
+{
+	/// <summary>
+	/// Rule object for one alias: given a matched expression it either builds the replacement,
+	/// yields an empty list, or yields FALSE.
+	/// </summary>
+	public class com_ms_win32_oleacc_OBJID_SYSMENU:ClosureAtom
+	{
+		public com_ms_win32_oleacc_OBJID_SYSMENU (Environment env):base(env){}
+		public override Flowable apply(Compound args, Flowable exp, Globals globals)
+		{
+			Environment matched;
+			// Binds the incoming argument list to a pattern variable; the rule reads the
+			// expression back from that same variable.
+			matched = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, env);
+			return z123175(matched, globals);
+		}
+		public Flowable z123175(Environment env, Globals globals)
+		{
+			Sexp expr;
+			expr = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155).getHead();
+			Flowable bindings;
+			Frame cframe;
+			cframe = PairFrame.nil;
+			// Reference equality with the shared empty stream is the no-match signal; a frame on
+			// any other stream counts as a match.
+			if (((object)(bindings = z123177(expr, cframe, env, globals))) != ((object)(KStream.theEmptyStream)))
+			{
+				env = env.adjoin((Frame)(object)bindings.getHead());
+				return m23178(env, globals);
+			}
+			else if (((object)(bindings = m23180(expr, PairFrame.nil, env, globals))) != ((object)(KStream.theEmptyStream)))
+			{
+				env = env.adjoin((Frame)(object)bindings.getHead());
+				return Compound.nil;
+			}
+			else
+				return Globals.FALSE;
+		}
+		public Flowable m23180(Sexp expr, Frame cframe, Environment env, Globals globals)
+		{
+			return cframe;
+		}
+		public Flowable m23178(Environment env, Globals globals)
+		{
+			// Both import and expression side calls are forced with forceAllSolutions so their
+			// effects happen before the result is built; their results are discarded.
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m22328).cross((InternalFunction)Compound.consFunc,(Flowable)Compound.nil), null, globals).forceAllSolutions();
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21538).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172).cross((InternalFunction)Compound.consFunc,(Flowable)Compound.nil), null, globals).forceAllSolutions();
+			// The replacement is built from a call with no arguments and a constant specific to
+			// this rule, each wrapped as a one-element list.
+			return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18162).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118163).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18164).apply((Compound)Compound.nil, null, globals).cross((InternalFunction)Compound.consFunc,(Flowable)Compound.nil), null, globals).cross((InternalFunction)Compound.consFunc,((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx.z123179).cross((InternalFunction)Compound.consFunc,(Flowable)Compound.nil)), null, globals);
+		}
+		public Flowable z123177(Sexp exp, Frame cframe, Environment env, Globals globals)
+		{
+            // A null result means the functor did not match; only then is the empty stream
+            // returned, and the functor itself is dropped by passing cdr on.
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18176)) != null) return m23176(((Compound)(object)exp).cdr,cframe,env,globals); else return KStream.theEmptyStream;
+		}
+		public Flowable m23176(Compound exp, Frame cframe, Environment env, Globals globals)
+		{
+			// Exactly two arguments are accepted; they are bound in order to two pattern
+			// variables, so a call with one or three arguments does not match.
+			if (((int)(exp.Length())) == 2)
+			{
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172, (Flowable)(exp.car)));
+				exp = (Compound)(exp.cdr);
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118173, (Flowable)(exp.car)));
+				exp = (Compound)(exp.cdr);
+				return cframe;
+			}
+			else
+				return KStream.theEmptyStream;
+		}
+	}
+}

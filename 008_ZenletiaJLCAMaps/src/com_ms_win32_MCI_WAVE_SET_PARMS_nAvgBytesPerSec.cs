@@ -1,0 +1,111 @@
+namespace Zenletia.JLCA.Maps
+{
+	using Zenletia.Kablok.Runtime.evaluator;
+	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Zenletia.Kablok.Runtime.evaluator.streams;
+	using Zenletia.Kablok.Runtime.matcher;
+	using Zenletia.Kablok.Runtime.parser.sexpressions;
+	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+	using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
+	using Zenletia.JLCA.Maps;
+
+	/// <summary>
+	/// Rewrite rule for a use of the average-bytes-per-second field; an input that does not match
+	/// yields an empty list instead of a rewrite.
+	/// </summary>
+	public class com_ms_win32_MCI_WAVE_SET_PARMS_nAvgBytesPerSec : ClosureAtom
+	{
+		public com_ms_win32_MCI_WAVE_SET_PARMS_nAvgBytesPerSec(Environment env) : base(env)
+		{
+		}
+
+		/// <summary>
+		/// apply
+		/// </summary>
+		
+		public override Flowable apply( Compound args, Flowable exp,
+			Globals globals)
+		{
+			Environment env = null ;
+			// Binds the call arguments to the pattern variable before anything is looked up; the
+			// match below reads only the head of that binding.
+			env = MUtils.mmpat(Win3203MapSymbols.xxxx.m12756, args, this.env)	;
+		 
+		return m16362(env, globals);
+		}
+
+		public Flowable m16362( Environment env, Globals globals)
+		{
+			Sexp t0 = env.lookupVariable(Win3203MapSymbols.xxxx.m12756).getHead()	;
+			Flowable result1 = null	;
+			Frame f1 = PairFrame.nil	;
+			// The specific field pattern is tried first; only when it yields no frame does the
+			// catch-all fallback run.
+			if((result1 = m16364(t0, f1, env, globals)) != (KStream.theEmptyStream))
+			{
+				env = env.adjoin((Frame)result1.getHead())	;
+				return z116365(env, globals);
+			}
+			else
+			{
+				// The fallback ignores the expression and returns the frame it was given, which is
+				// a Frame and so never the empty stream, so the FALSE branch below is never
+				// reached from here.
+				if((result1 = z116367(t0, PairFrame.nil, env, globals)) != (KStream.theEmptyStream))
+				{
+					env = env.adjoin((Frame)result1.getHead())	;
+					// No rewrite applies, so an empty list is returned rather than FALSE.
+					return Compound.nil;
+				}
+				else
+				{
+					return Globals.FALSE;
+				}				
+			}
+			
+		}
+
+		public Flowable z116367( Sexp expr,Frame cframe, Environment env, Globals globals)
+		{
+			return cframe;
+		}
+	
+		public Flowable z116365( Environment env, Globals globals)
+		{
+			// Runs for its side effects only; forcing all solutions makes it complete before the
+			// rewritten expression is built.
+			env.lookupVariable(Win3203MapSymbols.xxxx.z112761).apply(env.lookupVariable(Win3203MapSymbols.xxxx.z116319).cross((InternalFunction) Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+			// Builds the result from the translated owner expression followed by this rule's
+			// target-member symbol, each consed into a one-element list.
+			return env.lookupVariable(Win3203MapSymbols.xxxx.z112763).apply(env.lookupVariable(Win3203MapSymbols.xxxx.z112779).apply(env.lookupVariable(Win3203MapSymbols.xxxx.z112773).cross((InternalFunction) Compound.consFunc, Compound.nil), null, globals).cross((InternalFunction) Compound.consFunc, Win3203MapSymbols.xxxxx.m16366.cross((InternalFunction) Compound.consFunc, Compound.nil)), null, globals);
+		}
+
+		public Flowable m16364( Sexp exp,Frame cframe, Environment env, Globals globals)
+		{
+			if((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression(exp, Win3203MapSymbols.xxxx.z112777)) != null)
+				return z116363(((Compound) exp).cdr, cframe, env, globals);		
+			return KStream.theEmptyStream;
+		}
+
+		public Flowable z116363( Compound exp,Frame cframe, Environment env, Globals globals)
+		{
+			// Exactly two operands are required; any other count fails the match instead of
+			// binding a partial frame.
+			if(exp.Length() == 2)
+			{
+				cframe = cframe.addBinding(new Binding(Win3203MapSymbols.xxxx.z112773, exp.car));
+				exp = exp.cdr;
+				// The second operand is bound, though only the first is used when building the
+				// result.
+				cframe = cframe.addBinding(new Binding(Win3203MapSymbols.xxxx.m12774, exp.car));
+				exp = exp.cdr;
+				return cframe;
+			}
+			else
+			{
+				return KStream.theEmptyStream;		
+			}
+		}
+	}
+}

@@ -1,0 +1,91 @@
+namespace Zenletia.JLCA.Maps
+{	
+	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Zenletia.Kablok.Runtime.evaluator;
+	using Zenletia.Kablok.Runtime.evaluator.streams;
+	using Zenletia.Kablok.Runtime.matcher;
+	using Zenletia.Kablok.Runtime.parser.sexpressions;
+	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+	
+	/// <summary>
+	/// Conversion rule for reads of the driver version field; a matching field access is rewritten,
+	/// anything else yields an empty result.
+	/// </summary>
+	public class com_ms_win32_MIDIOUTCAPS_vDriverVersion : ClosureAtom
+	{
+		public com_ms_win32_MIDIOUTCAPS_vDriverVersion(Environment env) : base(env)
+		{
+		}
+		
+		public  override Flowable apply(Compound args, Flowable exp, Globals globals)
+		{
+			Environment env = null;
+			// Binds the incoming arguments to the pattern variable that Evaluate reads back as the
+			// expression to convert.
+			env = (Environment) MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12756, args, this.env);
+			return Evaluate(env, globals);
+		}
+		
+		public Flowable Evaluate(Environment env, Globals globals)
+		{
+			Sexp exp = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12756).getHead();
+			Flowable wfeCheck_0 = null;
+			Frame cframe = PairFrame.nil;
+			// Rules are tried in order: the field-access pattern first, then the catch-all, so a
+			// match here always wins over MatchAny.
+			if (((Flowable) (wfeCheck_0 = MatchFieldAccess(exp, cframe, env, globals))) != KStream.theEmptyStream)
+			{
+				env = env.adjoin((Frame) wfeCheck_0.getHead());
+				return Rewrite(env, globals);
+			}
+			else if (((Flowable) (wfeCheck_0 = MatchAny(exp, PairFrame.nil, env, globals))) != KStream.theEmptyStream)
+			{
+				env = env.adjoin((Frame) wfeCheck_0.getHead());
+				// An unmatched expression yields nil, leaving the source code unchanged.
+				return Compound.nil;
+			}
+			else
+				return Globals.FALSE;
+		}
+		
+		public Flowable MatchAny(Sexp expr, Frame cframe, Environment env, Globals globals)
+		{
+			return cframe;
+		}
+		
+		public Flowable Rewrite(Environment env, Globals globals)
+		{
+			// This call is run only for its side effect; forcing all solutions makes it happen
+			// before the replacement is built.
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112761).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z117425).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), null, globals).forceAllSolutions();
+			// The result is built from the bound target expression plus this rule's own
+			// replacement atom, which is the only part that differs between the three field rules.
+			return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112763).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112779).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112773).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), null, globals).cross((InternalFunction) Compound.consFunc, ((Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx.z117353).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
+		}
+		
+		public Flowable MatchFieldAccess(Sexp exp, Frame cframe, Environment env, Globals globals)
+		{
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112777)) != null)
+				return BindArguments(((Compound) exp).cdr, cframe, env, globals);
+			return KStream.theEmptyStream;
+		}
+		
+		public Flowable BindArguments(Compound exp, Frame cframe, Environment env, Globals globals)
+		{
+			// Exactly two operands are required; any other count fails the match and falls through
+			// to the catch-all rule.
+			if (exp.Length() == 2)
+			{
+				// The first operand is stored under the name that Rewrite later looks up as the
+				// target expression.
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112773, (Flowable) exp.car));
+				exp = exp.cdr;
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12774, (Flowable) exp.car));
+				exp = exp.cdr;
+				return cframe;
+			}
+			return KStream.theEmptyStream;
+		}
+	}
+}

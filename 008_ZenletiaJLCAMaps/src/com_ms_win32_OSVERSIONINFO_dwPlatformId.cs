@@ -1,0 +1,73 @@
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.matcher;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.evaluator;
+
+namespace Zenletia.JLCA.Maps {
+
+/// <summary>
+/// Rule for the platform id field access; identical matching to the sibling rules, emitting z1495
+/// instead.
+/// </summary>
+public class com_ms_win32_OSVERSIONINFO_dwPlatformId : ClosureAtom {
+	public com_ms_win32_OSVERSIONINFO_dwPlatformId (Environment env): base(env) {}
+	
+	public override Flowable apply(Compound args, Flowable exp,Globals globals) {
+		Environment bound;
+		bound = MUtils.mmpat(MapSymbols.xxxx.m8,args,env);
+		return MatchArguments(bound,globals);
+	}
+
+	public Flowable MatchArguments(Environment env,Globals globals) {
+		Flowable result;
+		result = null;
+		Sexp target = env.lookupVariable(MapSymbols.xxxx.m8).getHead();
+		Frame frame = PairFrame.nil;
+		// A functor match leads to Translate; the catch-all frame leads to nil, meaning no
+		// rewrite.
+		if (!((result=MatchFunctor(target,frame,env,globals))==KStream.theEmptyStream)) {
+			env=env.adjoin((Frame) result.getHead());
+			{
+				return Translate(env, globals);
+			}
+		} else if (!((result=MatchAnything(target,PairFrame.nil,env,globals))==KStream.theEmptyStream)) {
+			env=env.adjoin((Frame) result.getHead());
+			{
+				return Compound.nil;
+			}
+		} else return Globals.FALSE;
+	}
+
+	public Flowable MatchAnything(Sexp expr,Frame cframe,Environment env,Globals globals) {
+		return cframe;
+	}
+
+	public Flowable Translate(Environment env,Globals globals) {
+		// Forced only for its effect before the rewrite; the returned stream is not used.
+		env.lookupVariable(MapSymbols.xxxx.z113).apply(env.lookupVariable(MapSymbols.xxxx.m444).cross(Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
+		// Wraps the evaluated m26 receiver and z1495 into a call of m16, e.g. (m16 (m32 m26)
+		// z1495).
+		return env.lookupVariable(MapSymbols.xxxx.m16).apply(env.lookupVariable(MapSymbols.xxxx.m32).apply(env.lookupVariable(MapSymbols.xxxx.m26).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,((Sexp) MapSymbols.xxxxx.z1495).cross(Compound.consFunc,Compound.nil)),null,globals);
+	}
+
+	public Flowable MatchFunctor(Sexp exp,Frame cframe,Environment env,Globals globals) {
+		if ((exp=WfeHelper.wfeFunctorCheckExpression(exp,MapSymbols.xxxx.m30))!=null) return BindFunctorArguments(((Compound) exp).cdr,cframe,env,globals);
+		else return KStream.theEmptyStream;
+	}
+
+	public Flowable BindFunctorArguments(Compound exp,Frame cframe,Environment env,Globals globals) {
+		// Two arguments are required; z127 takes the second one, though Translate reads only m26.
+		if (exp.Length()==2) {
+			cframe=cframe.addBinding(new Binding(MapSymbols.xxxx.m26,exp.car));
+			exp=exp.cdr;
+			cframe=cframe.addBinding(new Binding(MapSymbols.xxxx.z127,exp.car));
+			exp=exp.cdr;
+			return cframe;
+		} else return KStream.theEmptyStream;
+	}
+}
+
+}

@@ -1,0 +1,81 @@
+using Zenletia.Kablok.Runtime;
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.matcher;
+using Zenletia.Kablok.Runtime.parser;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+
+namespace Zenletia.JLCA.Maps {
+//-----com_ms_win32_oleacc_EVENT_SYSTEM_CAPTUREEND---------
+public class com_ms_win32_oleacc_EVENT_SYSTEM_CAPTUREEND : ClosureAtom {
+	/// <summary>
+	/// Each instance is built over an environment that apply later extends with the call's
+	/// bindings; the base class keeps it as env.
+	/// </summary>
+	public com_ms_win32_oleacc_EVENT_SYSTEM_CAPTUREEND(Environment env) : base(env) {
+	}
+
+	public override Flowable apply(Compound args, Flowable exp, Globals globals) {
+		Environment matchEnv;
+				// The incoming argument list is bound under one pattern variable so MatchArguments
+				// can fetch it back by that key.
+				matchEnv = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, env);
+		return MatchArguments(matchEnv, globals);
+	}
+
+	public Flowable MatchArguments(Environment env, Globals globals) {
+		Sexp expr;
+		Flowable solution;
+		Frame frame;
+					expr = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155).getHead();
+					frame = PairFrame.nil;
+					// A functor match with exactly two arguments adds their bindings to env before
+					// ApplyRule, which reads them.
+					if ((solution = MatchFunctor(expr, frame, env, globals)) != KStream.theEmptyStream) {
+						env = env.adjoin((Frame) solution.getHead());
+						return ApplyRule(env, globals);
+					} else if ((solution = MatchAny(expr, PairFrame.nil, env, globals)) != KStream.theEmptyStream) {
+						env = env.adjoin((Frame) solution.getHead());
+						return Compound.nil;
+					} else
+						return Globals.FALSE;
+	}
+
+	public Flowable MatchAny(Sexp expr, Frame cframe, Environment env, Globals globals) {
+		return cframe;
+	}
+
+	public Flowable ApplyRule(Environment env, Globals globals) {
+		env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m22328).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+		env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21538).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+		// The returned expression is built from a rule constant specific to this class; the other
+		// statements match the sibling handlers exactly.
+		return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18162).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118163).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18164).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, (pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx.z122759).cross(Compound.consFunc, Compound.nil)), null, globals);
+	}
+
+	public Flowable MatchFunctor(Sexp exp, Frame cframe, Environment env, Globals globals) {
+		// A null result means the head is not the expected functor, and the empty stream tells the
+		// caller there was no match.
+		if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18176)) != null)
+			return BindArguments(((Compound) exp).cdr, cframe, env, globals);
+		else
+			return KStream.theEmptyStream;
+	}
+
+	public Flowable BindArguments(Compound exp, Frame cframe, Environment env, Globals globals) {
+		// Only two-argument calls bind; any other count falls through to the fallback in
+		// MatchArguments.
+		if (exp.Length() == 2) {
+			cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172, (Flowable) exp.car));
+			exp = exp.cdr;
+			cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118173, (Flowable) exp.car));
+			exp = exp.cdr;
+			return cframe;
+		} else
+			return KStream.theEmptyStream;
+	}
+}
+}

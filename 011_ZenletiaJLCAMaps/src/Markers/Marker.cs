@@ -1,0 +1,5 @@
+namespace Zenletia.JLCA.Maps.Markers {
+	
+	public partial class Marker {
+	}
+}

@@ -1,0 +1,150 @@
+namespace Zenletia.JLCA.Maps
+{
+    using Zenletia.Kablok.Runtime.matcher;
+    using Zenletia.Kablok.Runtime.debugger;
+    using Zenletia.Kablok.Runtime.evaluator;
+    using Zenletia.Kablok.Runtime.evaluator.environments;
+    using Zenletia.Kablok.Runtime.evaluator.frames;
+    using Zenletia.Kablok.Runtime.evaluator.streams;
+    using Zenletia.Kablok.Runtime.parser;
+    using Zenletia.Kablok.Runtime.parser.sexpressions;
+    using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+    using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+    using Zenletia.Kablok.Runtime.parser.sexpressions.lispfuns;
+    using Zenletia.Kablok.Runtime.table;
+    using ArrayList = System.Collections.ArrayList;
+    /// <summary>
+    /// Conversion rule applied as a closure. It tries the nested shape, then the empty call, then
+    /// the catch-all, and returns the first match.
+    /// </summary>
+    public class java_net_URLConnection_getDoInput : ClosureAtom
+    {
+        public java_net_URLConnection_getDoInput(Environment env)
+            : base(env)
+        {
+        }
+
+        public override Flowable apply(Compound args, Flowable exp, Globals globals)
+        {
+            Environment env1 = null;
+            // Binds the incoming arguments to the pattern variable so that z170547 can read them
+            // back from env1.
+            env1 = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.m67056, args, env);
+            return z170547(env1, globals);
+        }
+
+        public Flowable z170547(Environment env, Globals globals)
+        {
+            // Only the head of the bound value is matched. Anything after it in the argument list
+            // is ignored.
+            Sexp pr = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.m67056).getHead();
+            // Pattern: '()
+            Frame cframe = PairFrame.nil;
+            Flowable nestedMatch = null;
+            // The nested shape is checked before the empty-call shape. Changing this order changes
+            // which translation is chosen when both could apply.
+            if ((nestedMatch = z170551(pr, cframe, env, globals)) != KStream.theEmptyStream)
+            {
+                env = env.adjoin((Frame)nestedMatch.getHead());
+                // The result comes from a variable looked up in the adjoined frame, not from a
+                // binding made by m70548.
+                return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.m67060);
+            }
+            Flowable emptyCallMatch = null;
+            if ((emptyCallMatch = z170553(pr, cframe, env, globals)) != KStream.theEmptyStream)
+            {
+                env = env.adjoin((Frame)emptyCallMatch.getHead());
+                // The bound value is applied with no arguments and a null expression. Its result
+                // is returned as the translation.
+                return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.m67184).apply(Compound.nil, null, globals);
+            }
+            Flowable fallbackMatch = null;
+            // m70554 always returns the frame it is given, so this branch catches every remaining
+            // input and the FALSE return is not reached.
+            if ((fallbackMatch = m70554(pr, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
+            {
+                env = env.adjoin((Frame)fallbackMatch.getHead());
+                return Compound.nil;
+            }
+            else
+                return Globals.FALSE;
+        }
+
+        /// <summary>
+        /// Catch-all matcher. It accepts any expression and adds no bindings.
+        /// </summary>
+        public Flowable m70554(Sexp expr, Frame cframe, Environment env, Globals globals)
+        {
+            return cframe;
+        }
+        public Flowable z170553(Sexp exp, Frame cframe, Environment env, Globals globals)
+        {
+            Sexp functor = null;
+            if ((functor = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.z167183)) != null)
+                return m70552(((Compound)functor).cdr, cframe, env, globals);
+            else
+                return KStream.theEmptyStream;
+        }
+
+        /// <summary>
+        /// Matches only when the argument list after the functor is empty.
+        /// </summary>
+        public Flowable m70552(Compound exp, Frame cframe, Environment env, Globals globals)
+        {
+            if (exp == Compound.nil)
+                return cframe;
+            else
+                return KStream.theEmptyStream;
+        }
+
+        public Flowable z170551(Sexp exp, Frame cframe, Environment env, Globals globals)
+        {
+            Sexp functor = null;
+            if ((functor = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.z167079)) != null)
+                // Pattern: '(= (length exp) 1)
+                return m70550(((Compound)functor).cdr, cframe, env, globals);
+            else
+                return KStream.theEmptyStream;
+        }
+
+        // Pattern: (= (length exp) 1)
+        public Flowable m70550(Compound exp, Frame cframe, Environment env, Globals globals)
+        {
+            // Accepts a list of exactly one element. Empty and longer lists both fail.
+            if (exp != Compound.nil && exp.cdr == Compound.nil)
+                return z170549(exp.car, cframe, env, globals);
+            else
+                return KStream.theEmptyStream;
+        }
+
+        public Flowable z170549(Sexp exp, Frame cframe, Environment env, Globals globals)
+        {
+            Sexp functor = null;
+            if ((functor = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.m67158)) != null)
+                // Pattern: '(= (length exp) 2)
+                return m70548(((Compound)functor).cdr, cframe, env, globals);
+            else
+                return KStream.theEmptyStream;
+        }
+
+        // Pattern: (= (length exp) 2)
+        public Flowable m70548(Compound exp, Frame cframe, Environment env, Globals globals)
+        {
+            // Exactly two elements are required. The first is bound to z167155 and the second to
+            // z167075, so (a b) gives a→z167155 and b→z167075.
+            if (exp.Length() == 2)
+            {
+                // Reassigning cframe keeps each binding, because the next addBinding builds on
+                // this result.
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.z167155, (Flowable)exp.car));
+                exp = exp.cdr;
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq.xxxx.z167075, (Flowable)exp.car));
+                exp = exp.cdr;
+                return cframe;
+            }
+            else
+                return KStream.theEmptyStream;
+        }
+
+    }
+}

@@ -1,0 +1,61 @@
+using Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_tfdvsjuz_joufsgbdft00_nmtq;
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.matcher;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+
+namespace Zenletia.JLCA.Maps
+{
+    /// <summary>
+    /// Translation rule for the DSA key pair generator reference; the first rule always matches.
+    /// </summary>
+    public class java_security_interfaces_DSAKeyPairGenerator : ClosureAtom
+    {
+        public java_security_interfaces_DSAKeyPairGenerator(Environment env) : base(env)
+        {
+        }
+
+        public override Flowable apply(Compound args, Flowable exp, Globals globals)
+        {
+            Environment newEnv = null;
+            newEnv = MUtils.mmpat(xxxx.p0_in, args, env);
+            return apply(newEnv, globals);
+        }
+
+        public Flowable apply(Environment env, Globals globals)
+        {
+            Sexp x = env.lookupVariable(xxxx.p0_in).getHead();
+            Flowable _continue = null;
+            Frame f = PairFrame.nil;
+
+            // matchRule0 returns its frame unchanged, so this branch is always taken.
+            if ((_continue = matchRule0(x, f, env, globals)) != KStream.theEmptyStream)
+            {
+                env = env.adjoin((Frame)_continue.getHead()); /*push()*/
+                // Returns the p8_out value itself rather than applying it, so the replacement is a
+                // fixed value and not a call.
+                return env.lookupVariable(xxxx.p8_out);
+            }
+            else if ((_continue = matchRule1(x, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
+            {
+                env = env.adjoin((Frame)_continue.getHead()); /*push()*/
+                return Compound.nil;
+            }
+            else
+                return Globals.FALSE;
+        }
+
+        public Flowable matchRule1(Sexp expr, Frame cframe, Environment env, Globals globals)
+        {
+            return cframe;
+        }
+
+        public Flowable matchRule0(Sexp expr, Frame cframe, Environment env, Globals globals)
+        {
+            return cframe;
+        }
+    }
+}

@@ -1,0 +1,78 @@
+namespace Zenletia.JLCA.Maps
+{
+	using System;
+	using Zenletia.Kablok.Runtime.matcher;
+	using Zenletia.Kablok.Runtime.evaluator;
+	using Zenletia.Kablok.Runtime.parser.sexpressions;
+	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+	using Zenletia.Kablok.Runtime.evaluator.streams;
+	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ufyu_sftpvsdft00_nmtq;
+    
+    /// <summary>
+    /// Constructor handler for the Arabic variant; matches the same one-argument form as the base
+    /// constructor.
+    /// </summary>
+    public class java_text_resources_DateFormatZoneData_ar_DateFormatZoneData_ar : ClosureAtom		{
+		
+		
+		public java_text_resources_DateFormatZoneData_ar_DateFormatZoneData_ar(Environment env) : 
+				base(env)			{
+		}
+		
+		public override  Flowable apply(Compound args, Flowable exp, Globals globals)
+		{
+			Environment localEnv = null;
+			localEnv = MUtils.mmpat(((Pattern)(xxxx.z150945)), args, env);
+			return (m50990(localEnv, globals));
+		}
+		
+		public Flowable m50990(Environment env, Globals globals)
+		{
+			Sexp expOfParts = env.lookupVariable(((Sexp)(xxxx.z150945))).getHead();
+			Flowable cFrame;
+			Frame frame = PairFrame.nil;
+			
+			//Case Rule 1
+			if ((cFrame = m50992(expOfParts, frame, env, globals)) != KStream.theEmptyStream)
+			{
+				env = env.adjoin(((Frame)(cFrame.getHead())));
+				// Returns the argument bound under z150957 as the replacement expression.
+				return (env.lookupVariable(((Sexp)(((Sexp)(xxxx.z150961))))));
+			}
+			//Case Rule 2
+			if ((cFrame = z150993(expOfParts, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
+			{
+				env = env.adjoin(((Frame)(cFrame.getHead())));
+				return (Compound.nil);
+			}
+			return (Globals.FALSE);
+		}
+		
+		public Flowable z150993(Sexp expr, Frame cframe, Environment env, Globals globals)
+		{
+			return (cframe);
+		}
+		
+		public Flowable m50992(Sexp exp, Frame cframe, Environment env, Globals globals)
+		{
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, ((Sexp)(xxxx.m50960)))) != null)
+			return (z150991(((Compound)(exp)).cdr, cframe, env, globals));
+			return (KStream.theEmptyStream);
+		}
+		
+		/// <summary>
+		/// Binds the only argument to z150957; zero or several arguments fail.
+		/// </summary>
+		public Flowable z150991(Compound exp, Frame cframe, Environment env, Globals globals)
+		{
+			if ((exp != Compound.nil && exp.cdr == Compound.nil))
+			{
+				cframe = cframe.addBinding(new Binding(((Sexp)(xxxx.z150957)), ((Flowable)(exp.car))));
+				return (cframe);
+			}
+			return (KStream.theEmptyStream);
+		}
+    }
+}

@@ -1,0 +1,2 @@
+namespace Zenletia.JLCA.Maps {
+}
