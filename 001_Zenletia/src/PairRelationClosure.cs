@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.outputs;
 using Zenletia.Kablok.Runtime.utils;
 using System;
 using System.Runtime.CompilerServices;

@@ -2,9 +2,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.unify;
-using Zenletia.Kablok.Runtime.parser.errors;
-using Zenletia.Kablok.Runtime.evaluator.data.relations;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator;
 namespace Zenletia{namespace Evaluator{

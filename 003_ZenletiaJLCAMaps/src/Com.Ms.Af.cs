@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.ttypes;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.JLCA.Maps
 {

@@ -3,22 +3,13 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.pools;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.meta;
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.constants;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.constants.bools;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.constants.numbers;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.constants.strs;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.constants.symbols;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.pt.async_await;
 	using Zenletia.Kablok.Runtime.utils;
-	using string_literals;
     
     /// <summary>
     /// Translation rule for one call shape: it matches the argument list against alternative

@@ -1,10 +1,6 @@
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.primitive;
-using Zenletia.Kablok.Runtime.primitive.control;
-using Zenletia.Kablok.Runtime.primitive.arithmetics;
-using Zenletia.Kablok.Runtime.matcher.ext;
 
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

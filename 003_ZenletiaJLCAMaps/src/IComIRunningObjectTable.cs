@@ -1,16 +1,13 @@
 namespace Zenletia.JLCA.Maps
 {
    
-using Zenletia.Kablok.Runtime.reader;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.primitives;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.symtab;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn00_nmtq;
 	

@@ -8,8 +8,6 @@ using Zenletia.Kablok.Runtime.matcher;																						//7
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;																	//8
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;																//9
 using Zenletia.Kablok.Runtime.parser.sexpressions;																			//10
-using Zenletia.Kablok.Runtime.parser.sexpressions.variables;																//11
-using Zenletia.Kablok.Runtime.parser.sexpressions.wrappers;																//12
 using Zenletia.Kablok.Runtime.utils;																						//13
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.JLCA.Maps																								//14

@@ -8,7 +8,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.domains;
 using Zenletia.JLCA.Maps;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 

@@ -1,16 +1,11 @@
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.activations;
-using Zenletia.Kablok.Runtime.evaluator.closures;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.kas;
-using Zenletia.Kablok.Runtime.machine;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.time;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.JLCA.Maps {
     public class com_ms_directX_IUserVisualCallback_callbackUserVisual : ClosureAtom {

@@ -2,11 +2,8 @@ namespace Zenletia.JLCA.Maps
 {
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.Kablok.Runtime.structs;
-	using Zenletia.Kablok.Runtime.editor;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.special;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;

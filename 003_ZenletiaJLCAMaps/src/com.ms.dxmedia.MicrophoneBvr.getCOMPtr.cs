@@ -4,7 +4,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
-	using Zenletia.Kablok.Runtime.mlexceptions;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;

@@ -8,7 +8,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.utils.extensions;
 namespace Zenletia.JLCA.Maps {
 	/// <summary>
 	/// Translation rule for one call form. The argument list is matched against four alternative

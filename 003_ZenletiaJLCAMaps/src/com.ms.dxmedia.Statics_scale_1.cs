@@ -1,8 +1,6 @@
 namespace Zenletia.JLCA.Maps
 {
-	using Zenletia.Kablok.Runtime.parser.kredo;
 	
-	using Zenletia.Kablok.Runtime.parser.kredo.idl;
 	
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	
@@ -12,7 +10,6 @@ namespace Zenletia.JLCA.Maps
 	
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	
-	using Zenletia.Kablok.Runtime.evaluator.classes;
 	
 	using Zenletia.Kablok.Runtime.evaluator;
 	
@@ -20,21 +17,13 @@ namespace Zenletia.JLCA.Maps
 	
 	using Zenletia.Kablok.Runtime.utils;
 	
-	using Zenletia.Kablok.Runtime.matchers;
 	
-	using Zenletia.Kablok.Runtime.modules;
 	
-	using Zenletia.Kablok.Runtime.spiders;
 	
-	using Zenletia.Kablok.Runtime.evaluator.objsystem;
 	
-	using Zenletia.Kablok.Runtime.evaluator.objsystem.types;
 	
-	using Zenletia.Kablok.Runtime.evaluator.objsystem.roles;
 	
-	using Zenletia.Kablok.Runtime.evaluator.objsystem.iic;
 	
-	using Zenletia.Kablok.Runtime.modules.specbook;
 	
 	using Zenletia.Kablok.Runtime.matcher;
 	

@@ -1,21 +1,14 @@
 namespace Zenletia.JLCA.Maps
 {
 	using Zenletia.Kablok.Runtime;
-	using Zenletia.Kablok.Runtime.processor;
-	using Zenletia.Kablok.Runtime.kernel;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.parser.facets;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.Kablok.Runtime.parser.facets.functionalFormType;
-	using Zenletia.Kablok.Runtime.parser.facets.compoundFormType;
-	using Zenletia.Kablok.Runtime.evaluator.primitives.domains;
 	using Zenletia.Kablok.Runtime.evaluator.primitives;
-	using Zenletia.Kablok.Runtime.logger;
 	using Zenletia.Kablok.Runtime.matcher;
 	
 	/// <summary>

@@ -3,18 +3,11 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.matcher.patterns.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Semantic;
-using Zenletia.Kablok.Semantics.Bds;
-using Zenletia.Kablok.Semantics.Operators;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.evaluator.streams.commands;
-using Zenletia.Kablok.Semantics.Predicates;
-using Zenletia.Kablok.Semantics.StringHelp;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.JLCA.Maps {

@@ -3,16 +3,13 @@ namespace Zenletia.JLCA.Maps
 	using System;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.Kablok.Runtime.evaluator.util;
-	using Zenletia.Kablok.Runtime.evaluator.actions;
-	using Zenletia.Kablok.Runtime.evaluator.special;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.strings;
 	using Zenletia.Kablok.Runtime.matcher;
 
 	/// <summary>

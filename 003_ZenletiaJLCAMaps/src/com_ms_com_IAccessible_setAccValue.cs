@@ -1,20 +1,15 @@
 namespace Zenletia.JLCA.Maps {
-    using Zenletia.Kablok.Runtime.util;
 
     using System;
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.evaluator.execution;
-    using Zenletia.Kablok.Runtime.evaluator.logic;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.exceptions;
     using Zenletia.Kablok.Runtime.utils;
     using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.matcher;
-    using static Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn00_nmtq;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 

@@ -1,19 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.object_system.clos;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.system;
-using Zenletia.Kablok.Runtime.user;
-using Zenletia.Kablok.Runtime.user.Object_System.SE.customEvents;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.misc;
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary> define_message LockRegion </summary>

@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps
 {
-	using Zenletia.Utils.Xml;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;

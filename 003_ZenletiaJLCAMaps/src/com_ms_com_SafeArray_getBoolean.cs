@@ -3,11 +3,8 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds.sequences;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.links;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds.definitions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 
 namespace Zenletia.JLCA.Maps

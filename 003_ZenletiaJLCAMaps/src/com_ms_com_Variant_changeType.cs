@@ -4,17 +4,10 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.containers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.constants;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.matcher.patterns;
-using Zenletia.Kablok.Runtime.matcher.patterns.filters;
-using Zenletia.Kablok.Runtime.matcher.patterns.filters.checkers;
-using Zenletia.Kablok.Runtime.matcher.patterns.sequences;
-using Zenletia.Kablok.Runtime.matcher.patterns.sets;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Symbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn01_nmtq.xxxx;
 

@@ -10,22 +10,12 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.primitives;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.streams.procedurals;
-	using Zenletia.Kablok.Runtime.evaluator.streams.procedurals.lists;
-	using Zenletia.Kablok.Runtime.evaluator.streams.procedurals.numeric;
-	using Zenletia.Kablok.Runtime.evaluator.streams.procedurals.control;
-	using Zenletia.Kablok.Runtime.evaluator.streams.procedurals.predicates;
 
-	using Zenletia.Kablok.Runtime.kernel;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
-	using Zenletia.Kablok.Runtime.matcher.patterns;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.Kablok.Runtime.evaluator.enumeration;
-    using Zenletia.Kablok.Runtime.matcher.pragma;
 	/// <summary>
 	/// Rewrite rule for one call shape. The first matching form wins: pair form, then
 	/// single-argument form, then a catch-all that yields an empty list. FALSE is returned only if

@@ -4,7 +4,6 @@
 namespace Zenletia.JLCA.Maps
 {
     using System;
-    using System.Windows.Forms;
     using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
@@ -12,7 +11,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.JLCA.Forms;
     using Zenletia.Kablok.Runtime.matcher;
 
     /// <summary>

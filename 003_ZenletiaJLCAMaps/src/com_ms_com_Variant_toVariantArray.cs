@@ -2,13 +2,10 @@ namespace Zenletia.JLCA.Maps {
     using System;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.constants;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.evaluator.bindings;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.options;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.JLCA.Maps;
     /// <summary>

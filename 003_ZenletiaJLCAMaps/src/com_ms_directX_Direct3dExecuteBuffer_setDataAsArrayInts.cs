@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime;
 
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.basis;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
@@ -14,7 +13,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.evaluator.predefined;
 
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 

@@ -1,20 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.carriers;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.generic.supports;
-using Zenletia.Kablok.Runtime.evaluator.indexing;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.identifiers;
-using Zenletia.Kablok.Runtime.runtime;
-using Zenletia.Kablok.Runtime.runtime.constants;
-using Zenletia.Kablok.Runtime.runtime.containers;
-using Zenletia.Kablok.Runtime.runtime.exceptions;
-using Zenletia.Kablok.Runtime.runtime.primitives;
-using Zenletia.Kablok.Runtime.runtime.references;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -7,9 +7,7 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.transform;
     using Zenletia.Kablok.Runtime.utils;
-    using Zenletia.Kablok.Runtime.wfe;
     using System;
     using Symbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq.xxxx;
     using Constants = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq.xxxxx;

@@ -1,9 +1,9 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.conj;
 using Dbg=Zenletia.Kablok.Runtime.utils.Dbg;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using kvar=Zenletia.Kablok.Runtime.matcher.KlignVar;

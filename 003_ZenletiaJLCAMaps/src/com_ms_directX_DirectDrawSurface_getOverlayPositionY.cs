@@ -6,7 +6,6 @@ namespace Zenletia.JLCA.Maps
    using Zenletia.Kablok.Runtime.evaluator.environments;
    using Zenletia.Kablok.Runtime.matcher;
    using Zenletia.Kablok.Runtime.evaluator;
-   using Zenletia.Kablok.Runtime.program;
    using Zenletia.Kablok.Runtime.evaluator.streams;
    
    /// <summary>

@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.specials;
     using Zenletia.Kablok.Runtime.utils;
     
     

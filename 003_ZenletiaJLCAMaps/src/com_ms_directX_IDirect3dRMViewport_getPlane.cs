@@ -1,18 +1,14 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System;
-	using Zenletia.Utils;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.predefined;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.tokens;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds.kstreams;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	[Serializable()]
 	public class com_ms_directX_IDirect3dRMViewport_getPlane:ClosureAtom

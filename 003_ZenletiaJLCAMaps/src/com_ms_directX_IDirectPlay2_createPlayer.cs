@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.environments.monads;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.JLCA.Maps{
 	/// <summary>

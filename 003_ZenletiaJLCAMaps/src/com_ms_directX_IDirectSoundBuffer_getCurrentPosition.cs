@@ -5,7 +5,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -2,18 +2,11 @@ namespace Zenletia.JLCA.Maps
 {
     using System;
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.evaluator.ApplicationGenerator;
-    using Zenletia.Kablok.Runtime.evaluator.component;
-    using Zenletia.Kablok.Runtime.evaluator.component.Invoke;
-    using Zenletia.Kablok.Runtime.evaluator.context;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.Macro;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.utils;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.composer;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.utils;
     public class com_ms_directX_IDirectSoundBuffer_setFrequency : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom

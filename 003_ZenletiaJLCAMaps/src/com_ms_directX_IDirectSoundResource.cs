@@ -1,17 +1,11 @@
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.inference.operators;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.translator;
-using Zenletia.Kablok.Runtime.translator.patterns;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.sets;
-using Zenletia.Kablok.Runtime.wfe;
-using JLCA.Jlca.Utils;
 using System;
 
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

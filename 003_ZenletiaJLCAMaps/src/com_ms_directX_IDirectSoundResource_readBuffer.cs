@@ -2,18 +2,11 @@ using Zenletia;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.data;
-using Zenletia.Kablok.Runtime.evaluator.errors;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.collections;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.language;
-using Zenletia.Kablok.Runtime.utils.migrator;
-using Zenletia.Kablok.Runtime.utils.debugger;
-using Zenletia.Kablok.Runtime.utils.env;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -1,17 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.dependencies;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.marks;
-using Zenletia.Kablok.Runtime.evaluator.perceivers;
-using Zenletia.Kablok.Runtime.evaluator.snapshots;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.types;
-using Zenletia.Kablok.Runtime.extensions;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.runtimebridge;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.Maps

@@ -6,25 +6,9 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.evaluator;
-	using Zenletia.Kablok.Runtime.evaluator.bintree;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.rewritescheme;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.typesystem;
-	using Zenletia.Kablok.Runtime.evaluator.typesystem.intersectiontypes;
-	using Zenletia.Kablok.Runtime.evaluator.typesystem.refinementtypes;
-	using Zenletia.Kablok.Runtime.evaluator.typesystem.unittypes;
-	using Zenletia.Kablok.Runtime.evaluator.typesystem.uniontypes;
-	using Zenletia.Kablok.Runtime.evaluator.typesystem.containertypes;
-	using Zenletia.Kablok.Runtime.evaluator.typesystem.extratypes;
-	using Zenletia.Kablok.Runtime.evaluator.typesystem.metatypes;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.matcher.automata;
-	using Zenletia.Kablok.Runtime.matcher.utils;
-	using Zenletia.Kablok.Runtime.matcher.xefsm;
-	using Zenletia.Kablok.Runtime.matcher.xefsm.pattern;
-	using Zenletia.Kablok.Runtime.matcher.xefsm.states;
-	using Zenletia.Kablok.Runtime.matcher.xefsm.transitions;
 	using Zenletia.Kablok.Runtime.utils;
 
     /// <summary>

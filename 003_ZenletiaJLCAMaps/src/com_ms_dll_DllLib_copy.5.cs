@@ -1,28 +1,13 @@
 using System;
-using JLCA.Utils;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.utils.collections;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.kablokemitter;
-using Zenletia.Kablok.Runtime.evaluator.globalstore;
-using Zenletia.Kablok.Runtime.specialforms;
-using Zenletia.Kablok.Runtime.evaluator.errors;
-using Zenletia.Kablok.Runtime.gui;
-using Zenletia.Kablok.Runtime.updater;
-using Zenletia.Kablok.Runtime.backup;
-using Zenletia.Kablok.Runtime.updater.historyp;
-using Zenletia.Kablok.Runtime.evaluator.builtin;
-using Zenletia.Kablok.Runtime.evaluator.llvctxros;
-using Zenletia.Kablok.Runtime.destructuretranslator;
-using Zenletia.Kablok.Runtime.evaluator.llvctxros.llvpool;
-using Zenletia.Kablok.Runtime.destructuretranslator.helper;
-using Zenletia.Kablok.Runtime.common;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -4,13 +4,9 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.evaluator.parser_backend;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.semantic_checker_backend;
-using Zenletia.Kablok.Runtime.evaluator.semantic_backend;
-using Zenletia.Kablok.Runtime.parser.sexpressions.predicates;
-using Zenletia.Kablok.Runtime.parser.sexpressions.selectors;
 using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.JLCA.Maps

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.implementation;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime;
 using System.Collections.Generic;

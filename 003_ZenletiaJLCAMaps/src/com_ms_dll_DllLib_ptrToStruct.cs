@@ -1,22 +1,12 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.contexts;
-using Zenletia.Kablok.Runtime.evaluator.descriptions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.input;
-using Zenletia.Kablok.Runtime.evaluator.output;
-using Zenletia.Kablok.Runtime.evaluator.problems;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.decorators;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.graph.dot;
-using Zenletia.Kablok.Runtime.utils.map;
-using Zenletia.Kablok.Runtime.utils.set;
-using Zenletia.Kablok.Runtime.utils.threadPool;
 namespace Zenletia.JLCA.Maps
 {
 	public class com_ms_dll_DllLib_ptrToStruct:ClosureAtom

@@ -1,5 +1,3 @@
-using Zenletia.Kablok.Runtime.evaluator.compounds;
-using Zenletia.Kablok.Runtime.evaluator.procedures;
 using Zenletia.Kablok.Runtime.evaluator.streams;using Zenletia.JLCA.Maps;
 
 

@@ -1,16 +1,13 @@
 using System;
 
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.syntax;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.compiler;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.utils.hashtable;
 
 namespace Zenletia.JLCA.Maps{
 public partial class com_ms_dll_DllLib_write2 : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom

@@ -1,17 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.types;
-using Zenletia.Kablok.Runtime.evaluator.control;
-using Zenletia.Kablok.Runtime.evaluator.applications;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
-using Zenletia.Kablok.Runtime.evaluator.primitives.xml;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.configurators;
-using Zenletia.Kablok.Runtime.evaluator.primitives.utils;
-using JLCA.Utils;
 namespace Zenletia.JLCA.Maps
 {
 	public partial class com_ms_dll_DllLib_write2:ClosureAtom

@@ -1,15 +1,11 @@
  using Zenletia.Kablok.Runtime.evaluator;
  using Zenletia.Kablok.Runtime.evaluator.environments;
- using Zenletia.Kablok.Runtime.evaluator.exceptions;
  using Zenletia.Kablok.Runtime.evaluator.streams;
- using Zenletia.Kablok.Runtime.evaluator.streams.delayeds;
- using Zenletia.Kablok.Runtime.evaluator.streams.functions;
  using Zenletia.Kablok.Runtime.matcher;
  using Zenletia.Kablok.Runtime.parser;
  using Zenletia.Kablok.Runtime.parser.sexpressions;
  using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
  using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
- using Zenletia.Kablok.Runtime.primitives;
  using Zenletia.Kablok.Runtime.utils;
  
  

@@ -1,24 +1,11 @@
-using Zenletia.Kablok.Runtime.algebra.terminals;
-using Zenletia.Kablok.Runtime.checker;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.grammar.tcompilers;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.matcher.constructors;
-using Zenletia.Kablok.Runtime.matcher.constructors.custom;
-using Zenletia.Kablok.Runtime.matcher.constructors.custom.perst;
-using Zenletia.Kablok.Runtime.matcher.persistence;
-using Zenletia.Kablok.Runtime.parser.eoperations;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.wfes;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.config;
-using Zenletia.Kablok.Runtime.utils.constraints;
-using Zenletia.Kablok.Runtime.utils.exceptions;
-using Zenletia.Kablok.Runtime.utils.virtualization;
 
 namespace Zenletia.JLCA.Maps {
     public class com_ms_dxmedia_NumberBvr_toString : ClosureAtom {

@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.peer;
 namespace Zenletia.JLCA.Maps {
 	public class com_ms_dxmedia_SoundBvr_phase : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom {
 		public com_ms_dxmedia_SoundBvr_phase(Zenletia.Kablok.Runtime.evaluator.environments.Environment env) : base(env) {

@@ -7,10 +7,8 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.objects;
-	using Zenletia.Kablok.Runtime.evaluator.objects.properties;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.symbols;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.matcher;
 	public partial class com_ms_dxmedia_StaticsBase_bSpline:ClosureAtom

@@ -1,21 +1,12 @@
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.trampoline;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.tokens;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.utils.file;
 using Zenletia.Kablok.Runtime.utils.@string;
-using Zenletia.Kablok.Runtime.utils.date;
-using Zenletia.Kablok.Runtime.utils.math;
-using Zenletia.Kablok.Runtime.utils.collections;
-using javax.rules;
-using java.io;
-using java.util;
 using Zenletia.JLCA.Maps;
 namespace Zenletia.JLCA.Maps
 {

@@ -5,35 +5,13 @@ using MatcherHeaders=Zenletia.Kablok.Runtime.matcher.java.DotNetMatcherHeaders;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.evaluator.pairs;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
-using Zenletia.Kablok.Runtime.evaluator.primitives.java;
-using Zenletia.Kablok.Runtime.evaluator.primitives.MIDP;
-using Zenletia.Kablok.Runtime.evaluator.primitives.newPrimitives;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.JdbcLib;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.Math;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.BitUtils;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.JMLDLib;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.ApproximateJmldLib;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.LinearInequalities;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.ColorsAndGraphics;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.BitWiseOperators;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.UserDefinedFunctions;
-using Zenletia.Kablok.Runtime.evaluator.control;
-using Zenletia.Kablok.Runtime.evaluator.control.exceptions;
-using Zenletia.Kablok.Runtime.evaluator.PAPIs.Exceptions;
-using Zenletia.Kablok.Runtime.evaluator.specialforms;
-using Zenletia.Kablok.Runtime.evaluator.databases;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.optimizations.tailrecursion;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.matcher.java;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.langdefs;
-using Zenletia.Kablok.Runtime.parser.exceptions;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -3,7 +3,6 @@ namespace Zenletia.JLCA.Maps
 using System;
 using Kablok.Runtime.parser.sexpressions.compounds;
 using Kablok.Runtime.parser.sexpressions;
-using Kablok.Runtime.parser.sexpressions.symbols;
 using Kablok.Runtime.evaluator.environments;
 using Kablok.Runtime.evaluator.streams;
 using Kablok.Runtime.utils;

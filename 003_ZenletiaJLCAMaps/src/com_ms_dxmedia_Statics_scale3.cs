@@ -6,9 +6,7 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.exceptions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.walkers;
 	using Zenletia.Kablok.Runtime.utils;
 
 	/// <summary>

@@ -1,19 +1,13 @@
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.comm;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.trail;
-using Zenletia.Kablok.Runtime.io;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.visitor;
-using Zenletia.Kablok.Runtime.wfe;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -6,10 +6,10 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.Kablok.Runtime.displayer;
 	using Zenletia.Kablok.Runtime.evaluator;
 
 	public partial class com_ms_dxmedia_Statics_translate : ClosureAtom

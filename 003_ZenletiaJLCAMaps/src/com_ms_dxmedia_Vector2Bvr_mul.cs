@@ -12,9 +12,7 @@ namespace Zenletia.JLCA.Maps
 
     using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator.environments;    
-	using Zenletia.Kablok.Runtime.evaluator.closures;
 
-	using Zenletia.Kablok.Runtime.parser.sexpressions.builtins;
     
 	public class com_ms_dxmedia_Vector2Bvr_mul:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 	{

@@ -1,25 +1,11 @@
 namespace Zenletia.JLCA.Maps {
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.settings;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.symbols;
-	using Zenletia.Kablok.Runtime.evaluator.types;
-	using Zenletia.Kablok.Runtime.evaluator.types.annotated;
-	using Zenletia.Kablok.Runtime.evaluator.types.basic;
-	using Zenletia.Kablok.Runtime.evaluator.types.constructed;
-	using Zenletia.Kablok.Runtime.evaluator.types.constructors;
-	using Zenletia.Kablok.Runtime.generator;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.types;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.types.aliases;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.types.basic;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.types.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.values;
-	using Zenletia.Kablok.Runtime.taint;
 	using Zenletia.Kablok.Runtime.utils;
 
 	/// <summary>

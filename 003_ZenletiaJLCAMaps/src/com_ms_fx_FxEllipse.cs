@@ -1,18 +1,12 @@
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.legacies;
-using Zenletia.Kablok.Runtime.evaluator.semantics;
-using Zenletia.Kablok.Runtime.evaluator.semantics.exceptions;
-using Zenletia.Kablok.Runtime.evaluator.semantics.wfses;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.composites;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.delimiters;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbolics;
 using Zenletia.Kablok.Runtime.utils;
 using System;
 namespace Zenletia.JLCA.Maps

@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.slots;
 
 	/// <summary>
 	/// Rule entry for one input form. It yields a looked-up replacement, an empty list, or false,

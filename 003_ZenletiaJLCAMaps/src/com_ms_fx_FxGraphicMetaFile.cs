@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.slots;
 
 	/// <summary>
 	/// Rule entry whose first branch builds its result by handing a stored list to another rule,

@@ -4,12 +4,10 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.execute;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.literals;
     using Zenletia.Kablok.Runtime.utils;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     public class com_ms_fx_FxGraphicsOVM11_setClip : ClosureAtom

@@ -2,24 +2,13 @@ using System;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.errors;
-using Zenletia.Kablok.Runtime.evaluator.importer;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.urlimporter;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
-using Zenletia.Kablok.Runtime.evaluator.primitives.text;
-using Zenletia.Kablok.Runtime.parser.scanner;
-using Zenletia.Kablok.Runtime.parser.exceptions;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
-using Zenletia.Kablok.Runtime.parser.sexpressions.strings;
-using Zenletia.Kablok.Runtime.parser.sexpressions.texts;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.reader;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.JLCA.Maps

@@ -8,7 +8,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy00_nmtq.xxxx;
 
 	public class com_ms_fx_FxGraphicsOVM_setColor : ClosureAtom
 	{

@@ -1,9 +1,9 @@
 namespace Zenletia.JLCA.Maps
 {
     using System;
-    using Zenletia.Kablok.Runtime.apperon;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.exceptions;
     using Zenletia.Kablok.Runtime.matcher;

@@ -4,7 +4,6 @@ using System;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.commons;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

@@ -1,16 +1,13 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System.Resources;
-	using Zenletia.Kablok.Runtime.parser.Collections;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.values;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.messages;
 	
 	/// <summary>
 	/// Same matching order and forms as the other text-constant rules; only the helper names

@@ -3,11 +3,8 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime;
     using Zenletia.Kablok.Runtime.utils;
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.evaluator.closures;
-    using Zenletia.Kablok.Runtime.evaluator.bindings;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.tailcontinuations;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.parser.sexpressions;

@@ -10,7 +10,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 
-using Zenletia.Kablok.Runtime.exception;
 
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 

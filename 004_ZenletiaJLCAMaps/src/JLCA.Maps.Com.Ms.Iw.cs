@@ -5,6 +5,7 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.evaluator.environments;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     /// <summary>
     /// Closure for the enumeration type itself. Its two match methods add no bindings and return
     /// the frame they are given.

@@ -11,8 +11,6 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.literals;
-using Zenletia.Kablok.Runtime.parser.lexer;
 
 
 namespace Zenletia.JLCA.Maps {

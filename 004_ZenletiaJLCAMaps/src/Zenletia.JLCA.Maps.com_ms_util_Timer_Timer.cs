@@ -1,14 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.query.xform;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.syntax;
-using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
-using Zenletia.Kablok.Runtime.predicates;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.Maps

@@ -6,11 +6,9 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.wfe;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.Kablok.Runtime.primitives;
-	using Zenletia.Kablok.Runtime.primitives.streams;
 	using Zenletia.Kablok.Runtime.matcher;
 	
 	/// <summary>

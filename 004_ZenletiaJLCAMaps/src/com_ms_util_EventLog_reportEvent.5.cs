@@ -1,17 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.closures;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.matcher.code;
-using Zenletia.Kablok.Runtime.xlinguist.lexicon;
-using Zenletia.Kablok.Runtime.xlinguist.dictionary.Lexicon.grammar;
-using Zenletia.Kablok.Runtime.xlinguist.lexicon.grammar;
 namespace Zenletia.JLCA.Maps{
 		public partial class com_ms_util_EventLog_reportEvent : ClosureAtom{
 		/// <summary>

@@ -1,20 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.closures;
-using Zenletia.Kablok.Runtime.evaluator.continuations;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.exceptions;
-using Zenletia.Kablok.Runtime.evaluator.exceptions.extensions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.booleans;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.chars;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ints;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.strings;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.symbols;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.Maps

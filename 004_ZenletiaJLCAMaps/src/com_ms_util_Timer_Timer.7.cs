@@ -3,9 +3,7 @@ using  Zenletia.Kablok.Runtime.matcher;
 using  Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using  Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using  Zenletia.Kablok.Runtime.parser.sexpressions.literals;
 using  Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using  Zenletia.Kablok.Runtime.parser.exceptions;
 using  Zenletia.Kablok.Runtime.parser.sexpressions;
 
 namespace  Zenletia.JLCA.Maps

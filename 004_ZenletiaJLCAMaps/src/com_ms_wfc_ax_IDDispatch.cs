@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.evaluator;
-	using Zenletia.Kablok.Runtime.scanner;
 	using Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_by00_nmtq;
 
 	public class com_ms_wfc_ax_IDDispatch : ClosureAtom {

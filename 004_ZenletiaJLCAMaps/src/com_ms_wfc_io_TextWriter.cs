@@ -1,5 +1,4 @@
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.errorhits;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
@@ -7,8 +6,6 @@ using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.util;
-using Zenletia.Kablok.Runtime.parser.specialforms;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_jp01_nmtq;
 namespace Zenletia.JLCA.Maps {

@@ -9,10 +9,8 @@ namespace Zenletia.JLCA.Maps
 	using jlca_int64atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Int64Atom;
 	using Zenletia.Kablok.Runtime.parser.sexpressions ;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms ;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.grammars ;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds ;
 	using Zenletia.Kablok.Runtime.evaluator ;
-	using Zenletia.Kablok.Runtime.evaluator.evaluators ;
 	using Zenletia.Kablok.Runtime.evaluator.environments ;
 	using Zenletia.Kablok.Runtime.evaluator.streams ;
 	using Zenletia.Kablok.Runtime.matcher ;
@@ -30,10 +28,8 @@ namespace Zenletia.JLCA.Maps
 	using jlca_mvenv = Zenletia.Kablok.Runtime.matcher.MVEnvironment;
 	using jlca_spat = Zenletia.Kablok.Runtime.matcher.SinglePattern;
 	using jlca_mutils = Zenletia.Kablok.Runtime.matcher.MUtils;
-	using Zenletia.Kablok.Runtime.matcher.patterns;
 	using jlca_cnes = Zenletia.Kablok.Runtime.parser.NoDotException;
 	using jlca_cnex = Zenletia.Kablok.Runtime.parser.NoException;
-	using Zenletia.Kablok.Runtime.parser.exceptions;
 	using jlca_source = Zenletia.Kablok.Runtime.parser.SourceAtom;
 	using jlca_re = Zenletia.Kablok.Runtime.parser.ReplaceException;
 	/// <summary>

@@ -7,9 +7,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.output.pp;
-using Zenletia.Kablok.Runtime.parser.sexpressions.triggers;
-using Zenletia.Kablok.Runtime.output;
 namespace Zenletia.JLCA.Maps{ public partial class com_ms_wfc_util_List_insertItems:ClosureAtom{ public com_ms_wfc_util_List_insertItems(Zenletia.Kablok.Runtime.evaluator.environments.Environment env):base(env){ }
  /// <summary>
  /// Rewrites one matched call. The args compound is matched against the stored add-items pattern,

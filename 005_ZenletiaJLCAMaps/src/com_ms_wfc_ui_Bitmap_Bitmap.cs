@@ -2,12 +2,8 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.lexer;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.lists;
-using Zenletia.Kablok.Runtime.parser.sexpressions.utils;
-using Zenletia.Kablok.Runtime.parser.sexpressions.utils.values;
 
 namespace Zenletia.JLCA.Maps
 

@@ -4,13 +4,8 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.misc;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.dbc;
-using Zenletia.Kablok.Runtime.management;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.evaluator.pool;
-using Zenletia.Kablok.Runtime.evaluator.system;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.JLCA.Maps

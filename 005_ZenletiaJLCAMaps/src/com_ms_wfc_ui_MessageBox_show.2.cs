@@ -1,20 +1,11 @@
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.context.parsers.extractors;
-using Zenletia.Kablok.Runtime.context.evaluators.strutils;
-using Zenletia.Kablok.Runtime.context.evaluators.trs;
-using Zenletia.Kablok.Runtime.context.scanners;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.matchals;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.choices;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.constants;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.identifiers;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.topters;
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary>

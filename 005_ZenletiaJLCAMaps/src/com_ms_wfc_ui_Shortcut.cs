@@ -8,7 +8,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.exceptions;
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.io;
     using Zenletia.JLCA.Maps.ConstantAtoms;
     /// <summary>
     /// Translation rule for a keyboard shortcut call. Its clauses are tried in order, and the first

@@ -1,16 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.excmessages;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.streams.converters;
-using Zenletia.Kablok.Runtime.evaluator.types.classes;
-using Zenletia.Kablok.Runtime.evaluator.types.objects;
-using Zenletia.Kablok.Runtime.parser.sexpressions.constants;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.evaluator.types;
 using System.Resources;
 namespace Zenletia.JLCA.Maps
 {

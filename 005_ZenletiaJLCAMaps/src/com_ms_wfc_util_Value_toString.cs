@@ -5,17 +5,9 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.Exceptions.controlstack;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.pairs;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.logicatoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.variables;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.math;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.lexicals;
-	using Zenletia.Kablok.Runtime.evaluator.Exceptions;
-	using Zenletia.Kablok.Runtime.generator;
 	using Zenletia.Kablok.Runtime.matcher;
 
 	using Zenletia.JLCA.Maps.Mappings;

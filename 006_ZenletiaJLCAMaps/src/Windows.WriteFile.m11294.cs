@@ -1,16 +1,11 @@
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.io;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.lang;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.errors;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.data;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.JLCA.Env;
 
 namespace Zenletia.JLCA.Maps {
 /// <summary>

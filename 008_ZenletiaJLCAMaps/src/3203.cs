@@ -7,8 +7,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.numeric;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.text;
 
 	/// <summary>
 	/// Rule for a read of the descriptor's cAlphaBits field. The two sibling classes below follow

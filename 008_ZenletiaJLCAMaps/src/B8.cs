@@ -11,10 +11,7 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.symbols;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.builtins;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.value;
     using Zenletia.Kablok.Runtime.matcher;
 
     

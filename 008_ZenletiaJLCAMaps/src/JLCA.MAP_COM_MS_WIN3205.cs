@@ -1,5 +1,4 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Utilities;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

@@ -1,7 +1,6 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System;
-	using System.Windows.Forms;
 	using Zenletia.Kablok.Runtime;
 
     /// <summary>

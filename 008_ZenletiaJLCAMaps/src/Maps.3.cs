@@ -8,15 +8,12 @@ namespace Zenletia.JLCA.Maps
 
 	using Kablok.Runtime.evaluator.environments;
 
-	using Kablok.Runtime.evaluator.operations;
 
 	using Kablok.Runtime.evaluator.streams;
 
 	using Kablok.Runtime.matcher;
 
-	using Kablok.Runtime.parser.forms;
 
-	using Kablok.Runtime.parser.originals;
 
 	using Kablok.Runtime.parser.sexpressions;
 
@@ -24,7 +21,6 @@ namespace Zenletia.JLCA.Maps
 
 	using Kablok.Runtime.parser.sexpressions.compounds;
 
-	using org.jlc.common;
 
   /// <summary>
   /// Rewrite rule for a reference to the lDiskOffset field: it matches a two-argument form and

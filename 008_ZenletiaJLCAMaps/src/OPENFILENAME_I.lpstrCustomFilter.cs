@@ -9,7 +9,6 @@ namespace Zenletia.JLCA.Maps
 	using Kablok.Runtime.evaluator.environments;
 	using Kablok.Runtime.evaluator.streams;
 	using Kablok.Runtime.matcher;
-	using Generic;
 	using Symbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq;
 	/// <summary>
 	/// Rewrites one matched access to this field; it shares its structure with the other field

@@ -6,7 +6,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
 
-    using Zenletia.Kablok.Runtime.evaluator.analyzer;
 
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

@@ -6,9 +6,9 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Iter = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
-using Zenletia.Kablok.Runtime.evaluator.system;
 using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.JLCA.Maps

@@ -4,13 +4,9 @@ namespace Zenletia.JLCA.Maps
    using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
    using Zenletia.Kablok.Runtime.evaluator.environments;
    using Zenletia.Kablok.Runtime.evaluator.streams;
-   using Zenletia.Kablok.Runtime.retriever.utils;
-   using Zenletia.Kablok.Runtime.retriever.result;
-   using Zenletia.Kablok.Runtime.retriever;
    using Zenletia.Kablok.Runtime.matcher;
    using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
    using Zenletia.Kablok.Runtime.evaluator;
-   using Zenletia.Kablok.Runtime.parser.sexpressions.vals;
 
 
    /// <summary>

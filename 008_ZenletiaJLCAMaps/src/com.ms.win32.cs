@@ -1,7 +1,6 @@
 namespace Zenletia.JLCA.Maps
 {
   using System;
-  using Zenletia.Kablok.Runtime.clr;
   using Zenletia.Kablok.Runtime;
   using Zenletia.Kablok.Runtime.evaluator;
   using Zenletia.Kablok.Runtime.evaluator.streams;
@@ -10,9 +9,6 @@ namespace Zenletia.JLCA.Maps
   using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
   using Zenletia.Kablok.Runtime.evaluator.environments;
   using Zenletia.Kablok.Runtime.matcher;
-  using Zenletia.Kablok.Runtime.primitives;
-  using Zenletia.Kablok.macros;
-  using Zenletia.Kablok.utils;
 
   /// <summary>
   /// Rewrite rule for reads of the Y position field of JOYINFOEX. The rule is a closure atom

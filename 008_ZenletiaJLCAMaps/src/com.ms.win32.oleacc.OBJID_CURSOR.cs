@@ -9,7 +9,6 @@ namespace Zenletia.JLCA.Maps
 	using Kablok.Runtime.evaluator;
 	using Kablok.Runtime.evaluator.streams;
 	using Kablok.Runtime.evaluator.environments;
-	using Kablok.Runtime.evaluator.pattern;
 	using Kablok.Runtime.matcher;
 	/** CompiledFunctionToClass import categories */
 	/** CompiledFunction definition category -> environment | composed */

@@ -3,17 +3,9 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.frequests;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.languages;
-using Zenletia.Kablok.Runtime.parser.sexpressions.languages.builtin;
-using Zenletia.Kablok.Runtime.parser.sexpressions.languages.libraries;
-using Zenletia.Kablok.Runtime.parser.sexpressions.languages.messages;
-using Zenletia.Kablok.Runtime.parser.sexpressions.languages.preprocessors;
-using Zenletia.Kablok.Runtime.parser.sexpressions.predicates;
-using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
 
 namespace Zenletia.JLCA.Maps
 {

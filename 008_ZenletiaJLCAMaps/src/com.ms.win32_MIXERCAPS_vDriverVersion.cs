@@ -6,15 +6,10 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.utils;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.parsers;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.io;
-    using Zenletia.Kablok.Runtime.parser.lexic;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.fixnums;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.strings;
     
     /// <summary>
     /// Same matching and rewrite shape as the other field rules in this family; only the constant

@@ -1,13 +1,10 @@
-using Zenletia.Kablok.Runtime.parser.bertran;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.preprocessor;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.tools;
 using Zenletia.JLCA;
 
 namespace Zenletia.JLCA.Maps

@@ -5,18 +5,10 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams; 
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numericatoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.stringatoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.symbolatoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.strings;
-using Zenletia.Kablok.Runtime.utils.types;
-using Zenletia.Kablok.Runtime.matcher.validator;
 using Zenletia.Kablok.Runtime.parser; 
 using Zenletia.Kablok.Runtime.exceptions; 
-using Zenletia.Kablok.Runtime.evaluator.streams.sources;
-using Zenletia.Kablok.Runtime.evaluator.streams.scanners;
 namespace Zenletia.JLCA.Maps
 {
 

@@ -4,11 +4,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.parser.sexpressions.streams;
-using Zenletia.Kablok.Runtime.parser.sexpressions.strings;
-using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
-using Zenletia.Kablok.Runtime.parser.sexpressions.misc;
 using Zenletia.Kablok.Runtime.evaluator;
 
 namespace Zenletia.JLCA.Maps

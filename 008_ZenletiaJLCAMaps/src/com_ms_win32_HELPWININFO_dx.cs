@@ -1,27 +1,15 @@
 using System;
 namespace Zenletia.JLCA.Maps
 {
-	using Zenletia.Kablok.Parser;
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.frames;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.resolution;
-	using Zenletia.Kablok.Runtime.evaluator.arithmetic;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.meta;
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.constants;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.composites;
-	using Zenletia.Kablok.Runtime.prefabs.pHydraulog.statements;
-	using Zenletia.Kablok.Runtime.prefabs.pHydraulog.specification;
-	using Zenletia.Kablok.Runtime.prefabs.pHydraulog.specification.patterns;
-	using Zenletia.Kablok.Runtime.prefabs.pHydraulog.specification.pdg;
-	using Zenletia.Kablok.Runtime.prefabs.pHydraulog.specification.context;
 	using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq.xxxx;
 	using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq.xxxxx;
 	/// <summary>

@@ -2,19 +2,12 @@ using System;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.quote;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.@bool;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.control;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.stream;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.fail;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.cut;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.fork;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.goal;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -4,22 +4,11 @@ namespace Zenletia.JLCA.Maps
     using System.Runtime.CompilerServices;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.reader;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.writer;
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.parser.sintax;
-    using Zenletia.Kablok.Runtime.parser.sparser;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.id;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.operators;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.operators.connectives;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.operators.constraints;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.operators.constraints.predicates;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.operators.constraints.evaluablePredicates;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.jocker;
 
     /// <summary>
     /// Conversion rule for the constructor of the image-list drawing parameters structure. It

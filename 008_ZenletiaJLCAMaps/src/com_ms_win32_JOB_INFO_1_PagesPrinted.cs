@@ -1,5 +1,4 @@
 using Zenletia;
-using Zenletia.JLCA.Utils;
 using System;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

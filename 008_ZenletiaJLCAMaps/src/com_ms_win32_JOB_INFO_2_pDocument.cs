@@ -3,11 +3,8 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.primitives;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.cata;
-using Zenletia.Kablok.Runtime.cata.mechanisms;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -7,9 +7,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.matcher.kadmin;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.constants;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.variables;
 namespace Zenletia.JLCA.Maps {
 /// <summary>
 /// Rewrites a two-part expression headed by the functor checked in matchFunctor into a replacement

@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.JLCA.Maps;
-using Zenletia.JLCA.Maps.Support;
 using Zenletia.Kablok.Runtime.evaluator;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 

@@ -3,15 +3,11 @@ using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.util;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.evaluator.realm;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.sys;
-using Zenletia.Kablok.Runtime.evaluator.constraints;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.JLCA.Maps {
 #pragma warning disable 219

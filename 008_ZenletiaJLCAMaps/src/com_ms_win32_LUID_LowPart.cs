@@ -2,20 +2,13 @@ namespace Zenletia.JLCA.Maps
 {
 	using System;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.tokens.variables;
-	using Zenletia.Kablok.Runtime.evaluator.streams.primitives;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.fns;
-	using Zenletia.Kablok.Runtime.evaluator.environments.descriptors;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.tokens.constants.intConstants;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.tokens.constants.intConstants.smallInts;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.tokens.constants.composedConstants;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.propList;
 	
 	/// <summary>
 	/// Rewriting rule for reading the low part of the identifier; same shape as the high-part rule,

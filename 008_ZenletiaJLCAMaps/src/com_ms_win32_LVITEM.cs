@@ -5,8 +5,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.util;
-using Zenletia.Kablok.Runtime.wfeforms;
 namespace Zenletia.JLCA.Maps {
 	/// <summary>
 	/// Rewrite rule for one form of the list-view item expression. It matches the same functor

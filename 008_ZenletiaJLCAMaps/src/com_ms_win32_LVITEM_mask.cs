@@ -6,8 +6,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.evaluator.numbers;
-using Zenletia.Kablok.Runtime.symbols;
 
 namespace Zenletia.JLCA.Maps
 {

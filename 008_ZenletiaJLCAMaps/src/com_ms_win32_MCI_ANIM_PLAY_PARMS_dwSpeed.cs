@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using compounds = Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using atoms = Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.JLCA.Runtime;
 using Symbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq;
 namespace Zenletia.JLCA.Maps
 {

@@ -6,8 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.operations;
-using Zenletia.Kablok.Runtime.system;
 
 namespace Zenletia.JLCA.Maps
 {

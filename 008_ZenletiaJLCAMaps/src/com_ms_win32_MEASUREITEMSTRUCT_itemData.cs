@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.specialforms;
 namespace Zenletia.JLCA.Maps {
     /// <summary>
     /// Rule for the item-data field. On a matching access it reports the field for manual review

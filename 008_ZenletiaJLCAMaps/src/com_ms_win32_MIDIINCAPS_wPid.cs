@@ -8,9 +8,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.qengine;
-	using Zenletia.Kablok.Runtime.xcall;
-	using Zenletia.Kablok.Runtime.xcall.xcallexceptions;
 	
 	/// <summary>
 	/// Conversion rule for a product-id field read; same shape as the other two rules, with member

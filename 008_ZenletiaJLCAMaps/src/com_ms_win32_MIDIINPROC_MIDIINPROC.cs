@@ -1,22 +1,13 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System.Resources;
-	using Zenletia.Kablok.Runtime.coreStructure.ADT;
-	using Zenletia.Kablok.Runtime.coreStructure.ADT.persistence;
-	using Zenletia.Kablok.Runtime.coreStructure.knowledgeUnits;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.reduction;
-	using Zenletia.Kablok.Runtime.evaluator.exceptions;
-	using Zenletia.Kablok.Runtime.evaluator.inference.knowledgebase;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.formats;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.documentations;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.ontological_layers;
 
 	
 	

@@ -8,7 +8,6 @@ namespace Zenletia.JLCA.Maps
 	using Kablok.Runtime.parser.sexpressions;
 	using Kablok.Runtime.parser.sexpressions.atoms;
 	using Kablok.Runtime.parser.sexpressions.compounds;
-	using Utils;
 	using xxxx = pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx;
 	using xxxxx = pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx;
 

@@ -6,8 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.raw;
-using Zenletia.Kablok.Runtime.io;
 using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.JLCA.Maps

@@ -6,9 +6,9 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.functorFile.internalFunctions;
 namespace Zenletia.JLCA.Maps {
  /// <summary>
  /// Rewrite rule for MMIOINFO: it accepts any expression, so the rewrite branch is always taken.

@@ -6,8 +6,6 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.elements;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.singletons;
     using Zenletia.Kablok.Runtime.utils;
     
     /// <summary>

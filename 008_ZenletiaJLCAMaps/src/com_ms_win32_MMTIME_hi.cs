@@ -2,9 +2,9 @@ namespace Zenletia.JLCA.Maps
 {
 	using System;
 	using Zenletia.Kablok.Runtime;
-	using Zenletia.Kablok.Runtime.streams; // Stream operators
 	using Zenletia.Kablok.Runtime.evaluator;	// Evaluator
 	using Zenletia.Kablok.Runtime.evaluator.environments;	// Environment operators
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams; // Stream operators
 	using Zenletia.Kablok.Runtime.matcher;	// Matcher
 	using Zenletia.Kablok.Runtime.parser.sexpressions; // Sxpressions

@@ -5,10 +5,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.Primitives;
 using Zenletia.Kablok.Runtime.matcher;
 using System;
-using Zenletia.Kablok.Runtime.errors;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.JLCA.Maps
 {

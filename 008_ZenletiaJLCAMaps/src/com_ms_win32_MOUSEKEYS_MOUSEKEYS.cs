@@ -1,20 +1,12 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.functions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.booleans;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
-using Zenletia.Kablok.Runtime.parser.sexpressions.strings;
-using Zenletia.Kablok.Runtime.parser.sexpressions.chars;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers.integers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers.reals;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.power;
 
 namespace Zenletia.JLCA.Maps
 {

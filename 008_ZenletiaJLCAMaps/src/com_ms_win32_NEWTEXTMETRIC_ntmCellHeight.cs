@@ -3,15 +3,11 @@ namespace Zenletia.JLCA.Maps
 
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.matcher.primitive;
-	using Zenletia.Kablok.Runtime.matcher.primitive.arity;
-	using Zenletia.Kablok.Runtime.matcher.primitive.types;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.ioutils;
 
 	/// <summary>
 	/// Translation rule for reading the cell-height field. Its apply, match and rewrite steps

@@ -10,7 +10,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.JLCA.Utils;
 
 	
 	/// <summary>

@@ -5,11 +5,8 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.constants;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.variables;
 using Zenletia.JLCA;
-using Zenletia.Kablok.Runtime.parser.sexpressions.comments;
 using Zenletia.Kablok.Runtime;
 
 namespace Zenletia.JLCA.Maps

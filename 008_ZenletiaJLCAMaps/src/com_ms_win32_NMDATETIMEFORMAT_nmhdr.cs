@@ -4,11 +4,9 @@ namespace Zenletia.JLCA.Maps
   using Zenletia.Kablok.Runtime.evaluator;
   using Zenletia.Kablok.Runtime.evaluator.streams;
   using Zenletia.Kablok.Runtime.parser.sexpressions;
-  using Zenletia.Kablok.Runtime.parser.sexpressions.numbers; 
   using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
   using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
   using Zenletia.Kablok.Runtime.matcher;
-  using Zenletia.Kablok.Runtime.parser.sexpressions.builtins;
   using Zenletia.Kablok.Runtime.evaluator.environments;
   using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
   /// <summary>

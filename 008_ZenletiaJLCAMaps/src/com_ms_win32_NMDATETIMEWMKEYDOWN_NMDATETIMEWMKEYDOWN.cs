@@ -1,4 +1,3 @@
-using Zenletia.Kablok.Runtime.lib;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;

@@ -4,9 +4,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.scanner;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Backend.JLCA;
 namespace Zenletia.JLCA.Maps
 {
  /// <summary>

@@ -5,7 +5,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.rewriter.rewrites;
 namespace Zenletia.JLCA.Maps {
 	/// <summary>
 	/// Rewrite rule for the uChanged field: matches a two-argument form, emits three warnings, and

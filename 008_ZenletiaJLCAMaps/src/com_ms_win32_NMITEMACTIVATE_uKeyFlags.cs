@@ -5,7 +5,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.rewriter.rewrites;
 namespace Zenletia.JLCA.Maps {
 	/// <summary>
 	/// Rewrite rule for the uKeyFlags field, identical in shape to the uChanged rule except for the

@@ -1,11 +1,9 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.evaluator.snodes;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.matcher.mpatterns.values;
 namespace Zenletia.JLCA.Maps{
 	/// <summary>
 	/// Translation rule for a read of the changed-flags field. It keeps the environment it was

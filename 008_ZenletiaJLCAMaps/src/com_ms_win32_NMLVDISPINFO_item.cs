@@ -1,18 +1,12 @@
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.ast;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.memory;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.persist;
-using Zenletia.Kablok.Runtime.primitives;
-using Zenletia.Kablok.Runtime.processors;
-using Zenletia.Kablok.Runtime.resources.usertypes;
 namespace Zenletia.JLCA.Maps
 {
 	public class com_ms_win32_NMLVDISPINFO_item:ClosureAtom

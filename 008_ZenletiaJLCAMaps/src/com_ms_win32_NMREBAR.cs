@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.matcher ;
 using Zenletia.Kablok.Runtime.parser.sexpressions ; 
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms ; 
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds ; 
-using Zenletia.Kablok.Runtime.parser.sexpressions.Consoles ; 
 namespace Zenletia.JLCA.Maps { 
     /// <summary>
     /// Rewrites any head term: the first clause always matches, so the second clause and the FALSE

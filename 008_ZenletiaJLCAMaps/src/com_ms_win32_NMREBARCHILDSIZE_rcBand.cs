@@ -1,22 +1,15 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.streams;
-using Zenletia.Kablok.Runtime.validator.errors;
-using Zenletia.Kablok.Runtime.validator;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.helpers;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.JLCA.Maps;
-using Zenletia.JLCA.Maps.Smo;
-
-using Com.Ms.Win32_2;
 
 
 
-using Zenletia.Kablok.Runtime.evaluator.eqsolver;
+
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary> Generated class for the closure:pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m20492 </summary>

@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.matcher ;
 using Zenletia.Kablok.Runtime.parser.sexpressions ; 
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms ; 
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds ; 
-using Zenletia.Kablok.Runtime.parser.sexpressions.Consoles ; 
 namespace Zenletia.JLCA.Maps { 
     /// <summary>
     /// Same shape as the rcTarget rule: a two-argument term passing the m18176 check is rewritten,

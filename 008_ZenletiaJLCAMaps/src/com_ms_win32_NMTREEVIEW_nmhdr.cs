@@ -3,14 +3,9 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.prolog;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.pmc;
-using Zenletia.Kablok.Runtime.lexer;
-using Zenletia.Kablok.Runtime.property;
-using Zenletia.Kablok.Runtime.property.values;
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary>

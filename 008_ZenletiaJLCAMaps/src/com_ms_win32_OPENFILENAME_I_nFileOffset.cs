@@ -4,10 +4,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.debugger;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.errors;
-using Zenletia.Kablok.Runtime.evaluator.errors.cxx;
 using Zenletia.Kablok.Runtime.matcher;
 
 using RT=Zenletia.Kablok.Runtime.evaluator.Globals;

@@ -6,10 +6,8 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.operators;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.textLibraries;
 namespace Zenletia.JLCA.Maps {
     /// <summary>
     /// Translation rule for the structure type itself. Its first clause always succeeds without

@@ -1,4 +1,3 @@
-using Zenletia.Kablok.Runtime.refereeHooks;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

@@ -1,16 +1,12 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.extras;
-using Zenletia.Kablok.Runtime.tools.history;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;
 using System;
 using System.Runtime.CompilerServices;
-using Zenletia.Kablok.Runtime.tools;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.analyzer.predicates;
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary>

@@ -6,7 +6,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.operators;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	
 	/// <summary>

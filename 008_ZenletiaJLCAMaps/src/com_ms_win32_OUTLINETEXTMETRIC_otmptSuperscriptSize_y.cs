@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.JLCA.Maps.Common;
 namespace Zenletia.JLCA.Maps {
    /// <summary>
    /// Rewrite rule for one font-metrics member access. Input that does not match is answered with

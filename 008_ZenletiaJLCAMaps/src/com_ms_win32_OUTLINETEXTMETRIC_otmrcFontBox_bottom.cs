@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.JLCA.Maps.Common;
 namespace Zenletia.JLCA.Maps {
    /// <summary>
    /// Same shape as the other member rules; only the target literal m904 differs.

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.JLCA.Maps.Common;
 namespace Zenletia.JLCA.Maps {
    /// <summary>
    /// Rule for a different member of the same structure; it differs from its siblings only in the

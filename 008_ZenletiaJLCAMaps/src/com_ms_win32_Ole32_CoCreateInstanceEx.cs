@@ -4,18 +4,14 @@ namespace Zenletia.JLCA.Maps
 
     using Zenletia.Kablok.Runtime;
     using Zenletia.Kablok.Runtime.parser;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.types;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.evaluator.forms;
-    using Zenletia.Kablok.Runtime.evaluator.forms.language;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.primitives;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.utils;
-    using Zenletia.Kablok.Runtime.io;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 	/// <summary>

@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps
 {
-	using Zenletia.JLCA.Utils;
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
@@ -10,7 +9,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
 	using Zenletia.Kablok.Runtime.utils;
 	
 	

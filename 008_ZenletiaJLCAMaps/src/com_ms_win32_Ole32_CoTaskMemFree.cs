@@ -1,18 +1,12 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.frames;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.iterators;
-using Zenletia.Kablok.Runtime.parser.sexpressions.nodes;
-using Zenletia.Kablok.Runtime.parser.sexpressions.strings;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.alists;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace   Zenletia.JLCA.Maps

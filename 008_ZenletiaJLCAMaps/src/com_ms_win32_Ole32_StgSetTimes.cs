@@ -1,5 +1,4 @@
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.data;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;

@@ -1,15 +1,9 @@
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.matcher.predicates;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.Kobjects;
-using Zenletia.Kablok.Runtime.matcher.predicates.controls;
-using Zenletia.Kablok.Runtime.matcher.predicates.quantifiers;
-using Zenletia.Kablok.Runtime.matcher.predicates.datatypes;
-using Zenletia.Kablok.Runtime.matcher.resolution.domain;
 using Zenletia.Kablok.Runtime.matcher;
 using System;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -1,9 +1,6 @@
-using Zenletia.Kablok.Runtime.constraints;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.constraints.cinterface;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.rexpressions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

@@ -1,9 +1,7 @@
 namespace Zenletia.JLCA.Maps
 {
     using Zenletia.Kablok.Runtime.evaluator.environments;	
-    using Zenletia.Kablok.Runtime.evaluator.functions;	
     using Zenletia.Kablok.Runtime.evaluator.streams;	
-    using Zenletia.Kablok.Runtime.evaluator.threads;	
     using Zenletia.Kablok.Runtime.matcher;	
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;	
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;	

@@ -8,7 +8,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using streams = Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using matcher = Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.matcher.matchers;
 using matchers = Zenletia.Kablok.Runtime.matcher.matchers;
 using Zenletia.Kablok.Runtime.parser;
 using parser = Zenletia.Kablok.Runtime.parser;

@@ -8,9 +8,7 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.errors;
     using Zenletia.Kablok.Runtime.parser;
-    using Zenletia.Kablok.Runtime.core;
     
     
     /// <remarks>

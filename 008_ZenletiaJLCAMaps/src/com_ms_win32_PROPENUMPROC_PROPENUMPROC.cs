@@ -2,8 +2,6 @@ namespace Zenletia.JLCA.Maps
 {
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.log;
-	using Zenletia.Kablok.Runtime.evaluator.predefs;
 	using Zenletia.Kablok.Runtime.evaluator.primitives;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;

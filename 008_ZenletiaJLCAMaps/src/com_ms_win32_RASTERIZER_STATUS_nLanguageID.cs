@@ -2,19 +2,14 @@ namespace Zenletia.JLCA.Maps
 {
 	using System;
 	using Zenletia.Kablok.Runtime;
-	using Zenletia.Kablok.Runtime.io;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.promises;
-	using Zenletia.Kablok.Runtime.evaluator.renamings;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.streams.comparators;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.evaluator.primitives;
-	using Zenletia.Kablok.Runtime.evaluator.primitives.arity;
-	using Zenletia.Kablok.Runtime.evaluator.primitives.constraints;
 	using Zenletia.Kablok.Runtime.matcher;
 	/// <summary>
 	/// Rule for the language-ID field; the pattern must match before any rewrite is produced.

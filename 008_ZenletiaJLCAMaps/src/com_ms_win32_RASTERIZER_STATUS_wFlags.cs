@@ -9,13 +9,9 @@ namespace Zenletia.JLCA.Maps
     //------------------------------------------
     // Wrapper class for method RASTERIZER_STATUS_wFlags
     //------------------------------------------
-    using Zenletia.Kablok.Runtime.clobber;
-    using Zenletia.Kablok.Runtime.elo;
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.evaluator.ch;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.exceptions;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
 

@@ -1,27 +1,17 @@
 using System; 
-using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.lib;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
-using Zenletia.Kablok.Runtime.database;
-using Zenletia.Kablok.Runtime.evaluator.manipulations;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.evaluator.structures;
-using Zenletia.Kablok.Runtime.evaluator.cuts;
-using Zenletia.Kablok.Runtime.evaluator.directives;
-using Zenletia.Kablok.Runtime.forms;
-using Zenletia.Kablok.Runtime.net;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.evaluator.procedure;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 

@@ -1,19 +1,10 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System;
-	using crlibc.util;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.specialforms;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.threads;
-	using Zenletia.Kablok.Runtime.library;
-	using Zenletia.Kablok.Runtime.libreria;
-	using Zenletia.Kablok.Runtime.libreria.controles;
-	using Zenletia.Kablok.Runtime.libreria.controles.flujo;
-	using Zenletia.Kablok.Runtime.libreria.controles.interacceptor;
-	using Zenletia.Kablok.Runtime.libreria.matematica;
-	using Zenletia.Kablok.Runtime.libreria.predicados;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

@@ -1,13 +1,11 @@
 namespace Zenletia.JLCA.Maps
 {
-	using Zenletia.Kablok.Runtime.evaluator.bridges;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.tokenizer.grammars;
 	/// <summary>
 	/// Conversion rule for one legacy Windows type: a single-argument form emits a translation,
 	/// anything else yields nil, and FALSE is reachable only if both matchers fail.

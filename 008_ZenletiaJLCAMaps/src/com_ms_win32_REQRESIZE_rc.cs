@@ -9,23 +9,15 @@ namespace Zenletia.JLCA.Maps
 	using System.Runtime.Remoting.Proxies;
 	using System.Runtime.Remoting.Services;
 	using Kablok.Runtime;
-	using Kablok.Runtime.util;
 	using Kablok.Runtime.matcher;
 	using Kablok.Runtime.evaluator.streams;
 	using Kablok.Runtime.evaluator;
-	using Kablok.Runtime.evaluator.mutables;
 	using Kablok.Runtime.parser.sexpressions.atoms;
-	using Kablok.Runtime.parser.sexpressions.atoms.core;
 	using Kablok.Runtime.parser.sexpressions.compounds;
 	using Kablok.Runtime.evaluator.environments;
-	using Kablok.Runtime.sexpressions;
-	using Kablok.Runtime.parser.namespaces;
-	using Kablok.Runtime.parser.kblparser;
 	using Kablok.Runtime.parser.sexpressions;
 	using Kablok.Runtime.parser;
 	
-	using com.ms.win32;
-	using com.ms.dll;
 	/// <summary>
 	/// Rewrite rule for uses of the rectangle field. It is shaped like the header-field rule and
 	/// differs only in the constant m4202 placed in the result.

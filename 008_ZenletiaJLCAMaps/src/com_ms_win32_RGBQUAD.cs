@@ -1,13 +1,11 @@
 namespace Zenletia.JLCA.Maps
 {
-	using Zenletia.Kablok.Runtime.evaluator.bridges;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.tokenizer.grammars;
 	/// <summary>
 	/// Rule whose pattern accepts any argument form, so every call produces the translation.
 	/// </summary>

@@ -7,8 +7,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.strings;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using env = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using k = Zenletia.Kablok.Runtime.evaluator.Globals;

@@ -3,26 +3,13 @@ using System;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.printer;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.profiling;
-using Zenletia.Kablok.Runtime.evaluator.klib;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.Lib;
-using Zenletia.KRuntime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.keywords;
-using Zenletia.Kablok.Runtime.parser.sexpressions.wfe;
-using Zenletia.Kablok.Runtime.parser.sexpressions.pairs;
-using Zenletia.Kablok.Runtime.evaluator.extensions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.option;
-using Zenletia.Kablok.Runtime.matcher.ruleset;
-using Zenletia.Kablok.Runtime.matcher.rule.kinds;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.JLCA.Maps {

@@ -1,17 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.cache;
-using Zenletia.Kablok.Runtime.evaluator.compiler;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.evaluators;
-using Zenletia.Kablok.Runtime.evaluator.heap;
-using Zenletia.Kablok.Runtime.evaluator.signal;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.transformation;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numerics;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.JLCA.Maps;
 

@@ -1,22 +1,12 @@
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.lexics;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.checker;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.parser.serializable;
-using Zenletia.Kablok.Runtime.io;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.internals;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.internals.kconsts;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.parameters;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.database;
-using Zenletia.Kablok.Runtime.database.managers;
-using Zenletia.Kablok.Runtime.farrell.Parser;
 using Zenletia.JLCA;
 namespace Zenletia.JLCA.Maps
 {

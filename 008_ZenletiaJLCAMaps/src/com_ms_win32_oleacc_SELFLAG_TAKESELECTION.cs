@@ -1,6 +1,4 @@
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.core;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

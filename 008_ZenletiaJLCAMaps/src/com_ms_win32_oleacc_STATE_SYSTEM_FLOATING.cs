@@ -2,14 +2,12 @@ namespace Zenletia.JLCA.Maps
 {
 
     using Zenletia.JLCA;
-    using Zenletia.Kablok.Runtime.clib;
     using System;
     using Zenletia.Kablok.Runtime;
-    using Zenletia.Kablok.Runtime.reflect;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.streams.utils;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

@@ -5,10 +5,9 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.controller.dynamic;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.parser.sexpressions.globals;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 
 namespace Zenletia.JLCA.Maps

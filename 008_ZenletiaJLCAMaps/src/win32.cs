@@ -3,17 +3,15 @@ namespace Zenletia.JLCA.Maps
 using System;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.graph;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.cfgs;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Maps.MapRuntimeUtils;
 public class com_ms_win32_Lz32 : ClosureAtom{
 	public com_ms_win32_Lz32(Environment env) : base (env){} 	 public override Flowable apply(Compound args, Flowable exp, Globals globals)
 	{

@@ -1,4 +1,3 @@
-using Zenletia.JLCA.Maps.EmptyMaps;
 namespace Zenletia.JLCA.Maps
 {
 	

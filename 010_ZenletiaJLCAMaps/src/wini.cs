@@ -5,7 +5,6 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.qualifiers;
 using Zenletia.JLCA.Maps.Win32Symbols;
 
 namespace Zenletia.JLCA.Maps

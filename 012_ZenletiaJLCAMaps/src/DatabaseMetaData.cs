@@ -1,16 +1,12 @@
 namespace Zenletia.JLCA.Maps
 {
 	using Zenletia.Kablok.Runtime.evaluator;
-	using Zenletia.Kablok.Runtime.evaluator.encapsulation;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.exceptions;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.evaluator.ombridge;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.language;
 	/// <summary>
 	/// Rewrite rule closure: a call whose functor matches z142057 and has exactly two arguments
 	/// yields the value bound to m42062. Any other input falls through to the default branch.

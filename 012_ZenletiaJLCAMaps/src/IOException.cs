@@ -8,20 +8,9 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.parser.alphabets;
-using Zenletia.Kablok.Runtime.parser.grammars;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.builtins;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.primitives;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.unknowns;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.expressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.expressions.program;
-using Zenletia.Kablok.Runtime.parser.sexpressions.expressions.special;
-using Zenletia.Kablok.Runtime.parser.sexpressions.visitors;
-using Zenletia.Kablok.Runtime.parser.tokenizer;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.dynamic;
 using Zenletia.Kablok.Runtime;
 
 

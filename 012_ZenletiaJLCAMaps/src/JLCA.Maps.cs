@@ -1,17 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.translator;
-using Zenletia.Kablok.Runtime.extentions;
-using Zenletia.Kablok.Runtime.evaluator.streams.utils;
-using Zenletia.Kablok.Runtime.builder;
 namespace Zenletia.JLCA.Maps
 {
 	#region la clase Zenletia.JLCA.Maps.java_util_Arrays_sort

@@ -3,14 +3,10 @@ namespace Zenletia.JLCA.Maps
    using Zenletia.Kablok.Runtime.evaluator.environments;
    using Zenletia.Kablok.Runtime.evaluator.streams;
    using Zenletia.Kablok.Runtime.evaluator;
-   using Zenletia.Kablok.Runtime.evaluator.streams.functions;
    using Zenletia.Kablok.Runtime.parser.sexpressions;
    using Zenletia.Kablok.Runtime.utils;
    using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
    using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-   using Zenletia.Kablok.Runtime.assimilator.directives;
-   using Zenletia.Kablok.Runtime.assimilator;
-   using Zenletia.Kablok.Runtime.parser.combinations;
    using Zenletia.Kablok.Runtime.matcher;
    using Zenletia.Kablok.Runtime;
 

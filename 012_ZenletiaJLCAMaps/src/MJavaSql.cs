@@ -1,23 +1,11 @@
 using Zenletia.JLCA.Maps;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.specialforms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.javatranslator;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.JLCA.Rules.Utils;
-using Zenletia.JLCA.BalDom.Exceptions;
-using Zenletia.JLCA.BalDom.Constructs;
-using Zenletia.JLCA.BalDom.Types;
-using Zenletia.JLCA.BalDom.Values;
-using Zenletia.JLCA.BalDom.Expressions;
-using Zenletia.JLCA.BalDom.Elements;
-using Zenletia.JLCA.BalDom.Commons;
-using Zenletia.JLCA.BalDom.Statements;
-using Zenletia.JLCA.BalDom.Comments;
 
 namespace Zenletia.JLCA.Maps
 {

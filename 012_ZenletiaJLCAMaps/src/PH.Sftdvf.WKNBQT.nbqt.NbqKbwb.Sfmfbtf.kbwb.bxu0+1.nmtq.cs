@@ -6,7 +6,6 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.semantics.procedures;
     
     
     public partial class java_awt_Rectangle_Rectangle : ClosureAtom {

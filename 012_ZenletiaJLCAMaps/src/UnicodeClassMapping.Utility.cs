@@ -1,11 +1,9 @@
 namespace Zenletia.JLCA.Maps
 {
 	using Zenletia.Kablok.Runtime;
-	using Zenletia.Kablok.Runtime.adt.dictionaries;
-	using Zenletia.Kablok.Runtime.central;
 	using Zenletia.Kablok.Runtime.evaluator;
-	using Zenletia.Kablok.Runtime.evaluator.cache;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.exceptions;
 	using Zenletia.Kablok.Runtime.matcher;

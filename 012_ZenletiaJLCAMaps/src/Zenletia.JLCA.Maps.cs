@@ -2,16 +2,12 @@ using System;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.lambdaexpr;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.script;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.lang;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.builtins;
-using Zenletia.Kablok.Runtime.systemcalls;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -1,12 +1,9 @@
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.evaluator.adaptors;
-using Zenletia.Kablok.Runtime.evaluator.adaptors.dotnet;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.literals;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.JLCA.Maps

@@ -1,19 +1,14 @@
 using System;
-using Zenletia.Kablok.Runtime.unification;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.unification.variable;
-using Zenletia.Kablok.Runtime.unification.unifyable;
-using Zenletia.Kablok.Runtime.unification.terms;
-using Zenletia.Kablok.Runtime.unification.union_operations;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.generator;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.Maps

@@ -8,10 +8,7 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.parser;
-    using Zenletia.Kablok.Runtime.parser.ktokens;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-    using Zenletia.Kablok.Runtime.io;
-    using Zenletia.Kablok.Runtime.api;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
     using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;

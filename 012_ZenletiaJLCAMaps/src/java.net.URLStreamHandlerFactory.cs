@@ -1,19 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.Lexer;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.general;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.tags;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.matcher.patterns;
-using Zenletia.Kablok.Runtime.matcher.patterns.templates;
-using Zenletia.Kablok.Runtime.matcher.patterns.reflect;
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary>

@@ -5,10 +5,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.figurators;
-using Zenletia.Kablok.Runtime.transformer;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.typechecker;
 
 namespace Zenletia.JLCA.Maps {
 	/// <summary>

@@ -1,22 +1,11 @@
 using System;
-using Zenletia.Kablok.Runtime.parser.tokens;
-using Zenletia.Kablok.Runtime.parser.iutilities;
-using Zenletia.Kablok.Runtime.parser.restrictions;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.quotes;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.literals;
-using Zenletia.Kablok.Runtime.evaluator.jcollections;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.plugins.jcollections;
-using Zenletia.Kablok.Runtime.evaluator.plugins.streams;
-using Zenletia.Kablok.Runtime.evaluator.compiler;
-using Zenletia.Kablok.Runtime.evaluator.plugins.init;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.specializations;
 using Zenletia.Kablok.Runtime;
 
 namespace Zenletia.JLCA.Maps

@@ -5,14 +5,6 @@ using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.vectors;
-using Zenletia.Kablok.Runtime.parser.sexpressions.quoteds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.subrs;
-using Zenletia.Kablok.Runtime.parser.sexpressions.ports.file;
-using Zenletia.Kablok.Runtime.parser.sexpressions.ports;
-using Zenletia.Kablok.Runtime.evaluator.variables;
-using Zenletia.Kablok.Runtime.evaluator.frames;
-using Zenletia.Kablok.Runtime.evaluator.cells;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 namespace Zenletia.JLCA.Maps {

@@ -4,17 +4,9 @@ namespace Zenletia.JLCA.Maps {
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.matcher.collections;
-	using Zenletia.Kablok.Runtime.parser.rules;
-	using Zenletia.Kablok.Runtime.parser.rules.collections;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.collections;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.solver;
-	using Zenletia.Kablok.Runtime.solver.collections;
-	using Zenletia.Kablok.Runtime.tools;
-	using Zenletia.Kablok.Runtime.tools.collections;
 	
 	
 	/// <summary>

@@ -5,8 +5,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numeric;
-using Zenletia.Kablok.Runtime.evaluator.expressions;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 
@@ -14,7 +12,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
     Java construct mapped: java.io.ObjectStreamClass.ClassArraySort
 */
 
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numeric;
 
 namespace Zenletia.JLCA.Maps
 {

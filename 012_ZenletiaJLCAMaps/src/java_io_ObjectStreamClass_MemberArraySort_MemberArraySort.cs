@@ -1,17 +1,12 @@
 using Zenletia.JLCA.Maps;
-using Zenletia.Kablok.Runtime.csharp;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.errors;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.macros;
-using Zenletia.Kablok.Runtime.parser.sexpressions.macros.factory;
-using Zenletia.Kablok.Runtime.parser.sexpressions.pools;
-using Zenletia.Kablok.Runtime.primitives.objects;
 using System;
 using Symbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp00_nmtq.xxxx;
 namespace Zenletia.JLCA.Maps{

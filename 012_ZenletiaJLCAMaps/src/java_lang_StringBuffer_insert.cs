@@ -3,19 +3,12 @@ using System;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.transformit;
-using Zenletia.Kablok.Runtime.transformit.meta;
-using Zenletia.Kablok.Runtime.transformit.actions;
-using Zenletia.Kablok.Runtime.transformit.copier;
-using Zenletia.Kablok.Runtime.transformit.linker;
-using Zenletia.Kablok.Runtime.transformit.linker.searchtables;
-using Zenletia.QueryIt;
-using Zenletia.QueryIt.Annotators;
 
 namespace Zenletia.JLCA.Maps
 {

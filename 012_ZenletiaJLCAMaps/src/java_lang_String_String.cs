@@ -1,17 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.internals.symbols;
-using Zenletia.Kablok.Runtime.internals.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.internals;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.fromkawa.runtime;
-using Zenletia.Kablok.Runtime.Exceptions;
 namespace Zenletia.JLCA.Maps{
 public partial class java_lang_String_String : ClosureAtom {
 /// <summary>

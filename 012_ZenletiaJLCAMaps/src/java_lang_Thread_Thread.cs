@@ -3,10 +3,8 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.text;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.exceptions;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     /// <summary>
     /// A ClosureAtom whose bodies are chosen by numeric label in ifmethod. It keeps no fields of

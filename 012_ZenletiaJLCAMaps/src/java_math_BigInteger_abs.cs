@@ -1,12 +1,8 @@
-using Zenletia.Kablok.Utils.KabCollections;
 using System;
 
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
-using Zenletia.Kablok.Runtime.parser.sexpressions.tags;
-using Zenletia.Kablok.Runtime.parser.unwinder;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds.evaluable;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;

@@ -4,18 +4,12 @@ using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.monads;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.expressions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.evaluator.repl.usercode;
-using Zenletia.Kablok.Runtime.evaluator.patterns;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.expressions.nativecall;
-using Zenletia.Kablok.Runtime.evaluator.expressions.predicates;
-using Zenletia.Kablok.Runtime.evaluator.magic;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 
 namespace Zenletia.JLCA.Maps

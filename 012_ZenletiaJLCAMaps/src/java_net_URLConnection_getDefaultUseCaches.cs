@@ -1,17 +1,13 @@
 namespace Zenletia.JLCA.Maps
 {
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.debugger;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.frames;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.lispfuns;
-    using Zenletia.Kablok.Runtime.table;
     using ArrayList = System.Collections.ArrayList;
     /// <summary>
     /// Conversion rule applied as a closure. It tries three call shapes in a fixed order and

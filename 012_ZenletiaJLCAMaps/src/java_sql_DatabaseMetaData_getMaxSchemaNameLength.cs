@@ -4,14 +4,10 @@ namespace Zenletia.JLCA.Maps
 
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.compiler;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.errors;
-using Zenletia.Kablok.Runtime.evaluator.tools;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.environments.tools;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

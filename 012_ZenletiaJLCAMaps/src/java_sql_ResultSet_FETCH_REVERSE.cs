@@ -8,7 +8,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.tokenizer;
 
     /// <summary>
     /// Matches a use of the reverse fetch constant and returns the bound replacement; the fallback

@@ -2,19 +2,12 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.tree;
 using Zenletia.JLCA.Maps;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
-using Kablok.System.Collections.Generic;
-using Kablok.System;
-using Kablok.System.IO;
-using Kablok.System.Collections;
-using Kablok.System.Text;
 using Zenletia.JLCA;
-using Zenletia.Utils.Exceptions;
 namespace Zenletia.JLCA.Maps{
 /// <summary>
 /// Rewrite rule for one call form. apply binds the call's arguments to a pattern, then

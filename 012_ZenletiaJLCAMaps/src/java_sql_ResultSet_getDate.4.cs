@@ -1,21 +1,11 @@
-using Zenletia.Kablok.Runtime.builtins;
-using Zenletia.Kablok.Runtime.builtins.special;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.procedures;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.streams.monads.evaluation;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numbers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numbers.doubles;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numbers.integers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numbers.integers.int32;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.numbers.integers.int64;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.relationals;
 using Zenletia.Kablok.Runtime.utils;
 
 

@@ -4,12 +4,11 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.evaluator.environments;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.utils;
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.types;
-    using Zenletia.Kablok.Runtime.types.conversion; 
     using Quark = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_nmtq;
 
     public partial class java_sql_ResultSet_getTime: ClosureAtom {

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.serializers;
 using Zenletia.Kablok.Runtime.utils;
 using Call = Zenletia.Kablok.Runtime.evaluator.calls.Call;
 using Closure = Zenletia.Kablok.Runtime.evaluator.closures.Closure;

@@ -3,17 +3,13 @@ using System;
 namespace Zenletia.JLCA.Maps
 {
   using Zenletia.Kablok.Runtime.evaluator;
-  using Zenletia.Kablok.Runtime.evaluator.bool_evaluation_state;
   using Zenletia.Kablok.Runtime.evaluator.environments;
-  using Zenletia.Kablok.Runtime.evaluator.frames_environments;
   using Zenletia.Kablok.Runtime.evaluator.streams;
-  using Zenletia.Kablok.Runtime.evaluator.thread;
   using Zenletia.Kablok.Runtime.matcher;
   using Zenletia.Kablok.Runtime.parser;
   using Zenletia.Kablok.Runtime.parser.sexpressions;
   using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
   using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-  using Zenletia.Kablok.Runtime.parser.sexpressions.utils;
   using Zenletia.Kablok.Runtime.utils;
 
   /// <summary>

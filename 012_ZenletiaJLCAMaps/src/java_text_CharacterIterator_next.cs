@@ -4,8 +4,6 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.objects;
 using Zenletia.Kablok.Runtime.matcher;
 
 

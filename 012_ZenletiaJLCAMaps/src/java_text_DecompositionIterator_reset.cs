@@ -1,13 +1,11 @@
 using System;
 using System.Runtime.CompilerServices;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.lang;
-using Zenletia.Kablok.Runtime.lang.datatypes;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
@@ -15,8 +13,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using io_Serializable = Zenletia.JLCA.Maps.java_io_Serializable;
 using lang_Cloneable = Zenletia.JLCA.Maps.java_lang_Cloneable;
 using java_lang_Cloneable_clone = Zenletia.JLCA.Maps.java_lang_Cloneable_clone;
-using Zenletia.Kablok.Runtime.lang.exceptions;
-using Zenletia.Kablok.Runtime.lang.reflect;
 using java_lang_System = Zenletia.JLCA.Maps.java_lang_System;
 namespace Zenletia.JLCA.Maps
 {

@@ -1,15 +1,12 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.quoting;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
-using Zenletia.Kablok.Runtime.primitives;
-using Zenletia.Kablok.Runtime.parser.sexpressions.boxing;
 using Zenletia.Kablok.Runtime.utils;
 using Console = System.Console;
 using VisitorType = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp.VisitorType;

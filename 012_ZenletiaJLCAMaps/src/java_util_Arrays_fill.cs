@@ -6,10 +6,9 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.unifications;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.evaluator.collectors;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -1,8 +1,6 @@
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.thirdparty;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.grammars;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
@@ -10,7 +8,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.meta;
 using Zenletia.JLCA.Maps;
 namespace Zenletia.JLCA.Maps
 {

@@ -2,7 +2,6 @@ namespace Zenletia.JLCA.Maps
 {
 using System; 
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.evaluator.recorders;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.matcher;
@@ -11,11 +10,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Transformation.Engine.gllr1;
-using Zenletia.Transformation.Engine.lexer;
-using Zenletia.Transformation.Engine.utils;
-using Zenletia.Transformation.Engine.smachines;
-using Zenletia.Transformation.Engine.recursivedescent;
     
     
   

@@ -5,8 +5,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.constants;
-using Zenletia.Kablok.Runtime.parser.sexpressions.predeficlasses;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.JLCA.Maps
 {

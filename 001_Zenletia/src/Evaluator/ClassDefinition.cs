@@ -3,9 +3,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.exceptions;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.parser.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator

@@ -1,16 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.services;
-using Zenletia.Kablok.Runtime.evaluator.services.operations;
-using Zenletia.Kablok.Runtime.evaluator.services.operations.graphical;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.parser.expressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.actions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.evaluator.procedure;
 using Zenletia.Kablok.Runtime.evaluator;
 namespace Zenletia.Evaluator
 {

@@ -1,17 +1,10 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.algorithms.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.intensionalTypes;
-using Zenletia.Kablok.Runtime.evaluator.primitives.streams;
-using Zenletia.Kablok.Runtime.evaluator.primitives.strings;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.typeUtils;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.kabalEquations;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.transducers.scripting;
 
 namespace Zenletia.Evaluator
 {

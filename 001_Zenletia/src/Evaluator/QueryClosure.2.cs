@@ -34,7 +34,6 @@ using Type = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Type;
 using TypeConstructor = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.TypeConstructor;
 using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorException;
 
-using static Zenletia.Evaluator.TranslatorSymbols;
 
 namespace Zenletia.Evaluator
 {

@@ -6,7 +6,6 @@ using parser = Zenletia.Kablok.Runtime.parser;
 using atoms = Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using compounds = Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.preprocess;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 namespace Zenletia.Evaluator
 {

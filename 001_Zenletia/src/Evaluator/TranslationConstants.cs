@@ -1,14 +1,7 @@
 namespace Zenletia.Evaluator {
 using System;
-using Zenletia.Kablok.Runtime.Array;
-using Zenletia.Kablok.Runtime.parser.Procedure;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.Reader;
-using Zenletia.Kablok.Runtime.Writer;
-using Zenletia.Kablok.java.lang;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Utils.JLCA;
-using Zenletia.Kablok.Runtime.expander;
 
 /// <summary>
 /// Shared atom constants for the preprocessing and translation pipeline. Every field is public

@@ -1,24 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.concurrency;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.bindings;
-using Zenletia.Kablok.Runtime.evaluator.classes;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.expandables;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.streams.pstreams;
-using Zenletia.Kablok.Runtime.evaluator.threading;
-using Zenletia.Kablok.Runtime.http;
-using Zenletia.Kablok.Runtime.javalangs;
-using Zenletia.Kablok.Runtime.javautils;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.specials;
-using Zenletia.Kablok.Runtime.parser.specials.special;
-using Zenletia.Kablok.Runtime.specialization;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.ExpressionRules

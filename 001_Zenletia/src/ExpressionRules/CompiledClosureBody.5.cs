@@ -6,7 +6,6 @@ namespace Zenletia.ExpressionRules {
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
-    using Zenletia.Kablok.Runtime.subrs;
     using Zenletia.Kablok.Runtime.utils;
     using System;
 

@@ -1,5 +1,6 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
@@ -7,8 +8,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.ns.prelude;
-using Zenletia.Kablok.Runtime.ns;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 
 

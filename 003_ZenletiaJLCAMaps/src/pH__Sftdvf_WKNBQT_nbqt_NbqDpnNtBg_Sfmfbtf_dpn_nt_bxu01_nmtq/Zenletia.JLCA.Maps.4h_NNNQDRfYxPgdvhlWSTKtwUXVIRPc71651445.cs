@@ -6,7 +6,6 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_bx
     
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     
-    using Zenletia.Kablok.Runtime.parser.sexpressions.constants;
     
     
     /// <summary>

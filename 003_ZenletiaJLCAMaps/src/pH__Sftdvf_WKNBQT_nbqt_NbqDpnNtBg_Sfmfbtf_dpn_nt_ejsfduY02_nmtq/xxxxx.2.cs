@@ -3,7 +3,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Windows.Forms;
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq
 {
     public partial class xxxxx

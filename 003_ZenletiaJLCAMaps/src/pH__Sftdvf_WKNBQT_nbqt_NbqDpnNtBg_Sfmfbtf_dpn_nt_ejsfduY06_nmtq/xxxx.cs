@@ -2,9 +2,6 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ej
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.cons;
-	using Zenletia.Kablok.Runtime.matching;
-	using Zenletia.Kablok.Runtime.matching.support;
 	
 	/// <summary>
 	/// Each field holds the symbol that SymbolTable.getSymbol returns for one name, resolved once

@@ -9,11 +9,9 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_vu
 	using PrimitiveArray = System.Array;
 	using Zenletia.JLCA.Utils.JavaClasses;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.JLCA.Utils;
 	// WIN64
 	using intx = System.Int64;
 	using Zenletia.JLCA;
-	using JLCA.Runtime.RunTimeClasses;
 
 	/// <summary>
 	/// Shared table of atoms that the converter reads when it emits .NET names. The fields are

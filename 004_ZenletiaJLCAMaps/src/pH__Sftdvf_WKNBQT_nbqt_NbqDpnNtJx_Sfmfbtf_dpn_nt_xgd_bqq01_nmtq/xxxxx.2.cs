@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xg
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.evaluator;
-	using Zenletia.Kablok.Runtime.scanner;
 
 	/// <summary>
 	/// Has no fields and no logic, so creating an instance only runs the empty constructor and

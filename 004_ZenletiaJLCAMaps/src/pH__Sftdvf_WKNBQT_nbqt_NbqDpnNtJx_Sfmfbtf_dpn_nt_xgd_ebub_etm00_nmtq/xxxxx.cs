@@ -1,7 +1,6 @@
 #region ANTLR directives
 
 using System;
-using Zenletia.Kablok.Runtime.drivers.ReflectionDriver;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using String = System.String;

@@ -1,20 +1,5 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.molecules;
-using Zenletia.Kablok.Runtime.parser.sexpressions.straights;
-using Zenletia.Kablok.Runtime.parser.sexpressions.visitor;
-using Zenletia.Kablok.Runtime.parser.sexpressions.visitor.formatter;
-using Zenletia.Kablok.Runtime.parser.sexpressions.visitor.selector;
-using Zenletia.Kablok.Runtime.memory;
-using Zenletia.Kablok.Runtime.memory.cowc;
-using Zenletia.Kablok.Runtime.memory.locations;
-using Zenletia.Kablok.Runtime.io;
-using Zenletia.Kablok.Runtime.util;
-using Zenletia.Kablok.Runtime.bundles;
-using Zenletia.Kablok.Runtime.bundles.input;
-using Zenletia.Kablok.Runtime.bundles.input.reader;
-using Zenletia.Kablok.Runtime.bundles.input.reader.ast;
-using Zenletia.Kablok.Runtime.bundles.ruleprogram;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_ebub_vj00_nmtq {
     public partial class xxxxx {

@@ -1,11 +1,8 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Primitives;
-using Zenletia.Kablok.Runtime.evaluator.streams.StreamProcessors;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.JLCA.Maps.AtomTables {
   /// <summary>

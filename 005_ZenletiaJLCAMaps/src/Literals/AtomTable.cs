@@ -1,8 +1,5 @@
 using System;
-using Zenletia.Kablok.Runtime.parser.boot;
-using Zenletia.Kablok.Runtime.parser.core;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.maps;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.JLCA.Maps.Literals

@@ -19,7 +19,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.exceptions;
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.io;
     using Zenletia.JLCA.Maps.ConstantAtoms;
 
     /// <summary>

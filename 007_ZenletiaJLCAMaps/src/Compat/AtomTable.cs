@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps.Compat
 {
-	using Zenletia.Kablok.Runtime.Utils;
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

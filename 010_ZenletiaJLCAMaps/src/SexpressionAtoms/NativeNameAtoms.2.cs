@@ -1,7 +1,5 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.impl;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.utilities;
 using Zenletia.Kablok.Runtime;
 namespace Zenletia.JLCA.Maps.SexpressionAtoms
 {

@@ -1,7 +1,6 @@
 namespace Zenletia.JLCA.Maps.SexpressionAtoms {
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.JLCA.Utils;
 	public partial class NativeNameAtoms {
 		/// <summary>
 		/// Every field in this class is declared without an initializer, so each one holds null

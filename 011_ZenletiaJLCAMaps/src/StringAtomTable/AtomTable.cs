@@ -1,5 +1,4 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.utils.maps;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.JLCA.Maps.StringAtomTable {
 public partial class AtomTable {

@@ -1,8 +1,6 @@
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.checking;
-using Zenletia.Kablok.Runtime.util;
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_bxu00_nmtq{
 /// <summary>
 /// Holds the symbol atoms that the conversion rules share, so each rule compares against one

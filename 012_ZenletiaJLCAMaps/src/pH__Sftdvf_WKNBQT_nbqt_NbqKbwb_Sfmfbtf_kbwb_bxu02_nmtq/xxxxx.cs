@@ -1,15 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.attributes.ruleset;
-using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
-using Zenletia.Kablok.Runtime.parser.sexpressions.lists;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.runtimeAbstractions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.special;
-using Zenletia.Kablok.Runtime.parser.sexpressions.maths;
-using Zenletia.Kablok.Runtime.attributes.ruleset.annotations;
-using Zenletia.Kablok.Runtime.inheritanceUtils;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_bxu02_nmtq

@@ -1,9 +1,5 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.functions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.functions.ctrlcall;
-using Zenletia.Kablok.Runtime.parser.sexpressions.utils;
-using Zenletia.Kablok.Runtime.parser.sexpressions.variables;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_bxu_jnbhf00_nmtq
 {

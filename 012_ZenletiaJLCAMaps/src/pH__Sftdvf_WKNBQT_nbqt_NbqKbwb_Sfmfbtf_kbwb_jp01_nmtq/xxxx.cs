@@ -5,8 +5,6 @@ using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.collections;
-using Zenletia.Kablok.Runtime.parser.sexpressions.lists;
 	
 /// <summary>
 /// Static table of interned symbols shared by the conversion rules; each field is initialized once,

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using Zenletia.Kablok.Runtime.parser.sexpressions.list;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser;

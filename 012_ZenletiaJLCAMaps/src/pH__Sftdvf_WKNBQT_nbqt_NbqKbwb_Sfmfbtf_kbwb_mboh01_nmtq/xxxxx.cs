@@ -1,8 +1,5 @@
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_mboh01_nmtq
 {
-    using Zenletia.Mivelix.Runtime;
-    using Zenletia.Mivelix.Runtime.parser.sexpressions;
-    using Zenletia.Mivelix.Runtime.parser.sexpressions.atoms;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -1,9 +1,5 @@
-using Zenletia.Kablok.Runtime.parser.tools;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.pairs;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.superclasses;
-using Zenletia.Kablok.Runtime.proxies.jvm._java.lang;
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ufyu00_nmtq
 {
     public partial class xxxxx

@@ -2,15 +2,12 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_vujm01_
 {
 	#pragma warning disable
 
-	using Kablok.Runtime.support;
 	using Kablok.Runtime.exceptions;
-	using Kablok.Runtime.types;
 
 	using Kablok.Runtime.parser;
 	using Kablok.Runtime.parser.sexpressions;
 	using Kablok.Runtime.parser.sexpressions.atoms;
 
-	using static Kablok.Runtime.parser.MacrosRSC;
 	using static Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 
 	using Art = Zenletia.JLCA;

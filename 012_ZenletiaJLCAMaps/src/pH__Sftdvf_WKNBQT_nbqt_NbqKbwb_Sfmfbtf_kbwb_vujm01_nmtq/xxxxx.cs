@@ -4,16 +4,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.bool_literals;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.parser.scanner;
-using Zenletia.Kablok.Runtime.parser.sexpressions.nils;
-using Zenletia.Kablok.Runtime.parser.sexpressions.literals;
-using Zenletia.Kablok.Runtime.parser.sexpressions.identifiers;
-using Zenletia.Kablok.Runtime.pipe;
-using Zenletia.Kablok.Runtime.evaluator.streams.primitiveImpl;
-using Zenletia.Kablok.Runtime.parser.sexpressions.literals.numbers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.literals.floats;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_vujm01_nmtq
 {

@@ -1,11 +1,9 @@
 using System;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.expressions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.commands;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

@@ -2,11 +2,8 @@ using System ;
 using Zenletia.Kablok.Runtime.utils ;
 using Zenletia.Kablok.Runtime.evaluator ;
 using Zenletia.Kablok.Runtime.evaluator.environments ;
-using Zenletia.Kablok.Runtime.messages;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.evaluator.prim;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.types;
 
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

@@ -1,11 +1,7 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.continuations;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.meta;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.types;
-using Zenletia.Kablok.Runtime.evaluator.values;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

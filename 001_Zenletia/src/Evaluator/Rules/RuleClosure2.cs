@@ -3,6 +3,7 @@ using Zenletia.Evaluator.Rules;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;

@@ -1,12 +1,11 @@
 namespace Zenletia.Evaluator.TranslationRules
 {
     using Zenletia.Kablok.Runtime.evaluator.environments;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.exceptions;
-    using Zenletia.Kablok.Runtime.latte;
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.misc;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.parser.sexpressions;

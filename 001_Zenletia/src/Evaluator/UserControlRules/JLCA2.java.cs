@@ -1,7 +1,6 @@
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.literals;
 namespace Zenletia.Evaluator.UserControlRules
 {
 	

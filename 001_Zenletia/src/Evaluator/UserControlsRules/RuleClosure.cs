@@ -4,12 +4,8 @@ namespace Zenletia.Evaluator.UserControlsRules
 {
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.exprwrappers;
-	using Zenletia.Kablok.Runtime.evaluator.matchpatterns;
-	using Zenletia.Kablok.Runtime.evaluator.predicates;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.exceptions;
-	using Zenletia.Kablok.Runtime.io;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

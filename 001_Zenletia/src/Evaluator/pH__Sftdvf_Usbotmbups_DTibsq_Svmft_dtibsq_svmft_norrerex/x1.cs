@@ -9,12 +9,11 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
 using Zenletia.Kablok.Runtime.utils;
 
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.evaluator.primitives.maths;
-using Zenletia.Kablok.Runtime.evaluator.primitives.features;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.evaluator.procedures;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 

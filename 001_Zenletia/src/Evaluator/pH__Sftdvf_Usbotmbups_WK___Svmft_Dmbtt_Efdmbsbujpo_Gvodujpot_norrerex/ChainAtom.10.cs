@@ -1,5 +1,6 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.utils;
@@ -8,17 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.matcher.parser;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.utils.meta;
-using Zenletia.Kablok.Runtime.data.persistence;
-using Zenletia.Kablok.Runtime.matcher.compiler;
-using Zenletia.Kablok.Runtime.matcher.finatra;
-using Zenletia.Kablok.Runtime.matcher.unifier;
-using Zenletia.Kablok.Runtime.matcher.rewriter;
-using Zenletia.Kablok.Runtime.evaluator.environments.kernel;
-using Zenletia.Kablok.Runtime.evaluator.streams.promises;
-using Zenletia.Kablok.Runtime.matcher.persistence.smt;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex{
 public partial class ChainAtom : ClosureAtom   {public Flowable MatchKeyword1 (Compound exp,Frame cframe,Environment env,Globals globals)   {if (((exp != Compound.nil) && (exp.cdr == Compound.nil)) && (exp.car.equalp(AppletStrings.AwtPackage)))       {return cframe;

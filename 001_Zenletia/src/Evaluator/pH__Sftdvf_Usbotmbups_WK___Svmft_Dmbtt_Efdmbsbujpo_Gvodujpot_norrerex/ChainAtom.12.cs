@@ -2,16 +2,13 @@ using System;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.interpreter;
-using Zenletia.Kablok.Runtime.evaluator.naming;
-using Zenletia.Kablok.Runtime.parser.iparser;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.executionsOrder;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex {
 public partial class ChainAtom:ClosureAtom

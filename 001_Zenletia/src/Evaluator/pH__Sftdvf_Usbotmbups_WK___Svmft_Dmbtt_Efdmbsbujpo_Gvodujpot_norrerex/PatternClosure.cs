@@ -8,7 +8,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using System;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.evaluator.evaluators;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {

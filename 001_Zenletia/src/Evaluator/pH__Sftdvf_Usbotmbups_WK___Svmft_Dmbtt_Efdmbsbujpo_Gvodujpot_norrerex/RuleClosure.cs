@@ -6,10 +6,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.factories;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.valued_atoms;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
 	using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;

@@ -2,24 +2,14 @@ using System;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.readers;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.unification;
-using Zenletia.Kablok.Runtime.parser.rules.objects;
-using Zenletia.Kablok.Runtime.parser.rules;
-using Zenletia.Kablok.Runtime.converter;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.util;
-using Zenletia.Kablok.Runtime.javascript;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.engine;
-using Zenletia.Kablok.Runtime.deltas.interpretor;
-using Zenletia.Kablok.Runtime.deltas;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.options;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_Hsbnnbs_Svmft_norrerex
 {

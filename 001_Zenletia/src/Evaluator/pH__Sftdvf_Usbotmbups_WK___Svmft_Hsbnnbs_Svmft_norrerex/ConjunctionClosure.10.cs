@@ -3,7 +3,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
     using System;
     using Zenletia.Kablok.Runtime;
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.evaluator.returnpoints;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

@@ -1,14 +1,11 @@
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.Descriptors;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.lib;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.iterations;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex
 {

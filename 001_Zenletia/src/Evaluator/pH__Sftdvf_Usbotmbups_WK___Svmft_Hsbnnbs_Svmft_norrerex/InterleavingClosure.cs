@@ -1,23 +1,11 @@
 using System;
-using Zenletia.Kablok.Runtime.parser.fvm;
-using Zenletia.Kablok.Runtime.parser.fvm.analyzer;
-using Zenletia.Kablok.Runtime.parser.fvm.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.character;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.converted_atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.interpreters;
-using Zenletia.Kablok.Runtime.evaluator.interpreters.stacktrace;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.interpreters.exceptions;
-using Zenletia.Kablok.Runtime.evaluator.tailrecognizer;
-using Zenletia.Kablok.Runtime.primitives;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.compatibility;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.exceptions;
 

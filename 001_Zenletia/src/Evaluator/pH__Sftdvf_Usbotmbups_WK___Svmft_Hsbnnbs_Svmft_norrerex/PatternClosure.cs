@@ -1,11 +1,10 @@
 using System;
-using Zenletia.Kablok.Runtime.engine;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.macroexpander;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

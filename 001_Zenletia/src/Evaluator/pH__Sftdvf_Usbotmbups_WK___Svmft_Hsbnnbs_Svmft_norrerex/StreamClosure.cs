@@ -1,9 +1,6 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.formals;
-using Zenletia.Kablok.Runtime.evaluator.parser;
-using Zenletia.Kablok.Runtime.evaluator.specialforms;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

@@ -1,14 +1,11 @@
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.prototypes;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.experimental.distributed;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.transformer;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 

@@ -1,5 +1,4 @@
 using System;
-using Zenletia.Kablok.Runtime.evaluator.collections;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.streams;

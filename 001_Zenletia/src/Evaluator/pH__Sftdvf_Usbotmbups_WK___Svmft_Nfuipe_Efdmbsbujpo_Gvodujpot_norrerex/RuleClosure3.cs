@@ -9,9 +9,8 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.transformations;
-using Zenletia.Kablok.Runtime.sorting;
 
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo_Gvodujpot_norrerex

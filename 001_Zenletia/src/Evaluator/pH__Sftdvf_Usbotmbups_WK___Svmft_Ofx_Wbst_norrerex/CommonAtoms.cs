@@ -1,12 +1,7 @@
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.parser.booleanexpressions;
-using Zenletia.Kablok.Runtime.parser.integerexpressions;
-using Zenletia.Kablok.Runtime.parser.SpecialFormParsers;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.stringexpressions;
-using Zenletia.Kablok.Runtime.parser.utils;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Ofx_Wbst_norrerex

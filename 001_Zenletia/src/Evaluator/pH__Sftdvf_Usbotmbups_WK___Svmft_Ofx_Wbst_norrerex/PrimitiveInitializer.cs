@@ -1,13 +1,8 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.parser.booleanexpressions;
-using Zenletia.Kablok.Runtime.parser.integerexpressions;
-using Zenletia.Kablok.Runtime.parser.SpecialFormParsers;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.stringexpressions;
-using Zenletia.Kablok.Runtime.parser.utils;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

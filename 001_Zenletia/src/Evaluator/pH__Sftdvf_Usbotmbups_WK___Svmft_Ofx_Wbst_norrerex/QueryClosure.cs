@@ -4,13 +4,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Ofx_Wbst_norrerex 
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.utils;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.Procedures;
     using Zenletia.Kablok.Runtime.exceptions;
-    using Zenletia.Kablok.Runtime.parser.cli;
     using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.loader;
     
     
     /// <summary>

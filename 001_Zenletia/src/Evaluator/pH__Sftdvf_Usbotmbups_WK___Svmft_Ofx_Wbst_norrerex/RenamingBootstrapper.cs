@@ -1,24 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.parser.errors;
-using Zenletia.Kablok.Runtime.parser.parseTable;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.specialforms;
-using Zenletia.Kablok.Runtime.parser.utils;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.parser.booleanexpressions;
-using Zenletia.Kablok.Runtime.parser.integerexpressions;
-using Zenletia.Kablok.Runtime.parser.SpecialFormParsers;
-using Zenletia.Kablok.Runtime.parser.stringexpressions;
-using Zenletia.Kablok.Runtime.evaluator.support;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.lexers;
 using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Ofx_Wbst_norrerex;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Ofx_Wbst_norrerex

@@ -1,20 +1,9 @@
 using System;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.primitives;
-using Zenletia.Kablok.Runtime.os;
-using Zenletia.Kablok.Runtime.os.streams;
-using Zenletia.Kablok.Runtime.configuration;
-using Zenletia.Kablok.Runtime.configuration.xml;
-using Zenletia.Kablok.Runtime.io;
-using Zenletia.Kablok.Runtime.io.console;
-using Zenletia.Kablok.Runtime.io.file;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.tokenizer;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Kablok.Runtime.Reflection;
-using Kablok.Runtime;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
 	/* package pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex */

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex

@@ -5,9 +5,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.primitives.symbols;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.files;
 using System;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex
 { 

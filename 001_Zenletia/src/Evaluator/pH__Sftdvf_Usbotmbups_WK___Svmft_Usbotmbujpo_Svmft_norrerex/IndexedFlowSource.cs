@@ -4,6 +4,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.exceptions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

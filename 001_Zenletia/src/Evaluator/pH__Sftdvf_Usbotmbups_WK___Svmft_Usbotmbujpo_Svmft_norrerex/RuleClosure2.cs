@@ -1,17 +1,14 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex
 {
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.specializations.evm;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.exceptions.pools;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.evaluator.exchanges.pools;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.evaluator.exchanges;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 
 using System;

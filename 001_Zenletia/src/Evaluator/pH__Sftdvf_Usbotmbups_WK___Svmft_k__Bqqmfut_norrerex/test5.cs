@@ -1,13 +1,7 @@
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.errorh;
-using Zenletia.Kablok.Runtime.evaluator.operators.datatypes;
-using Zenletia.Kablok.Runtime.evaluator.operators.objects.predefined;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.cons;
-using Zenletia.Kablok.Runtime.utils.argparser;
-using Zenletia.Kablok.Runtime.utils.fileloader;
 using System;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__Bqqmfut_norrerex

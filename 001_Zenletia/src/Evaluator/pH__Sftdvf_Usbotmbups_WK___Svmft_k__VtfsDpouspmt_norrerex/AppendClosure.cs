@@ -1,25 +1,15 @@
 using System;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.codegen;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.operators;
-using Zenletia.Kablok.Runtime.evaluator.operators.binaryOperators;
-using Zenletia.Kablok.Runtime.evaluator.operators.compositeOperators;
-using Zenletia.Kablok.Runtime.evaluator.operators.compositeOperators.conditional;
-using Zenletia.Kablok.Runtime.evaluator.operators.unaryOperators;
-using Zenletia.Kablok.Runtime.evaluator.relations.kcore;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.astReferences;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.analytics;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.JLCAMigrationUtils;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
 	/// <summary>

@@ -4,13 +4,10 @@ using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.expressions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.connect.private_make_frame_bindings_;
-using Zenletia.Kablok.Runtime.evaluator.impl.control;
 
 using Zenletia.Kablok.Runtime.matcher;
 

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.evaluator.environments ;
 using Zenletia.Kablok.Runtime.parser.sexpressions ;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms ;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds ;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds.heads ;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
 	public partial class PatternClosure : ClosureAtom

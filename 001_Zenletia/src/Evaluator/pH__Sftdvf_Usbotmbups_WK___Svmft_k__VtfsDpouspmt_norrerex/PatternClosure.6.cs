@@ -3,6 +3,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
     
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser.sexpressions;

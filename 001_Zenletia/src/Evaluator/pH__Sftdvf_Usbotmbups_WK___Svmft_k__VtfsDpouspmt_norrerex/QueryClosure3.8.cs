@@ -1,7 +1,6 @@
 using Consequent = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 using Antecedent = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 
-using Zenletia.Kablok.Runtime.databases;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 
 using o=Zenletia.Kablok.Runtime.parser.sexpressions.asts.Expression;
@@ -20,7 +19,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Pair=Zenletia.Kablok.Runtime.parser.sexpressions.Pair;
-using Zenletia.Kablok.Runtime.objects;
 
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex

@@ -4,9 +4,7 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.vectors;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.records;
 
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.exceptions;

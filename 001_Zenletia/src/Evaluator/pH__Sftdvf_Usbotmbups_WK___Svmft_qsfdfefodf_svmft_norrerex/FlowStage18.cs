@@ -4,19 +4,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
     using Zenletia.Kablok.Runtime;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.initfile;
-    using Zenletia.Kablok.Runtime.evaluator.optimizer;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.exceptions;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser;
-    using Zenletia.Kablok.Runtime.parser.dynamicParser;
-    using Zenletia.Kablok.Runtime.parser.semanticNets;
-    using Zenletia.Kablok.Runtime.parser.semantics;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.sexpevaluator;
     using Zenletia.Kablok.Runtime.utils;
 
     /// <summary>

@@ -1,16 +1,10 @@
 using System;
-using Zenletia.Kablok.Runtime.java;
-using Zenletia.Kablok.Runtime.java.net;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
-using Zenletia.Kablok.Runtime.evaluator.primitives.characters;
-using Zenletia.Kablok.Runtime.evaluator.primitives.floats;
-using Zenletia.Kablok.Runtime.evaluator.primitives.integers;
-using Zenletia.Kablok.Runtime.evaluator.primitives.strings;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;

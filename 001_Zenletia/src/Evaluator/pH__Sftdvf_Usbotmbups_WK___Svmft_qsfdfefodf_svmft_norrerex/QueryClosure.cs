@@ -1,19 +1,13 @@
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.exceptions;
-using Zenletia.Kablok.Runtime.reader;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds.ConcreteCompounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.procedures;
-using Zenletia.Kablok.Runtime.serialization;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.top;
-using Zenletia.Kablok.Runtime.utils.threads;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 	{
 	public class QueryClosure : ClosureAtom

@@ -1,16 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.specialforms.datadirected;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.evaluator.specialforms.macros;
-using Zenletia.Kablok.Runtime.evaluator.specialforms.generic;
-using Zenletia.Kablok.Runtime.evaluator.specialforms.generic.state;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex;
 

@@ -3,15 +3,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 	using System;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.pipers;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.matcher.matches;
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.translator;
 	using Zenletia.Kablok.Runtime.utils;
     
 	public partial class ConditionalClosure : ClosureAtom

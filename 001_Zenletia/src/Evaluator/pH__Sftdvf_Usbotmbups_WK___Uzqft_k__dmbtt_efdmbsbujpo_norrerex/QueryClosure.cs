@@ -1,17 +1,12 @@
 using System;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.evaluator.outputports;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.outputports.writer;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.evaluator.inputports;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.evaluator.inputports.reader;
-using Zenletia.Kablok.Runtime.evaluator.exceptions;
 using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.compiler.scheduler.unififyAndApply;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex {
 /// <summary>

@@ -1,17 +1,6 @@
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.values;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.pairs;
-using Zenletia.Kablok.Runtime.parser.sexpressions.strings;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.characters;
-using Zenletia.Kablok.Runtime.parser.sexpressions.empty;
-using Zenletia.Kablok.Runtime.parser.sexpressions.booleans;
-using Zenletia.Kablok.Runtime.parser.sexpressions.undefined;
-using Zenletia.Kablok.Runtime.parser.sexpressions.environments;
-using Zenletia.Kablok.Runtime.parser.sexpressions.patterns;
-using Zenletia.Kablok.Runtime.parser.sexpressions.continuations;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex {
 	/// <summary>

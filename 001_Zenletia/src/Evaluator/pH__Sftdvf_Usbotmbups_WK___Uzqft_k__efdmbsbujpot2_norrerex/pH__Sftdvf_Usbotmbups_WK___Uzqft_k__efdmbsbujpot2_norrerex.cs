@@ -1,19 +1,13 @@
 using System;
 
-using Zenletia.Kablok.Kernel;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.evaluator.binders;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.evaluator.rules;
-using Zenletia.Kablok.Runtime.formatters;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.bindings;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.predefined;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Console = Zenletia.Kablok.Runtime.primitives.Console;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -3,6 +3,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
     using System;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.exceptions;
     using Zenletia.Kablok.Runtime.matcher;

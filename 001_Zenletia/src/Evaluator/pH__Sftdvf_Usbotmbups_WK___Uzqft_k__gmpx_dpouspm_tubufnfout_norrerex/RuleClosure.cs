@@ -6,8 +6,6 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using System;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.writer;
-using Zenletia.Kablok.Runtime.primitives;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex;

@@ -8,7 +8,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.utils.sugars;
 using Zenletia.Evaluator;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex {
 	public partial class RuleClosure:ClosureAtom {

@@ -8,8 +8,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.utils;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.statistics;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
 
 
     public partial class RuleClosure3 : ClosureAtom

@@ -5,10 +5,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.guards;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.sets;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.matcher;

@@ -1,27 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.native_;
-using Zenletia.Kablok.Runtime.evaluator.prettyprinter;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.istypes;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.typeinference;
-using Zenletia.Kablok.Runtime.typeinference.constraints;
-using Zenletia.Kablok.Runtime.typeinference.derivation;
-using Zenletia.Kablok.Runtime.typeinference.environments;
-using Zenletia.Kablok.Runtime.typeinference.graphs;
-using Zenletia.Kablok.Runtime.typeinference.hash;
-using Zenletia.Kablok.Runtime.typeinference.istypes;
-using Zenletia.Kablok.Runtime.typeinference.solver;
-using Zenletia.Kablok.Runtime.typeinference.steps;
-using Zenletia.Kablok.Runtime.typeinference.unification;
-using Stdlib.alist;
-using Stdlib.app;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex {
 public partial class RuleClosure3 : ClosureAtom {

@@ -3,7 +3,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norre
 	using System;
 	using Zenletia.Kablok.Runtime.exceptions;
 	using Zenletia.Kablok.Runtime.evaluator;
-	using Zenletia.Kablok.Runtime.evaluator.engine;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;

@@ -2,19 +2,13 @@ using System;
 
 
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.closures;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.interactions;
-using Zenletia.Kablok.Runtime.evaluator.parsers;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.misc;
-using Zenletia.Kablok.Runtime.utils.io;
-using Zenletia.Kablok.Runtime.trees;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 

@@ -4,9 +4,7 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.process;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.visitor;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norrerex
 {

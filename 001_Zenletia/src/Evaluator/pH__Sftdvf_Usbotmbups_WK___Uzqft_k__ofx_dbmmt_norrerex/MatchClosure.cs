@@ -8,7 +8,6 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.annotations;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norrerex
 {
   public partial class  MatchClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom  {

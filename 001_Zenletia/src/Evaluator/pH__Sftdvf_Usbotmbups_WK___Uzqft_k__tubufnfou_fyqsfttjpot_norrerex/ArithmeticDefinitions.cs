@@ -1,21 +1,12 @@
 using System;
-using Zenletia.Kablok.Runtime.context;
-using Zenletia.Kablok.Runtime.errors;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.machine;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.threads;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.output;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.lambdas;
-using Zenletia.Kablok.Runtime.parser.types;
-using Zenletia.Kablok.Runtime.protocol;
-using Zenletia.Kablok.Runtime.typesystem;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex {
 /// <summary>

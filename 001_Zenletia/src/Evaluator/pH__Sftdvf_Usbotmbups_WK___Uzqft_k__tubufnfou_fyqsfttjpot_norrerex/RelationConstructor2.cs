@@ -1,24 +1,12 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex {
     using Zenletia.Kablok.Runtime.evaluator;
-    using Zenletia.Kablok.Runtime.evaluator.database;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.exceptions;
-    using Zenletia.Kablok.Runtime.evaluator.resolvers.helpers;
-    using Zenletia.Kablok.Runtime.evaluator.resolvers.messages;
-    using Zenletia.Kablok.Runtime.evaluator.resolvers.queue;
-    using Zenletia.Kablok.Runtime.evaluator.semantics.types;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.exceptions;
-    using Zenletia.Kablok.Runtime.libraries.builtins;
-    using Zenletia.Kablok.Runtime.libraries.dynamics;
-    using Zenletia.Kablok.Runtime.libraries.types;
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.parser.db;
-    using Zenletia.Kablok.Runtime.parser.reader;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.trace;
     using Zenletia.Kablok.Runtime.utils;
     using System;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -10,7 +10,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 	using CharAST = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharAtom;
 
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.exceptions;
 	using Zenletia.Kablok.Runtime.parser;
 
 	/// <summary>

@@ -1,14 +1,9 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.assemble;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.registers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.scalars;
-using Zenletia.Kablok.Runtime.unify;
 using Zenletia.Kablok.Runtime.utils;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 

@@ -5,8 +5,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Tubufnfou_Dpouspm_
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.constants;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.variables;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.matcher;

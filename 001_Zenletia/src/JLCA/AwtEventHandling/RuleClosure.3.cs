@@ -1,16 +1,13 @@
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.Contracts;
-using Zenletia.Kablok.Runtime.Errors;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.utils;
-using Zenletia.Kablok.Runtime.stdalone;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.JLCA.AwtEventHandling
 {

@@ -1,12 +1,7 @@
 using System;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.gparsers;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.terms;
-using Zenletia.Kablok.Runtime.contracts.macros;
-using Zenletia.Kablok.Runtime.contracts.module_ir;
-using Zenletia.Kablok.Runtime.contracts.ir;
 using scm_parser_provider = com.zenletia.grammars.scm.scm_u.scm_parser_provider;  
 using scm_lexer_parser = com.zenletia.grammars.scm.scm_u.scm_lexer_parser;
 using scm_lexer_parserTokenTypes = com.zenletia.grammars.scm.scm_u.scm_lexer_parserTokenTypes;

@@ -1,14 +1,11 @@
 namespace Zenletia.JLCA.Bootstrap {
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.environments.extensions;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.streams.extensions;
     using Zenletia.Kablok.Runtime.exceptions;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.builtins;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.utils;
     public class TranslationRuleClosure : ClosureAtom {

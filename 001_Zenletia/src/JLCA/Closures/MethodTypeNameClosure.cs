@@ -3,7 +3,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.misc;
 using Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.JLCA.Closures

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.lexer;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

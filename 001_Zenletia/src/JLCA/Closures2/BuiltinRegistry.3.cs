@@ -5,7 +5,6 @@ namespace Zenletia.JLCA.Closures2 {
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.evaluator.environments;
-    using Zenletia.Kablok.Runtime.evaluator.conditions;
     using System;
     
     

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;

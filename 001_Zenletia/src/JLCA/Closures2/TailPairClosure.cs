@@ -5,9 +5,6 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.nils;
-using Zenletia.Kablok.Runtime.parser.sexpressions.undefined;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
 
 namespace Zenletia.JLCA.Closures2 
 { 

@@ -2,7 +2,6 @@ namespace Zenletia.JLCA.Closures2
 {
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.operations;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.exceptions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;

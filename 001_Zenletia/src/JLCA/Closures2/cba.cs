@@ -6,8 +6,6 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.abstractions;
-using Zenletia.Kablok.Runtime.parser.builders;
 using Zenletia.Kablok.Runtime.parser;
 
 namespace Zenletia.JLCA.Closures2

@@ -5,17 +5,13 @@ namespace Zenletia.JLCA.Closures3
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.evaluator.casters;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.exceptions;
-	using Zenletia.Kablok.Runtime.casters;
-	using Zenletia.Kablok.Runtime.annotations;
 	using Zenletia.Kablok.Runtime;
-	using Zenletia.Kablok.Runtime.recordclasses;
-	using Zenletia.Kablok.Runtime.optimizer;
 	
 	
 	public class ClosureRule:ClosureAtom

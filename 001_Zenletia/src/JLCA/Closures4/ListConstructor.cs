@@ -4,7 +4,6 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.Closures4

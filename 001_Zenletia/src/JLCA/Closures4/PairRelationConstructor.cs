@@ -4,12 +4,10 @@ namespace Zenletia.JLCA.Closures4
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
-	using Zenletia.Kablok.Runtime.io;
 	using Zenletia.Kablok.Runtime.parser;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.runner;
 	using Zenletia.Kablok.Runtime.utils;
 	
 	/// <summary>

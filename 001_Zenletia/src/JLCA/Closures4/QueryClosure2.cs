@@ -1,26 +1,16 @@
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.api.core.plang;
-using Zenletia.Kablok.Runtime.api.handler.core;
-using Zenletia.Kablok.Runtime.api.handler.proc;
-using Zenletia.Kablok.Runtime.api.handler.type;
-using Zenletia.Kablok.Runtime.api.kablok;
-using Zenletia.Kablok.Runtime.api.types;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.mmdeduction;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.parsers;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.streams.user;
-using Zenletia.Kablok.Runtime.evaluator.streams.system.obsolete;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.os;
 namespace Zenletia.JLCA.Closures4
 {
 	/// <summary>

@@ -2,16 +2,9 @@ namespace Zenletia.JLCA.Closures4
 {
 	
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.helpform;
 	using Zenletia.Kablok.Runtime.evaluator;
-	using Zenletia.Kablok.Runtime.evaluator.objects;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.math;
-	using Zenletia.Kablok.Runtime.math.distributions;
-	using Zenletia.Kablok.Runtime.math.matrices;
-	using Zenletia.Kablok.Runtime.math.stats;
-	using Zenletia.Kablok.Runtime.parser.modeinfo;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.utils;

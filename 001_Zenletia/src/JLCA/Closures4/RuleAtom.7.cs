@@ -1,16 +1,10 @@
 using System;
-using Zenletia.Kablok.Runtime.paths;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.pmatcher;
-using Zenletia.Kablok.Runtime.thetypes;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.verySecretHelpers;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.abstractTypes;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 

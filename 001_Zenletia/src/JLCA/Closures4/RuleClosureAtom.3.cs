@@ -2,20 +2,12 @@ namespace Zenletia.JLCA.Closures4
 {
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.otypes;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.io;
-	using Zenletia.Kablok.Runtime.io.formatting;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.matcher.switches;
-	using Zenletia.Kablok.Runtime.stuff;
-	using Zenletia.Kablok.Runtime.stuff.halts;
-	using Zenletia.Kablok.Runtime.stuff.internals;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.internals;
 	public partial class RuleClosureAtom : ClosureAtom
 	{
 		/// <summary>

@@ -10,8 +10,6 @@ namespace Zenletia.JLCA.Closures4 {
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.values;
-	using Zenletia.Kablok.Runtime.services.logical;
 	using Zenletia.Kablok.Runtime.utils;
 	
 	public partial class RuleClosureAtom : ClosureAtom {

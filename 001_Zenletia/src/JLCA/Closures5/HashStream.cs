@@ -6,11 +6,8 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.meta;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.evaluator.memo;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Utils;
 namespace Zenletia.JLCA.Closures5
 {
     /// <summary>

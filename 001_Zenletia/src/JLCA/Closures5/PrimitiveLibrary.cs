@@ -1,12 +1,9 @@
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.pH__Vsfsdvf_Qvsf_kt.utils.conversion;
-using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.pb__Mzkzbis_Zbssut.quv;
 using System;
 
 namespace Zenletia.JLCA.Closures5

@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Closures5
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.streams.exceptions;
     using Zenletia.Kablok.Runtime.exceptions;
     using List = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
     public class QueryClosure5 : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom

@@ -1,25 +1,10 @@
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.procedures;
-using Zenletia.Kablok.Runtime.evaluator.procedures.args;
-using Zenletia.Kablok.Runtime.evaluator.procedures.signatures;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.strings.codepoints;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.sexpressions.primitives.arrays;
-using Zenletia.Kablok.Runtime.parser.sexpressions.primitives.booleans;
-using Zenletia.Kablok.Runtime.parser.sexpressions.primitives.chars;
-using Zenletia.Kablok.Runtime.parser.sexpressions.primitives.keywords;
-using Zenletia.Kablok.Runtime.parser.sexpressions.primitives.numbers;
-using Zenletia.Kablok.Runtime.parser.sexpressions.primitives.strings;
-using Zenletia.Kablok.Runtime.parser.sexpressions.primitives.symbols;
-using Zenletia.Kablok.Runtime.parser.sexpressions.words;
-using Zenletia.Kablok.Runtime.parser.sexpressions.words.equalities;
-using Zenletia.Kablok.Runtime.space.beings;
-using Zenletia.Kablok.Runtime.space.workspaces;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.Closures6

@@ -1,5 +1,4 @@
 using System;
-using Zenletia.Utils;
 
 namespace Zenletia.JLCA.Closures6
 {

@@ -2,16 +2,12 @@ namespace Zenletia.JLCA.Closures6
 {
 	
 	using Zenletia.Kablok.Runtime.evaluator.environments;
-	using Zenletia.Kablok.Runtime.evaluator.functions;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.exceptions;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.booleans;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.numbers;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.strings;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	/// <summary>
 	/// Rule closure that turns a Java component-listener method into a .NET event handler

@@ -1,24 +1,13 @@
 namespace Zenletia.JLCA.Closures6
 {
 	using Zenletia.Kablok.Runtime.exceptions;
-	using Zenletia.Kablok.Runtime.common;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.types;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms.structured;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.lisp.debugger;
-	using Zenletia.Kablok.Runtime.lisp.platform.io;
-	using Zenletia.Kablok.Runtime.lisp.structures;
-	using Zenletia.Kablok.Runtime.lisp.structures.objects;
-	using Zenletia.Kablok.Runtime.lisp.structures.objects.types;
-	using Zenletia.Kablok.Runtime.lisp.structures.objects.types.impl;
-	using Zenletia.Kablok.Runtime.lisp.structures.objects.types.clos;
-	using Zenletia.Kablok.Runtime.lisp;
 	public class SpecialFormClosure3 : ClosureAtom
 	{
 		/// <summary>

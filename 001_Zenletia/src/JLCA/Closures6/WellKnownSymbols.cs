@@ -1,6 +1,5 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Utils;
 namespace Zenletia.JLCA.Closures6
 {
 	/// <summary>

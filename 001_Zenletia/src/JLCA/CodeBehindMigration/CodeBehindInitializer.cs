@@ -6,10 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.parser.errors;
-using Zenletia.Kablok.Runtime.evaluator.data.relations;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.unify;
 using Zenletia;
 namespace Zenletia.JLCA.CodeBehindMigration
 {

@@ -1,16 +1,12 @@
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.procedures;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.vm;
-using Zenletia.Kablok.Runtime.vm.instructions;
 using Zenletia.Evaluator;
-using Zenletia.JLCA.prims;
 
 namespace Zenletia.JLCA.CodeBehindMigration
 {

@@ -1,17 +1,12 @@
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.JLCA.ComInteropRules
 {
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.primitives;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.utils;
-    using Zenletia.Kablok.Runtime.evaluator.exceptions;
     using Zenletia.Kablok.Runtime.utils;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator;

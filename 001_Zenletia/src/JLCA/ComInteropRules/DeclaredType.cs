@@ -1,7 +1,6 @@
 #pragma warning disable 108,162,219,414
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

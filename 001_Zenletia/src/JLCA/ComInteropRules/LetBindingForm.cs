@@ -3,7 +3,6 @@ using System;
 
 using System.Runtime.InteropServices;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.bytecode;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;
@@ -11,9 +10,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.types;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.RuntimeCalls;
 
 namespace Zenletia.JLCA.ComInteropRules
 {

@@ -5,8 +5,6 @@ namespace Zenletia.JLCA.DefaultValues
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.evaluator.engines;
-	using Zenletia.Kablok.Runtime.errors;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;

@@ -4,6 +4,7 @@ namespace Zenletia.JLCA.Evaluator
 	using Zenletia.Kablok.Runtime.evaluator;
 	using AC = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.utils;

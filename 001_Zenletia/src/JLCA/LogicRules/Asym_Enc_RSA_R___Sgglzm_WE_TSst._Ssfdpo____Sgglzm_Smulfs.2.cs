@@ -2,16 +2,12 @@ namespace Zenletia.JLCA.LogicRules
 {
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.evaluator.utils;
-    using Zenletia.Kablok.Runtime.evaluator.quoting;
-    using Zenletia.Kablok.Runtime.evaluator.sets;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime;
-    using Zenletia.Kablok.Runtime.evaluator.utils.closures;
     using Zenletia.Kablok.Runtime.utils;
     using Zenletia.Kablok.Runtime.exceptions;
     

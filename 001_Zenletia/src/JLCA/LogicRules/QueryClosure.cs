@@ -4,8 +4,6 @@ using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
-using Zenletia.Kablok.Runtime.evaluator.primitives.linearalgebra;
-using Zenletia.Kablok.Runtime.evaluator.primitives.logic;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;

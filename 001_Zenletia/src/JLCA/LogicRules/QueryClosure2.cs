@@ -6,7 +6,6 @@ namespace Zenletia.JLCA.LogicRules
     using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-    using Zenletia.Kablok.Runtime.parser.sexpressions.primitives;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.exceptions;

@@ -9,8 +9,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.utils.search;
-using Zenletia.Utils;
 namespace Zenletia.JLCA.LogicRules
 {
 	public  class RuleClosure2 : ClosureAtom

@@ -1,15 +1,10 @@
-using Zenletia.Kablok.Runtime.evaluator.advice;
-using Zenletia.Kablok.Runtime.evaluator.ground.primitives;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.exceptions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.plugboard;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.visitors;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.LogicRules

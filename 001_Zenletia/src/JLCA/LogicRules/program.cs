@@ -3,17 +3,13 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.packages.strings;
-using Zenletia.Kablok.Runtime.packages.packages_real;
-using Zenletia.Kablok.Runtime.packages.packages_scheme;
-using Zenletia.Kablok.Runtime.packages.packages_regexp;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.file;
 
 namespace Zenletia.JLCA.LogicRules {
    public class ListClosure3 : ClosureAtom {

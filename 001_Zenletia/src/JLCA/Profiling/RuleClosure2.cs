@@ -1,16 +1,13 @@
 using System;
 using Zenletia.Evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.rules;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.evaluator.debugger;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.arrays;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.JLCA.Profiling
 {

@@ -1,9 +1,6 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.evaluator.streams.procedures.primitives;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.symbolics;
-using Zenletia.Kablok.Runtime.evaluator.streams.procedures;
 using Zenletia.Kablok.Runtime.evaluator;
 using System;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

@@ -3,20 +3,12 @@ namespace Zenletia.JLCA.StreamClosures
 	using System;
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.Kablok.Runtime.configurations;
 	using Zenletia.Kablok.Runtime.parser;
-	using Zenletia.Kablok.Runtime.facade;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using Zenletia.Kablok.Runtime.parser.specificationelements;
-	using Zenletia.Kablok.Runtime.parser.specificationelements.behaviors;
-	using Zenletia.Kablok.Runtime.parser.specificationelements.catchers;
-	using Zenletia.Kablok.Runtime.parser.specificationelements.derivations;
-	using Zenletia.Kablok.Runtime.parser.specificationelements.derivations.dclosures;
-	using Zenletia.Kablok.Runtime.parser.specificationelements.derivations.universals;
 	using Zenletia.Kablok.Runtime.matcher;
 	public partial class RuleClosure:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 {

@@ -1,10 +1,8 @@
 using System;
 using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.compat;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.interfaces;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;

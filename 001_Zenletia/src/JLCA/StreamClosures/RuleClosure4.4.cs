@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.parser.vectors;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.StreamClosures
@@ -16,15 +15,11 @@ namespace Zenletia.JLCA.StreamClosures
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using Zenletia.Kablok.Runtime.parser.vectors;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.Kablok.Runtime.utils.hashtables;
 	using Zenletia.Kablok.Runtime.matcher;
-	using Zenletia.Kablok.Runtime.utils.parsers;
-	using Zenletia.Kablok.Runtime.utils.trees;
 	
 	
 	public partial class RuleClosure4:ClosureAtom

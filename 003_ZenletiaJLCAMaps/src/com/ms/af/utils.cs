@@ -3,13 +3,8 @@ using System.Text;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Reflection;
-using com.ms.vbcollection;
-using com.ms.win32;
-using com.ms.com;
-using DIRECTLib;
 
 using com.ms.af;
-using com.ms.af.managed;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace com.ms.af

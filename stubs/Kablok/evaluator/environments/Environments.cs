@@ -1,0 +1,190 @@
+// A replacement, written for this project, for the Kablok runtime's environments: frames of
+// bindings made by matches (functional: adding a binding gives a new frame and keeps the old one
+// for backtracking), and environments that stack frames and hold definitions. A name defined more
+// than once keeps every definition, the newest first, as the clauses of one function.
+using System.Collections.Generic;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.exceptions;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+
+namespace Zenletia.Kablok.Runtime.evaluator.environments
+{
+    public class Binding
+    {
+        public readonly SymbolAtom name;
+        public Flowable value;
+
+        public Binding(SymbolAtom name, Flowable value) { this.name = name; this.value = value ?? Compound.nil; }
+        public Binding(Sexp name, Flowable value) : this((SymbolAtom)name, value) { }
+        public Binding(Zenletia.Kablok.Runtime.utils.Symbol name, Flowable value) : this((SymbolAtom)name, value) { }
+
+        public Flowable firstValue() { return value.getHead(); }
+    }
+
+    public interface Frame : Flowable
+    {
+        Frame addBinding(Binding b);
+        Binding getBinding(SymbolAtom name);
+        Flowable getValue(SymbolAtom name);
+    }
+
+    /// <summary>A frame as a chain of bindings; PairFrame.nil is the empty frame every match starts from.</summary>
+    public class PairFrame : Sexp, Frame
+    {
+        public static readonly PairFrame nil = new PairFrame(null, null);
+
+        private readonly Binding binding;
+        private readonly PairFrame next;
+
+        private PairFrame(Binding binding, PairFrame next) { this.binding = binding; this.next = next; }
+
+        public Frame addBinding(Binding b) { return new PairFrame(b, this); }
+
+        public Binding getBinding(SymbolAtom name)
+        {
+            for (PairFrame f = this; f != nil; f = f.next)
+                if (f.binding.name == name) return f.binding;
+            return null;
+        }
+
+        public Flowable getValue(SymbolAtom name)
+        {
+            Binding b = getBinding(name);
+            return b == null ? null : b.value;
+        }
+
+        public override string ToString()
+        {
+            var parts = new List<string>();
+            for (PairFrame f = this; f != nil; f = f.next) parts.Add("(" + f.binding.name + " " + f.binding.value.getHead() + ")");
+            return "#<frame " + string.Join(" ", parts) + ">";
+        }
+    }
+
+    public class Environment : Sexp
+    {
+        private readonly Environment parent;
+        private readonly Frame frame;
+        private Dictionary<SymbolAtom, List<Flowable>> definitions;
+        private HashSet<SymbolAtom> types;
+
+        public Environment() : this(null, null) { }
+        public Environment(Environment parent) : this(parent, null) { }
+
+        private Environment(Environment parent, Frame frame)
+        {
+            this.parent = parent;
+            this.frame = frame;
+        }
+
+        /// <summary>A child environment whose variables are the bindings of the frame.</summary>
+        public Environment adjoin(Frame f) { return new Environment(this, f); }
+
+        public Environment adjoin(Flowable f)
+        {
+            if (f is Environment) return (Environment)f;
+            if (f is Frame) return adjoin((Frame)f);
+            Sexp head = f == null ? null : f.getHead();
+            if (head is Frame) return adjoin((Frame)head);
+            return new Environment(this, null);
+        }
+
+        /// <summary>Every value of the variable, newest definition first.</summary>
+        public Flowable lookupVariable(SymbolAtom name)
+        {
+            Flowable v = find(name);
+            if (v == null) throw new UndefinedVariableException(name == null ? "null" : name.name);
+            return v;
+        }
+
+        public Flowable lookupVariable(Sexp name) { return lookupVariable((SymbolAtom)name); }
+
+        /// <summary>The value, or null when the name is bound nowhere.</summary>
+        public Flowable find(SymbolAtom name)
+        {
+            for (Environment e = this; e != null; e = e.parent)
+            {
+                List<Flowable> defs;
+                if (e.definitions != null && e.definitions.TryGetValue(name, out defs) && defs.Count > 0)
+                {
+                    if (defs.Count == 1) return defs[0];
+                    Flowable s = KStream.theEmptyStream;
+                    for (int i = 0; i < defs.Count; i++)
+                    {
+                        Flowable rest = s;
+                        Flowable d = defs[i];
+                        s = KStream.Append(d, () => rest);
+                    }
+                    return s;
+                }
+                if (e.frame != null)
+                {
+                    Binding b = e.frame.getBinding(name);
+                    if (b != null) return b.value;
+                }
+            }
+            return null;
+        }
+
+        public bool isDefined(SymbolAtom name) { return find(name) != null; }
+
+        /// <summary>Defines the name here; a name defined before keeps its old definitions as further clauses.</summary>
+        public Flowable defineVariable(SymbolAtom name, Flowable value)
+        {
+            if (definitions == null) definitions = new Dictionary<SymbolAtom, List<Flowable>>();
+            List<Flowable> defs;
+            if (!definitions.TryGetValue(name, out defs)) definitions[name] = defs = new List<Flowable>();
+            defs.Add(value ?? Compound.nil);
+            return name;
+        }
+
+        public Flowable defineVariable(Sexp name, Flowable value) { return defineVariable((SymbolAtom)name, value); }
+
+        /// <summary>Gives the variable a new value where it is bound, or defines it at the top when it is bound nowhere.</summary>
+        public Flowable setVariable(SymbolAtom name, Flowable value)
+        {
+            value = value ?? Compound.nil;
+            for (Environment e = this; e != null; e = e.parent)
+            {
+                List<Flowable> defs;
+                if (e.definitions != null && e.definitions.TryGetValue(name, out defs) && defs.Count > 0)
+                {
+                    defs.Clear();
+                    defs.Add(value);
+                    return value;
+                }
+                if (e.frame != null)
+                {
+                    Binding b = e.frame.getBinding(name);
+                    if (b != null) { b.value = value; return value; }
+                }
+                if (e.parent == null) { e.defineVariable(name, value); return value; }
+            }
+            return value;
+        }
+
+        public Flowable setVariable(Sexp name, Flowable value) { return setVariable((SymbolAtom)name, value); }
+
+        public void addBinding(Binding b) { defineVariable(b.name, b.value); }
+
+        public void declareType(SymbolAtom type)
+        {
+            if (types == null) types = new HashSet<SymbolAtom>();
+            types.Add(type);
+        }
+
+        public bool isDeclaredType(SymbolAtom type)
+        {
+            for (Environment e = this; e != null; e = e.parent)
+                if (e.types != null && e.types.Contains(type)) return true;
+            return false;
+        }
+
+        /// <summary>This environment as a value that eval can take.</summary>
+        public Sexp optimize() { return this; }
+
+        public override string ToString() { return "#<environment>"; }
+    }
+}

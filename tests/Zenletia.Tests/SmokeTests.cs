@@ -1,0 +1,9 @@
+using Xunit;
+namespace Zenletia.Tests
+{
+    public class SmokeTests
+    {
+        [Fact]
+        public void Placeholder() { Assert.True(true); }
+    }
+}
