@@ -14,7 +14,7 @@ using Object = System.Object;
 using String = System.String;
 using SystemString =System.String;
 using SpecialFormSymbols = Zenletia.Evaluator.LocalRenaming.SpecialFormSymbols;
-using Zenletia.Kablok.Runtime.evaluator.results; namespace Zenletia.Evaluator.LocalRenaming {
+ namespace Zenletia.Evaluator.LocalRenaming {
 /// <summary>
 /// Labels come in pairs, one per if-branch: the even label yields the branch value, the odd label
 /// the alternative. Each expand method wires two pairs, one testing the environment-profiling flag

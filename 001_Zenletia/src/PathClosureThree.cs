@@ -1,4 +1,4 @@
-using Zenletia.Utils.Logging;using Zenletia.Kablok.Runtime.evaluator;using Zenletia.Kablok.Runtime.evaluator.environments;using Zenletia.Kablok.Runtime.evaluator.streams;using Zenletia.Kablok.Runtime.exceptions;using Zenletia.Kablok.Runtime.parser.sexpressions;using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;using Zenletia.Kablok.Runtime.parser.sexpressions.numerictype;using Zenletia.Kablok.Runtime.parser.sexpressions.factories;using Zenletia.Kablok.Runtime.parser.sexpressions.helpers;using Zenletia.Kablok.Runtime.parser.gen.scanner;using Zenletia.Kablok.Runtime.parser.gen.parser;namespace Zenletia.JLCA.Closures2 {
+using Zenletia.Kablok.Runtime.evaluator;using Zenletia.Kablok.Runtime.evaluator.environments;using Zenletia.Kablok.Runtime.evaluator.streams;using Zenletia.Kablok.Runtime.exceptions;using Zenletia.Kablok.Runtime.parser.sexpressions;using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;namespace Zenletia.JLCA.Closures2 {
 
 /// <summary>
 /// Summary description for AtomClosure handler class

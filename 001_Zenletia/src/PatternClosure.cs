@@ -12,11 +12,8 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
-using CompiledProcedure = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CompiledProcedure;
-using FixedArgsList = Zenletia.Kablok.Runtime.parser.sexpressions.args.FixedArgsList;
 using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-using AnyList = Zenletia.Kablok.Runtime.parser.sexpressions.collections.AnyList;
 
     public partial class PatternClosure:ClosureAtom {
 	/// <summary>

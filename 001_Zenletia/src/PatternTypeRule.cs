@@ -11,7 +11,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using SList=Zenletia.Kablok.Runtime.evaluator.environments.Frame;
-using helper_Binding=Zenletia.Kablok.Runtime.parser.sexpressions.atoms.PlaceHolders.helper_Binding;
 namespace Zenletia.Evaluator. pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfout_norrerex {
  public class PatternTypeRule: Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Property
 {

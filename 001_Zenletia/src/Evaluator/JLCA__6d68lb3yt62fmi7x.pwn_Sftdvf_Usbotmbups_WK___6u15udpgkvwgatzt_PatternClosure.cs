@@ -15,7 +15,7 @@ namespace Zenletia.Evaluator
     /// and each clause yields the matching .NET listener, event and handler type for a Java UI
     /// component.
     /// </summary>
-    public class PatternClosure:ClosureAtom
+    public partial class PatternClosure:ClosureAtom
     {
         /// <summary>
         /// Chosen at construction and fixed for the closure's lifetime; only values 0 to 3 select a

@@ -9,7 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using @string=Zenletia.Kablok.Runtime.tokenizer.@string;
+
 namespace Zenletia.Evaluator
 {
 	public class SpecialFormClosure : ClosureAtom

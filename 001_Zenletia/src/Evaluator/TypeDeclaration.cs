@@ -1,9 +1,7 @@
 namespace Zenletia.Evaluator
 {
-    using EvaluatorException = Zenletia.Kablok.Runtime.exceptions.EvaluatorException;
     using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorException;
     using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-    using ClosureException = Zenletia.Kablok.Runtime.exceptions.ClosureException;
     using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
     using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
     using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;

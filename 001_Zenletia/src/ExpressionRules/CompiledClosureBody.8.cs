@@ -1,6 +1,7 @@
 namespace Zenletia.ExpressionRules
 {
 	using System;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Kablok.Runtime.evaluator;
 	using Kablok.Runtime.evaluator.streams;
 	using Kablok.Runtime.evaluator.environments;

@@ -78,8 +78,12 @@ namespace Zenletia.Kablok.Runtime.evaluator
             return s == null ? "" : s.ToString();
         }
 
+        /// <summary>The rest of the library, in the files beside this one.</summary>
+        static partial void defineLibrary();
+
         static void define()
         {
+            defineLibrary();
             def1("null?", x => Globals.of(x == Compound.nil || (x is SegmentAtom && ((SegmentAtom)x).isEmpty())));
             def2("equal?", (x, y) => Globals.of(x == null ? y == null : x.equalp(y)));
             def2("eq?", (x, y) => Globals.of(Globals.EQ(x, y)));

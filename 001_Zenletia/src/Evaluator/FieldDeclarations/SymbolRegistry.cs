@@ -1,8 +1,6 @@
 namespace Zenletia.Evaluator.FieldDeclarations {
     using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
     using SymbolTable = Zenletia.Kablok.Runtime.parser.SymbolTable;
-    using Pair = Zenletia.Kablok.Runtime.parser.sexpressions.Pair;
-    using Nil = Zenletia.Kablok.Runtime.parser.sexpressions.Nil;
     using Zenletia.Kablok.Runtime;
     /// <summary>
     /// Registry of interned symbols shared by the field-declaration conversion rules. Each field is

@@ -1,7 +1,7 @@
 namespace Zenletia.Evaluator.OperatorRules
 {
     using sexpressions = Zenletia.Kablok.Runtime.parser.sexpressions;
-    using SymbolAtom = sexpressions.atoms.SymbolAtom;
+    using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
     using Zenletia.Kablok.Runtime.parser;
     
     /// <summary>

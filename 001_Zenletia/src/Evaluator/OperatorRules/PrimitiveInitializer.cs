@@ -1,8 +1,8 @@
 namespace Zenletia.Evaluator.OperatorRules
 {
     using evaluator = Zenletia.Kablok.Runtime.evaluator;
-    using environments = evaluator.environments;
-    using Environment = environments.Environment;
+    using environments = Zenletia.Kablok.Runtime.evaluator.environments;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     
     /// <summary>
     /// Hook for primitive setup; the body is empty, so calling it leaves the environment unchanged.

@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_Hsbnnbs_Svmft_norrerex
 {
 	using System;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     
 	
 	

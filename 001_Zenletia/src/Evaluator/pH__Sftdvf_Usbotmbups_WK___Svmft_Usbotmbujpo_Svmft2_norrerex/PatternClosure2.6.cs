@@ -10,10 +10,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using DelayedCallInterface = Zenletia.Kablok.Runtime.utils.DelayedCallInterface;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
-	using FrameFailureHandler = Zenletia.Kablok.Runtime.evaluator.environments.FrameFailureHandler;
 	using SegmentAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using StaticFrame = Zenletia.Kablok.Runtime.evaluator.environments.StaticFrame;
 	
 	
 	public partial class PatternClosure2 : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom

@@ -12,7 +12,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
     /// Rewrite rule that replaces a case that falls through into the next case with an explicit
     /// goto to that next case.
     /// </summary>
-    public class SegmentMatchClosure : ClosureAtom
+    public partial class SegmentMatchClosure : ClosureAtom
     {
         public Flowable MatchGotoNext(
             Sexp exp,

@@ -1,7 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex
 {
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using NilAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.NilAtom;
 	using SegmentAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom;
 	using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;

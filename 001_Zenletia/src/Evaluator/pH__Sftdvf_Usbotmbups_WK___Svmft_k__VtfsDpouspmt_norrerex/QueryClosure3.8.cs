@@ -3,7 +3,6 @@ using Antecedent = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 
 using Zenletia.Kablok.Runtime.evaluator.streams;
 
-using o=Zenletia.Kablok.Runtime.parser.sexpressions.asts.Expression;
 using com=Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using atm=Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using env=Zenletia.Kablok.Runtime.evaluator.environments;
@@ -18,7 +17,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Pair=Zenletia.Kablok.Runtime.parser.sexpressions.Pair;
 
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex

@@ -11,7 +11,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex
 {
-	public class QueryClosure:ClosureAtom
+	public partial class QueryClosure:ClosureAtom
 	{
 
         public Flowable Evaluate(Sexp exp, Frame cframe, Environment env, Globals globals)

@@ -1,7 +1,7 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex
 {
     #region Using directives
-    using Zenletia.Kablok.Runtime.prog.@internal;
+    
     using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

@@ -9,7 +9,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
-using Console = Zenletia.Kablok.Runtime.primitives.Console;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex

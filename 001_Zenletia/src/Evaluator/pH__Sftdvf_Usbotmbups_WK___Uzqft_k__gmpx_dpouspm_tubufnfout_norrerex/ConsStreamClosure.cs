@@ -3,7 +3,6 @@ using K = Zenletia.Kablok.Runtime;
 using C = Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using A = Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using P = Zenletia.Kablok.Runtime.parser;
-using SC = Zenletia.Kablok.Runtime.parser.sexpressions.SExpressionsMethods;
 using E = Zenletia.Kablok.Runtime.evaluator;
 using EEs = Zenletia.Kablok.Runtime.evaluator.environments;
 using EStrs = Zenletia.Kablok.Runtime.evaluator.streams;

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfout_norrerex
 {
 	using System;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	
 	/// <summary>
 	/// Closure whose behaviour is selected by closureid; only id 0 has a body, and any other id

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfout_norrerex
 {
 	using System;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	
 	public  class ClosureTypeConstructor:TypeConstructor   {
 		public static Flowable DefineClosure(SymbolAtom functor, Environment env, Globals globals)

@@ -3,26 +3,21 @@ using System;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex
 {
 	using Flowable = Kablok.Runtime.evaluator.streams.Flowable;
-	using Stream = Kablok.Runtime.evaluator.streams.Stream;
 	using KStream = Kablok.Runtime.evaluator.streams.KStream;
 	using Forzable = Kablok.Runtime.evaluator.streams.Forzable;
-	using FlowablePromise = Kablok.Runtime.evaluator.streams.FlowablePromise;
 	
 	using Sexp = Kablok.Runtime.parser.sexpressions.Sexp;
 	using compounds = Kablok.Runtime.parser.sexpressions.compounds;
 	using atoms = Kablok.Runtime.parser.sexpressions.atoms;
 	
-	using EvalMutation = Kablok.Runtime.evaluator.EvalMutation;
 	using Globals = Kablok.Runtime.evaluator.Globals;
 	using WfeHelper = Kablok.Runtime.matcher.WfeHelper;
 	using AMHelper = Kablok.Runtime.matcher.AMHelper;
-	using Action = Kablok.Runtime.utils.Action;
 	using Environment = Kablok.Runtime.evaluator.environments.Environment;
 	using Frame = Kablok.Runtime.evaluator.environments.Frame;
 	using PairFrame = Kablok.Runtime.evaluator.environments.PairFrame;
 	using Binding = Kablok.Runtime.evaluator.environments.Binding;
 	
-	using RuleType = Kablok.Runtime.evaluator.rules.RuleType;
 	using GenericPromise = Kablok.Runtime.utils.GenericPromise;
 	using DelayedCallInterface = Kablok.Runtime.utils.DelayedCallInterface;
 	

@@ -1,13 +1,8 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex
 {
-	using AST = Zenletia.Kablok.Runtime.parser.sexpressions.SExpressionAST;
-	using SList = Zenletia.Kablok.Runtime.parser.sexpressions.SExpressionList;
-	using AtomAST = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.AtomSExpression;
 	using SymbolAST = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 	using StringAST = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom;
-	using NumberAST = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.NumberAtom;
 	using BooleanAST = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.BooleanAtom;
-	using CharAST = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharAtom;
 
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser;

@@ -9,7 +9,7 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex
 {	
-	public class ArgumentListBuilder : FileBase
+	public partial class ArgumentListBuilder : FileBase
 	{
 		/// <summary>
 		/// Returns a list holding one ListAll result per entry of names, in array order.

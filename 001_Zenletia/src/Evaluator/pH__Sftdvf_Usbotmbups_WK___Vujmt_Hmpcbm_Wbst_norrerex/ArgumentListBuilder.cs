@@ -10,7 +10,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
     using global::Zenletia.Kablok.Runtime.evaluator.streams;
     using streams = global::Zenletia.Kablok.Runtime.evaluator.streams;
 
-    public class ArgumentListBuilder : Zenletia.Kablok.Runtime.utils.FileBase
+    public partial class ArgumentListBuilder : Zenletia.Kablok.Runtime.utils.FileBase
     {
         /// <summary>
         /// Evaluates eagerly: each step calls forceAllSolutions, so its effects on env happen

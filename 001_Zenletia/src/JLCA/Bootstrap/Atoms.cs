@@ -2,14 +2,6 @@ using System;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using scm_parser_provider = com.zenletia.grammars.scm.scm_u.scm_parser_provider;  
-using scm_lexer_parser = com.zenletia.grammars.scm.scm_u.scm_lexer_parser;
-using scm_lexer_parserTokenTypes = com.zenletia.grammars.scm.scm_u.scm_lexer_parserTokenTypes;
-using scm_lexer = com.zenletia.grammars.scm.scm_u.scm_lexer;
-using scm_lexerTokenTypes = com.zenletia.grammars.scm.scm_u.scm_lexerTokenTypes;
-using scm_parser = com.zenletia.grammars.scm.scm_u.scm_parser;
-using scm_parserTokenTypes = com.zenletia.grammars.scm.scm_u.scm_parserTokenTypes;
-using Type = Zenletia.Kablok.Runtime.contracts.ir.Type;
 namespace Zenletia.JLCA.Bootstrap
 {
     /// <summary>

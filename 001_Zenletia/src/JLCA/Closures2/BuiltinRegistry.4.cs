@@ -18,7 +18,7 @@ namespace Zenletia.JLCA.Closures2
 	/// DefineVariables before DefineRules on the same Environment, because every rule looks up
 	/// variables that DefineVariables creates.
 	/// </summary>
-	public class BuiltinRegistry:FileBase
+	public partial class BuiltinRegistry:FileBase
 	{		
 		/// <summary>
 		/// Binds sixty closures in groups of four, each family constructed with indices 0 to 3 and

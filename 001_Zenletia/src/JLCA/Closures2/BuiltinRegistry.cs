@@ -1,13 +1,6 @@
 namespace Zenletia.JLCA.Closures2
 {
     using utils = Zenletia.Kablok.Runtime.utils;
-    using xjet = Zenletia.Kablok.Runtime.evaluator.terms.xjet;
-    using ArtiConst = Zenletia.Kablok.Runtime.utils.Const;
-    using kabWrapper = Zenletia.Kablok.Runtime.kabWrapper;
-    using vif = Zenletia.Kablok.Runtime.evaluator.terms.vif;
-    using xlift = Zenletia.Kablok.Runtime.evaluator.terms.xlift;
-    using xterm = Zenletia.Kablok.Runtime.evaluator.terms.xterm;
-    using vcut = Zenletia.Kablok.Runtime.evaluator.terms.vcut;
 
     public partial class BuiltinRegistry : utils.FileBase
     {

@@ -11,29 +11,15 @@ namespace Zenletia.JLCA.Closures4
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
-	using BasicOperators = Zenletia.Kablok.Runtime.evaluator.BasicOperators;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using SexpList = Zenletia.Kablok.Runtime.parser.sexpressions.SexpList;
 	using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
-	using Integer_Renamed = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Integer_Renamed;
-	using RatNumber = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.RatNumber;
-	using FloatNumber = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.FloatNumber;
-	using CharAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharAtom;
 	using StringAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom;
-	using Syntax = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Syntax;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using TypeAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.TypeAtom;
-	using HaltException = Zenletia.Kablok.Runtime.exceptions.HaltException;
 	using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorException;
-	using DeclarationFlow = Zenletia.Kablok.Runtime.evaluator.streams.declarationflow.DeclarationFlow;
 	using Ifable = Zenletia.Kablok.Runtime.utils.Ifable;
 	using DelayedCallInterface = Zenletia.Kablok.Runtime.utils.DelayedCallInterface;
 	using ifinternalfunction = Zenletia.Kablok.Runtime.utils.ifinternalfunction;
-	using UnaryInternalFunction = Zenletia.Kablok.Runtime.utils.UnaryInternalFunction;
 	using BinaryInternalFunction = Zenletia.Kablok.Runtime.utils.BinaryInternalFunction;
-	using CounterX = Zenletia.Kablok.Runtime.utils.CounterX;
-	using Relocator = Zenletia.Kablok.Runtime.utils.Relocator;
-	using AndDeterministicFlow = Zenletia.Kablok.Runtime.evaluator.streams.deterministicflow.AndDeterministicFlow;
 	using TypeConstructor = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.TypeConstructor;
 	
 	/// <summary>

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.JLCA.Closures4
 {
     using System;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.utils;
     
     public partial class RuleAtom : ClosureAtom

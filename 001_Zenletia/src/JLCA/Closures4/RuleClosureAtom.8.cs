@@ -10,7 +10,7 @@ namespace Zenletia.JLCA.Closures4
     /// Rule step compiled as a closure atom: evaluates against the caller's environment and
     /// globals, producing a stream rather than a single value.
     /// </summary>
-    public class RuleClosureAtom : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
+    public partial class RuleClosureAtom : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
     {
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable Evaluate(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {

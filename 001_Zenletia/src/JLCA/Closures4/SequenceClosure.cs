@@ -8,7 +8,6 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using CompoundSpecialForms = Zenletia.Kablok.Runtime.utils.CompoundSpecialForms;
 namespace Zenletia.JLCA.Closures4
 {
 	/// <summary>

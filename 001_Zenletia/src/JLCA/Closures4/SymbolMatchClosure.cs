@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using CompoundSpecialForms = Zenletia.Kablok.Runtime.utils.CompoundSpecialForms;
 namespace Zenletia.JLCA.Closures4
 {
 	/// <summary>

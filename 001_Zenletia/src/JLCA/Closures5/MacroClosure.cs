@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.JLCA.Closures5
 {
 	using System;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	
 	public class MacroClosure : ClosureAtom
 	{

@@ -5,16 +5,15 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Array = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Array;
 using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
-using Serializer = Zenletia.Kablok.Runtime.parser.Serializer;
 using Zenletia.Kablok.Runtime.matcher; 
 using Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.JLCA.Closures6
 {
 	using System;
+	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	public class SyntaxRuleClosure:ClosureAtom
 	{
 		public Flowable MatchOneElement(Compound exp, Environment env, Globals globals)

@@ -8,7 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.JLCA.Utils.Attributes;
+
 using Zenletia.JLCA.ComInteropRules;
 using System;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -1,4 +1,4 @@
-using Zenletia.JLCA.Utils.objectutils.runtime;
+
 using Zenletia.JLCA.DefaultValues;  
 
 namespace  Zenletia.JLCA.DefaultValues{

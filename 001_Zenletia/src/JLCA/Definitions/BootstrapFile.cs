@@ -6,14 +6,8 @@ using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 using FileBase = Zenletia.Kablok.Runtime.utils.FileBase;
 using IntegerAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntegerAtom;
 using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-using assert = Zenletia.Kablok.Runtime.Ground.assert;
-using Hashtable = Zenletia.Kablok.Runtime.utils.Hashtable;
-using k_lambda = Zenletia.Kablok.Runtime.evaluator.procedures.k_lambda;
-using vars = Zenletia.Kablok.Runtime.evaluator.variables.vars;
-using funcs = Zenletia.Kablok.Runtime.evaluator.functions.funcs;
 using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 using SymbolTable = Zenletia.Kablok.Runtime.parser.SymbolTable;
-using RuntimeException = Zenletia.Kablok.Runtime.utils.RuntimeException;
 
 namespace Zenletia.JLCA.Definitions
 {

@@ -2,7 +2,6 @@ using System;
 namespace Zenletia.JLCA.LogicRules
 {
 	
-	using JPair = Zenletia.Kablok.Runtime.evaluator.environments.JPair;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;

@@ -2,7 +2,6 @@ using System;
 namespace Zenletia.JLCA.LogicRules
 {
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-    using RuntimeException = Zenletia.Kablok.Runtime.utils.RuntimeException;
     
     /// <summary>
     /// Entry point the bootstrap calls first to install primitive bindings.

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-using Pair = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Pair;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.JLCA.StreamClosures
 {
