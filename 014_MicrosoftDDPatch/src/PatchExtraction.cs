@@ -131,7 +131,7 @@ namespace Microsoft.DDPatch
                     sumInfo.RevisionNumber = string.Format(
                         "{0}{1}", manifest.PatchGuid,
                         string.Join("",
-                        manifest.ReplacedPatchGuids));
+                        manifest.ReplacedPatchGuids ?? new string[0]));
                     sumInfo.Template =
                         string.Join(";", (string[])
                         targetProductSummary.ToArray(typeof(string)));

@@ -32,6 +32,7 @@ namespace Microsoft.DDPatch
             writer.WriteLine("{0}  {1}", manifest.PatchId, manifest.PatchGuid);
             if(manifest.Uninstallable)
                 writer.WriteLine("uninstallable");
+            MessageBox.Show(null, writer.ToString(), manifest.PatchTitle.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -72,6 +73,7 @@ namespace Microsoft.DDPatch
 
                 writer.WriteLine();
             }
+            MessageBox.Show(null, writer.ToString(), manifest.PatchTitle.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -140,6 +142,7 @@ namespace Microsoft.DDPatch
                     }
                 }
             }
+            MessageBox.Show(null, writer.ToString(), manifest.PatchTitle.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
 
