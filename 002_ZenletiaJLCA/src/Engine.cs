@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Zenletia.Kablok.Runtime.utils;
+using Zenletia.Evaluator;
 namespace Zenletia.JLCA
 {
     [Guid("875FC86A-4AC3-4f72-BE01-539401AF4472")]

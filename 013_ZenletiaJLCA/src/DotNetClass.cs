@@ -464,7 +464,7 @@ namespace Zenletia.JLCA
 		/// These assemblies are loaded by partial name at construction. Names that cannot be found
 		/// are skipped without error.
 		/// </summary>
-		private string[] _AssemblyNames = new string[] {"mscorlib.dll",
+		private string[] _AssemblyNames = new string[] {"mscorlib",
 		 "System",
 		"System.Data",
 		   "System.Drawing",

@@ -57,7 +57,7 @@ namespace Zenletia.JLCA
 				manager = null;
 				strBaseDir = strBaseDir.Substring( 0, strBaseDir.LastIndexOf("/"));
 				m_BaseDir = strBaseDir + "/Maps/";
-				m_BaseDir = m_BaseDir.Replace("file:///", "");
+				m_BaseDir = new Uri(m_BaseDir).LocalPath;
 				string[] assembliesPaths = Directory.GetFiles(m_BaseDir, "*.dll");
 				foreach(string strAssemblyPath in assembliesPaths)
 				{

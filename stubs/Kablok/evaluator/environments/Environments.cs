@@ -153,16 +153,16 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
                 {
                     defs.Clear();
                     defs.Add(value);
-                    return value;
+                    return name;
                 }
                 if (e.frame != null)
                 {
                     Binding b = e.frame.getBinding(name);
-                    if (b != null) { b.value = value; return value; }
+                    if (b != null) { b.value = value; return name; }
                 }
-                if (e.parent == null) { e.defineVariable(name, value); return value; }
+                if (e.parent == null) return e.defineVariable(name, value);
             }
-            return value;
+            return name;
         }
 
         public Flowable setVariable(Sexp name, Flowable value) { return setVariable((SymbolAtom)name, value); }
