@@ -36,8 +36,8 @@ namespace Zenletia.Kablok.Runtime.evaluator
             table.Add(new KeyValuePair<string, Func<Compound, Globals, Flowable>>(name, body));
         }
 
-        static void def1(string name, Func<Sexp, Sexp> f) { def(name, (a, g) => f(a.car)); }
-        static void def2(string name, Func<Sexp, Sexp, Sexp> f) { def(name, (a, g) => f(a.car, a.cdr.car)); }
+        static void def1(string name, Func<Sexp, Sexp> f) { def(name, (a, g) => f(unquote(a.car))); }
+        static void def2(string name, Func<Sexp, Sexp, Sexp> f) { def(name, (a, g) => f(unquote(a.car), unquote(a.cdr.car))); }
 
         public static void install(Environment env, Globals globals)
         {
@@ -90,10 +90,10 @@ namespace Zenletia.Kablok.Runtime.evaluator
             def1("not", x => Globals.of(x == Globals.FALSE));
             def("list", (a, g) => a);
             def("segment", (a, g) => segment(Compound.append(a, Compound.nil)));
-            def("string-append", (a, g) => { var sb = new System.Text.StringBuilder(); foreach (var x in each(a)) sb.Append(text(x)); return new StringAtom(sb.ToString()); });
+            def("string-append", (a, g) => { var sb = new System.Text.StringBuilder(); foreach (var x in each(a)) sb.Append(text(unquote(x))); return new StringAtom(sb.ToString()); });
             def("throw", (a, g) => { throw new UserThrownKablokException(a.car); });
-            def("eval", (a, g) => Evaluator.eval(a.car, a.cdr != Compound.nil && a.cdr.car is Environment ? (Environment)a.cdr.car : g.THE_USER_ENVIRONMENT, g));
-            def("read-from-string", (a, g) => Reader.readOne(text(a.car)));
+            def("eval", (a, g) => Evaluator.eval(unquote(a.car), a.cdr != Compound.nil && a.cdr.car is Environment ? (Environment)a.cdr.car : g.THE_USER_ENVIRONMENT, g));
+            def("read-from-string", (a, g) => Reader.readOne(text(unquote(a.car))));
             def("load", (a, g) =>
             {
                 var all = Reader.readAll(System.IO.File.ReadAllText(text(a.car)));

@@ -59,6 +59,7 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
         public override bool equalp(Sexp other)
         {
             if (other is IntegerAtom) return ((IntegerAtom)other).value == value;
+            if (other is CharacterAtom) return ((CharacterAtom)other).value == value;
             return other is FloatAtom && ((FloatAtom)other).value == value;
         }
         public override int GetHashCode() { return value.GetHashCode(); }
@@ -86,8 +87,13 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
     {
         public readonly char value;
         public CharacterAtom(char value) { this.value = value; }
-        public override bool equalp(Sexp other) { return other is CharacterAtom && ((CharacterAtom)other).value == value; }
-        public override int GetHashCode() { return value.GetHashCode(); }
+        /// <summary>A character also equals its code, as the rules compare a string's characters with numbers.</summary>
+        public override bool equalp(Sexp other)
+        {
+            if (other is CharacterAtom) return ((CharacterAtom)other).value == value;
+            return other is IntegerAtom && ((IntegerAtom)other).value == value;
+        }
+        public override int GetHashCode() { return ((long)value).GetHashCode(); }
         public override string ToString() { return Printer.Character(value); }
     }
 
