@@ -58,7 +58,7 @@ namespace Zenletia.Kablok.Runtime.utils
     }
 
     /// <summary>A delayed stream: the first read calls target.call(id, state, null) and keeps the result.</summary>
-    public class GenericPromise : KStream, Forzable
+    public class GenericPromise : KStream, Forzable, DelayedCallInterface
     {
         private readonly DelayedCallInterface target;
         private readonly int id;
@@ -78,6 +78,8 @@ namespace Zenletia.Kablok.Runtime.utils
 
         public override Sexp getHead() { return force().getHead(); }
         public override Flowable getTail() { return force().getTail(); }
+
+        public Flowable call(int id, object[] state, Sexp arg) { return target.call(id, state, arg); }
     }
 
     /// <summary>The function of a compiled if: for each condition value it runs the then label, or

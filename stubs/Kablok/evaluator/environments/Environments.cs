@@ -17,7 +17,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public Flowable value;
 
         public Binding(SymbolAtom name, Flowable value) { this.name = name; this.value = value ?? Compound.nil; }
-        public Binding(Sexp name, Flowable value) : this((SymbolAtom)name, value) { }
+        public Binding(Sexp name, Flowable value) : this(((Variable)name).symbol(), value) { }
         public Binding(Zenletia.Kablok.Runtime.utils.Symbol name, Flowable value) : this((SymbolAtom)name, value) { }
 
         public Flowable firstValue() { return value.getHead(); }
@@ -99,7 +99,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             return v;
         }
 
-        public Flowable lookupVariable(Sexp name) { return lookupVariable((SymbolAtom)name); }
+        public Flowable lookupVariable(Sexp name) { return lookupVariable(((Variable)name).symbol()); }
 
         /// <summary>The value, or null when the name is bound nowhere.</summary>
         public Flowable find(SymbolAtom name)
@@ -140,7 +140,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             return name;
         }
 
-        public Flowable defineVariable(Sexp name, Flowable value) { return defineVariable((SymbolAtom)name, value); }
+        public Flowable defineVariable(Sexp name, Flowable value) { return defineVariable(((Variable)name).symbol(), value); }
 
         /// <summary>Gives the variable a new value where it is bound, or defines it at the top when it is bound nowhere.</summary>
         public Flowable setVariable(SymbolAtom name, Flowable value)
@@ -165,7 +165,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             return name;
         }
 
-        public Flowable setVariable(Sexp name, Flowable value) { return setVariable((SymbolAtom)name, value); }
+        public Flowable setVariable(Sexp name, Flowable value) { return setVariable(((Variable)name).symbol(), value); }
 
         public void addBinding(Binding b) { defineVariable(b.name, b.value); }
 

@@ -19,6 +19,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
         Flowable cross(InternalFunction combiner, Flowable rest);
         Flowable interleave(Flowable later);
         Flowable interleave(Zenletia.Kablok.Runtime.utils.DelayedCallInterface later);
+        Flowable interleave(Zenletia.Kablok.Runtime.utils.GenericPromise later);
         Flowable apply(Flowable args, Flowable exp, Globals globals);
         Flowable applyCallXFunctor(Flowable args, Globals globals);
         Sexp forceAllSolutions();
@@ -46,6 +47,11 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
 
         public Flowable flatmap(InternalFunction f)
         {
+            if (this is Sexp)
+            {
+                Flowable one = f.applyTo((Sexp)this);
+                return one == null ? theEmptyStream : Force(one);
+            }
             Flowable s = this;
             while (s != theEmptyStream)
             {
@@ -86,6 +92,11 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
         public Flowable interleave(Zenletia.Kablok.Runtime.utils.DelayedCallInterface later)
         {
             return interleave(later as Flowable ?? new Zenletia.Kablok.Runtime.utils.GenericPromise(later, 0));
+        }
+
+        public Flowable interleave(Zenletia.Kablok.Runtime.utils.GenericPromise later)
+        {
+            return interleave((Flowable)later);
         }
 
         /// <summary>Applies every function of this stream to every argument list of args.</summary>
@@ -193,8 +204,9 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
         public Compound cdr;
     }
 
-    /// <summary>A function over stream elements: flatmap applies it to one element, cross to two.</summary>
-    public class InternalFunction : Zenletia.Kablok.Runtime.utils.DelayedCallInterface
+    /// <summary>A function value: flatmap applies it to one element, cross to two. Closures are
+    /// function values too.</summary>
+    public class InternalFunction : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom, Zenletia.Kablok.Runtime.utils.DelayedCallInterface
     {
         /// <summary>Scratch slot for the environment a flatmap callback has just adjoined; it must be
         /// read right after it is written.</summary>
@@ -216,16 +228,12 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
             return inner != null ? inner.combine(x, y) : x;
         }
 
-        /// <summary>Combines every element of a with every element of b.</summary>
-        public virtual Flowable apply(Flowable a, Flowable b, Globals globals)
-        {
-            return a.cross(this, b);
-        }
-
         public virtual Flowable call(int id, object[] state, Sexp arg)
         {
             return applyTo(arg);
         }
+
+        public override string ToString() { return "#<function " + GetType().Name + ">"; }
     }
 
     public sealed class LambdaFunction : InternalFunction

@@ -29,11 +29,19 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions
         public override int GetHashCode() { return base.GetHashCode(); }
     }
 
-    /// <summary>A symbol that stands for a pattern variable.</summary>
-    public class Variable : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom
+    /// <summary>A named variable. Every symbol is one; a variable made by name stands for the
+    /// symbol of that name wherever a binding is made or read.</summary>
+    public class Variable : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom
     {
-        public Variable(string name) : base(name) { }
-        public override bool equalp(Sexp other) { return other is atoms.SymbolAtom && ((atoms.SymbolAtom)other).name == name; }
+        public readonly string name;
+        public Variable(string name) { this.name = name; }
+        public override bool symbolicP() { return true; }
+        public override bool equalp(Sexp other) { return other is Variable && ((Variable)other).name == name; }
+        public override int GetHashCode() { return name.GetHashCode(); }
+        public override string ToString() { return name; }
+
+        /// <summary>The symbol under which a binding of this variable is kept.</summary>
+        public virtual atoms.SymbolAtom symbol() { return SymbolTable.getSymbol(name); }
     }
 
     /// <summary>A value that can be applied to arguments.</summary>

@@ -23,14 +23,11 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
     }
 
     /// <summary>A symbol; SymbolTable.getSymbol keeps one per name, so symbols compare by reference.</summary>
-    public class SymbolAtom : Atom, Zenletia.Kablok.Runtime.utils.Symbol
+    public class SymbolAtom : Variable, Zenletia.Kablok.Runtime.utils.Symbol
     {
-        public readonly string name;
-        public SymbolAtom(string name) { this.name = name; }
-        public override bool symbolicP() { return true; }
-        public override bool equalp(Sexp other) { return ReferenceEquals(this, other) || (other is Variable && ((SymbolAtom)other).name == name); }
-        public override int GetHashCode() { return name.GetHashCode(); }
-        public override string ToString() { return name; }
+        public SymbolAtom(string name) : base(name) { }
+        public override bool equalp(Sexp other) { return ReferenceEquals(this, other) || (other is Variable && !(other is SymbolAtom) && ((Variable)other).name == name); }
+        public override SymbolAtom symbol() { return this; }
     }
 
     public class StringAtom : Atom

@@ -9,7 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
 {
-    public abstract class ClosureAtom : Atom, DelayedCallInterface, Ifable
+    public abstract class ClosureAtom : InternalFunction, Ifable
     {
         /// <summary>The environment the closure was made in.</summary>
         public Environment env;
@@ -19,7 +19,10 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
         protected ClosureAtom(Environment env) { this.env = env; }
 
         public virtual Flowable apply(Compound args, Flowable exp, Globals globals) { return Fail(exp); }
-        public virtual Flowable call(int id, object[] state, Sexp arg) { return KStream.theEmptyStream; }
+        public override Flowable call(int id, object[] state, Sexp arg) { return KStream.theEmptyStream; }
+
+        /// <summary>As a function over stream elements, the closure is applied to each element.</summary>
+        public override Flowable applyTo(Sexp x) { return apply(new Compound(x, Compound.nil), null, globals ?? Globals.actualglobals); }
         public virtual Flowable ifmethod(int label, Environment env, Globals globals) { return KStream.theEmptyStream; }
         public virtual Flowable match(Compound args, Environment env, Globals globals) { return KStream.theEmptyStream; }
         public virtual Flowable smatch(Sexp exp, Environment env, Globals globals) { return KStream.theEmptyStream; }

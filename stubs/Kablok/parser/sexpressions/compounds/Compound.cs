@@ -12,9 +12,7 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
         /// <summary>Prepends one element to a list.</summary>
         public static readonly InternalFunction consFunc = new ConsFunction();
         /// <summary>Splices a whole list (or segment) in front of a list.</summary>
-        public static readonly InternalFunction appendFunc = new AppendFunction();
-        public static readonly InternalFunction LOACons = consFunc;
-        public static readonly InternalFunction LOAppend = appendFunc;
+        public static readonly LOAppend appendFunc = new LOAppend();
 
         private Compound() { car = null; cdr = this; }
 
@@ -91,12 +89,8 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
             return sb.Append(')').ToString();
         }
 
-        private sealed class ConsFunction : InternalFunction
-        {
-            public override Flowable combine(Sexp x, Sexp y) { return new Compound(x, y as Compound ?? nil); }
-        }
-
-        private sealed class AppendFunction : InternalFunction
+        /// <summary>The function of appendFunc.</summary>
+        public sealed class LOAppend : InternalFunction
         {
             public override Flowable combine(Sexp x, Sexp y)
             {
@@ -106,5 +100,11 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
                 return new Compound(x, rest);
             }
         }
+    }
+
+    /// <summary>The function of Compound.consFunc.</summary>
+    public sealed class ConsFunction : InternalFunction
+    {
+        public override Flowable combine(Sexp x, Sexp y) { return new Compound(x, y as Compound ?? Compound.nil); }
     }
 }
