@@ -13,8 +13,9 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Object = System.Object;
 using String = System.String;
 using SystemString =System.String;
-using SpecialFormSymbols = Zenletia.Evaluator.LocalRenaming.SpecialFormSymbols;
+using SpecialFormSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols;
  namespace Zenletia.Evaluator.LocalRenaming {
+	using EnvironmentLabels = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.EnvironmentLabels;
 /// <summary>
 /// Labels come in pairs, one per if-branch: the even label yields the branch value, the odd label
 /// the alternative. Each expand method wires two pairs, one testing the environment-profiling flag

@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator
 {
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 	using System;
 	
 	public partial class AmbClosureAtom:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom

@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator
 
 {
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog;
 	public class ArgumentsProperty:Property
 	{
 			/// <summary>

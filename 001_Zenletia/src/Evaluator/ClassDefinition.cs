@@ -9,6 +9,8 @@ using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator
 
 {
+	using InteropConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.InteropConstants;
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog;
 	public class ClassDefinition:TypeConstructor
 	{
 		public static Zenletia.Kablok.Runtime.evaluator.streams.Flowable DefineClass(Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom functor,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals)

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
 namespace Zenletia.Evaluator
 {
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SymbolCatalog;
 	public partial class ConditionalClosure : ClosureAtom
 	{
 		/// <summary>

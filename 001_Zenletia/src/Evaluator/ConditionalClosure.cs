@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator
 {
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SymbolCatalog;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.matcher;

@@ -10,6 +10,8 @@ using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator
 
 {
+	using InteropConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.InteropConstants;
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog;
 
 using System.Collections.Generic;
 

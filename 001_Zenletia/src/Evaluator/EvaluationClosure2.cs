@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	public class EvaluationClosure2:ClosureAtom
 	{
 		public Flowable EvaluateSegmentList(Compound exp,Environment env,Globals globals)

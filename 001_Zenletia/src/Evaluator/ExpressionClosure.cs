@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 namespace Zenletia.Evaluator
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     public class ExpressionClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
     {
         private int closureid = 0;

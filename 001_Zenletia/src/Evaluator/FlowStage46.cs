@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	/// <summary>
 	/// Rewrite closure holding four rules of the same shape; closureid picks the operator (0
 	/// divide, 1 modulo, 2 not, 3 pre-increment). Each rule looks for an argument whose head is the

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator
 {
+	using TransformSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols;
     /// <summary>
     /// Matches the break-label statement shapes: a single $break, a $block containing a break-label
     /// statement, and two $if forms. All alternatives are merged into one interleaved stream.

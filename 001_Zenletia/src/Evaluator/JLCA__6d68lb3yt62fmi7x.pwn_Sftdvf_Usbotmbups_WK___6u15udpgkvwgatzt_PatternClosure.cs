@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator
 {
+	using KnownSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols;
+	using EventNames = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.EventNames;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;

@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator
 {
+	using MigrationAtoms = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.MigrationAtoms;
+	using TransformSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols;
 /// <summary>
 /// Matches an expression against the ten digit atoms Digit0 through Digit9 as alternatives of one
 /// rule, yielding the matching frame lazily through a chain of promises.

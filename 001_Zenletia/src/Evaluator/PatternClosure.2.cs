@@ -9,6 +9,8 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator
 {
+	using AnalysisConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex.AnalysisConstants;
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
     public partial class PatternClosure : ClosureAtom
     {
         /// <summary>

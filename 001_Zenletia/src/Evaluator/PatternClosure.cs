@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
     public partial class PatternClosure : ClosureAtom
     {
         public Flowable matchDimSegment(Compound exp, Frame cframe, Environment env, Globals globals)

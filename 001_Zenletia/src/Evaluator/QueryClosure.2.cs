@@ -26,6 +26,7 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 
 namespace Zenletia.Evaluator
 {
+	using TranslatorSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols;
 	/// <summary>
 	/// One closure type serves three rules; closureid picks which body apply runs (0 GetExpType, 1
 	/// CalcType, 2 Trans, as wired by RelationType).

@@ -1,5 +1,6 @@
-namespace Zenletia.Evaluator
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_norrerex
 {
+	using SexpConstants = Zenletia.Evaluator.Invocations.SexpConstants;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;

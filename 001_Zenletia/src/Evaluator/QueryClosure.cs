@@ -7,7 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-namespace Zenletia.Evaluator
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex
 {
 	public partial class QueryClosure : ClosureAtom
 	{

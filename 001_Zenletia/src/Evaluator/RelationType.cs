@@ -25,6 +25,7 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 
 namespace Zenletia.Evaluator
 {
+	using TranslatorSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols;
 	/// <summary>
 	/// Type constructor for the compound-assignment relation; each instance owns the environment in
 	/// which its rule closures are defined.

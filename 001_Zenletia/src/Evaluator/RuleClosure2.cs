@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 namespace Zenletia.Evaluator
 {
+	using SpecialFormSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Efdmbsbujpo_Dpogmjdut_norrerex.SpecialFormSymbols;
     public class RuleClosure2 : atoms.ClosureAtom
     {
 

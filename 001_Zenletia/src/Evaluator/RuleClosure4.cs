@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator
 {
+	using TranslatorSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols;
+	using LiteralAtoms = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.LiteralAtoms;
 	using Zenletia.Kablok.Runtime;
 	
 	using Zenletia.Kablok.Runtime.evaluator;

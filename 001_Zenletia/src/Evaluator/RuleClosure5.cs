@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator
 {
+	using VisualBasicAtoms = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.VisualBasicAtoms;
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator;

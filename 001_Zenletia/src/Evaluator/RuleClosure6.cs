@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator
 {
+	using TranslatorSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols;
 	/// <summary>
 	/// Rule closures for the plain shift-right-assignment operator, dispatched on the id fixed at
 	/// construction.

@@ -1,6 +1,7 @@
 using System;
 namespace Zenletia.Evaluator
 {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
 	
 	public class SegmentPatternType:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.TypeConstructor
 	{

@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.evaluator.primitives;
 
 namespace Zenletia.Evaluator
 {
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog;
 
 	public class SegmentProperty:Property
 	{

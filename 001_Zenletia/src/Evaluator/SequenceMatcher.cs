@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 using System;
 namespace Zenletia.Evaluator
 {
+	using TransformSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols;
 	public class SequenceMatcher:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Property
 	{
 		public  Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSequence(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)

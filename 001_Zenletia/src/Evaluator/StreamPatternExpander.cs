@@ -1,4 +1,5 @@
 namespace Zenletia.Evaluator {
+	using TransformSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols;
 	using System;
 	
 	

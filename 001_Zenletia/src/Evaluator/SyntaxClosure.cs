@@ -1,6 +1,7 @@
 namespace Zenletia.Evaluator
 {
 	using Zenletia.Kablok.Runtime.evaluator.environments;
+	using Object = System.Object;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.exceptions;
 	using Zenletia.Kablok.Runtime.matcher;

@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator
 {
+	using TransformSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols;
  /// <summary>
  /// Accepts an expression only when it has the statement-expression type, and registers itself
  /// under VjStatement.

@@ -8,6 +8,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator {
+	using AnalysisConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex.AnalysisConstants;
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 public partial class PatternClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom {
 	/// <summary>
 	/// This filters one match result through the rule body. The match frame is returned only when

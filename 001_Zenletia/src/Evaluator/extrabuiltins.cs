@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 using System;
 namespace Zenletia.Evaluator{
+	using TranslatorSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols;
 public class ProcedureClosure:ClosureAtom{
    public override Flowable ifmethod(int label,Environment env,Globals globals){
 Flowable fret = null;

@@ -24,5 +24,7 @@ namespace Zenletia.Kablok.Runtime.kni
             if (o is bool) return Zenletia.Kablok.Runtime.evaluator.Globals.of((bool)o);
             return new NativeTypedExpression(o);
         }
+
+        public static Sexp wrapObject(object o, Zenletia.Kablok.Runtime.evaluator.Globals globals) { return wrapObject(o); }
     }
 }

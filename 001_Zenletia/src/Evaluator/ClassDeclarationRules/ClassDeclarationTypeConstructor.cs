@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.ClassDeclarationRules
 {
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SymbolCatalog;
 	/// <summary>
 	/// Type constructor for the class-declaration form. It matches a $$modifiers head followed by
 	/// name, superclass, interfaces, body and any remaining items. When its body runs it sets up

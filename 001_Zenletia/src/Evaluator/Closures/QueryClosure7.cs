@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.Closures
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	using System;
 	
 	public class  QueryClosure7:Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom

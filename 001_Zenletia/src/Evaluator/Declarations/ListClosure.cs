@@ -10,6 +10,8 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.Declarations {
+	using InteropConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.InteropConstants;
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog;
 /// <summary>
 /// Closure whose closureid picks the body: 0 inserts into LocalClasses, 1 looks up by name, 2 is
 /// the recursive Find, 3 increments LocalVarsCount.

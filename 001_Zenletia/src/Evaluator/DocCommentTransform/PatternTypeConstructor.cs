@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.DocCommentTransform
 {
+	using TransformSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;

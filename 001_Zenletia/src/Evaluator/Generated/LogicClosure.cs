@@ -11,6 +11,7 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 namespace Zenletia.Evaluator.Generated
 {
+	using TransformSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols;
 	public class LogicClosure: ClosureAtom
 	{
 

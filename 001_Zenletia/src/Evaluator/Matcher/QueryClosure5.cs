@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.Matcher
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     public class QueryClosure5 : ClosureAtom
     {
         /// <summary>

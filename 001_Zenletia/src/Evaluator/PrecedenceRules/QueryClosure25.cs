@@ -1,4 +1,5 @@
 namespace Zenletia.Evaluator.PrecedenceRules {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

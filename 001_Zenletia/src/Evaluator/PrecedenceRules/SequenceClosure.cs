@@ -5,6 +5,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.PrecedenceRules
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     /// <summary>
     /// Rule closure with four variants chosen by closureid: 0 rebuilds with CastSymbol, 1 with
     /// DotSymbol, 2 with PostIncrementSymbol and 3 with PostDecrementSymbol. Each variant scans the

@@ -9,6 +9,8 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.Rewriting
 {
+	using ReservedAtoms = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex.ReservedAtoms;
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex.SymbolCatalog;
 	public class ConditionalClosure : ClosureAtom
 	{
 		/// <summary>

@@ -1,4 +1,5 @@
 namespace Zenletia.Evaluator.RuleFunctions {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
     using System;
     
     

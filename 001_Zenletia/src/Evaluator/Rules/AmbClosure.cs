@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using System;
 using System.Runtime.CompilerServices;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.Evaluator.Rules
 {
     public partial class AmbClosure : ClosureAtom

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.Rules
 {
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex.SymbolCatalog;
 	
 	public partial class ConjunctionClosure:ClosureAtom
 	{		

@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.Rules {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 public class QueryClosure3:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom{
 public Flowable EvaluateTopLevel(Compound exp,Environment env,Globals globals)
 {

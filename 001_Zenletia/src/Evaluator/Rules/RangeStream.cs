@@ -14,6 +14,7 @@ using Zenletia.Evaluator.Rules;
 
 namespace Zenletia.Evaluator.Rules
 {
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog;
 public class RangeStream:ClosureAtom
 {
 public Flowable MatchSegmentStart(Compound exp, Environment  env, Globals globals)

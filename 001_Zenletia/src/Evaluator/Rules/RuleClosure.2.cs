@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator.Rules
 {
+	using MigrationAtoms = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.MigrationAtoms;
+	using TransformSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols;
 	
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;

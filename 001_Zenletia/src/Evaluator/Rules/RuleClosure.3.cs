@@ -10,7 +10,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 
-namespace Zenletia.Evaluator.Rules {
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo_Gvodujpot_norrerex {
    public class RuleClosure : ClosureAtom {
   /// <summary>
   /// Resumes a pending continuation: label picks the step and state holds the captured arguments in

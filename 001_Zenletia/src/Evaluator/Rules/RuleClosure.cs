@@ -8,8 +8,9 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
-namespace Zenletia.Evaluator.Rules
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
 {
+	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
 	
 	public partial class RuleClosure:ClosureAtom
 	{

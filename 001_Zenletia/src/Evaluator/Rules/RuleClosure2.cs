@@ -13,6 +13,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.Rules {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 
 		
 	public class RuleClosure2 : ClosureAtom {

@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.Statements {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
     public class QueryType : TypeConstructor {
         /// <summary>
         /// The statement type is declared before the instance is created, because the constructor

@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.Translation
 {
+	using SharedAtoms = Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.SharedAtoms;
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.utils;

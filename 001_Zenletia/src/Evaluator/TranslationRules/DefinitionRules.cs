@@ -12,6 +12,8 @@ using System;
 
 namespace Zenletia.Evaluator.TranslationRules
 {
+	using VisualBasicAtoms = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.VisualBasicAtoms;
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog;
 	
     public class DefinitionRules:ClosureAtom
     {

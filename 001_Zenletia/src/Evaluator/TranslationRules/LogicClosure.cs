@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator.TranslationRules
 {
+	using VisualBasicAtoms = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.VisualBasicAtoms;
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator;

@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.UserControlRules
 {
+	using AnalysisConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex.AnalysisConstants;
     public class MatchClosure : ClosureAtom
     {
         private int closureid = 0;

@@ -2,6 +2,8 @@ using System;
 
 namespace Zenletia.Evaluator.UserControlsRules
 {
+	using AnalysisConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex.AnalysisConstants;
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;

@@ -9,6 +9,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.WindowEventRules {
+	using KnownSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols;
+	using EventNames = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.EventNames;
 
     public class QueryRuleClosure : ClosureAtom {
 

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex{
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 public partial class ChainAtom : ClosureAtom   {public Flowable MatchKeyword1 (Compound exp,Frame cframe,Environment env,Globals globals)   {if (((exp != Compound.nil) && (exp.cdr == Compound.nil)) && (exp.car.equalp(AppletStrings.AwtPackage)))       {return cframe;
       }       else       {return KStream.theEmptyStream;
 }

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
     public partial class ChainAtom : ClosureAtom
     {
         

@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 public partial class ChainAtom:ClosureAtom
 {
  public Flowable EvaluateQuery(Environment env, Globals globals) {

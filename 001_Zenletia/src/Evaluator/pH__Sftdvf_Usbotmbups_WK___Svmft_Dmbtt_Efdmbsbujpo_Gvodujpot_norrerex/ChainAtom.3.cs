@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
     public partial class ChainAtom : ClosureAtom {
         public Flowable MatchJavaId(Sexp exp, Frame cframe, Environment env, Globals globals) {
             // Only an expression whose functor is the identifier token reaches the argument check;

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 public partial class ChainAtom : ClosureAtom
 {
 	/// <summary>
@@ -290,18 +291,6 @@ public partial class ChainAtom : ClosureAtom
 
 	}
 
-	public Flowable MatchFocusEventName(Compound exp, Frame cframe, Environment env, Globals globals)
-	{
-		if (exp != Compound.nil && exp.cdr == Compound.nil && exp.car.equalp(AppletStrings.EventKeyword))
-		{
-			return cframe;
-		}
-		else
-		{
-			return KStream.theEmptyStream;
-		}
-	}
-
 	public Flowable MatchFocusAwtPath(Sexp exp, Frame cframe, Environment env, Globals globals)
 	{
 		if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, SymbolConstants.DotToken)) != null)
@@ -326,18 +315,6 @@ public partial class ChainAtom : ClosureAtom
 			return KStream.theEmptyStream;
 		}
 
-	}
-
-	public Flowable MatchFocusAwtName(Compound exp, Frame cframe, Environment env, Globals globals)
-	{
-		if (exp != Compound.nil && exp.cdr == Compound.nil && exp.car.equalp(AppletStrings.AwtPackage))
-		{
-			return cframe;
-		}
-		else
-		{
-			return KStream.theEmptyStream;
-		}
 	}
 
 	/// <summary>
@@ -439,18 +416,6 @@ public partial class ChainAtom : ClosureAtom
 
 	}
 
-	public Flowable MatchContainerEventName(Compound exp, Frame cframe, Environment env, Globals globals)
-	{
-		if (exp != Compound.nil && exp.cdr == Compound.nil && exp.car.equalp(AppletStrings.EventKeyword))
-		{
-			return cframe;
-		}
-		else
-		{
-			return KStream.theEmptyStream;
-		}
-	}
-
 	public Flowable MatchContainerAwtPath(Sexp exp, Frame cframe, Environment env, Globals globals)
 	{
 		if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, SymbolConstants.DotToken)) != null)
@@ -479,22 +444,6 @@ public partial class ChainAtom : ClosureAtom
 			return KStream.theEmptyStream;
 		}
 
-	}
-
-	/// <summary>
-	/// Accepts only a one-element list equal to AppletStrings.AwtPackage. A nil list or extra
-	/// elements yield the empty stream.
-	/// </summary>
-	public Flowable MatchContainerAwtName(Compound exp, Frame cframe, Environment env, Globals globals)
-	{
-		if (exp != Compound.nil && exp.cdr == Compound.nil && exp.car.equalp(AppletStrings.AwtPackage))
-		{
-			return cframe;
-		}
-		else
-		{
-			return KStream.theEmptyStream;
-		}
 	}
 }
 }

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 public
 partial class ChainAtom : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 {

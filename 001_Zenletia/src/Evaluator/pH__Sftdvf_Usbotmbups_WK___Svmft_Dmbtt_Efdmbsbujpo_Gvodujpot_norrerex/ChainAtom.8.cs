@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 	
 	using Sexp=Kablok.Runtime.parser.sexpressions.Sexp;
 	

@@ -1,6 +1,7 @@
 using System;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 	public partial class ChainAtom:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 	{
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable YieldFrameForRootTag(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)

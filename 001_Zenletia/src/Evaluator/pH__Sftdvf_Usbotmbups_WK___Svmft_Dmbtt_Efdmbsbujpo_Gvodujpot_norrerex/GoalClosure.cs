@@ -10,6 +10,7 @@ using global::Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using global::Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
     public class GoalClosure : ClosureAtom
     {
         /// <summary>

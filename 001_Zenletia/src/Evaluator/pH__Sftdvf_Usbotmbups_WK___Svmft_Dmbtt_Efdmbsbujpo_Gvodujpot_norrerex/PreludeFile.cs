@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 	/// <summary>
 	/// Registers this file's translation rules and the applet signature table into the environment
 	/// passed to initialize.

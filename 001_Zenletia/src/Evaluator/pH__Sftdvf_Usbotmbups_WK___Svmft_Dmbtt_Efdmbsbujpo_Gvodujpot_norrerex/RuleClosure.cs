@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 	using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;

@@ -3,6 +3,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
     /// <summary>
     /// Rule closure for the class-declaration rewrite. One part turns property declarations into
     /// property operations with get and set parts. The other part inserts an overriding OnInit

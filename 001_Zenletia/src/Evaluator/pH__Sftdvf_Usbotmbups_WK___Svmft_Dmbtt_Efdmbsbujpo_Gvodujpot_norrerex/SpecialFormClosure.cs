@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex
 {
+	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
 	/// <summary>
 	/// One closure class serves five rule forms, chosen by closureid. 0 adds the load and dispose
 	/// handlers, 1 extends a translated body with parameter members, 2 builds one parameter's field

@@ -116,12 +116,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	  else return KStream.theEmptyStream;
         }
         
-        public Flowable Run(Environment env,
-	  Globals globals)
-        {
-            return (Dispatch(env,globals));
-        }
-        
         public Flowable Dispatch(Environment env,
 	  Globals globals)
         {

@@ -11,6 +11,7 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 	public partial class PatternClosure:ClosureAtom
 	{
 		/// <summary>

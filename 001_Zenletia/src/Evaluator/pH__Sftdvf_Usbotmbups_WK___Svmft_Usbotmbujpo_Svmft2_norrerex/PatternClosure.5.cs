@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 using System;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 	public partial class PatternClosure:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 	{
 		

@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 	using System.Runtime.CompilerServices;
 	
 	public partial class PatternClosure : ClosureAtom

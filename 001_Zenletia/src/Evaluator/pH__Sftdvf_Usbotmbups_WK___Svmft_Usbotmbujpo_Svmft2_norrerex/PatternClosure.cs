@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
     public partial class PatternClosure : ClosureAtom
     {
         public Flowable MatchSingleElement(Compound exp, Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)

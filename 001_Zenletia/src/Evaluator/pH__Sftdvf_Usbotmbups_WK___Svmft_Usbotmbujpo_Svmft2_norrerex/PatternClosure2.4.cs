@@ -1,3 +1,5 @@
+using System;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
@@ -9,6 +11,7 @@ using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 public partial class PatternClosure2 : ClosureAtom
 {
 public Flowable ExpandTemplate( Environment env ,  Globals globals  ) {

@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 	using System;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

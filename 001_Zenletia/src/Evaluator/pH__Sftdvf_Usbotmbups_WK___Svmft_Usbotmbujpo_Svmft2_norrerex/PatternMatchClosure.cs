@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 	
 	using Global = Zenletia.Kablok.Runtime.evaluator.Globals;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -14,6 +14,7 @@ using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 	public class RuleClosure:ClosureAtom
 	{
 		private int closureid = 0;

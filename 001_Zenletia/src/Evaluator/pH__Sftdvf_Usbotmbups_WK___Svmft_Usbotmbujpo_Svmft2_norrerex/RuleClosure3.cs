@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
     public class RuleClosure3 : ClosureAtom
     {
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
    /// <summary>
    /// Pattern that recognises expressions with side effects, such as compound assignments,
    /// increments, decrements, calls and object creation. A match binds the operands as a segment so

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 
 	public partial class SegmentMatchClosure:ClosureAtom

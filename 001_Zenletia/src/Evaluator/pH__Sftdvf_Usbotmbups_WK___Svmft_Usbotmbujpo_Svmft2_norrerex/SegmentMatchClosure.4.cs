@@ -8,25 +8,13 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
     /// <summary>
     /// Rewrite rule that replaces a case that falls through into the next case with an explicit
     /// goto to that next case.
     /// </summary>
     public partial class SegmentMatchClosure : ClosureAtom
     {
-        public Flowable MatchGotoNext(
-            Sexp exp,
-            Frame cframe,
-            Environment env,
-            Globals globals)
-        {
-            // Only an expression whose functor is GotoNext goes on to argument matching; any other
-            // shape gives the empty stream, which means no match.
-            if ((object) (exp = WfeHelper.wfeFunctorCheckExpression(exp, TranslatorSymbols.GotoNext)) != null)
-                return MatchGotoNextArguments(((Compound) exp).cdr, cframe, env, globals);
-            else
-                return KStream.theEmptyStream;
-        }
 
         public Flowable MatchGotoNextArguments(
             Compound exp,

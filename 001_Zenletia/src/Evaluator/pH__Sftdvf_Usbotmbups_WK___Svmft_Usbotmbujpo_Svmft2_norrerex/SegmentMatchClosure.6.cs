@@ -13,6 +13,7 @@ using StringBuffer = System.Text.StringBuilder;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
 	public partial class SegmentMatchClosure:ClosureAtom
 	{
 		/// <summary>

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	/// <summary>
 	/// Rule closure whose closureid picks one of four match/build pairs: 0 and 2 match a lone empty
 	/// segment, 1 and 3 match a lone non-empty segment and build an appended result.

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
     /// <summary>
     /// Compiled rule closure: closureid picks which pattern/body pair apply runs; each Match*
     /// returns a frame on success or KStream.theEmptyStream on no match.

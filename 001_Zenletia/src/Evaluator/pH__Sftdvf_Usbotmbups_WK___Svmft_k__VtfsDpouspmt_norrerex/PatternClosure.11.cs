@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 public partial class PatternClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom {
   /// <summary>
   /// Matches the head as a call and hands the rest to continuation 15; an empty list yields no

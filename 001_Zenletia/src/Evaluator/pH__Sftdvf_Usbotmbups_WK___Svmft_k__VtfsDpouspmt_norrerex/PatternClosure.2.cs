@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	public partial class PatternClosure : ClosureAtom {
 		/// <summary>
 		/// Anything other than a segment produces no matches.

@@ -1,5 +1,8 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
+    using System;
+    using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.evaluator;

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms ;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds ;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	public partial class PatternClosure : ClosureAtom
 	{
 		public Flowable Evaluate2 (Environment env, Globals globals)

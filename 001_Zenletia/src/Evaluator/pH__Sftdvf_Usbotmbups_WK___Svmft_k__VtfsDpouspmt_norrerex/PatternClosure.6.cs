@@ -1,4 +1,5 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
     
     
     using Zenletia.Kablok.Runtime.evaluator;

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	public partial class PatternClosure: Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom {
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable Evaluate(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
 			// Logs the start marker as one string built from prefix, property name and suffix;

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 	{
+		using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	public partial class PatternClosure : ClosureAtom
 		{
 		/// <summary>

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
 namespace   Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
     
     
     public class PatternRuleClosure : ClosureAtom

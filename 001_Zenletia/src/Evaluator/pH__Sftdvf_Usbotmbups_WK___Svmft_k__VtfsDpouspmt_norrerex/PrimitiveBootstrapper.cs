@@ -5,6 +5,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 /// <summary>
 /// Loader for one rule set. The single entry point, initialize, must be given the environment that
 /// later evaluation will use, because all definitions are written into it.

@@ -2,6 +2,7 @@ using Sexp=Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 using Frame=Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	public class QueryClosure2:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 	{
 		/// <summary>

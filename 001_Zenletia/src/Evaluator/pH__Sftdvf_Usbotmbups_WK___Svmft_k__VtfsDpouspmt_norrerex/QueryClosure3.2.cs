@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
     public partial class QueryClosure3 : ClosureAtom {
         /// <summary>
         /// Walks a list of patterns: the head is matched through EvaluateAfterFunctor and the rest

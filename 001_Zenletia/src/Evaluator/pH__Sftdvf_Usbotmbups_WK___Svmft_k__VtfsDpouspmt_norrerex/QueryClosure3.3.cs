@@ -1,4 +1,5 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	using System;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.matcher;

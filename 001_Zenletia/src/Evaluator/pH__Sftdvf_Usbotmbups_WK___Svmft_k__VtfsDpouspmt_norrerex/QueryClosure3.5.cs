@@ -1,4 +1,5 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
     public partial class QueryClosure3 : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom {
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchIdMarker(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
             // wfeFunctorCheckExpression returns null when the expression is not headed by the
@@ -266,7 +267,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
                 // The condition is evaluated in env extended by the match frame, so it can refer
                 // to everything bound so far. matchresult is used here as a Frame, which is why
                 // the empty stream is rejected before this cast.
-                result = EvaluateBody(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)(object)matchresult), globals);
+                result = EvaluateCondition(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)(object)matchresult), globals);
                 // An empty result rejects the match. A single value keeps the original match frame
                 // unless it is Globals.FALSE, which rejects it. Any other stream of results is
                 // flatmapped with the match frame, so each result is judged separately and one

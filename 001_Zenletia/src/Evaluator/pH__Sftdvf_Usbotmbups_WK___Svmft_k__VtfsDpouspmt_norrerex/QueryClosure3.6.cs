@@ -10,10 +10,11 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	public partial class QueryClosure3:ClosureAtom
 	{
 
-public Flowable EvaluateBody (Environment env, Globals globals)
+public Flowable EvaluateCondition (Environment env, Globals globals)
  => env.lookupVariable(SymbolAtoms.StringPredicateSymbol).apply(env.lookupVariable(SymbolAtoms.PropertyNameSymbol).cross(Compound.consFunc,Compound.nil),null,globals).flatmap(new ifinternalfunction(3726,3725,this,env,globals));
 
 

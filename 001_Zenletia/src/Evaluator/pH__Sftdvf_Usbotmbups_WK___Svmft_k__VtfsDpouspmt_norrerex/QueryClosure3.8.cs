@@ -21,6 +21,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
     public partial class QueryClosure3:ClosureAtom
     {
        	/// <summary>
@@ -185,7 +186,7 @@ return cframe;
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSequenceFunctor(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 {
 if((exp=Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.GetPropertySymbol))!=null)
-return MatchSequenceElements(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)exp).cdr, cframe, env, globals);
+return MatchPropertyElements(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)exp).cdr, cframe, env, globals);
 else
 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
         }
@@ -196,7 +197,7 @@ return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
         /// The head must be a SeqSymbol segment form. Each frame that match yields goes to a
         /// continuation with the rest of the list. nil fails.
         /// </summary>
-        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSequenceElements(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
+        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchPropertyElements(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 {
 if(exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
 {

@@ -1,6 +1,7 @@
 using System;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
+	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using DelayedCallInterface = Zenletia.Kablok.Runtime.utils.DelayedCallInterface;
 	using GenericInternalFunction = Zenletia.Kablok.Runtime.utils.GenericInternalFunction;

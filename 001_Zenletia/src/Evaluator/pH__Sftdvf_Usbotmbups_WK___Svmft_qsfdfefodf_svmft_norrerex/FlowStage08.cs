@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 
 	/// <summary>
 	/// Rewrite closure holding four rules, chosen by closureid: 0 cast, 1 dot, 2 post-increment, 3

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     /// <summary>
     /// Closure holding four list rewrites, chosen by closureid in apply: 0 greater-than, 1
     /// less-or-equal, 2 greater-or-equal, 3 type check. All four share one matching pattern and
@@ -43,7 +44,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom me = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (iseg, exp);
             // The caller's frame is kept in vars before this binding. The deferred search resumes
             // from vars and adds its own Slot1Symbol binding, so the two never stack.
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot1Symbol,me));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot1Symbol,me));
             // setEnd runs after exp has moved on, so at each test the prefix holds exactly the
             // elements before exp. Example: for [a, b, e, c] with e matching, exp points at e when
             // it is tested, and the prefix is [a, b].
@@ -76,7 +77,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindIsRestSegment(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
             // The segment runs from exp to nil, which captures all remaining elements; an empty
             // tail binds an empty segment. The frame itself is returned as the one-element result.
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot2Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot2Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
             return cframe;
         }
         /// <summary>
@@ -100,16 +101,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             if (exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) {
                 // The bare symbol is checked first. A typed wrapper is unwrapped only when the
                 // plain comparison fails.
-                if (!exp.car.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.BitXorSymbol)) {
+                if (!exp.car.equalp(Zenletia.Evaluator.OperatorRules.OperatorSymbols.BitXorSymbol)) {
                     // typedExpressionp guards getExpression, so getExpression is called only on
                     // typed expressions.
-                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.BitXorSymbol)) {
+                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Zenletia.Evaluator.OperatorRules.OperatorSymbols.BitXorSymbol)) {
                         return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
                     }
                 }
                 // The head is bound as it stands, typed wrapper included, so BuildIs applies the
                 // same head that was matched.
-                cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.FunctionTwoSymbol,exp.car));
+                cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.FunctionTwoSymbol,exp.car));
                 // Everything after the head is passed on as the operands.
                 exp = exp.cdr;
             } else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -118,7 +119,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindIsHead(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
             // Slot3Symbol takes all operands from exp to the end, possibly none.
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot3Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot3Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
             return cframe;
         }
         /// <summary>
@@ -132,7 +133,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             // the single-element list that the prefix is appended to, with the rest consed after
             // it. Each slot is looked up in env, so env must be the match frame adjoined onto the
             // closure environment.
-            return env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.IsSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot1Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.ParenSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.FunctionTwoSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot3Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot2Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals);
+            return env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.IsSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot1Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.ParenSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.FunctionTwoSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot3Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot2Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals);
         }
         /// <summary>
         /// Same as MatchIs, for the greater-or-equal rewrite. Its labels are 6, 7 and 8.
@@ -149,7 +150,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             Zenletia.Kablok.Runtime.evaluator.environments.Frame vars = cframe;
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable res = null;
             Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom me = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (iseg, exp);
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot1Symbol,me));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot1Symbol,me));
             // setEnd follows the cursor step, so the prefix excludes the element under test.
             for (; exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil; exp = exp.cdr, me.setEnd (exp) )
                 if ((res = MatchGreaterOrEqualElements(exp,cframe,env,globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
@@ -167,7 +168,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             return BindGreaterOrEqualRestSegment(exp,exp,cframe,env,globals);
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindGreaterOrEqualRestSegment(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot2Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot2Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
             return cframe;
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable CheckGreaterOrEqualElement(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
@@ -180,25 +181,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             if (exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) {
                 // Same head test as MatchIsOperator: BitXorSymbol, bare or inside a typed
                 // expression.
-                if (!exp.car.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.BitXorSymbol)) {
-                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.BitXorSymbol)) {
+                if (!exp.car.equalp(Zenletia.Evaluator.OperatorRules.OperatorSymbols.BitXorSymbol)) {
+                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Zenletia.Evaluator.OperatorRules.OperatorSymbols.BitXorSymbol)) {
                         return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
                     }
                 }
-                cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.FunctionTwoSymbol,exp.car));
+                cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.FunctionTwoSymbol,exp.car));
                 exp = exp.cdr;
             } else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
             return BindGreaterOrEqualHead(exp,exp,cframe,env,globals);
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindGreaterOrEqualHead(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot3Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot3Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
             return cframe;
         }
         /// <summary>
         /// Same layout as BuildIs, with GreaterOrEqualSymbol as the outer call.
         /// </summary>
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BuildGreaterOrEqual(Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            return env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.GreaterOrEqualSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot1Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.ParenSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.FunctionTwoSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot3Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot2Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals);
+            return env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.GreaterOrEqualSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot1Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.ParenSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.FunctionTwoSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot3Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot2Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals);
         }
         /// <summary>
         /// Same as MatchIs, for the less-or-equal rewrite. Its labels are 3, 4 and 5.
@@ -211,7 +212,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             Zenletia.Kablok.Runtime.evaluator.environments.Frame vars = cframe;
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable res = null;
             Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom me = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (iseg, exp);
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot1Symbol,me));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot1Symbol,me));
             // setEnd follows the cursor step, so the prefix excludes the element under test.
             for (; exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil; exp = exp.cdr, me.setEnd (exp) )
                 if ((res = MatchLessOrEqualElements(exp,cframe,env,globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
@@ -228,7 +229,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             return BindLessOrEqualRestSegment(exp,exp,cframe,env,globals);
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindLessOrEqualRestSegment(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot2Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot2Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
             return cframe;
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable CheckLessOrEqualElement(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
@@ -241,25 +242,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             if (exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) {
                 // Same head test as MatchIsOperator: BitXorSymbol, bare or inside a typed
                 // expression.
-                if (!exp.car.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.BitXorSymbol)) {
-                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.BitXorSymbol)) {
+                if (!exp.car.equalp(Zenletia.Evaluator.OperatorRules.OperatorSymbols.BitXorSymbol)) {
+                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Zenletia.Evaluator.OperatorRules.OperatorSymbols.BitXorSymbol)) {
                         return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
                     }
                 }
-                cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.FunctionTwoSymbol,exp.car));
+                cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.FunctionTwoSymbol,exp.car));
                 exp = exp.cdr;
             } else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
             return BindLessOrEqualHead(exp,exp,cframe,env,globals);
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindLessOrEqualHead(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot3Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot3Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
             return cframe;
         }
         /// <summary>
         /// Same layout as BuildIs, with LessOrEqualSymbol as the outer call.
         /// </summary>
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BuildLessOrEqual(Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            return env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.LessOrEqualSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot1Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.ParenSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.FunctionTwoSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot3Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot2Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals);
+            return env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.LessOrEqualSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot1Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.ParenSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.FunctionTwoSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot3Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot2Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals);
         }
         /// <summary>
         /// Same as MatchIs, for the greater-than rewrite. Its labels are 0, 1 and 2.
@@ -272,7 +273,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             Zenletia.Kablok.Runtime.evaluator.environments.Frame vars = cframe;
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable res = null;
             Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom me = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (iseg, exp);
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot1Symbol,me));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot1Symbol,me));
             // setEnd follows the cursor step, so the prefix excludes the element under test.
             for (; exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil; exp = exp.cdr, me.setEnd (exp) )
                 if ((res = MatchGreaterThanElements(exp,cframe,env,globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
@@ -289,7 +290,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             return BindGreaterThanRestSegment(exp,exp,cframe,env,globals);
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindGreaterThanRestSegment(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot2Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot2Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
             return cframe;
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable CheckGreaterThanElement(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
@@ -302,25 +303,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             if (exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) {
                 // Same head test as MatchIsOperator: BitXorSymbol, bare or inside a typed
                 // expression.
-                if (!exp.car.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.BitXorSymbol)) {
-                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.BitXorSymbol)) {
+                if (!exp.car.equalp(Zenletia.Evaluator.OperatorRules.OperatorSymbols.BitXorSymbol)) {
+                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Zenletia.Evaluator.OperatorRules.OperatorSymbols.BitXorSymbol)) {
                         return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
                     }
                 }
-                cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.FunctionTwoSymbol,exp.car));
+                cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.FunctionTwoSymbol,exp.car));
                 exp = exp.cdr;
             } else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
             return BindGreaterThanHead(exp,exp,cframe,env,globals);
         }
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindGreaterThanHead(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg,Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot3Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            cframe = cframe.addBinding (new Zenletia.Kablok.Runtime.evaluator.environments.Binding (Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot3Symbol,new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom (exp,(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
             return cframe;
         }
         /// <summary>
         /// Same layout as BuildIs, with GreaterThanSymbol as the outer call.
         /// </summary>
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BuildGreaterThan(Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            return env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.GreaterThanSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot1Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.ParenSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.FunctionTwoSymbol).apply(env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot3Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.Slot2Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals);
+            return env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.GreaterThanSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot1Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.ParenSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.FunctionTwoSymbol).apply(env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot3Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(Zenletia.Evaluator.OperatorRules.OperatorSymbols.Slot2Symbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals);
         }
         /// <summary>
         /// Dispatch for deferred work. Each label matches the integer given at one creation site,
@@ -391,7 +392,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
 	                // A match exists only when the stream is not theEmptyStream. Comparison is by
 	                // reference, which relies on a single shared empty instance.
 	                if ((first = MatchIs(args,env,globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
-                    	if (exp!=Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.CallXOperatorSymbol) {
+                    	if (exp!=Zenletia.Evaluator.OperatorRules.OperatorSymbols.CallXOperatorSymbol) {
                         	// Only the head frame is used. Later matches from the interleaved
                         	// stream are never forced on this path.
                         	res = BuildIs(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)first.getHead()),globals);
@@ -399,19 +400,19 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
                 	break;
             	case 2 : 
 	                if ((first = MatchGreaterOrEqual(args,env,globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
-                    	if (exp!=Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.CallXOperatorSymbol) {
+                    	if (exp!=Zenletia.Evaluator.OperatorRules.OperatorSymbols.CallXOperatorSymbol) {
                         	res = BuildGreaterOrEqual(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)first.getHead()),globals);
                     	} else return first.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this,8,new object[]{globals}));
                 	break;
             	case 1 : 
 	                if ((first = MatchLessOrEqual(args,env,globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
-                    	if (exp!=Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.CallXOperatorSymbol) {
+                    	if (exp!=Zenletia.Evaluator.OperatorRules.OperatorSymbols.CallXOperatorSymbol) {
                         	res = BuildLessOrEqual(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)first.getHead()),globals);
                     	} else return first.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this,5,new object[]{globals}));
                 	break;
             	case 0 : 
 	                if ((first = MatchGreaterThan(args,env,globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
-                    	if (exp!=Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.CallXOperatorSymbol) {
+                    	if (exp!=Zenletia.Evaluator.OperatorRules.OperatorSymbols.CallXOperatorSymbol) {
                         	res = BuildGreaterThan(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)first.getHead()),globals);
                     	} else return first.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this,2,new object[]{globals}));
                 	break;
@@ -419,7 +420,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
             // Also true after a failed match in any case above, because first keeps the empty
             // stream and res stays null.
             if (first == Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream )
-                if (exp==Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex.OperatorSymbols.CallXOperatorSymbol)
+                if (exp==Zenletia.Evaluator.OperatorRules.OperatorSymbols.CallXOperatorSymbol)
                     res = Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
                 else if (exp is Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom)
                     res = exp;

@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     /// <summary>
     /// Rewrite rules for four operator forms: divide, modulo, not and pre-increment. closureid
     /// picks the rule in apply, and call resumes lazy matches by label. Each rule scans an operand

@@ -1,4 +1,5 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     public class FlowStage34 : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom {
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchPostIncrement(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
             // Every match starts from the empty frame. This keeps bindings from an earlier rule or

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	/// <summary>
 	/// Rewrite stage with four rules that share one pattern. A list (a b (^ x y) c) whose element
 	/// is headed by BitXorSymbol becomes Op applied to (a b (Paren (^ x y)) c), where Op is the

@@ -1,4 +1,5 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     using System;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

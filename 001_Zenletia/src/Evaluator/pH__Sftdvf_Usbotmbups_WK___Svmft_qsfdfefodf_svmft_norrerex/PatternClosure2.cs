@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.utils;
 using System;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	/// <summary>
 	/// Closure for four rewrite rules that share one matcher. Each rule finds an element of the
 	/// argument list whose head is BitOr, binds the parts around it and rebuilds the list around
@@ -596,7 +597,7 @@ return
 /// and 10 resume the search one element later, and 2, 5, 8 and 11 build the result. Each state
 /// array must keep the element order its creating call uses.
 /// </summary>
-public override Flowable Call(int label, object[] state,Sexp arg) {
+public override Flowable call(int label, object[] state,Sexp arg) {
     Flowable result=null;
     switch(label) {
       case 0:

@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 #pragma warning disable 109
 		/// <summary>
 		/// Closure holding four generated rewriting rules. The constructor's id picks one in apply:

@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	/// <summary>
 	/// Rule closure with four variants chosen by closureid: 0 assertion, 1 negation, 2 disjunction,
 	/// 3 conjunction. Each variant scans a list for an element whose own list starts with the

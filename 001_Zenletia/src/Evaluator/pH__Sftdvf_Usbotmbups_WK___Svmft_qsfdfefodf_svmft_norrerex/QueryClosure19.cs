@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.parser;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	
 	
 	/// <summary>

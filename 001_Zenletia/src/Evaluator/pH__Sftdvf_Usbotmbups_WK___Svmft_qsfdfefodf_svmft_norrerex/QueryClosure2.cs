@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 
 public class QueryClosure2:ClosureAtom{
 private int closureid = 0; 

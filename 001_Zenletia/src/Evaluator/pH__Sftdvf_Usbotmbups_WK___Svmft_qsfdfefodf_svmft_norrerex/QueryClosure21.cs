@@ -13,6 +13,7 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	public class QueryClosure21:ClosureAtom
 	{
 		

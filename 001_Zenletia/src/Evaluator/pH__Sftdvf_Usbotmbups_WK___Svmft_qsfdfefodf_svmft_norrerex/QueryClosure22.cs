@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	/// <summary>
 	/// A closure holding four rewrite rules chosen by closureid: 0 unique, 1 negated, 2
 	/// alternatives, 3 compound query. All four share the same prefix, and-element, suffix match.

@@ -3,6 +3,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using SegmentAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom;

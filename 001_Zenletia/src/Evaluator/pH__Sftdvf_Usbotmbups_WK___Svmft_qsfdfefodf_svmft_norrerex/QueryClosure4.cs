@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	public class QueryClosure4:ClosureAtom
 	{
 		

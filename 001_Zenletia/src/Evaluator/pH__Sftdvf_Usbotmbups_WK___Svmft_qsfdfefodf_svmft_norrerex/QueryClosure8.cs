@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	/// <summary>
 	/// Generated closure that finds one subexpression headed by BitXorSymbol inside a sequence and
 	/// rebuilds the sequence through one of four rewrite pipelines. closureid chooses the pipeline,

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	/// <summary>
 	/// A closure carrying four rule variants, chosen by closure id. Each variant searches a list
 	/// for an element whose first item is one of ten assignment-style operator symbols, binds the

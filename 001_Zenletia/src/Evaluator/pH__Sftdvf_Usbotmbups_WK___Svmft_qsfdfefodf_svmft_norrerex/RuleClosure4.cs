@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
 	/// <summary>
 	/// A closure that holds the rewrite rules for four operator forms sharing one matching scheme,
 	/// with the form chosen by closureid. Each step of the pattern search returns a lazy stream of

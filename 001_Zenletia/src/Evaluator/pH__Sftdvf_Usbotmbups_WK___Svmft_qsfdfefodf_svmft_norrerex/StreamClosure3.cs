@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 namespace  Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
+	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
     /// <summary>
     /// Closure whose id picks one of four matchers. Each scans an argument list for an operator
     /// form, records the parts before and after it, and builds a rewrite around one comparison

@@ -9,6 +9,7 @@
     using Zenletia.Kablok.Runtime.utils;
     
     namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex {
+    	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
         public class StreamClosure2 : ClosureAtom {
             public Flowable EvaluateExpressionList(Compound exp, Environment env, Globals globals) {
                 // The search starts from an empty frame, and the whole list is both the start of

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efgjojujpot_norrerex
 {
+	using KeywordSymbols = Zenletia.JLCA.Definitions.KeywordSymbols;
     public class InterleavedSpecialForm : Property
     {
         /// <summary>

@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using JavaTypeNames = Zenletia.Evaluator.FieldDeclarations.JavaTypeNames;
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
     using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
     using SegmentAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom;
     using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;

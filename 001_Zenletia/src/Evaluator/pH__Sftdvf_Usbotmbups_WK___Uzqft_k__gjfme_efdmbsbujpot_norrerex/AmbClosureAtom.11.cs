@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
+using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {public partial class AmbClosureAtom : ClosureAtom {
 public Flowable MatchProtectedPattern(Sexp exp, Frame cframe, Environment env, Globals globals)
@@ -150,12 +151,12 @@ else	return KStream.theEmptyStream;
 }	public Flowable MatchFieldDeclOperands(Compound exp, Environment env, Globals globals)
 {Frame emptyFrame=PairFrame.nil;
 // Needs exactly one operand. An empty list, or two or more, gives the empty stream.
-if((object)exp != (object)Compound.nil && (object)exp.cdr == (object)Compound.nil)	return MatchFieldDecl(exp.car, emptyFrame, env, globals);
+if((object)exp != (object)Compound.nil && (object)exp.cdr == (object)Compound.nil)	return MatchFieldDeclInits(exp.car, emptyFrame, env, globals);
 else	return KStream.theEmptyStream;
-}	public Flowable MatchFieldDecl(Sexp exp, Frame cframe, Environment env, Globals globals)
-{if((object)(exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp)SymbolRegistry.FieldDeclSymbol)) != null)	return MatchFieldDeclArgs(((Compound)(object)exp).cdr, cframe, env, globals);
+}	public Flowable MatchFieldDeclInits(Sexp exp, Frame cframe, Environment env, Globals globals)
+{if((object)(exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp)SymbolRegistry.FieldDeclSymbol)) != null)	return MatchFieldDeclInitsArgs(((Compound)(object)exp).cdr, cframe, env, globals);
 else	return KStream.theEmptyStream;
-}	public Flowable MatchFieldDeclArgs(Compound exp, Frame cframe, Environment env, Globals globals)
+}	public Flowable MatchFieldDeclInitsArgs(Compound exp, Frame cframe, Environment env, Globals globals)
 {if((object)exp != (object)Compound.nil)
 {cframe=cframe.addBinding(new Binding(SymbolRegistry.NameSymbol, (Flowable)exp.car));
 exp=exp.cdr;

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 	public partial class AmbClosureAtom: ClosureAtom
 	{
 		public  Flowable ExtendFrameWithArgs(Compound exp, Compound iseg, Frame cframe, Environment env, Globals globals)

@@ -10,9 +10,11 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using JavaTypeNames = Zenletia.Evaluator.FieldDeclarations.JavaTypeNames;
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 	public partial class AmbClosureAtom : ClosureAtom
 	{
-		public Flowable BindExpression(Sexp expr, Frame cframe, Environment env, Globals globals)
+		public Flowable BindElseExpression(Sexp expr, Frame cframe, Environment env, Globals globals)
 		{
 			// The expression itself is bound to Else without matching; the frame with that binding
 			// is the only result.

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 	public partial class AmbClosureAtom : ClosureAtom
 	{
 		

@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using JavaTypeNames = Zenletia.Evaluator.FieldDeclarations.JavaTypeNames;
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 	using System;
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
@@ -189,7 +191,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		
 		public Flowable MatchCheckedExpression(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			return CheckMatchResult(BindExpression(exp, cframe, env, globals), env, globals);
+			return CheckExpressionMatch(BindExpression(exp, cframe, env, globals), env, globals);
 		}
 		
 		public Flowable MatchRegularVariable(Sexp exp, Frame cframe, Environment env, Globals globals)
@@ -205,7 +207,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		/// non-FALSE result keeps the match and FALSE drops it. A multi-valued result is filtered
 		/// per solution through function 0x25.
 		/// </summary>
-		public Flowable CheckMatchResult(Flowable matchresult, Environment env, Globals globals)
+		public Flowable CheckExpressionMatch(Flowable matchresult, Environment env, Globals globals)
 		{
 			if (matchresult == KStream.theEmptyStream)
 				return KStream.theEmptyStream;

@@ -9,6 +9,8 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using JavaTypeNames = Zenletia.Evaluator.FieldDeclarations.JavaTypeNames;
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 public partial class AssertSpecialForm : ClosureAtom {
 	public Flowable ReturnCurrentFrame(Sexp expr, Frame cframe, Environment env, Globals globals) {
 		return (cframe);

@@ -10,6 +10,8 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using JavaTypeNames = Zenletia.Evaluator.FieldDeclarations.JavaTypeNames;
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
     public partial class AssertSpecialForm:ClosureAtom
     {
         /// <summary>

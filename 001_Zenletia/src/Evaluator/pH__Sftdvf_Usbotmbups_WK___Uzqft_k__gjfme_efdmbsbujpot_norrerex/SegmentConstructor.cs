@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 	public class SegmentConstructor:TypeConstructor
 	{
 		public static Flowable DefineSegmentConstructor( SymbolAtom functor, Environment env, Globals globals )

@@ -10,6 +10,7 @@ using EExs = Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex
 {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
     public class ConsStreamClosure : A.ClosureAtom
     {
         public EStrs.Flowable BindArguments(C.Compound exp, E.environments.Environment env, E.Globals globals)

@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
 //CLOSURE DispatchClosure
 public class DispatchClosure : ClosureAtom {
 /// <summary>

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.evaluator;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
 	public class IndexedStream:ClosureAtom {
 		/// <summary>
 		/// Accepts exactly one argument that is the CSharp symbol, either bare or inside a typed

@@ -1,6 +1,7 @@
 using System;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
     /// <summary>
     /// Closure over one environment that translates a single switch case. One instance serves
     /// several entry points, chosen by closureid in apply. The numeric labels in ifmethod and call

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex
 {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
     public class PatternMatcher:TypeConstructor
     {
         /// <summary>

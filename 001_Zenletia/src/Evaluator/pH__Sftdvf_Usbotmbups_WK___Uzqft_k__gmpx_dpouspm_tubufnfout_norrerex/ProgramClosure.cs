@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
 /// <summary>
 /// Closure for the if-statement rule; closureid selects the body, and only id 0 is handled.
 /// </summary>

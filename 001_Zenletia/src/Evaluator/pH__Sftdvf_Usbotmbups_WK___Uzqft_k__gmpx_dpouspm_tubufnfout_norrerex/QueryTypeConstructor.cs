@@ -1,5 +1,6 @@
 using System;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
     public class QueryTypeConstructor : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.TypeConstructor {
         /// <summary>
         /// Registers the query type under functor. The type is declared before the constructor

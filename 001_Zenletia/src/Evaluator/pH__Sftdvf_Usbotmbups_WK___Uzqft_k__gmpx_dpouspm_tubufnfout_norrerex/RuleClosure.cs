@@ -12,6 +12,7 @@ using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufn
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex
 {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
 public class RuleClosure:ClosureAtom
 {
 public override Flowable ifmethod(int label,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Globals globals) {

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using str=System.String;
 using Environment=Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
     /// <summary>
     /// Rule closure for control-flow statements. The constructor id selects which of three entry
     /// points apply runs. The nested generic promises and internal functions call back into this

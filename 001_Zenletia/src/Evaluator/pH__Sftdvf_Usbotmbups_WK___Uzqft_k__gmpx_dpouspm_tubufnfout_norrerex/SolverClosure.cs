@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex
 {
+	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
 	
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

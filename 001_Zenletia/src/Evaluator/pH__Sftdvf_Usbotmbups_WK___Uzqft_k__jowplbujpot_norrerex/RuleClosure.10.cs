@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_norrerex
 {
+	using SexpConstants = Zenletia.Evaluator.Invocations.SexpConstants;
 	public partial class RuleClosure:ClosureAtom
 	{
 		public Flowable EvaluateCompound2(Compound exp, Frame cframe, Environment env, Globals globals)

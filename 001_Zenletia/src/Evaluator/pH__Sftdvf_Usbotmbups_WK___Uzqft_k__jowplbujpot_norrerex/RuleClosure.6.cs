@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_norrerex
 {
+	using SexpConstants = Zenletia.Evaluator.Invocations.SexpConstants;
     public partial class RuleClosure: Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
     {
         /// <summary>

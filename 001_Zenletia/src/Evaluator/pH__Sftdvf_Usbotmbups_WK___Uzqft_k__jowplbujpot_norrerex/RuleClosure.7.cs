@@ -1,5 +1,6 @@
 #pragma warning disable
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_norrerex {
+	using SexpConstants = Zenletia.Evaluator.Invocations.SexpConstants;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_norrerex
 {
+	using SexpConstants = Zenletia.Evaluator.Invocations.SexpConstants;
 	public partial class RuleClosure : ClosureAtom
 	{
 		/// <summary>
@@ -39,7 +40,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 		/// Non-segment input yields the empty stream (no match) rather than an error, so callers
 		/// can test the result against KStream.theEmptyStream.
 		/// </summary>
-		public Flowable MatchSegment(Sexp exp, Frame cframe, Environment env, Globals globals)
+		public Flowable MatchLetterSegment(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
 			if (exp is SegmentAtom)
 			{

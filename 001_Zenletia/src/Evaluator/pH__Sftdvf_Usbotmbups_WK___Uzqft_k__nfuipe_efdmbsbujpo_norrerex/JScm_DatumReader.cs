@@ -9,6 +9,8 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
 {
+	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
+	using SharedAtoms = Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.SharedAtoms;
     public partial class RuleClosure : ClosureAtom
     {
         public override Flowable apply(Compound args, Flowable exp, Globals globals)

@@ -12,6 +12,8 @@ using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex {
+	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
+	using SharedAtoms = Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.SharedAtoms;
 	public partial class RuleClosure : ClosureAtom {
 		/// <summary>
 		/// Binds the five leading elements of exp, in order, to NewParams, NewName, NewMods,

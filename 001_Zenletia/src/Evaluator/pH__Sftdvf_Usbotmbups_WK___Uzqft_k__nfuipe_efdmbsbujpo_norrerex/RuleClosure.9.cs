@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
 {
+	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
     
     
     public partial class RuleClosure : ClosureAtom

@@ -15,6 +15,9 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex {
+	using SymbolTableDotNet = Zenletia.JLCA.SymbolTableDotNet;
+	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
+	using SharedAtoms = Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.SharedAtoms;
     /// <summary>
     /// Rule closure for one method declaration. The first switch runs the branch labels used by the
     /// conditional continuations. The second switch runs the pattern-match continuations. The

@@ -13,6 +13,8 @@ using System;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
 {
+	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
+	using SharedAtoms = Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.SharedAtoms;
     public partial class RuleClosure3 : ClosureAtom
     {
         public Flowable ExtendFrameWithPair(Compound exp, Frame cframe, Environment env, Globals globals)

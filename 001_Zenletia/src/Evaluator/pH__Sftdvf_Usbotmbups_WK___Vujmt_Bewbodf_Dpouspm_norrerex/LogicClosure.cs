@@ -7,6 +7,8 @@ using System;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex
 {
+	using GrammarSymbols = Zenletia.JLCA.AdvanceControl.GrammarSymbols;
+	using IntegerConstants = Zenletia.JLCA.AdvanceControl.IntegerConstants;
     /// <summary>
     /// Closure whose behaviour is chosen by closureid. Ids 0 and 1 start a stage, 2 and 3 advance a
     /// counter and then call the update function bound in the environment.

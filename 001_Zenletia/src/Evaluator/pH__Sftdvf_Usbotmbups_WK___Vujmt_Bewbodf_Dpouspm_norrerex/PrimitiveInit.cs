@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex
 {
+	using GrammarSymbols = Zenletia.JLCA.AdvanceControl.GrammarSymbols;
 	public class PrimitiveInit
 	{
 		public static void initializeprimitives(Environment env)
@@ -31,15 +32,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_no
 		{
 			// The advance variable must be bound before update runs, since update is looked up
 			// afterwards in the same environment.
-			env.setVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex.GrammarSymbols.ClassAdvanceSymbol, env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex.GrammarSymbols.ClassElementsSymbol)).forceAllSolutions();
+			env.setVariable(Zenletia.JLCA.AdvanceControl.GrammarSymbols.ClassAdvanceSymbol, env.lookupVariable(Zenletia.JLCA.AdvanceControl.GrammarSymbols.ClassElementsSymbol)).forceAllSolutions();
 			// Update is called with no arguments and a null expression.
-			return env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex.GrammarSymbols.UpdateSymbol).apply((Compound)Compound.nil, (Flowable)null, globals);
+			return env.lookupVariable(Zenletia.JLCA.AdvanceControl.GrammarSymbols.UpdateSymbol).apply((Compound)Compound.nil, (Flowable)null, globals);
 		}
 
 		public Flowable BindAndApplySecondary(Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			env.setVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex.GrammarSymbols.FileAdvanceSymbol, env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex.GrammarSymbols.FileElementsSymbol)).forceAllSolutions();
-			return env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex.GrammarSymbols.UpdateSymbol).apply((Compound)Compound.nil, (Flowable)null, globals);
+			env.setVariable(Zenletia.JLCA.AdvanceControl.GrammarSymbols.FileAdvanceSymbol, env.lookupVariable(Zenletia.JLCA.AdvanceControl.GrammarSymbols.FileElementsSymbol)).forceAllSolutions();
+			return env.lookupVariable(Zenletia.JLCA.AdvanceControl.GrammarSymbols.UpdateSymbol).apply((Compound)Compound.nil, (Flowable)null, globals);
 		}
 
 		/// <summary>
@@ -87,7 +88,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_no
 			if (input == KStream.theEmptyStream)
 			{
 				// Matching the call operator symbol yields no solutions instead of an error.
-				if (((object)exp == (Sexp)Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex.GrammarSymbols.CallXOperatorSymbol))
+				if (((object)exp == (Sexp)Zenletia.JLCA.AdvanceControl.GrammarSymbols.CallXOperatorSymbol))
 				{
 					return KStream.theEmptyStream;
 				}

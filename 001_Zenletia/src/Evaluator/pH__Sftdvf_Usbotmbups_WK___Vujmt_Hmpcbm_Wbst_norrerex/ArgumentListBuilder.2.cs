@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex
 {
+	using MappingTable = Zenletia.Evaluator.GlobalVars.MappingTable;
     public partial class ArgumentListBuilder : Zenletia.Kablok.Runtime.utils.FileBase
     {
         /// <summary>

@@ -12,6 +12,7 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex {
+	using MappingTable = Zenletia.Evaluator.GlobalVars.MappingTable;
 
 	public partial class ArgumentListBuilder: Zenletia.Kablok.Runtime.utils.FileBase {
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BuildArgumentList(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {

@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex
 {
+	using MappingTable = Zenletia.Evaluator.GlobalVars.MappingTable;
 	public partial class ArgumentListBuilder : FileBase
 	{
 		/// <summary>

@@ -9,6 +9,7 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex
 {	
+	using MappingTable = Zenletia.Evaluator.GlobalVars.MappingTable;
 	public partial class ArgumentListBuilder : FileBase
 	{
 		/// <summary>

@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex
 {
+	using MappingTable = Zenletia.Evaluator.GlobalVars.MappingTable;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.parser;

@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Tubufnfou_Dpouspm_norrerex
 {
+	using StatementSymbols = Zenletia.JLCA.StatementControl.StatementSymbols;
 
 /// <summary>
 /// Rewrites the head of the block stack. Each of the four rules rebuilds the head Bag in a

@@ -1,6 +1,7 @@
 using System;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Tubufnfou_Dpouspm_norrerex
 {
+	using StatementSymbols = Zenletia.JLCA.StatementControl.StatementSymbols;
 	
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;

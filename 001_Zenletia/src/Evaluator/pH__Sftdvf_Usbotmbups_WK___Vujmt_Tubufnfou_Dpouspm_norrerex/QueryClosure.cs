@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Tubufnfou_Dpouspm_norrerex
 {
+	using StatementSymbols = Zenletia.JLCA.StatementControl.StatementSymbols;
 	
 	using System;
 	

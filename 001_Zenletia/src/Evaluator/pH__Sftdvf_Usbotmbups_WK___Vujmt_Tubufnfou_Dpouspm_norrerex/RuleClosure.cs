@@ -1,5 +1,7 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Tubufnfou_Dpouspm_norrerex
 {
+	using Literals = Zenletia.JLCA.StatementControl.Literals;
+	using StatementSymbols = Zenletia.JLCA.StatementControl.StatementSymbols;
 	using System;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.streams;

@@ -11,6 +11,8 @@ using cons = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 using Zenletia.Kablok.Runtime.matcher;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuipe_norrerex
 {
+	using StringAtoms = Zenletia.Evaluator.MapFunctionMethod.StringAtoms;
+	using SymbolAtoms = Zenletia.Evaluator.MapFunctionMethod.SymbolAtoms;
 	public class RuleClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 	{
 		/// <summary>

@@ -1,4 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuipe_norrerex {
+	using StringAtoms = Zenletia.Evaluator.MapFunctionMethod.StringAtoms;
+	using SymbolAtoms = Zenletia.Evaluator.MapFunctionMethod.SymbolAtoms;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;

@@ -9,6 +9,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuipe_norrerex
 {
+	using StringAtoms = Zenletia.Evaluator.MapFunctionMethod.StringAtoms;
+	using SymbolAtoms = Zenletia.Evaluator.MapFunctionMethod.SymbolAtoms;
     /// <summary>
     /// A rule closure whose behaviour is picked by the closure id given at construction: 3 returns
     /// its argument, 2 builds a base-address property and field, 1 appends an assignment of false

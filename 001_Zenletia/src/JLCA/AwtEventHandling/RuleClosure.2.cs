@@ -82,11 +82,6 @@ namespace Zenletia.JLCA.AwtEventHandling {
 		        return Globals.FALSE;
 		}
 
-		public Flowable BindExpression(Sexp expr, Frame cframe, Environment env, Globals globals) {
-		    cframe = cframe.addBinding(new Binding(AwtSymbols.XSymbol, expr));
-		    return cframe;
-		}
-
 		public Flowable MatchString(Sexp exp, Frame cframe, Environment env, Globals globals) {
 		    if (exp is StringAtom)
 		        return MatchQuotedChars(((StringAtom) exp).toCharList(), cframe, env, globals);

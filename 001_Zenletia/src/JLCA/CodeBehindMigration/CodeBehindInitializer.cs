@@ -12,7 +12,7 @@ namespace Zenletia.JLCA.CodeBehindMigration
 {
 /// <summary>Initializator encapsulated class
 /// </summary>
-public class CodeBehindInitializer
+public class m55168
 {
 	/// <summary>Initializator function
 	/// </summary>

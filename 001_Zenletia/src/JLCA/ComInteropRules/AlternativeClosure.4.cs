@@ -102,7 +102,7 @@ namespace Zenletia.JLCA.ComInteropRules
 			}
 			return streams.KStream.theEmptyStream;
 		}
-		public streams.Flowable MatchBody(compounds.Compound exp, Frame cframe, Environment env, Globals globals)
+		public streams.Flowable MatchBodyWithComments(compounds.Compound exp, Frame cframe, Environment env, Globals globals)
 		{
 			return this.MatchBodySegment(exp, exp, cframe, env, globals);
 		}

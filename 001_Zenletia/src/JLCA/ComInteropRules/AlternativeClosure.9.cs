@@ -9,7 +9,6 @@ namespace Zenletia.JLCA.ComInteropRules {
 
     public partial class AlternativeClosure : ClosureAtom
     {
-        private int closureid;
 		/// <summary>
 		/// Chooses the alternative by closureid; a match is signalled by any result other than the
 		/// empty stream, whose head frame extends env for the rule body.

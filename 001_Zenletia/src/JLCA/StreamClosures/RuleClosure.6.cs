@@ -52,7 +52,7 @@ namespace Zenletia.JLCA.StreamClosures {
                 return MatchOpenElement(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 4, new object[] { exp.cdr, env, globals }));
             } else return KStream.theEmptyStream;
         }
-        public Flowable MatchSegmentStart(Compound exp, Frame cframe, Environment env, Globals globals) => MatchSegment(exp, exp, cframe, env, globals);
+        public Flowable z152759(Compound exp, Frame cframe, Environment env, Globals globals) => MatchSegment(exp, exp, cframe, env, globals);
         public Flowable MatchSegment(Compound exp, Compound iseg, Frame cframe, Environment env, Globals globals) {
             Frame bindFrame = cframe;
             Flowable step = null;

@@ -111,7 +111,7 @@ namespace Zenletia.JLCA.StreamClosures
 					return z152765(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], ((Environment) state[3]), ((Globals) state[4]));
 				
 				case 3: 
-					return m52764(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], ((Environment) state[3]), ((Globals) state[4]));
+					return MatchSegment(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], ((Environment) state[3]), ((Globals) state[4]));
 				
 				case 4: 
 					return z152759(((Compound) state[0]), (Frame) arg, ((Environment) state[1]), ((Globals) state[2]));

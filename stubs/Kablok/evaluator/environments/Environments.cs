@@ -5,6 +5,7 @@
 using System.Collections.Generic;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.exceptions;
+using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
@@ -20,7 +21,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public Binding(Sexp name, Flowable value) : this(((Variable)name).symbol(), value) { }
         public Binding(Zenletia.Kablok.Runtime.utils.Symbol name, Flowable value) : this((SymbolAtom)name, value) { }
 
-        public Flowable firstValue() { return value.getHead(); }
+        public Sexp firstValue() { return value.getHead(); }
     }
 
     public interface Frame : Flowable
@@ -98,6 +99,8 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             if (v == null) throw new UndefinedVariableException(name == null ? "null" : name.name);
             return v;
         }
+
+        public Flowable lookupVariable(string name) { return lookupVariable(SymbolTable.getSymbol(name)); }
 
         public Flowable lookupVariable(Sexp name) { return lookupVariable(((Variable)name).symbol()); }
 

@@ -28,6 +28,9 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
         public SymbolAtom(string name) : base(name) { }
         public override bool equalp(Sexp other) { return ReferenceEquals(this, other) || (other is Variable && !(other is SymbolAtom) && ((Variable)other).name == name); }
         public override SymbolAtom symbol() { return this; }
+
+        /// <summary>The symbol's name.</summary>
+        public static explicit operator string(SymbolAtom s) { return s == null ? null : s.name; }
     }
 
     public class StringAtom : Atom

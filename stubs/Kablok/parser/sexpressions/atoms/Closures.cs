@@ -76,6 +76,9 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
     /// <summary>A property: a closure that matches one expression through smatch.</summary>
     public class Property : ClosureAtom
     {
+        /// <summary>The type the property belongs to.</summary>
+        public SymbolAtom type;
+
         public Property() { }
         public Property(Environment env) : base(env) { }
 
