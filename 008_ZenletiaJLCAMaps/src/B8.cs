@@ -5,7 +5,6 @@
 
 namespace Zenletia.JLCA.Maps {
     #region NCCALCSIZE_PARAMS
-    using Zenletia.Kablok.Runtime;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.evaluator.environments;

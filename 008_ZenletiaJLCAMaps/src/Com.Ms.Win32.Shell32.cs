@@ -2,7 +2,6 @@ namespace Zenletia.JLCA.Maps
 {
 	#region Imports
 
-	using Zenletia.Kablok.Runtime;
 
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;

@@ -1,27 +1,10 @@
 namespace Zenletia.JLCA.Maps
 {
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using EmptyBvec = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.EmptyBvec;
-	using EnumeratedType = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.EnumeratedType;
-	using ErrorAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ErrorAtom;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using SpecialFormAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SpecialFormAtom;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using NameAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.NameAtom;
-	using UnnamedAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.UnnamedAtom;
-	using Realpaths = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Realpaths;
-	using LongAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.LongAtom;
-	using DoubleAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.DoubleAtom;
-	using CharAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharAtom;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
-	using HashFrame = Zenletia.Kablok.Runtime.evaluator.environments.HashFrame;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-	using GlobalEnvironment = Zenletia.Kablok.Runtime.evaluator.environments.GlobalEnvironment;
-	using CurriedBuiltin = Zenletia.Kablok.Runtime.evaluator.primitives.CurriedBuiltin;
-	using Builtin = Zenletia.Kablok.Runtime.evaluator.primitives.Builtin;
-	using Table = Zenletia.Kablok.Runtime.tools.Table;
-	using Option = Zenletia.Kablok.Runtime.tools.Option;
-	using Primitives = Zenletia.Kablok.Runtime.evaluator.primitives.Primitives;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
@@ -31,8 +14,6 @@ namespace Zenletia.JLCA.Maps
 	using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
-	using BindingFrame = Zenletia.Kablok.Runtime.evaluator.environments.BindingFrame;
-	using AtomicType = Zenletia.Kablok.Runtime.parser.sexpressions.AtomicType;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
 	/// <summary>
 	/// Rule object for the rebar auto-size structure; unlike the list-view rules it takes no

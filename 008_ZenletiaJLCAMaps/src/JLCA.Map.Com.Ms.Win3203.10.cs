@@ -1,7 +1,7 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System;
-	using Zenletia.Kablok.Runtime;
+	using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.MapSymbols;
 
     /// <summary>
     /// Rewrites access to the header of the tree-view key-down structure into a member access on

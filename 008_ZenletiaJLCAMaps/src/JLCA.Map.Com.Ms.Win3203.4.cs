@@ -2,7 +2,6 @@
 
 using Zenletia.JLCA.Maps;
 
-using Zenletia.Kablok.Runtime;
 
 using Zenletia.Kablok.Runtime.evaluator;
 

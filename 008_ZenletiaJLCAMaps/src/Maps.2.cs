@@ -1,6 +1,5 @@
 using System;
 
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator;

@@ -2,7 +2,6 @@ namespace Zenletia.JLCA.Maps
 
 {
 
-	using System;
 
 	using Kablok.Runtime.evaluator;
 

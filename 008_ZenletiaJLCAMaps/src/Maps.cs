@@ -106,7 +106,7 @@ namespace Zenletia.JLCA.Maps
 						// stream, any other symbol is returned unchanged, and anything else raises
 						// an error; a null expression is reported with a fixed message instead of
 						// calling ToString.
-						if (exp == Symbols.CallOperator)
+						if (exp == MainSymbols.CallOperator)
 						{
 							result = Zenletia
 							.Kablok
@@ -146,7 +146,7 @@ namespace Zenletia.JLCA.Maps
 		{ }
 	}
 
-	public class Symbols
+	public class MainSymbols
 	{
 		//------------------SYMBOLS
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom
@@ -206,7 +206,7 @@ namespace Zenletia.JLCA.Maps
 				.Kablok
 				.Runtime
 				.evaluator.environments.Binding(
-				Symbols.CommandLineArguments,
+				MainSymbols.CommandLineArguments,
 				arguments));
 
 			}
@@ -217,7 +217,7 @@ namespace Zenletia.JLCA.Maps
 			.Runtime
 			.parser.sexpressions.Sexp)
 			env.defineVariable(
-			Symbols.Foo,
+			MainSymbols.Foo,
 			new FooClosure(0, env, globals))).forceAllSolutions();
 		}
 

@@ -1,7 +1,6 @@
 namespace Zenletia.JLCA.Maps
 {
 	
-	using Kablok.Runtime;
 	using Kablok.Runtime.parser.sexpressions;
 	using Kablok.Runtime.parser.sexpressions.atoms;
 	using Kablok.Runtime.parser.sexpressions.compounds;

@@ -1,5 +1,4 @@
 namespace Zenletia.JLCA.Maps {
-    using Zenletia.JLCA;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
@@ -24,12 +23,12 @@ namespace Zenletia.JLCA.Maps {
             Environment evalEnv = null;
             // Binds the incoming argument list to m8, and z11279 takes its head as the expression
             // to match.
-            evalEnv = MUtils.mmpat(MapSymbols.Variables.m8, args, this.env);
+            evalEnv = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m8, args, this.env);
             return z11279(evalEnv, globals);
         }
         
         public Flowable z11279(Environment env, Globals globals) {
-            Sexp expr = env.lookupVariable(MapSymbols.Variables.m8).getHead();
+            Sexp expr = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m8).getHead();
             Flowable resultFlow = null;
             Frame cframe = PairFrame.nil;
             // The field-read pattern is tried first. Every failed match here is signalled by the
@@ -53,16 +52,16 @@ namespace Zenletia.JLCA.Maps {
         public Flowable m1282(Environment env, Globals globals) {
             // Runs z113 on m1252 for its side effect only. forceAllSolutions makes it run fully
             // before the rewrite is built, and its result is dropped.
-            env.lookupVariable(MapSymbols.Variables.z113).apply(env.lookupVariable(MapSymbols.Variables.m1252).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+            env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.z113).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m1252).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
             // Builds the call m16(m32(m26), literal) and returns it unevaluated. m26 is the
             // receiver bound by m1280, and the literal is fixed per class, so here it is z11283.
-            return env.lookupVariable(MapSymbols.Variables.m16).apply(env.lookupVariable(MapSymbols.Variables.m32).apply(env.lookupVariable(MapSymbols.Variables.m26).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, MapSymbols.Literals.z11283.cross(Compound.consFunc, Compound.nil)), null, globals);
+            return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m16).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m32).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m26).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxxx.z11283.cross(Compound.consFunc, Compound.nil)), null, globals);
         }
         
         public Flowable z11281(Sexp exp, Frame cframe, Environment env, Globals globals) {
             // wfeFunctorCheckExpression returns null unless the expression has the functor held in
             // m30. Its cdr is then the list of operands.
-            if (((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.Variables.m30))!= null)) {
+            if (((exp = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m30))!= null)) {
                 return m1280(((Compound)(exp)).cdr, cframe, env, globals);
             }
             return KStream.theEmptyStream;
@@ -73,9 +72,9 @@ namespace Zenletia.JLCA.Maps {
             // other count gives theEmptyStream and falls to the fallback. z127 is bound but not
             // read by m1282.
             if ((exp.Length() == 2)) {
-                cframe = cframe.addBinding(new Binding(MapSymbols.Variables.m26, exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m26, exp.car));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(MapSymbols.Variables.z127, exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.z127, exp.car));
                 exp = exp.cdr;
                 return cframe;
             }
@@ -94,12 +93,12 @@ namespace Zenletia.JLCA.Maps {
         
         public override Flowable apply(Compound args, Flowable exp, Globals globals) {
             Environment evalEnv = null;
-            evalEnv = MUtils.mmpat(MapSymbols.Variables.m8, args, this.env);
+            evalEnv = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m8, args, this.env);
             return z11289(evalEnv, globals);
         }
         
         public Flowable z11289(Environment env, Globals globals) {
-            Sexp expr = env.lookupVariable(MapSymbols.Variables.m8).getHead();
+            Sexp expr = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m8).getHead();
             Flowable resultFlow = null;
             Frame cframe = PairFrame.nil;
             if (((resultFlow = z11291(expr, cframe, env, globals))!= KStream.theEmptyStream)) {
@@ -119,12 +118,12 @@ namespace Zenletia.JLCA.Maps {
         
         public Flowable m1292(Environment env, Globals globals) {
             // Runs before the rewrite is built for its side effect, the same as in InternalHigh.
-            env.lookupVariable(MapSymbols.Variables.z113).apply(env.lookupVariable(MapSymbols.Variables.m1252).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
-            return env.lookupVariable(MapSymbols.Variables.m16).apply(env.lookupVariable(MapSymbols.Variables.m32).apply(env.lookupVariable(MapSymbols.Variables.m26).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, MapSymbols.Literals.z11293.cross(Compound.consFunc, Compound.nil)), null, globals);
+            env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.z113).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m1252).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+            return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m16).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m32).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m26).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxxx.z11293.cross(Compound.consFunc, Compound.nil)), null, globals);
         }
         
         public Flowable z11291(Sexp exp, Frame cframe, Environment env, Globals globals) {
-            if (((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.Variables.m30))!= null)) {
+            if (((exp = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m30))!= null)) {
                 return m1290(((Compound)(exp)).cdr, cframe, env, globals);
             }
             return KStream.theEmptyStream;
@@ -134,9 +133,9 @@ namespace Zenletia.JLCA.Maps {
             // Needs exactly two operands, binding the receiver to m26 and the second operand to
             // z127.
             if ((exp.Length() == 2)) {
-                cframe = cframe.addBinding(new Binding(MapSymbols.Variables.m26, exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m26, exp.car));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(MapSymbols.Variables.z127, exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.z127, exp.car));
                 exp = exp.cdr;
                 return cframe;
             }
@@ -156,12 +155,12 @@ namespace Zenletia.JLCA.Maps {
         
         public override Flowable apply(Compound args, Flowable exp, Globals globals) {
             Environment evalEnv = null;
-            evalEnv = MUtils.mmpat(MapSymbols.Variables.m8, args, this.env);
+            evalEnv = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m8, args, this.env);
             return z11299(evalEnv, globals);
         }
         
         public Flowable z11299(Environment env, Globals globals) {
-            Sexp expr = env.lookupVariable(MapSymbols.Variables.m8).getHead();
+            Sexp expr = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m8).getHead();
             Flowable resultFlow = null;
             Frame cframe = PairFrame.nil;
             if (((resultFlow = z11301(expr, cframe, env, globals))!= KStream.theEmptyStream)) {
@@ -181,12 +180,12 @@ namespace Zenletia.JLCA.Maps {
         
         public Flowable m1302(Environment env, Globals globals) {
             // Runs before the rewrite is built for its side effect, the same as in InternalHigh.
-            env.lookupVariable(MapSymbols.Variables.z113).apply(env.lookupVariable(MapSymbols.Variables.m1252).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
-            return env.lookupVariable(MapSymbols.Variables.m16).apply(env.lookupVariable(MapSymbols.Variables.m32).apply(env.lookupVariable(MapSymbols.Variables.m26).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, MapSymbols.Literals.z11303.cross(Compound.consFunc, Compound.nil)), null, globals);
+            env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.z113).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m1252).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+            return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m16).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m32).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m26).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxxx.z11303.cross(Compound.consFunc, Compound.nil)), null, globals);
         }
         
         public Flowable z11301(Sexp exp, Frame cframe, Environment env, Globals globals) {
-            if (((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.Variables.m30))!= null)) {
+            if (((exp = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m30))!= null)) {
                 return m1300(((Compound)(exp)).cdr, cframe, env, globals);
             }
             return KStream.theEmptyStream;
@@ -196,9 +195,9 @@ namespace Zenletia.JLCA.Maps {
             // Needs exactly two operands, binding the receiver to m26 and the second operand to
             // z127.
             if ((exp.Length() == 2)) {
-                cframe = cframe.addBinding(new Binding(MapSymbols.Variables.m26, exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.m26, exp.car));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(MapSymbols.Variables.z127, exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx.z127, exp.car));
                 exp = exp.cdr;
                 return cframe;
             }

@@ -1,7 +1,6 @@
 using System;
 namespace Zenletia.JLCA.Maps
 {
-	using VariableAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.VariableAtom;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
@@ -11,27 +10,12 @@ namespace Zenletia.JLCA.Maps
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
-	using IntAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntAtom;
-	using IConstant = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IConstant;
-	using Predicate = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Predicate;
 	using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
-	using BignumAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.BignumAtom;
-	using FunctionAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.FunctionAtom;
-	using RationalAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.RationalAtom;
-	using StreamFunction = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StreamFunction;
 	using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 	using BooleanAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.BooleanAtom;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using SyntaxAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SyntaxAtom;
-	using KjoinAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KjoinAtom;
-	using StreamAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StreamAtom;
-	using DoubleAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.DoubleAtom;
-	using MacroAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.MacroAtom;
 	using StringAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom;
-	using CharAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharAtom;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using Resource = Zenletia.Kablok.Runtime.Properties.Resources;
-	using pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq;
 
 	/// <summary>
 	/// Rule for one field access of a pixel-format structure. When the access matches, it logs and

@@ -1,7 +1,6 @@
 using System;
 using Array = System.Array;
 using Zenletia.JLCA.Maps;
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;

@@ -21,7 +21,7 @@ namespace Zenletia.JLCA.Maps
       Environment env = null;
       // Binds the incoming argument list to a single pattern variable so Evaluate can read the
       // expression back out of the environment.
-      env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, env);
+      env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, this.env);
       return Evaluate(env, globals);
     }
 
@@ -119,7 +119,7 @@ namespace Zenletia.JLCA.Maps
     public override Flowable apply(Compound args, Flowable exp, Globals globals)
     {
       Environment env = null;
-      env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, env);
+      env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, this.env);
       return Evaluate(env, globals);
     }
 
@@ -191,7 +191,7 @@ namespace Zenletia.JLCA.Maps
     public override Flowable apply(Compound args, Flowable exp, Globals globals)
     {
       Environment env = null;
-      env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, env);
+      env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, this.env);
       return Evaluate(env, globals);
     }
 

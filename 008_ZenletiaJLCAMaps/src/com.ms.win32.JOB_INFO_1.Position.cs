@@ -6,6 +6,7 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
+    using ComMsWin32MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq;
     ///<summary>
     ///<p>Title: com.ms.win32.JOB_INFO_1.Position</p>
     ///<p>Description: Maps the com.ms.win32.JOB_INFO_1.Position SEXP</p>

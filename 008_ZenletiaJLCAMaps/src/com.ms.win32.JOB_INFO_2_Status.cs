@@ -37,7 +37,7 @@ public class com_ms_win32_JOB_INFO_2_Status : ClosureAtom
    
   public Flowable Evaluate(Environment env, Globals globals)
   {
-    atoms.Symbol argsVar=pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq.xxxx.m5224;
+    Symbol argsVar=pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq.xxxx.m5224;
    
      // Only the head of the bound argument list is examined; any further arguments are ignored by
      // this rule.

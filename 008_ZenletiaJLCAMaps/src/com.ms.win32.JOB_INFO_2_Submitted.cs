@@ -35,7 +35,7 @@ public class com_ms_win32_JOB_INFO_2_Submitted : ClosureAtom
    
   public  Flowable Evaluate(Environment env, Globals globals)
   {
-    atoms.Symbol argsVar=pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq.xxxx.m5224;
+    Symbol argsVar=pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq.xxxx.m5224;
    
      // Only the head of the argument list bound under m5224 is matched.
      Sexp exprFirst=(Sexp)env.lookupVariable(argsVar).getHead();

@@ -35,7 +35,7 @@ public class com_ms_win32_JOB_INFO_2_Time : ClosureAtom
    
   public Flowable Evaluate(Environment env, Globals globals)
   {
-    atoms.Symbol argsVar=pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq.xxxx.m5224;
+    Symbol argsVar=pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq.xxxx.m5224;
    
      // The first element of the bound argument list is the expression that gets tested.
      Sexp exprFirst=(Sexp)env.lookupVariable(argsVar).getHead();

@@ -1,6 +1,5 @@
 using System;
 using Zenletia.Kablok.Runtime.utils;
-using Fstream = Zenletia.Kablok.Runtime.evaluator.streams.FunStream;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using Zenletia.JLCA;
 
     /// <summary>
     /// Rule for a two-part field access on a list-view item's text field; a match is recorded and

@@ -1,4 +1,3 @@
-using Zenletia.Kablok.Runtime.@internal;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

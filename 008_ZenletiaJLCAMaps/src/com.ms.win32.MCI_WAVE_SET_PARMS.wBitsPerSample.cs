@@ -8,7 +8,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.matcher;
-	using U=Zenletia.Kablok.Runtime.Utils;
 
 	/// <summary>
 	/// Rule for reads of the wBitsPerSample setting. It matches a field-access expression, emits a

@@ -1,5 +1,4 @@
 namespace Zenletia.JLCA.Maps {
-    using Kablok.Runtime;
     using Kablok.Runtime.matcher;
     using Kablok.Runtime.parser.sexpressions;
     using Kablok.Runtime.parser.sexpressions.atoms;

@@ -7,7 +7,6 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using String = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KString;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -2,7 +2,6 @@ using System;
 
 namespace Zenletia.JLCA.Maps
 {
-	using Kablok.Runtime;
 	using Kablok.Runtime.parser.sexpressions;
 	using Kablok.Runtime.parser.sexpressions.atoms;
 	using Kablok.Runtime.parser.sexpressions.compounds;

@@ -10,6 +10,7 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.evaluator.primitives;
 	using Zenletia.Kablok.Runtime.matcher;
+	using com_ms_win32_Symbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq;
 	
 	/// <summary>
 	/// com_ms_win32_Ole32_CoGetPSClsid package for JLCA. 

@@ -5,7 +5,6 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.JLCA;
 
 namespace Zenletia.JLCA.Maps
 {

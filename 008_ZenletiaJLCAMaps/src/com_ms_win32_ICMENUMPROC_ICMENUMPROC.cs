@@ -22,7 +22,7 @@ namespace Zenletia.JLCA.Maps
 			Environment env = null;
 			// Binds the incoming args to m5224 in a new environment, which evaluate reads back
 			// from.
-			env = MUtils.mmpat(Symbols.m5224, args, env);
+			env = MUtils.mmpat(Symbols.m5224, args, this.env);
 			return evaluate(env, globals);
 		} // apply()
 

@@ -1,4 +1,3 @@
-using Zenletia;
 using System;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
@@ -7,7 +6,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.JLCA;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -1,4 +1,3 @@
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.evaluator;

@@ -18,11 +18,11 @@ namespace Zenletia.JLCA.Maps
 			Environment E0 = null;
 				// All call arguments are bound to one pattern variable, so the whole argument list
 				// is inspected below.
-				E0 = MUtils.mmpat(MapSymbols.Variables.m12756,args,env);
+				E0 = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12756,args,env);
 			return z113105(E0,globals);
 		}
 		public Flowable z113105(Environment env,Globals globals) {
-			Sexp _e1_ = env.lookupVariable(MapSymbols.Variables.m12756).getHead();
+			Sexp _e1_ = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12756).getHead();
 			Flowable f = null;
 			Frame cframe = PairFrame.nil;
 			// The first clause needs the expected functor with exactly two arguments; only then
@@ -41,22 +41,22 @@ namespace Zenletia.JLCA.Maps
 		public Flowable m13108(Environment env,Globals globals) {
 			// The usage is recorded first and all its solutions are forced, so the recording
 			// happens even though its result is discarded.
-			env.lookupVariable(MapSymbols.Variables.z112761).apply(env.lookupVariable(MapSymbols.Variables.m13018).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112761).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m13018).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
 			// The rewrite pairs the converted first bound argument with this rule's constant, as a
 			// two-element list.
-			return env.lookupVariable(MapSymbols.Variables.z112763).apply(env.lookupVariable(MapSymbols.Variables.z112779).apply(env.lookupVariable(MapSymbols.Variables.z112773).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction)Compound.consFunc,((Sexp)MapSymbols.Constants.z113109).cross((InternalFunction)Compound.consFunc,Compound.nil)),null,globals);
+			return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112763).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112779).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112773).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction)Compound.consFunc,((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx.z113109).cross((InternalFunction)Compound.consFunc,Compound.nil)),null,globals);
 		}
 		public Flowable z113107(Sexp exp,Frame cframe,Environment env,Globals globals) {
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp,MapSymbols.Variables.z112777)) != null) return m13106(((Compound)exp).cdr,cframe,env,globals);
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112777)) != null) return m13106(((Compound)exp).cdr,cframe,env,globals);
 			else return KStream.theEmptyStream;
 		}
 		public Flowable m13106(Compound exp,Frame cframe,Environment env,Globals globals) {
 			// Any argument count other than two rejects the match; the second argument is bound
 			// here but never read by the rewrite.
 			if (exp.Length() == 2) {
-				cframe = cframe.addBinding(new Binding(MapSymbols.Variables.z112773,exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112773,exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.Variables.m12774,exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12774,exp.car));
 				exp = exp.cdr;
 				return cframe;
 			} else return KStream.theEmptyStream;

@@ -17,11 +17,11 @@ namespace Zenletia.JLCA.Maps
 			Environment E0 = null;
 				// The whole argument list is bound to a single variable before any clause is
 				// tried.
-				E0 = MUtils.mmpat(MapSymbols.Variables.m12756,args,env);
+				E0 = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12756,args,env);
 			return z113115(E0,globals);
 		}
 		public Flowable z113115(Environment env,Globals globals) {
-			Sexp _e1_ = env.lookupVariable(MapSymbols.Variables.m12756).getHead();
+			Sexp _e1_ = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12756).getHead();
 			Flowable f = null;
 			Frame cframe = PairFrame.nil;
 			// Clause order matters: the two-argument pattern is tried before the catch-all, which
@@ -39,21 +39,21 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable m13118(Environment env,Globals globals) {
 			// Recording the usage must run eagerly; the lazy result is forced and then dropped.
-			env.lookupVariable(MapSymbols.Variables.z112761).apply(env.lookupVariable(MapSymbols.Variables.m13018).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112761).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m13018).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
 			// Output is built from the converted first matched argument followed by this rule's
 			// own constant.
-			return env.lookupVariable(MapSymbols.Variables.z112763).apply(env.lookupVariable(MapSymbols.Variables.z112779).apply(env.lookupVariable(MapSymbols.Variables.z112773).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction)Compound.consFunc,((Sexp)MapSymbols.Constants.z113119).cross((InternalFunction)Compound.consFunc,Compound.nil)),null,globals);
+			return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112763).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112779).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112773).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction)Compound.consFunc,((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx.z113119).cross((InternalFunction)Compound.consFunc,Compound.nil)),null,globals);
 		}
 		public Flowable z113117(Sexp exp,Frame cframe,Environment env,Globals globals) {
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp,MapSymbols.Variables.z112777)) != null) return m13116(((Compound)exp).cdr,cframe,env,globals);
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112777)) != null) return m13116(((Compound)exp).cdr,cframe,env,globals);
 			else return KStream.theEmptyStream;
 		}
 		public Flowable m13116(Compound exp,Frame cframe,Environment env,Globals globals) {
 			// Exactly two arguments are required; both are bound in order, first then second.
 			if (exp.Length() == 2) {
-				cframe = cframe.addBinding(new Binding(MapSymbols.Variables.z112773,exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112773,exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.Variables.m12774,exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12774,exp.car));
 				exp = exp.cdr;
 				return cframe;
 			} else return KStream.theEmptyStream;

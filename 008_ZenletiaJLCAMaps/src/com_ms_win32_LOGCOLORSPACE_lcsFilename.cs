@@ -17,11 +17,11 @@ namespace Zenletia.JLCA.Maps
 		public override Flowable apply(Compound args,Flowable exp,Globals globals) {
 			Environment E0 = null;
 				// Binds the entire argument list to one pattern variable for the clause checks.
-				E0 = MUtils.mmpat(MapSymbols.Variables.m12756,args,env);
+				E0 = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12756,args,env);
 			return z113125(E0,globals);
 		}
 		public Flowable z113125(Environment env,Globals globals) {
-			Sexp _e1_ = env.lookupVariable(MapSymbols.Variables.m12756).getHead();
+			Sexp _e1_ = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12756).getHead();
 			Flowable f = null;
 			Frame cframe = PairFrame.nil;
 			// Only an expression with the expected functor and two arguments reaches the rewrite.
@@ -39,21 +39,21 @@ namespace Zenletia.JLCA.Maps
 		public Flowable m13128(Environment env,Globals globals) {
 			// The usage is recorded before rewriting; forcing all solutions makes that side effect
 			// happen now.
-			env.lookupVariable(MapSymbols.Variables.z112761).apply(env.lookupVariable(MapSymbols.Variables.m13018).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112761).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m13018).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
 			// The rewritten form is a list of the converted first argument and this rule's
 			// constant.
-			return env.lookupVariable(MapSymbols.Variables.z112763).apply(env.lookupVariable(MapSymbols.Variables.z112779).apply(env.lookupVariable(MapSymbols.Variables.z112773).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction)Compound.consFunc,((Sexp)MapSymbols.Constants.z113129).cross((InternalFunction)Compound.consFunc,Compound.nil)),null,globals);
+			return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112763).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112779).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112773).cross((InternalFunction)Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction)Compound.consFunc,((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx.z113129).cross((InternalFunction)Compound.consFunc,Compound.nil)),null,globals);
 		}
 		public Flowable z113127(Sexp exp,Frame cframe,Environment env,Globals globals) {
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp,MapSymbols.Variables.z112777)) != null) return m13126(((Compound)exp).cdr,cframe,env,globals);
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112777)) != null) return m13126(((Compound)exp).cdr,cframe,env,globals);
 			else return KStream.theEmptyStream;
 		}
 		public Flowable m13126(Compound exp,Frame cframe,Environment env,Globals globals) {
 			// A length other than two fails the match; the second argument is bound but unused.
 			if (exp.Length() == 2) {
-				cframe = cframe.addBinding(new Binding(MapSymbols.Variables.z112773,exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.z112773,exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.Variables.m12774,exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx.m12774,exp.car));
 				exp = exp.cdr;
 				return cframe;
 			} else return KStream.theEmptyStream;

@@ -24,7 +24,6 @@ namespace Zenletia.JLCA.Maps
 
     using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 
-    using ClosureListener = Zenletia.Kablok.Runtime.utils.ClosureListener;
 
     using DelayedCallInterface = Zenletia.Kablok.Runtime.utils.DelayedCallInterface;
 

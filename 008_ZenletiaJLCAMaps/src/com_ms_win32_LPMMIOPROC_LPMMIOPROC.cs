@@ -1,7 +1,6 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System;
-	using Bags = Zenletia.Kablok.Runtime.utlis.Bags;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
@@ -11,15 +10,10 @@ namespace Zenletia.JLCA.Maps
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using List = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.List;
-	using Pair = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Pair;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using Util = Zenletia.Kablok.Runtime.parser.sexpressions.Util;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-	using Utils = Zenletia.Kablok.Runtime.utlis.Utils;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
-	using Test = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Test;
 	using Variables = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx;
 	using Constants = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx;
 	

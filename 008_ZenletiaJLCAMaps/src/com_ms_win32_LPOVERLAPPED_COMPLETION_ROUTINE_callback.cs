@@ -2,7 +2,7 @@ using System;
 using Zenletia.JLCA.Maps; using Zenletia.Kablok.Runtime.matcher;
 using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx;
 using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx;
-using Zenletia.Kablok.Runtime;using Zenletia.Kablok.Runtime.evaluator; using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable; using System.Threading;using Zenletia.Kablok.Runtime.utils; using Zenletia.Kablok.Runtime.parser.comnodes; using Zenletia.Kablok.Runtime.evaluator.comnodes; 
+using Zenletia.Kablok.Runtime;using Zenletia.Kablok.Runtime.evaluator; using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable; using System.Threading;using Zenletia.Kablok.Runtime.utils;
 
 
 using Zenletia.Kablok.Runtime.evaluator.environments;

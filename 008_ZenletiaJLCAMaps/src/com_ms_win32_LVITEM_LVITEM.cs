@@ -4,7 +4,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.JLCA.Maps

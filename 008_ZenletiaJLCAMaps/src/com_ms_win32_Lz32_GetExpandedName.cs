@@ -1,5 +1,4 @@
 using System;
-using Zenletia.Kablok.Runtime;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -2,12 +2,9 @@ using System;
 
 using ArrayElement = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 using Env          = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-using Flags        = Zenletia.Kablok.Runtime.parser.analyzer.EvalFlags;
 using Flowable     = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 using Frame        = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 using Globals      = Zenletia.Kablok.Runtime.evaluator.Globals;
-using SensorAtom   = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SensorAtom;
-using SensorString = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SensorString;
 using Sexp         = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 using Util         = Zenletia.Kablok.Runtime.matcher.MUtils;
 using evaluator    = Zenletia.Kablok.Runtime.evaluator;

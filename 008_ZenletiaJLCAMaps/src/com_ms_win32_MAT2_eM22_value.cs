@@ -2,7 +2,6 @@ using System;
 using Kablok = Zenletia.Kablok.Runtime;
 using Kmatcher = Zenletia.Kablok.Runtime.matcher;
 using KUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
-using Kcompiled = Zenletia.Kablok.Runtime.compiled;
 using Kparser = Zenletia.Kablok.Runtime.parser;
 using Ksexpressions = Zenletia.Kablok.Runtime.parser.sexpressions;
 using Ksatoms = Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

@@ -2,24 +2,17 @@ using System;
 ///////////////////SYSTEM IMPORTS////////////////////
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
-using Bucket = Zenletia.Kablok.Runtime.evaluator.environments.Bucket;
 using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
 using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
-using IntegerFlowable = Zenletia.Kablok.Runtime.evaluator.streams.IntegerFlowable;
 using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.Atom;
 using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-using Pair = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Pair;
 using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-using Machine = Zenletia.Kablok.Runtime.evaluator.Machine;
 using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
-using JLCLibrary = Zenletia.Kablok.Runtime.JLCLibrary;
-using JLCActivationRecord = Zenletia.Kablok.Runtime.JLCActivationRecord;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -1,8 +1,6 @@
 using System;
 using PrologParserData = Zenletia.Kablok.Runtime.evaluator.Globals;
 using UrFlowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
-using UrKern = Zenletia.Kablok.Runtime.evaluator.Kern;
-using UrOpFrame = Zenletia.Kablok.Runtime.evaluator.environments.OpFrame;
 using UrEnvironment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using UrSexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 

@@ -12,7 +12,6 @@ namespace Zenletia.JLCA.Maps
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-	using pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	

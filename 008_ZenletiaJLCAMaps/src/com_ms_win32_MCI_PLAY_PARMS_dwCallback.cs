@@ -1,6 +1,5 @@
 using System;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -5,6 +5,8 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx;
+using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps
 {
 		/// <summary>
@@ -23,7 +25,7 @@ namespace Zenletia.JLCA.Maps
 				Environment env1 = null;
 				// Binds the incoming argument list to the rule's input variable. evaluateClauses
 				// reads it back from that variable.
-				env1 = MUtils.mmpat((Compound)xxxx.m12756, (Compound)args, env);
+				env1 = MUtils.mmpat(xxxx.m12756, (Compound)args, env);
 				return this.evaluateClauses(env1, globals);
 			}
 			public Flowable evaluateClauses(Environment env, Globals globals)

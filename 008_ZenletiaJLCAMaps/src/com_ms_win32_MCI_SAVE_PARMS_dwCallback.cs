@@ -5,6 +5,8 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxx;
+using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps
 {
 		/// <summary>
@@ -20,7 +22,7 @@ namespace Zenletia.JLCA.Maps
 			public override Flowable apply(Compound args, Flowable exp, Globals globals)
 			{
 				Environment env1 = null;
-				env1 = MUtils.mmpat((Compound)xxxx.m12756, (Compound)args, env);
+				env1 = MUtils.mmpat(xxxx.m12756, (Compound)args, env);
 				return this.evaluateClauses(env1, globals);
 			}
 			public Flowable evaluateClauses(Environment env, Globals globals)

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.JLCA;
 namespace Zenletia.JLCA.Maps
 { 
  /// <summary>

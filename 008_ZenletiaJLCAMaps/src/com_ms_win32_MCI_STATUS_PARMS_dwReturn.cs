@@ -1,4 +1,3 @@
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
@@ -7,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
-using varType = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Symbol;
 
 namespace Zenletia.JLCA.Maps
 {

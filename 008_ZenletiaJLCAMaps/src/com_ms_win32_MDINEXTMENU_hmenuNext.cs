@@ -8,7 +8,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator;
-using PR = Zenletia.Kablok.Runtime.parser.PrologRegistry;
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary>

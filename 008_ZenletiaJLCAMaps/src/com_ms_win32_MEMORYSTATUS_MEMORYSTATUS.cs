@@ -2,7 +2,6 @@ namespace Zenletia.JLCA.Maps
 {
 	
 	using System;
-	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;

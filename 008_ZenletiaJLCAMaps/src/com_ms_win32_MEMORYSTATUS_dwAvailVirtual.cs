@@ -2,12 +2,12 @@ using Zenletia.JLCA.Maps;
 [assembly: Zenletia.JLCA.Maps.MapSymbol(typeof(Zenletia.JLCA.Maps.com_ms_win32_MEMORYSTATUS_dwAvailVirtual), "e")]
 namespace Zenletia.JLCA.Maps
 {
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 /// <summary>

@@ -8,8 +8,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 
 using System;
-using Zenletia.JLCA;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3203_nmtq.MapSymbols;
 
 namespace Zenletia.JLCA.Maps {
  

@@ -5,7 +5,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using System;
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.matcher;
 
 namespace Zenletia.JLCA.Maps

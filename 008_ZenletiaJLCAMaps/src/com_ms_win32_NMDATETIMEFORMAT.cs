@@ -6,24 +6,16 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.JLCA;
-using Zenletia.Kablok.Runtime;
 
 namespace Zenletia.JLCA.Maps
 {
 	using parser = Zenletia.Kablok.Runtime.parser;
-	using lists = Zenletia.Kablok.Runtime.parser.sexpressions.lists;
 	using sexpressions = Zenletia.Kablok.Runtime.parser.sexpressions;
-	using comments = Zenletia.Kablok.Runtime.parser.sexpressions.comments;
-	using expressions = Zenletia.Kablok.Runtime.parser.sexpressions.expressions;
 	using atoms = Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using constants = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.constants;
-	using collections = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.collections;
 	using evaluator = Zenletia.Kablok.Runtime.evaluator;
 	using matcher = Zenletia.Kablok.Runtime.matcher;
-	using mappings = Zenletia.Kablok.Runtime.mappings;
-	using library = Zenletia.Kablok.Runtime.library;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+	using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.MapSymbols;
    
 #line 3 "G:\\Jlca\\maps\\com\\ms\\win32\\NMDATETIMEFORMAT.rkt"
 	/// <summary>

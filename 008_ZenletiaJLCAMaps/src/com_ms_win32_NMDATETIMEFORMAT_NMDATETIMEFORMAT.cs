@@ -18,7 +18,7 @@ namespace Zenletia.JLCA.Maps
     public override Flowable apply(Compound args, Flowable exp, Globals globals) { Environment env = null;
       // Binds the incoming argument list under one pattern variable, so that dispatch can read the
       // expression back as that variable's head.
-      env = MUtils.mmpat(Map_com_ms_win32_NMDATETIMEFORMAT_Names.z118155, args, env);
+      env = MUtils.mmpat(Map_com_ms_win32_NMDATETIMEFORMAT_Names.z118155, args, this.env);
       return dispatch(env, globals); } 
     public Flowable dispatch(Environment env,
      Globals globals) { Sexp expr = env.lookupVariable(Map_com_ms_win32_NMDATETIMEFORMAT_Names.z118155).getHead();

@@ -16,7 +16,7 @@ namespace Zenletia.JLCA.Maps
   public class com_ms_win32_NMDATETIMEFORMAT_nmhdr : ClosureAtom {
     public com_ms_win32_NMDATETIMEFORMAT_nmhdr(Environment env) : base(env){}
     public override Flowable apply(Compound args, Flowable exp, Globals globals) { Environment env = null;
-      env = MUtils.mmpat(Map_com_ms_win32_NMDATETIMEFORMAT_Names.z118155, args, env);
+      env = MUtils.mmpat(Map_com_ms_win32_NMDATETIMEFORMAT_Names.z118155, args, this.env);
       return dispatch(env, globals); } 
     public Flowable dispatch(Environment env,
      Globals globals) { Sexp expr = env.lookupVariable(Map_com_ms_win32_NMDATETIMEFORMAT_Names.z118155).getHead();

@@ -10,7 +10,7 @@ namespace Zenletia.JLCA.Maps
   using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
   using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
-  using com_ms_win32_NMHEADER = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx;
+  using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx;
   using wfe__decls = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx;
 
   public class com_ms_win32_NMHEADER_NMHEADER : ClosureAtom
@@ -21,12 +21,12 @@ namespace Zenletia.JLCA.Maps
       Environment nenv = null;
       // Binds the incoming arguments to the z118155 pattern; the matched expression is read back
       // from that variable.
-      nenv = MUtils.mmpat(com_ms_win32_NMHEADER.z118155, args, env);
+      nenv = MUtils.mmpat(xxxx.z118155, args, env);
       return z119809(nenv, globals);
     }
     public Flowable z119809(Environment env, Globals globals)
     {
-      Sexp expr = (env.lookupVariable(com_ms_win32_NMHEADER.z118155)).getHead();
+      Sexp expr = (env.lookupVariable(xxxx.z118155)).getHead();
       Flowable rez = null;
       Frame cframe = PairFrame.nil;
       // Two rule arms are tried in order: the functor match first, then a fallback that always
@@ -53,23 +53,23 @@ namespace Zenletia.JLCA.Maps
     public Flowable m19812(Environment env, Globals globals)
     {
       //Update NMHDR
-      env.lookupVariable(com_ms_win32_NMHEADER.m18160).apply(env.lookupVariable(com_ms_win32_NMHEADER.z119773).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
+      env.lookupVariable(xxxx.m18160).apply(env.lookupVariable(xxxx.z119773).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
 
       //Update hwndFrom
-      env.lookupVariable(com_ms_win32_NMHEADER.m18160).apply(env.lookupVariable(com_ms_win32_NMHEADER.m19306).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
+      env.lookupVariable(xxxx.m18160).apply(env.lookupVariable(xxxx.m19306).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
 
       //Update iCtrlId
-      env.lookupVariable(com_ms_win32_NMHEADER.m18160).apply(env.lookupVariable(com_ms_win32_NMHEADER.m19774).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
+      env.lookupVariable(xxxx.m18160).apply(env.lookupVariable(xxxx.m19774).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
 
       // Runs only after the three header updates above, so the rewritten expression is built once
       // the shared NMHDR, hwndFrom and iCtrlId mappings have been applied.
-      return env.lookupVariable(com_ms_win32_NMHEADER.m18190).apply(env.lookupVariable(com_ms_win32_NMHEADER.z118191).apply(env.lookupVariable(com_ms_win32_NMHEADER.m18162).apply(env.lookupVariable(com_ms_win32_NMHEADER.z118163).apply(env.lookupVariable(com_ms_win32_NMHEADER.m18164).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, wfe__decls.z119775.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(com_ms_win32_NMHEADER.m18192).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil), null, globals);
+      return env.lookupVariable(xxxx.m18190).apply(env.lookupVariable(xxxx.z118191).apply(env.lookupVariable(xxxx.m18162).apply(env.lookupVariable(xxxx.z118163).apply(env.lookupVariable(xxxx.m18164).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, wfe__decls.z119775.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.m18192).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil), null, globals);
     }
     public Flowable z119811(Sexp exp, Frame cframe, Environment env, Globals globals)
     {
       // A null result means the expression is not a call to the m18188 functor, so this arm
       // reports no match.
-      if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, com_ms_win32_NMHEADER.m18188)) != null)
+      if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m18188)) != null)
         return m19810(((Compound)exp).cdr, cframe, env, globals);
       else
         return KStream.theEmptyStream;
@@ -80,7 +80,7 @@ namespace Zenletia.JLCA.Maps
       // list or one with two or more elements yields the empty stream.
       if ((exp != Compound.nil) && exp.cdr == Compound.nil)
       {
-        cframe = cframe.addBinding(new Binding(com_ms_win32_NMHEADER.z118173, exp.car));
+        cframe = cframe.addBinding(new Binding(xxxx.z118173, exp.car));
         return cframe;
       }
       return KStream.theEmptyStream;

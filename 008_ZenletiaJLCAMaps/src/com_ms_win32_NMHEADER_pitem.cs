@@ -10,7 +10,7 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
-	using com_ms_win32_NMHEADER = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx;
+	using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx;
 	using wfe__decls = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx;
 
 	public class com_ms_win32_NMHEADER_pitem : ClosureAtom
@@ -21,12 +21,12 @@ namespace Zenletia.JLCA.Maps
 			Environment nenv = null;
 			// Binds the arguments to the z118155 pattern so that m19818 can read the target
 			// expression from it.
-			nenv = MUtils.mmpat(com_ms_win32_NMHEADER.z118155, args, env);
+			nenv = MUtils.mmpat(xxxx.z118155, args, env);
 			return m19818(nenv, globals);
 		}
 		public Flowable m19818(Environment env, Globals globals)
 		{
-			Sexp expr = (env.lookupVariable(com_ms_win32_NMHEADER.z118155)).getHead();
+			Sexp expr = (env.lookupVariable(xxxx.z118155)).getHead();
 			Flowable rez = null;
 			Frame cframe = PairFrame.nil;
 			// The m18176 functor match is tried first; the catch-all arm below returns nil for
@@ -52,22 +52,22 @@ namespace Zenletia.JLCA.Maps
 		public Flowable z119821(Environment env, Globals globals)
 		{
             // Update NMHDR
-            env.lookupVariable(com_ms_win32_NMHEADER.m18160).apply(env.lookupVariable(com_ms_win32_NMHEADER.z119773).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
+            env.lookupVariable(xxxx.m18160).apply(env.lookupVariable(xxxx.z119773).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
 
             // Update hwndFrom
-            env.lookupVariable(com_ms_win32_NMHEADER.m18160).apply(env.lookupVariable(com_ms_win32_NMHEADER.m19306).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
+            env.lookupVariable(xxxx.m18160).apply(env.lookupVariable(xxxx.m19306).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
 
             // Update iCtrlId
-            env.lookupVariable(com_ms_win32_NMHEADER.m18160).apply(env.lookupVariable(com_ms_win32_NMHEADER.m19774).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
+            env.lookupVariable(xxxx.m18160).apply(env.lookupVariable(xxxx.m19774).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();;
             
             // The rewrite combines the bound m18172 value with the declaration m19822, and it runs
             // only after the header updates above.
-            return env.lookupVariable(com_ms_win32_NMHEADER.m18162).apply(env.lookupVariable(com_ms_win32_NMHEADER.m18178).apply(env.lookupVariable(com_ms_win32_NMHEADER.m18172).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, wfe__decls.m19822.cross(Compound.consFunc, Compound.nil)), null, globals);
+            return env.lookupVariable(xxxx.m18162).apply(env.lookupVariable(xxxx.m18178).apply(env.lookupVariable(xxxx.m18172).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, wfe__decls.m19822.cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 		public Flowable m19820(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
 			// A null result means the functor is not m18176, so this arm does not match.
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, com_ms_win32_NMHEADER.m18176)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m18176)) != null)
 				return z119819(((Compound)exp).cdr, cframe, env, globals);
 			else
 				return KStream.theEmptyStream;
@@ -78,9 +78,9 @@ namespace Zenletia.JLCA.Maps
 			// any other count yields the empty stream.
 			if (exp.Length() == 2)
 			{
-				cframe = cframe.addBinding(new Binding(com_ms_win32_NMHEADER.m18172, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.m18172, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(com_ms_win32_NMHEADER.z118173, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.z118173, exp.car));
 				exp = exp.cdr;
 				return cframe;
 			}

@@ -10,9 +10,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using FWVarType = Zenletia.Kablok.Runtime.matcher.Free;
-	using BWVarType = Zenletia.Kablok.Runtime.matcher.Bound;
-	using STDVarType = Zenletia.Kablok.Runtime.matcher.Dontcare;
 	
 	/// <summary>
 	/// Rule closure for the constructor call of the cache-hint structure, which takes a single

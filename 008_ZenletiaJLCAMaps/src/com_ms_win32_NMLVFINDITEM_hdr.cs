@@ -6,15 +6,10 @@ namespace Zenletia.JLCA.Maps
 	using MUtils=Zenletia.Kablok.Runtime.matcher.MUtils;
 	using Atom=Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
 	using ClosureAtom=Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using VariableAtom=Zenletia.Kablok.Runtime.parser.sexpressions.atoms.VariableAtom;
-	using MatcherException=Zenletia.Kablok.Runtime.matcher.MatcherException;
 	using WfeHelper=Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using Flowable=Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using KStream=Zenletia.Kablok.Runtime.evaluator.streams.KStream;
-	using KStreamHead=Zenletia.Kablok.Runtime.evaluator.streams.KStreamHead;
-	using KStreamTail=Zenletia.Kablok.Runtime.evaluator.streams.KStreamTail;
 	using InternalFunction=Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
-	using EvaluatorException=Zenletia.Kablok.Runtime.evaluator.EvaluatorException;
 	using Globals=Zenletia.Kablok.Runtime.evaluator.Globals;
 	using Frame=Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using PairFrame=Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;

@@ -61,27 +61,27 @@ namespace Zenletia.JLCA.Maps
 			// required-type records; forceAllSolutions makes each lazy result run before the
 			// replacement is built.
 			env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z120335).cross(( InternalFunction) Compound.consFunc,
-				( Flowable) Compound.nil), System.Reflection.Missing.Value as Flowable, globals).forceAllSolutions();
+				( Flowable) Compound.nil), null as Flowable, globals).forceAllSolutions();
 
 			env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160
 			).apply(env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m19306).cross(( InternalFunction) Compound.consFunc,
-				 Compound.nil), System.Reflection.Missing.Value as Flowable,
+				 Compound.nil), null as Flowable,
 				  globals).forceAllSolutions();
 			env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m19156).cross(( InternalFunction) Compound.consFunc,
-				( Flowable) Compound.nil), System.Reflection.Missing.Value as Flowable, globals).forceAllSolutions();
+				( Flowable) Compound.nil), null as Flowable, globals).forceAllSolutions();
 			// Builds the replacement from the inside out: the innermost call takes no arguments,
 			// and each outer call adds one constant or looked-up value as a one-element list.
 			return env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18190).apply(
 				env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118191).apply(
 					env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18162).apply(
 						env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118163).apply(
-							env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18164).apply(( Compound) Compound.nil, System.Reflection.Missing.Value as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
-								( Flowable) Compound.nil), System.Reflection.Missing.Value as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
+							env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18164).apply(( Compound) Compound.nil, null as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
+								( Flowable) Compound.nil), null as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
 							( Flowable) ( ( Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx.m20336).cross(( InternalFunction) Compound.consFunc,
-								( Flowable) Compound.nil)), System.Reflection.Missing.Value as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
-						( Flowable) env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18192).apply(( Compound) Compound.nil, System.Reflection.Missing.Value as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
-							( Flowable) Compound.nil)), System.Reflection.Missing.Value as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
-					( Flowable) Compound.nil), System.Reflection.Missing.Value as Flowable, globals);
+								( Flowable) Compound.nil)), null as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
+						( Flowable) env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18192).apply(( Compound) Compound.nil, null as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
+							( Flowable) Compound.nil)), null as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
+					( Flowable) Compound.nil), null as Flowable, globals);
 		}
 		public Flowable matchPattern ( Sexp exp,  Frame cframe,  Environment env,  Globals globals )
 		{

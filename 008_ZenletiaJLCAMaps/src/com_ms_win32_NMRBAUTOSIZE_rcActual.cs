@@ -51,18 +51,18 @@ namespace Zenletia.JLCA.Maps
 			// These steps run before the replacement is built; each is forced so its effects
 			// happen even though its result is dropped.
 			env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z120335).cross(( InternalFunction) Compound.consFunc,
-				( Flowable) Compound.nil), System.Reflection.Missing.Value as Flowable, globals).forceAllSolutions();
+				( Flowable) Compound.nil), null as Flowable, globals).forceAllSolutions();
 			env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m19306).cross(( InternalFunction) Compound.consFunc,
-				 Compound.nil), System.Reflection.Missing.Value as Flowable,
+				 Compound.nil), null as Flowable,
 				  globals).forceAllSolutions();
 			env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m19156).cross(( InternalFunction) Compound.consFunc,
-				( Flowable) Compound.nil), System.Reflection.Missing.Value as Flowable, globals).forceAllSolutions();
+				( Flowable) Compound.nil), null as Flowable, globals).forceAllSolutions();
 			// The replacement takes the first matched argument bound below, wrapped with one
 			// constant, so the receiver expression carries over into the generated code.
 			return env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18162).apply(env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable( pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172).cross(( InternalFunction) Compound.consFunc,
-				( Flowable) Compound.nil), System.Reflection.Missing.Value as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
+				( Flowable) Compound.nil), null as Flowable, globals).cross(( InternalFunction) Compound.consFunc,
 				( Flowable) ( ( Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx.m20374).cross(( InternalFunction) Compound.consFunc,
-				( Flowable) Compound.nil)), System.Reflection.Missing.Value as Flowable, globals);
+				( Flowable) Compound.nil)), null as Flowable, globals);
 		}
 		public Flowable matchDefault ( Sexp expr,  Frame cframe,  Environment env,  Globals globals )
 		{

@@ -1,23 +1,11 @@
 using System;
 using sexpression = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-using Cons = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Pair;
 using list = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-using String = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Str;
-using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Symbol;
 using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
 using Closure = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-using Net = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.NetAtom;
-using NetNumber = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.NumberAtom;
 using NetString = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom;
 using NetSymbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
-using NetChar = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CharAtom;
-using NetResult = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ResultAtom;
-using NetTunnelException = Zenletia.Kablok.Runtime.utils.KablokNetTunnelException;
-using NetPrimitive = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.PrimitiveNetAtom;
 using Boolean = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.BooleanAtom;
-using UnBoundException = Zenletia.Kablok.Runtime.utils.ExceptionUnBoundVariable;
-using ThrowException = Zenletia.Kablok.Runtime.utils.ExceptionThrow;
-using Continuation = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ContinuationAtom;
 
 using FlowableEnum = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
@@ -28,8 +16,6 @@ using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
 using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Mapping = Zenletia.JLCA.Maps;
-using JMethod = Zenletia.JLCA.API.JMethod;
-using JConstructor = Zenletia.JLCA.API.JConstructor;
 using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 

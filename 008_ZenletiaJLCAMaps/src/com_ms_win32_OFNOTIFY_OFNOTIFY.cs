@@ -2,7 +2,6 @@ namespace Zenletia.JLCA.Maps
 {
 	using System;
 
-	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
@@ -12,6 +11,7 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+	using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.MapSymbols;
 	
 	/// how to compute com_ms_win32_OFNOTIFY_OFNOTIFY
 	

@@ -1,6 +1,7 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System;
+	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
@@ -60,7 +61,7 @@ namespace Zenletia.JLCA.Maps
 			env.lookupVariable(r.z113).apply(env.lookupVariable(r.z115).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).forceAllSolutions();
 			// The result is r.m16 applied to r.z117 of r.m18() together with the fixed atom
 			// r.xxxxx.m246.
-			return env.lookupVariable(r.m16).apply(env.lookupVariable(r.z117).apply(env.lookupVariable(r.m18).apply(Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, r.xxxxx.m246.cross((InternalFunction)Compound.consFunc, Compound.nil)), (Flowable)null, globals);
+			return env.lookupVariable(r.m16).apply(env.lookupVariable(r.z117).apply(env.lookupVariable(r.m18).apply(Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxxx.m246.cross((InternalFunction)Compound.consFunc, Compound.nil)), (Flowable)null, globals);
 		
 		}
 		

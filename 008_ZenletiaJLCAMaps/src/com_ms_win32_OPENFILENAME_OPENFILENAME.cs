@@ -1,6 +1,7 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System;
+	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
@@ -62,7 +63,7 @@ namespace Zenletia.JLCA.Maps
 			env.lookupVariable(r.z113).apply(env.lookupVariable(r.z115).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).forceAllSolutions();
 			// Builds r.m234 applied to r.z1235 over two items: r.m16 of (r.z117 of r.m18()) with
 			// r.xxxxx.z119, and the result of r.m236().
-			return env.lookupVariable(r.m234).apply(env.lookupVariable(r.z1235).apply(env.lookupVariable(r.m16).apply(env.lookupVariable(r.z117).apply(env.lookupVariable(r.m18).apply(Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, r.xxxxx.z119.cross((InternalFunction)Compound.consFunc, Compound.nil)), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, env.lookupVariable(r.m236).apply(Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, Compound.nil)), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals);
+			return env.lookupVariable(r.m234).apply(env.lookupVariable(r.z1235).apply(env.lookupVariable(r.m16).apply(env.lookupVariable(r.z117).apply(env.lookupVariable(r.m18).apply(Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxxx.z119.cross((InternalFunction)Compound.consFunc, Compound.nil)), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, env.lookupVariable(r.m236).apply(Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, Compound.nil)), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals);
 		
 		}
 		

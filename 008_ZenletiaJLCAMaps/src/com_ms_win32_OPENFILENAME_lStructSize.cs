@@ -1,7 +1,6 @@
 using Zenletia.Kablok.Runtime.utils;
 using System;
 using Zenletia.JLCA.Maps;
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
@@ -10,7 +9,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Symbol;
 
 
 namespace Zenletia.JLCA.Maps

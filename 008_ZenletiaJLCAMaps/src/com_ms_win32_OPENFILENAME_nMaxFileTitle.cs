@@ -1,6 +1,7 @@
 namespace Zenletia.JLCA.Maps
 {
 	using System;
+	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
@@ -64,7 +65,7 @@ namespace Zenletia.JLCA.Maps
 			// they exist even if the result stream is consumed lazily.
 			env.lookupVariable(r.z113).apply(env.lookupVariable(r.m14).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).forceAllSolutions();
 			env.lookupVariable(r.z113).apply(env.lookupVariable(r.z115).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).forceAllSolutions();
-			return env.lookupVariable(r.m16).apply(env.lookupVariable(r.m32).apply(env.lookupVariable(r.m26).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, r.xxxxx.z1223.cross((InternalFunction)Compound.consFunc, Compound.nil)), (Flowable)null, globals);
+			return env.lookupVariable(r.m16).apply(env.lookupVariable(r.m32).apply(env.lookupVariable(r.m26).cross((InternalFunction)Compound.consFunc, Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxxx.z1223.cross((InternalFunction)Compound.consFunc, Compound.nil)), (Flowable)null, globals);
 		
 		}
 		

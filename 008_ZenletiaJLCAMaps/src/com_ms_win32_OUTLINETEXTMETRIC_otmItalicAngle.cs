@@ -5,6 +5,8 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx;
+using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps
 {
     /// <summary>
@@ -21,7 +23,7 @@ namespace Zenletia.JLCA.Maps
         {
             Environment env = null;
             // Binds the whole argument list to m8; m630 uses only its head.
-            env = MUtils.mmpat(xxxx.m8, args, env);
+            env = MUtils.mmpat(xxxx.m8, args, this.env);
             return m630(env, globals);
         }
         public Flowable m630(Environment env, Globals globals)

@@ -2,8 +2,8 @@ namespace Zenletia.JLCA.Maps
 {
 	using System;
 
-    using Zenletia.Kablok.Runtime;
     using Zenletia.Kablok.Runtime.parser;
+    using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.evaluator;

@@ -1,4 +1,3 @@
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser;

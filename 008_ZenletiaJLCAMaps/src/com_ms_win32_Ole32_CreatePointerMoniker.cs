@@ -17,7 +17,7 @@ namespace Zenletia.JLCA.Maps
 		{
 			Environment env = null;
 			// Binds the rule's input to z118155 so that m22066 can read it back.
-			env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155,args,env);
+			env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155,args,this.env);
 			return m22066(env,globals);
 		}
 		public Flowable m22066(Environment env,Globals globals)

@@ -2,22 +2,15 @@ namespace Zenletia.JLCA.Maps
 {
     using env = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
-	using Table = Zenletia.Kablok.Runtime.evaluator.environments.Table;
     using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
     using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
-    using StreamDisj = Zenletia.Kablok.Runtime.evaluator.streams.StreamDisj;
-    using ValueStream = Zenletia.Kablok.Runtime.evaluator.streams.ValueStream;
-    using StreamIterator = Zenletia.Kablok.Runtime.evaluator.streams.StreamIterator;
     using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
     using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.Atom;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using VariableAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.VariableAtom;
     using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
-    using Symbol = Zenletia.Kablok.Runtime.evaluator.environments.Symbol;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
     using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
     using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx;

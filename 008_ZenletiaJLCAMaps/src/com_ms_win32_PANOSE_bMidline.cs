@@ -4,12 +4,10 @@ namespace Zenletia.JLCA.Maps
 {
     using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
     using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
-    using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Symbol;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
     using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
     using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
-    using Connection = Zenletia.Kablok.Runtime.evaluator.environments.Connection;
 
 
     using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;

@@ -1,6 +1,4 @@
 using System;
-using SubST = Zenletia.Kablok.Runtime.parser.sexpressions.substitutions;
-using VisitorCSharp = Zenletia.Kablok.Runtime.visitors.abstractsyntax.VisitorCSharpCore;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

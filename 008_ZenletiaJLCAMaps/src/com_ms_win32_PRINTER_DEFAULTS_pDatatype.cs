@@ -1,5 +1,4 @@
 using System;
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using evaluator = Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
@@ -8,7 +7,6 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using streams = Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using matcher = Zenletia.Kablok.Runtime.matcher;
-using matchers = Zenletia.Kablok.Runtime.matcher.matchers;
 using Zenletia.Kablok.Runtime.parser;
 using parser = Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

@@ -7,6 +7,7 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.matcher;
+    using Zenletia.Kablok.Runtime.evaluator.streams;
 
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps
 {
-	using Kablok.Runtime;
 	using Kablok.Runtime.evaluator;
 	using Kablok.Runtime.evaluator.environments;
 	using Kablok.Runtime.evaluator.streams;

@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
+using Zenletia.Kablok.Runtime.evaluator;
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary>

@@ -3,7 +3,6 @@ namespace Zenletia.JLCA.Maps
 	
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using TokenAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.TokenAtom;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
     using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
@@ -17,8 +16,6 @@ namespace Zenletia.JLCA.Maps
 	using xxxx = pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxx;
 	using xxxxx = pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq.xxxxx;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
-	using PBinding = Zenletia.Kablok.Runtime.parser.sexpressions.patterns.PBinding;
-	using VariablePattern = Zenletia.Kablok.Runtime.parser.sexpressions.patterns.VariablePattern;
 	
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 

@@ -1,7 +1,6 @@
 using System; 
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.evaluator;

@@ -8,7 +8,6 @@ namespace Zenletia.JLCA.Maps
 	using System.Runtime.Remoting.Messaging;
 	using System.Runtime.Remoting.Proxies;
 	using System.Runtime.Remoting.Services;
-	using Kablok.Runtime;
 	using Kablok.Runtime.matcher;
 	using Kablok.Runtime.evaluator.streams;
 	using Kablok.Runtime.evaluator;

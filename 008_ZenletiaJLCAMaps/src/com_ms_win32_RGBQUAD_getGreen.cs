@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps
 {
-    using Zenletia.Kablok.Runtime;
 
     public class com_ms_win32_RGBQUAD_getGreen : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
     {

@@ -11,7 +11,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using env = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using k = Zenletia.Kablok.Runtime.evaluator.Globals;
 using cons = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-using car = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Pair;
 using Symbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq;
 
 

@@ -31,7 +31,7 @@ namespace Zenletia.JLCA.Maps
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             Environment env = null;
-            env = MUtils.mmpat(xxxx.m8, args, env);
+            env = MUtils.mmpat(xxxx.m8, args, this.env);
             return z14489(env, globals);
         }
 

@@ -32,7 +32,7 @@ namespace Zenletia.JLCA.Maps
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             Environment env = null;
-            env = MUtils.mmpat(xxxx.m8, args, env);
+            env = MUtils.mmpat(xxxx.m8, args, this.env);
             return m4498(env, globals);
         }
 

@@ -1,38 +1,15 @@
 using global::System;
 using global::Zenletia.JLCA.Maps;
-using global::Zenletia.Kablok.Runtime;
-using global::Zenletia.Kablok.Runtime.constants;
 using global::Zenletia.Kablok.Runtime.evaluator;
-using global::Zenletia.Kablok.Runtime.evaluator.caches;
 using global::Zenletia.Kablok.Runtime.evaluator.streams;
-using global::Zenletia.Kablok.Runtime.evaluator.wfe;
 using global::Zenletia.Kablok.Runtime.exceptions;
 using global::Zenletia.Kablok.Runtime.evaluator.environments;
 using global::Zenletia.Kablok.Runtime.matcher;
-using global::Zenletia.Kablok.Runtime.parser.grammar;
 using global::Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using global::Zenletia.Kablok.Runtime.parser.sexpressions.lists;
 using global::Zenletia.Kablok.Runtime.parser.sexpressions;
-using global::Zenletia.Kablok.Runtime.parser.sexpressions.pairs;
-using global::Zenletia.Kablok.Runtime.parser.sexpressions.symbols;
 using global::Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using global::Zenletia.Kablok.Runtime.parser.sexpressions.wfOps;
-using global::Zenletia.Kablok.Runtime.parser.ops;
-using global::Zenletia.Kablok.Runtime.parser.tokens;
-using global::Zenletia.Kablok.Runtime.parser.tokens.constants;
-using global::Zenletia.Kablok.Runtime.commandLineInterface.commands;
-using global::Zenletia.Kablok.Utils.processes;
-using global::Zenletia.Kablok.Utils.files;
-using global::Zenletia.Kablok.Utils.commandLine;
-using global::Zenletia.Kablok.Utils.arrays;
-using global::Zenletia.Kablok.Utils.collections;
-using global::Zenletia.Kablok.Utils.consoles;
-using global::Zenletia.Kablok.Utils.http;
-using global::Zenletia.Kablok.Utils.registry;
-using global::Zenletia.Kablok.Utils.streams;
-using global::Zenletia.Kablok.Utils.strings;
-using global::Zenletia.Kablok.Utils.xml;
 using Environment = global::Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+using Data = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3205_nmtq;
 
 namespace Zenletia.JLCA.Maps {
 public class com_ms_win32_SHELLEXECUTEINFO_lpVerb: ClosureAtom { 

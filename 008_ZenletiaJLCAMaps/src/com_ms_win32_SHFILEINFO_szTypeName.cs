@@ -9,7 +9,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 
-using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Symbol;
 
 using com_ms_win32_SHFILEINFO_szTypeName = Zenletia.JLCA.Maps.com_ms_win32_SHFILEINFO_szTypeName;
 

@@ -1,5 +1,4 @@
 namespace Zenletia.JLCA.Maps {
-    using Zenletia.Kablok.Runtime;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.Kablok.Runtime.utils;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

@@ -28,7 +28,7 @@ namespace Zenletia.JLCA.Maps
 			Environment _envtmp_=null;
 			// Matches the incoming arguments against the z118155 pattern, so Dispatch can read the
 			// expression back from that variable.
-			_envtmp_= Zenletia.Kablok.Runtime.matcher.MUtils.mmpat((Compound) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, ( Sexp ) args, env);
+			_envtmp_= Zenletia.Kablok.Runtime.matcher.MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, ( Sexp ) args, env);
             return Dispatch( _envtmp_, globals);
 		}
 		/// <summary>
@@ -124,7 +124,7 @@ namespace Zenletia.JLCA.Maps
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
 			Environment _envtmp_=null;
-			_envtmp_= Zenletia.Kablok.Runtime.matcher.MUtils.mmpat((Compound) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, ( Sexp ) args, env);
+			_envtmp_= Zenletia.Kablok.Runtime.matcher.MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, ( Sexp ) args, env);
 			return Dispatch( _envtmp_, globals);
 		}
 		public Flowable Dispatch(Environment env, Globals globals)
@@ -195,7 +195,7 @@ namespace Zenletia.JLCA.Maps
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
 			Environment _envtmp_=null;
-			_envtmp_= Zenletia.Kablok.Runtime.matcher.MUtils.mmpat((Compound) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, ( Sexp ) args, env);
+			_envtmp_= Zenletia.Kablok.Runtime.matcher.MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, ( Sexp ) args, env);
             return Dispatch( _envtmp_, globals);
 		}
 		public Flowable Dispatch(Environment env, Globals globals)

@@ -1,4 +1,3 @@
-using Zenletia.JLCA;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
@@ -13,30 +12,19 @@ namespace Zenletia.JLCA.Maps
 	using BindingF = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using DoNothingException = Zenletia.JLCA.DoNothingException;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
-	using IParserConstants = Zenletia.Kablok.Runtime.parser.sexpressions.IParserConstants;
-	using ISFmatchingfail = Zenletia.Kablok.Runtime.matcher.ISFmatchingfail;
-	using KablokFailException = Zenletia.JLCA.KablokFailException;
-	using KablokStrings = Zenletia.Kablok.Runtime.parser.sexpressions.KablokStrings;
-	using KablokStringSymbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KablokStringSymbol;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
-	using NativeMethod = Zenletia.Kablok.Runtime.evaluator.NativeMethod;
 	using NullReferenceException = System.NullReferenceException;
-	using Pair = Zenletia.Kablok.Runtime.evaluator.Pair;
-	using RemindException = Zenletia.JLCA.RemindException;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using StackTrace = System.Diagnostics.StackTrace;
 	using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 	using SystemRuntimeException = Zenletia.Kablok.Runtime.utils.SystemRuntimeException;
-	using WfeCutException = Zenletia.JLCA.WfeCutException;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
-	using XRefVariable = Zenletia.Kablok.Runtime.utils.XRefVariable;
     /// <summary>
     /// Conversion rule with two clauses. The first always matches and emits a replacement. The
     /// second, a catch-all, is never reached because the first clause never returns theEmptyStream.

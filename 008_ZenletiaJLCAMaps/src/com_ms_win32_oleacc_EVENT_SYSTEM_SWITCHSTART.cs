@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.matcher;
 using rT = System.Type;
 using System.Runtime.CompilerServices;
-using qY = Zenletia.Kablok.Runtime.classpath.lib.elib.Compound;
 using sY = Zenletia.Kablok.Runtime.evaluator.Globals;
 
 

@@ -31,13 +31,13 @@ namespace Zenletia.JLCA.Maps
 			Environment env=null;
 			// The incoming arguments are bound against the rule's parameter pattern in this.env,
 			// so the expression to rewrite is read back from that binding.
-			env= MUtils.mmpat(Zenletia.JLCA.Maps.Rule155.xxxx.z118155, args, this.env);
+			env= MUtils.mmpat(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, this.env);
 			return z123895(env, globals);
 		} //.. end of method apply
 		
 		public Flowable z123895(Environment env, Globals globals)
 		{
-			Sexp expr=env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.z118155).getHead();
+			Sexp expr=env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155).getHead();
 
 			Flowable einitInputs;
 			Frame cframe = PairFrame.nil;
@@ -74,20 +74,20 @@ namespace Zenletia.JLCA.Maps
 			// These two calls run only for their effects and must come before the result is built.
 			// forceAllSolutions makes the lazy result run to completion. Each argument is wrapped
 			// by a cons onto nil into a one-element list.
-			env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18160).apply(env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m22328).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
-			env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m21538).apply(env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18172).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
+			env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m22328).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
+			env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21538).apply(env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
 			// The result is built from the inner call's value followed by this rule's own constant
 			// z123899, as a two-element list.
-			return env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18162).apply(
-					env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.z118163).apply(
-						env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18164).apply((Compound)Compound.nil, (Flowable) null, globals).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).cross((InternalFunction)Compound.consFunc, Zenletia.JLCA.Maps.Rule155.xxxxx.z123899.cross((InternalFunction)Compound.consFunc,Compound.nil)), (Flowable) null, globals);
+			return env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18162).apply(
+					env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118163).apply(
+						env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18164).apply((Compound)Compound.nil, (Flowable) null, globals).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).cross((InternalFunction)Compound.consFunc, Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx.z123899.cross((InternalFunction)Compound.consFunc,Compound.nil)), (Flowable) null, globals);
 		} // end of method m23898
 
 		public Flowable z123897(Sexp exp, Frame cframe,
 			Environment env, Globals globals)
 		{
 			if((exp=WfeHelper.wfeFunctorCheckExpression(exp,
-				Zenletia.JLCA.Maps.Rule155.xxxx.m18176))!=null)
+				Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18176))!=null)
 return m23896(((Compound) exp).cdr ,cframe,env, globals);
 else
 			return KStream.theEmptyStream;
@@ -103,10 +103,10 @@ else
 			if(exp.Length()==2)
 			{
 			// The first operand is bound to m18172, and m23898 then passes it on to m21538.
-			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.Rule155.xxxx.m18172, 
+			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172, 
 				exp.car));
 			exp=exp.cdr;
-			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.Rule155.xxxx.z118173, 
+			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118173, 
 				exp.car));
 			exp=exp.cdr;
 			return cframe;

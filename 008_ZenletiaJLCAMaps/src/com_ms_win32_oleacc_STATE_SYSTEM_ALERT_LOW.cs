@@ -30,13 +30,13 @@ namespace Zenletia.JLCA.Maps
 			Environment env=null;
 			// The incoming arguments are bound to the z118155 pattern, and z123905 reads the
 			// matched expression from there.
-			env= MUtils.mmpat(Zenletia.JLCA.Maps.Rule155.xxxx.z118155, args, this.env);
+			env= MUtils.mmpat(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, this.env);
 			return z123905(env, globals);
 		} //.. end of method apply
 		
 		public Flowable z123905(Environment env, Globals globals)
 		{
-			Sexp expr=env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.z118155).getHead();
+			Sexp expr=env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155).getHead();
 
 			Flowable einitInputs;
 			Frame cframe = PairFrame.nil;
@@ -72,20 +72,20 @@ namespace Zenletia.JLCA.Maps
 		{
 			// The result of each side-effect call is thrown away. forceAllSolutions is still
 			// needed so the lazy call actually runs before the result is built.
-			env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18160).apply(env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m22328).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
-			env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m21538).apply(env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18172).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
+			env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m22328).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
+			env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21538).apply(env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
 			// The result list holds the inner call's value and then z123909. Each list is built by
 			// a cons onto nil.
-			return env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18162).apply(
-					env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.z118163).apply(
-						env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18164).apply((Compound)Compound.nil, (Flowable) null, globals).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).cross((InternalFunction)Compound.consFunc, Zenletia.JLCA.Maps.Rule155.xxxxx.z123909.cross((InternalFunction)Compound.consFunc,Compound.nil)), (Flowable) null, globals);
+			return env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18162).apply(
+					env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118163).apply(
+						env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18164).apply((Compound)Compound.nil, (Flowable) null, globals).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).cross((InternalFunction)Compound.consFunc, Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx.z123909.cross((InternalFunction)Compound.consFunc,Compound.nil)), (Flowable) null, globals);
 		} // end of method m23908
 
 		public Flowable z123907(Sexp exp, Frame cframe,
 			Environment env, Globals globals)
 		{
 			if((exp=WfeHelper.wfeFunctorCheckExpression(exp,
-				Zenletia.JLCA.Maps.Rule155.xxxx.m18176))!=null)
+				Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18176))!=null)
 return m23906(((Compound) exp).cdr ,cframe,env, globals);
 else
 			return KStream.theEmptyStream;
@@ -101,10 +101,10 @@ else
 			if(exp.Length()==2)
 			{
 			// The operand order matters: the first goes to m18172 and the second to z118173.
-			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.Rule155.xxxx.m18172, 
+			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172, 
 				exp.car));
 			exp=exp.cdr;
-			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.Rule155.xxxx.z118173, 
+			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118173, 
 				exp.car));
 			exp=exp.cdr;
 			return cframe;

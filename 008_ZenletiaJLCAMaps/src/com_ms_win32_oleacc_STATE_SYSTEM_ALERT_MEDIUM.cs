@@ -30,13 +30,13 @@ namespace Zenletia.JLCA.Maps
 			Environment env=null;
 			// The argument pattern z118155 is bound in the closure's own environment, not the
 			// caller's.
-			env= MUtils.mmpat(Zenletia.JLCA.Maps.Rule155.xxxx.z118155, args, this.env);
+			env= MUtils.mmpat(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155, args, this.env);
 			return z123915(env, globals);
 		} //.. end of method apply
 		
 		public Flowable z123915(Environment env, Globals globals)
 		{
-			Sexp expr=env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.z118155).getHead();
+			Sexp expr=env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155).getHead();
 
 			Flowable einitInputs;
 			Frame cframe = PairFrame.nil;
@@ -71,19 +71,19 @@ namespace Zenletia.JLCA.Maps
 		{
 			// forceAllSolutions makes these lazy calls run now, so their effects happen before the
 			// result expression is built.
-			env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18160).apply(env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m22328).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
-			env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m21538).apply(env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18172).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
+			env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m22328).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
+			env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21538).apply(env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).forceAllSolutions();
 			// The outer call gets a two-element list: the inner result, then z123919.
-			return env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18162).apply(
-					env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.z118163).apply(
-						env.lookupVariable(Zenletia.JLCA.Maps.Rule155.xxxx.m18164).apply((Compound)Compound.nil, (Flowable) null, globals).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).cross((InternalFunction)Compound.consFunc, Zenletia.JLCA.Maps.Rule155.xxxxx.z123919.cross((InternalFunction)Compound.consFunc,Compound.nil)), (Flowable) null, globals);
+			return env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18162).apply(
+					env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118163).apply(
+						env.lookupVariable(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18164).apply((Compound)Compound.nil, (Flowable) null, globals).cross((InternalFunction)Compound.consFunc,Compound.nil), (Flowable) null, globals).cross((InternalFunction)Compound.consFunc, Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx.z123919.cross((InternalFunction)Compound.consFunc,Compound.nil)), (Flowable) null, globals);
 		} // end of method m23918
 
 		public Flowable z123917(Sexp exp, Frame cframe,
 			Environment env, Globals globals)
 		{
 			if((exp=WfeHelper.wfeFunctorCheckExpression(exp,
-				Zenletia.JLCA.Maps.Rule155.xxxx.m18176))!=null)
+				Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18176))!=null)
 return m23916(((Compound) exp).cdr ,cframe,env, globals);
 else
 			return KStream.theEmptyStream;
@@ -99,10 +99,10 @@ else
 			if(exp.Length()==2)
 			{
 			// The first operand is bound to m18172 and the second to z118173.
-			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.Rule155.xxxx.m18172, 
+			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172, 
 				exp.car));
 			exp=exp.cdr;
-			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.Rule155.xxxx.z118173, 
+			cframe=cframe.addBinding(new Binding(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118173, 
 				exp.car));
 			exp=exp.cdr;
 			return cframe;

@@ -1,9 +1,7 @@
 namespace Zenletia.JLCA.Maps
 {
 
-    using Zenletia.JLCA;
     using System;
-    using Zenletia.Kablok.Runtime;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
@@ -12,7 +10,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-    using CompilerDirectives = Zenletia.Kablok.Runtime.metadata.CompilerDirectives;
     
     
     /// <summary>

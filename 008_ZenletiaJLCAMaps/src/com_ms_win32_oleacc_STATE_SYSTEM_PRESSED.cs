@@ -1,4 +1,3 @@
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.primitives;
@@ -11,6 +10,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.JLCA.Maps;
 using System;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+using pH = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq;
 namespace Zenletia.JLCA.Maps
 {
 	/// <summary>
@@ -26,7 +26,7 @@ namespace Zenletia.JLCA.Maps
 		public  override Flowable  apply(Compound args, Flowable exp, Globals globals)
 		{
 			Environment localEnv = null;
-			localEnv = MUtils.mmpat(Zenletia.JLCA.Maps.pH.xxxx.z118155, args, env);
+			localEnv = MUtils.mmpat(pH.xxxx.z118155, args, env);
 			return z124105(localEnv, globals);
 		}
 		

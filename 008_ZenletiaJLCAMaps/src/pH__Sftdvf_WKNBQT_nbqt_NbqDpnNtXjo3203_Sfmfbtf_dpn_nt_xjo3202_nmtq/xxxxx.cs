@@ -4,11 +4,11 @@ using System.Runtime.CompilerServices;
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3202_nmtq
 {
     /// <summary>
-    /// Holds the shared atoms as public static fields with no initializers, so every field is null
-    /// until code outside this class assigns it. Any reader that runs before that assignment gets
-    /// null rather than an atom.
+    /// Holds the shared atoms as public static fields with no initializers. The static constructor
+    /// in the other piece of this partial class (xxxxx.2.cs) assigns every one of them before the
+    /// first use of the class, so no reader sees null.
     /// </summary>
-    public class xxxxx
+    public partial class xxxxx
     {
         /// <summary>
         /// None of these fields is readonly, so any code can replace an entry at any time. All

@@ -92,6 +92,12 @@ namespace Zenletia.Kablok.Runtime.evaluator
             def("segment", (a, g) => segment(Compound.append(a, Compound.nil)));
             def("string-append", (a, g) => { var sb = new System.Text.StringBuilder(); foreach (var x in each(a)) sb.Append(text(unquote(x))); return new StringAtom(sb.ToString()); });
             def("throw", (a, g) => { throw new UserThrownKablokException(a.car); });
+            def("error", (a, g) =>
+            {
+                var parts = new List<string>();
+                foreach (var x in each(a)) parts.Add(text(unquote(x)));
+                throw new Zenletia.Kablok.Runtime.utils.SystemRuntimeException(string.Join(" ", parts));
+            });
             def("eval", (a, g) => Evaluator.eval(unquote(a.car), a.cdr != Compound.nil && a.cdr.car is Environment ? (Environment)a.cdr.car : g.THE_USER_ENVIRONMENT, g));
             def("read-from-string", (a, g) => Reader.readOne(text(unquote(a.car))));
             def("load", (a, g) =>

@@ -33,6 +33,13 @@ namespace Zenletia.Kablok.Runtime.matcher
             return env.adjoin(frame);
         }
 
+        public static Environment mmpat(SymbolAtom pattern, Compound args, Environment env) { return mmpat((Sexp)pattern, args, env); }
+
+        public static Environment mmpat(Zenletia.Kablok.Runtime.utils.Symbol pattern, Compound args, Environment env) { return mmpat((Sexp)(SymbolAtom)pattern, args, env); }
+
+        /// <summary>The argument list given as a stream: its first solution.</summary>
+        public static Environment mmpat(Sexp pattern, Flowable args, Environment env) { return mmpat(pattern, args == null ? Compound.nil : (Compound)args.getHead(), env); }
+
         /// <summary>Sends a message to an object: a typed expression answers with the method of that
         /// name; any other value is a function that takes the message's head before the arguments.</summary>
         public static Flowable theexecuting(Compound message, Flowable obj)
@@ -69,6 +76,11 @@ namespace Zenletia.Kablok.Runtime.matcher
                 return target.apply(all, exp, globals);
             }
         }
+    }
+
+    public class MCastUtilsRuntime
+    {
+        public static Frame asFrame(Sexp s) { return (Frame)s; }
     }
 
     public class WfeHelper

@@ -20,6 +20,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public Binding(SymbolAtom name, Flowable value) { this.name = name; this.value = value ?? Compound.nil; }
         public Binding(Sexp name, Flowable value) : this(((Variable)name).symbol(), value) { }
         public Binding(Zenletia.Kablok.Runtime.utils.Symbol name, Flowable value) : this((SymbolAtom)name, value) { }
+        public Binding(Flowable name, Flowable value) : this(name.getHead(), value) { }
 
         public Sexp firstValue() { return value.getHead(); }
     }
@@ -99,6 +100,8 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             if (v == null) throw new UndefinedVariableException(name == null ? "null" : name.name);
             return v;
         }
+
+        public Flowable lookupVariable(Zenletia.Kablok.Runtime.utils.Symbol name) { return lookupVariable((SymbolAtom)name); }
 
         public Flowable lookupVariable(string name) { return lookupVariable(SymbolTable.getSymbol(name)); }
 

@@ -23,7 +23,12 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
     }
 
     /// <summary>A symbol; SymbolTable.getSymbol keeps one per name, so symbols compare by reference.</summary>
-    public class SymbolAtom : Variable, Zenletia.Kablok.Runtime.utils.Symbol
+    /// <summary>The kinds of symbol that compiled code casts a symbol to; every symbol is each.</summary>
+    public abstract class KSymbol : Variable { protected KSymbol(string name) : base(name) { } }
+    public abstract class Functor : KSymbol { protected Functor(string name) : base(name) { } }
+    public abstract class BindingVariable : Functor { protected BindingVariable(string name) : base(name) { } }
+
+    public class SymbolAtom : BindingVariable, Zenletia.Kablok.Runtime.utils.Symbol
     {
         public SymbolAtom(string name) : base(name) { }
         public override bool equalp(Sexp other) { return ReferenceEquals(this, other) || (other is Variable && !(other is SymbolAtom) && ((Variable)other).name == name); }

@@ -9,7 +9,13 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
 {
-    public abstract class ClosureAtom : InternalFunction, Ifable
+    /// <summary>A function value that takes an argument list.</summary>
+    public abstract class EvalAtom : InternalFunction
+    {
+        public abstract Flowable apply(Compound args, Flowable exp, Globals globals);
+    }
+
+    public abstract class ClosureAtom : EvalAtom, Ifable
     {
         /// <summary>The environment the closure was made in.</summary>
         public Environment env;
@@ -18,7 +24,9 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
         protected ClosureAtom() { }
         protected ClosureAtom(Environment env) { this.env = env; }
 
-        public virtual Flowable apply(Compound args, Flowable exp, Globals globals) { return Fail(exp); }
+        public override Flowable apply(Compound args, Flowable exp, Globals globals) { return Fail(exp); }
+
+        public Environment getEnvironment() { return env; }
         public override Flowable call(int id, object[] state, Sexp arg) { return KStream.theEmptyStream; }
 
         /// <summary>As a function over stream elements, the closure is applied to each element.</summary>
