@@ -1,7 +1,5 @@
 namespace Zenletia.JLCA.Maps
 {
-  using System;
-  using Zenletia.Kablok.Runtime.utils;
   using Zenletia.Kablok.Runtime.parser.sexpressions;
   using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
   using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
@@ -9,7 +7,6 @@ namespace Zenletia.JLCA.Maps
   using Zenletia.Kablok.Runtime.evaluator.environments;
   using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
   using Zenletia.Kablok.Runtime.evaluator.streams;
-  using InternalFunction=Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
   using Zenletia.Kablok.Runtime.matcher;
 
   /*pro<number_of_type_params>(0)</number_of_type_params> */

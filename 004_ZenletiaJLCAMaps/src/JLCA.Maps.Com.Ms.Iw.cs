@@ -1,5 +1,4 @@
 namespace Zenletia.JLCA.Maps {
-	using System;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
     using Zenletia.Kablok.Runtime.parser.sexpressions;

@@ -1,10 +1,7 @@
 using System;
-using Zenletia.Kablok.Runtime;
 using C = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-using T = Zenletia.Kablok.Runtime.evaluator.trampoline.Trampoline;
 using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 using Env = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-using Sym = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Symbol;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator;

@@ -9,7 +9,6 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 	using Zenletia.Kablok.Runtime.utils;
-	using Zenletia.JLCA.Maps;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 	/// <summary>

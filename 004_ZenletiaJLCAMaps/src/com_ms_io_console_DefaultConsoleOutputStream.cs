@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps
 {
-	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;

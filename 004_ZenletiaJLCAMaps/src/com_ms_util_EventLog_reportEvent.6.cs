@@ -1,5 +1,6 @@
 using System;
 using Zenletia.Kablok.Runtime.evaluator.streams;
+using Applicable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

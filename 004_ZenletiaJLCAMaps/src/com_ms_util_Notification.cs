@@ -1,9 +1,4 @@
-using System;
-using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.JLCA.Maps
 {
 	

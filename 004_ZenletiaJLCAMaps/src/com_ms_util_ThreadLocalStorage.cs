@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps
 {
-	using System;
 	using Zenletia.Kablok.Runtime.evaluator;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

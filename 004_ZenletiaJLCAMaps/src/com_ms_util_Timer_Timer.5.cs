@@ -1,12 +1,11 @@
+using Object = System.Object;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
-using JSession = Zenletia.Kablok.Runtime.service.JSession;
 namespace Zenletia.JLCA.Maps
 {
 

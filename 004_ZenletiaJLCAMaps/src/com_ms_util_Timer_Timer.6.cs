@@ -1,6 +1,4 @@
-using System;
 using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;

@@ -1,5 +1,4 @@
 namespace Zenletia.JLCA.Maps {
-	using System;
 	public partial class com_ms_util_Timer_Timer : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom {
 		public com_ms_util_Timer_Timer(Zenletia.Kablok.Runtime.evaluator.environments.Environment env)
 			: base(env) {

@@ -5,7 +5,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.matcher;
-    using Zenletia.Kablok.Runtime.parser;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;

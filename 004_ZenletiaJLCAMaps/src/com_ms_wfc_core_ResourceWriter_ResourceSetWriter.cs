@@ -1,7 +1,5 @@
 namespace Zenletia.JLCA.Maps
 {
-	using System;
-	using Reflection = System.Reflection;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
@@ -10,9 +8,6 @@ namespace Zenletia.JLCA.Maps
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.Kablok.Runtime.matcher;
 	using Zenletia.Kablok.Runtime.evaluator;
-	using Repeat=Zenletia.Kablok.Runtime.matcher.Repeater;
-	using Matcher=Zenletia.Kablok.Runtime.matcher.Matcher;
-	using TypeFactory=Zenletia.Kablok.Runtime.matcher.TypeFactory;
 	/// <summary>
 	/// com_ms_wfc_core_ResourceWriter_ResourceSetWriter class definition
 	/// </summary>

@@ -1,15 +1,10 @@
 namespace Zenletia.JLCA.Maps{
-using System;
 using atoms=Zenletia.Kablok.Runtime.parser.sexpressions.atoms; 
 using compounds=Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using sx=Zenletia.Kablok.Runtime.parser.sexpressions;
 using sh=Zenletia.Kablok.Runtime.evaluator.streams;      //stream-handling
 using vh=Zenletia.Kablok.Runtime.evaluator;              //variable-handling
 using vhe=Zenletia.Kablok.Runtime.evaluator.environments; 
-using lmd=Zenletia.Kablok.Runtime.utils;                 //lambda-classes
-using vhp=Zenletia.Kablok.Runtime.parser.sexpressions.hofs;     //partialization
-using ffh=Zenletia.Kablok.Runtime.evaluator.binarizers.functions;  //functions-handling
-using vhareas=Zenletia.Kablok.Runtime.evaluator.areas;
 
 /// <summary>
 /// Kablok Object Mapper

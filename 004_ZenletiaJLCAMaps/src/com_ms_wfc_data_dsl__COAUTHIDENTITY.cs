@@ -1,11 +1,7 @@
-using System;
-using Zenletia.Kablok.Runtime;
-using KPair = Zenletia.Kablok.Runtime.evaluator.streams.KPair;
 using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;

@@ -1,6 +1,3 @@
-using System;
-using Zenletia.Kablok.Runtime;
-using KPair = Zenletia.Kablok.Runtime.evaluator.streams.KPair;
 using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;

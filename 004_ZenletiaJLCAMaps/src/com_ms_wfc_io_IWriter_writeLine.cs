@@ -1,17 +1,10 @@
 namespace Zenletia.JLCA.Maps
 {
-	using LevelAction = Zenletia.Kablok.Runtime.evaluator.actions.LevelAction;
-	using DVar = Zenletia.Kablok.Runtime.evaluator.environments.DVar;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-	using VarGenerator = Zenletia.Kablok.Runtime.evaluator.environments.VarGenerator;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
-	using PatternAssignment = Zenletia.Kablok.Runtime.matcher.PatternAssignment;
-	using MPattern = Zenletia.Kablok.Runtime.matcher.MPattern;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using SList = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.SList;
-	using SAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SAtom;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 
 	public partial class com_ms_wfc_io_IWriter_writeLine : ClosureAtom

@@ -1,4 +1,3 @@
-using System;
 using Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_pmf3200_nmtq;
 
 namespace Zenletia.JLCA.Maps {

@@ -1,37 +1,14 @@
 namespace Zenletia.JLCA.Maps
 {
-	using Zenletia.Kablok.Runtime;
-	using Zenletia.Kablok.Runtime.parser ;
-	using symtab = Zenletia.Kablok.Runtime.parser.SymbolTable ;
-	using jlca_compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using parsedsexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using jlca_symbolatom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
-	using jlca_int64atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Int64Atom;
 	using Zenletia.Kablok.Runtime.parser.sexpressions ;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms ;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.compounds ;
 	using Zenletia.Kablok.Runtime.evaluator ;
 	using Zenletia.Kablok.Runtime.evaluator.environments ;
 	using Zenletia.Kablok.Runtime.evaluator.streams ;
-	using Zenletia.Kablok.Runtime.matcher ;
 	using Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_jp00_nmtq ;
 
-	using jlca_evaluator = Zenletia.Kablok.Runtime.evaluator.Evaluator;
-	using jlca_flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
-	using jlca_scontrol = Zenletia.Kablok.Runtime.evaluator.evaluators.Scontrol;
-	using jlca_sfunction = Zenletia.Kablok.Runtime.evaluator.evaluators.Sfunction;
-	using jlca_environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-	using jlca_frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
-	using jlca_frametable = Zenletia.Kablok.Runtime.evaluator.environments.FrameTable;
-	using jlca_pairframe=Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-	using jlca_scve = Zenletia.Kablok.Runtime.evaluator.evaluators.SCoreVariable;
-	using jlca_mvenv = Zenletia.Kablok.Runtime.matcher.MVEnvironment;
-	using jlca_spat = Zenletia.Kablok.Runtime.matcher.SinglePattern;
 	using jlca_mutils = Zenletia.Kablok.Runtime.matcher.MUtils;
-	using jlca_cnes = Zenletia.Kablok.Runtime.parser.NoDotException;
-	using jlca_cnex = Zenletia.Kablok.Runtime.parser.NoException;
-	using jlca_source = Zenletia.Kablok.Runtime.parser.SourceAtom;
-	using jlca_re = Zenletia.Kablok.Runtime.parser.ReplaceException;
 	/// <summary>
 	/// This is the translation rule for the system input stream call. It reports the expression as
 	/// "not mapped" or as an empty mapping, and it keeps no state beyond the environment held by
@@ -193,30 +170,8 @@ namespace Zenletia.JLCA.Maps
 }
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_jp00_nmtq
 {
-	using System ;
 	using Zenletia.Kablok.Runtime.parser ;
-	using prod = Zenletia.Kablok.Runtime.parser.Production ;
-	using syms = Zenletia.Kablok.Runtime.parser.SymbolTable ;
-	using jlca_compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using parsedsexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using jlca_symbolatom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
-	using jlca_int64atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Int64Atom;
 
-	using symtab = Zenletia.Kablok.Runtime.parser.SymbolTable ;
-	using jlca_scontrol = Zenletia.Kablok.Runtime.evaluator.evaluators.Scontrol;
-	using jlca_sfunction = Zenletia.Kablok.Runtime.evaluator.evaluators.Sfunction;
-	using jlca_environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-	using jlca_frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
-	using frametable = Zenletia.Kablok.Runtime.evaluator.environments.FrameTable;
-	using jlca_flowable=Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
-	using jlca_map=Zenletia.Kablok.Runtime.evaluator.streams.Map;
-	using jlca_pairframe=Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-	using jlca_scve = Zenletia.Kablok.Runtime.evaluator.evaluators.SCoreVariable;
-	using jlca_mvenv = Zenletia.Kablok.Runtime.matcher.MVEnvironment;
-	using jlca_spat = Zenletia.Kablok.Runtime.matcher.SinglePattern;
-	using jlca_mutils = Zenletia.Kablok.Runtime.matcher.MUtils;
-	using jlca_cnes = Zenletia.Kablok.Runtime.parser.NoDotException;
-	using jlca_cnex = Zenletia.Kablok.Runtime.parser.NoException;
 
 	/// <summary>
 	/// These are shared rule symbols, each interned once through SymbolTable.getSymbol when the

@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.JLCA.Maps.Literals;
+using AtomTable = Zenletia.JLCA.Maps.Atoms2.AtomTable;
 
 namespace Zenletia.JLCA.Maps
 {

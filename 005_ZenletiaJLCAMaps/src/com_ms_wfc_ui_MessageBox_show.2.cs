@@ -1,9 +1,7 @@
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.JLCA.Maps
@@ -12,7 +10,7 @@ namespace Zenletia.JLCA.Maps
 	/// Each numbered label is one step of the pattern that converts the message-box call, and the
 	/// runtime picks the step by passing its label to ifmethod.
 	/// </summary>
-	public class com_ms_wfc_ui_MessageBox_show : ClosureAtom
+	public partial class com_ms_wfc_ui_MessageBox_show : ClosureAtom
 	{
 		/// <summary>
 		/// Labels 37–84 form twelve groups of four. Groups whose last label is 40, 48, 56, 64, 72

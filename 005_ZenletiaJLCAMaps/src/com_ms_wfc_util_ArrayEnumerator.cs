@@ -1,12 +1,3 @@
-using Zenletia.JLCA.Maps.SymbolTable;
-using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.evaluator.environments;
-using System;
 
     namespace Zenletia.JLCA.Maps
     {
@@ -55,11 +46,11 @@ using System;
       /// it fully, and its value is discarded.
       /// </summary>
       public Zenletia.Kablok.Runtime.evaluator.streams.Flowable ForceEnumeration(Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) { 
-       env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.PrepareEnvironment).apply(env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.EnvironmentArgument).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null,globals).forceAllSolutions();
-       // Computes BuildEnumerator(WrapArgument(CreateArgument()), EmptyMap.Value).
+       env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.AddSupport).apply(env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.SuppArrayEnumerator).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null,globals).forceAllSolutions();
+       // Computes Dot(Id(GetSupportClassName()), EmptyMap.Value).
        // x.cross(consFunc, nil) makes the one-element list (x), and a.cross(consFunc, (b)) makes
        // (a b).
-       return env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.BuildEnumerator).apply(env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.WrapArgument).apply(env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.CreateArgument).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil,null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,Zenletia.JLCA.Maps.Mappings.EmptyMap.Value.cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)),(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null,globals); } 
+       return env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.Dot).apply(env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.Id).apply(env.lookupVariable(Zenletia.JLCA.Maps.Mappings.FormatPatterns.GetSupportClassName).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil,null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null,globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,Zenletia.JLCA.Maps.Mappings.EmptyMap.Value.cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)),(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null,globals); } 
          /// <summary>
          /// Accepts any expression and returns the frame it was given, unchanged.
          /// </summary>

@@ -12,7 +12,7 @@ namespace Zenletia.JLCA.Maps
 /// Translation rule for StaticResourceManager.readString calls; the rewrite depends only on how the
 /// call's arguments match the pattern.
 /// </summary>
-public class com_ms_wfc_util_StaticResourceManager_readString:ClosureAtom {
+public partial class com_ms_wfc_util_StaticResourceManager_readString:ClosureAtom {
 public com_ms_wfc_util_StaticResourceManager_readString(Environment env):
 base(env) { }
 public override Flowable apply(Compound args, Flowable exp, Globals globals) {

@@ -1,10 +1,4 @@
-using System;
-using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.utils;
-using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 
 namespace Zenletia.JLCA.Maps {

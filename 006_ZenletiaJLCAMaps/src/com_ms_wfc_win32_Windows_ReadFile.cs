@@ -3,7 +3,6 @@ namespace Zenletia.JLCA.Maps
 
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
-	using Evaluator = Zenletia.Kablok.Runtime.evaluator.Evaluator;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;

@@ -1,12 +1,5 @@
-using Zenletia.Kablok.Runtime.evaluator;
-using Zenletia.Kablok.Runtime.evaluator.environments;
-using Zenletia.Kablok.Runtime.evaluator.streams;
-using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.JLCA.Maps.ConsoleSymbols{
 public class Symbols{
  /// <summary>

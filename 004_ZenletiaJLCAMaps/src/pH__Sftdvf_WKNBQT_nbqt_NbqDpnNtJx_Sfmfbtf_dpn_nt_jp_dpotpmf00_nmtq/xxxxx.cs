@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_jp_dpotpmf00_nmtq
 {
-    using System;
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
     /// <summary>

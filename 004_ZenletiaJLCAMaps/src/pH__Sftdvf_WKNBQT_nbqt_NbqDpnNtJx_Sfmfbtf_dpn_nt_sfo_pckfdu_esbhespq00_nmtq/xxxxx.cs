@@ -1,4 +1,3 @@
-using System;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_sfo_pckfdu_esbhespq00_nmtq

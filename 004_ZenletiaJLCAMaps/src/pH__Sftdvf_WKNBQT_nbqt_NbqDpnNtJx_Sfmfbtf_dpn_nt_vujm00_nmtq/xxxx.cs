@@ -1,5 +1,3 @@
-using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_vujm00_nmtq {
     /// <summary>
     /// Holds the symbols the rewrite rules match on and build with. Every field is static and set

@@ -1,17 +1,9 @@
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_vujm_dbc00_nmtq {
-	using System;
 
-	using Zenletia.JLCA.Utils.JavaClasses.IO;
 
-	using Zenletia.JLCA.Utils.JavaClasses.Net;
-	using Zenletia.JLCA.Utils.JavaClasses.Text;
 
-	using PrimitiveArray = System.Array;
-	using Zenletia.JLCA.Utils.JavaClasses;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	// WIN64
-	using intx = System.Int64;
-	using Zenletia.JLCA;
 
 	/// <summary>
 	/// Shared table of atoms that the converter reads when it emits .NET names. The fields are

@@ -1,7 +1,5 @@
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_bqq00_nmtq
 {
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using System;
 	
 	/// <summary>
 	/// This class contains all constants declared for the parse.

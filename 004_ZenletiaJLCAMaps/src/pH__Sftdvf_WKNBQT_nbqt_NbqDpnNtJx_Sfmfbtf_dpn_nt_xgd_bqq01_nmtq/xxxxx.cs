@@ -1,6 +1,4 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using System;
-using System.Collections;
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_bqq01_nmtq
 {
 	public partial class xxxxx

@@ -1,7 +1,5 @@
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_dpsf01_nmtq
 {
-      using System;
-      using System.Collections;
 
       #pragma warning disable
 

@@ -2,7 +2,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xg
  /// <summary>
  /// Declares only an empty public parameterless constructor and holds no state.
  /// </summary>
- public class xxxxx {
+ public partial class xxxxx {
     
     public xxxxx(){
     }

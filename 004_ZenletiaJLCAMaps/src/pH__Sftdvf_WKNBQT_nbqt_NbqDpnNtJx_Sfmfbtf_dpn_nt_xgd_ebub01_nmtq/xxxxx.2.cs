@@ -1,7 +1,3 @@
-using System;
-using System.Globalization;
-using System.Collections;
-using System.IO;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_ebub01_nmtq

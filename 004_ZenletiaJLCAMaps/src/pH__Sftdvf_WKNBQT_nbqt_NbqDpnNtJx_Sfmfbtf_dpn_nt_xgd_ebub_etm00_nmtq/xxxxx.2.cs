@@ -1,4 +1,3 @@
-using System;
 
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 

@@ -1,10 +1,6 @@
 #region ANTLR directives
 
-using System;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using String = System.String;
-using DataFactory = Zenletia.Kablok.Runtime.DataFactory;
 #endregion
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_ebub_etm00_nmtq
@@ -14,7 +10,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xg
     /// some code assigns it. Code that reads a slot has to run after that assignment, or it will
     /// get a null atom.
     /// </summary>
-    public class xxxxx
+    public partial class xxxxx
     {
         /// <summary>
         /// The fields hold two atom types, IntegerAtom and StringAtom, mixed together in no grouped

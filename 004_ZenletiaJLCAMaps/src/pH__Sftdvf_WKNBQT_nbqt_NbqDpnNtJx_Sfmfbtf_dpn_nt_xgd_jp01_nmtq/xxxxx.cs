@@ -1,5 +1,3 @@
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser;
 
 // <NAMESPACE>JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_jp01_nmtq</NAMESPACE>
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_jp01_nmtq {
@@ -7,7 +5,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xg
 /// Holds only public static fields of the two atom types and has no constructor or initializer, so
 /// every slot starts as null and gets a value only when other code assigns it.
 /// </summary>
-public class xxxxx {
+public partial class xxxxx {
 	/// <summary>
 	/// None of these fields is readonly, so any assignment replaces the value for every reader at
 	/// once. Nothing here locks or orders those writes, so a slot read before its assignment yields

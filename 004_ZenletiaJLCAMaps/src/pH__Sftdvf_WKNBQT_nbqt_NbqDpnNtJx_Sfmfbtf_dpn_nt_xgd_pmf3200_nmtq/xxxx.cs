@@ -1,8 +1,5 @@
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_pmf3200_nmtq
 {
-	using Zenletia.Kablok.Runtime.parser;
-	using Zenletia.Kablok.Runtime.parser.sexpressions;
-	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	
 	/// <summary>
 	/// Holds one symbol per name used by the conversion rules. Each field is filled once by

@@ -1,9 +1,9 @@
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 
-namespace Zenletia.JLCA.Maps.AtomTables
+namespace Zenletia.JLCA.Maps.ControlAtoms
 {
-	public partial class AtomConstants
+	public partial class AtomTable
 	{
 		/// <summary>
 		/// These fields are public, static and not readonly, so each one is null until something

@@ -1,7 +1,6 @@
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser;
 namespace Zenletia.JLCA.Maps.AtomTables
 {
+	using Zenletia.Kablok.Runtime.parser;
 	/// <summary>
 	/// Shared symbol atoms for the rewrite rules, each looked up once by name from the global
 	/// SymbolTable when the class is first initialized. The fields are public and not readonly, so

@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps.Atoms
 {
-    using System;
 
     public partial class AtomConstants
     {

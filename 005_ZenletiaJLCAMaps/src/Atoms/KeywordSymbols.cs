@@ -1,10 +1,8 @@
-using Zenletia.Kablok.Runtime;
-using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.JLCA.Maps.Atoms
 {
+    using Zenletia.Kablok.Runtime.parser;
     /// <summary>
     /// Holds one shared field per named atom so the translation rules can compare against a single
     /// lookup result instead of calling SymbolTable.getSymbol with a literal each time. Every field

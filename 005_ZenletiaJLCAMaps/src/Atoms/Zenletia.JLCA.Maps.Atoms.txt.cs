@@ -1,13 +1,4 @@
 namespace Zenletia.JLCA.Maps.Atoms{
-	using System;
-	using System.Collections;
-	using IList = System.Collections.IList;
-	using system = System;
-	using InAttribute = System.Runtime.InteropServices.InAttribute;
-	using OutAttribute = System.Runtime.InteropServices.OutAttribute;
-	using MarshalAsAttribute = System.Runtime.InteropServices.MarshalAsAttribute;
-	using DllImportAttribute = System.Runtime.InteropServices.DllImportAttribute;
-	using UnmanagedType = System.Runtime.InteropServices.UnmanagedType;
 	
 	
 	public partial class AtomConstants{

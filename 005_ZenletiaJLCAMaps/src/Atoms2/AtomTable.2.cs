@@ -1,4 +1,3 @@
-using System;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 namespace Zenletia.JLCA.Maps.Atoms2 {
    public partial class AtomTable {
@@ -1091,6 +1090,8 @@ namespace Zenletia.JLCA.Maps.Atoms2 {
             StringConstant124613 = new StringAtom("MinimizeBox");
             StringConstant15939 = new StringAtom("method");
             StringConstant14825 = new StringAtom("System");
+            StringConstant25862 = new StringAtom("System.Windows.Forms.FormBorderStyle");
+            StringConstant25880 = new StringAtom("FixedDialog");
             StringConstant10166 = new StringAtom("GetBlack");
             StringConstant14316 = new StringAtom("0");
             StringConstant2936 = new StringAtom("LOCALE_IFIRSTDAYOFWEEK");

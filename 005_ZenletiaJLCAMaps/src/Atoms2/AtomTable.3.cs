@@ -3,7 +3,7 @@ namespace Zenletia.JLCA.Maps.Atoms2
 	/// <summary>
 	/// Instances carry no state, and the constructor does no work.
 	/// </summary>
-	public class AtomTable
+	public partial class AtomTable
 	{
 		
 		public AtomTable()

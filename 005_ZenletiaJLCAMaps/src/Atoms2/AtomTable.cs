@@ -1080,6 +1080,8 @@ namespace Zenletia.JLCA.Maps.Atoms2
 		public static StringAtom StringConstant124613;
 		public static StringAtom StringConstant15939;
 		public static StringAtom StringConstant14825;
+		public static StringAtom StringConstant25862;
+		public static StringAtom StringConstant25880;
 		public static StringAtom StringConstant10166;
 		public static StringAtom StringConstant14316;
 		public static StringAtom StringConstant2936;

@@ -1,6 +1,7 @@
-using System;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using IAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
+using IInteger = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntegerAtom;
+using IFloat = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.FloatAtom;
 
 namespace Zenletia.JLCA.Maps.Literals
 {

@@ -1,8 +1,8 @@
-using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.JLCA.Maps.Mappings
 {
+    using Zenletia.Kablok.Runtime.parser;
     public class FormatPatterns
     {
         /// <summary>

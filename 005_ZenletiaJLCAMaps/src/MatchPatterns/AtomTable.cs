@@ -1,5 +1,3 @@
-using System;
-using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 
 namespace Zenletia.JLCA.Maps.MatchPatterns

@@ -1,8 +1,8 @@
-using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.JLCA.Maps.NlsConstants
 {
+	using Zenletia.Kablok.Runtime.parser;
 	/// <summary>
 	/// Interned symbols shared by the NLS constant rules; each field names the symbol looked up in
 	/// the rule environment, so a spelling change here breaks every lookup under the old name.

@@ -2,6 +2,15 @@ namespace Zenletia.JLCA.Maps.SymbolHolders
 {
     public class SymbolHolder
     {
+        // The constants that the PictureBoxSizeMode maps emit: "System", "Windows", "Forms" and
+        // "AutoSize" are what the same fields hold in ControlAtoms.AtomTable; the type names are the
+        // .NET ones that the map class names give.
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom m40892 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("System.Windows.Forms.PictureBoxSizeMode");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom z14825 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("System");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom m4826 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("Windows");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom z14827 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("Forms");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom z140935 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("PictureBoxSizeMode");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom z120319 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("AutoSize");
         public SymbolHolder()
         {
 
@@ -17,7 +26,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using Zenletia.Kablok.Runtime.exceptions;
     using Zenletia.Kablok.Runtime.matcher;
     using Zenletia.JLCA.Maps.ConstantAtoms;
 

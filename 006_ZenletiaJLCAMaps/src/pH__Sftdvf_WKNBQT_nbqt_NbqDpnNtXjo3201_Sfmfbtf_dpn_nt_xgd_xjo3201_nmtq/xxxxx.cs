@@ -1,6 +1,4 @@
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using System;
 
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3201_Sfmfbtf_dpn_nt_xgd_xjo3201_nmtq

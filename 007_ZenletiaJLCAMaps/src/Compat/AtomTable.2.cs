@@ -1,4 +1,3 @@
-using System;
 namespace Zenletia.JLCA.Maps.Compat
 {
 	

@@ -1,7 +1,6 @@
 namespace Zenletia.JLCA.Maps.Compat
 {
 	using Zenletia.Kablok.Runtime.parser;
-	using Zenletia.Kablok.Runtime.parser.sexpressions;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	
 	public partial class AtomTable

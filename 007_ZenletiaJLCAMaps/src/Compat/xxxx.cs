@@ -1,5 +1,4 @@
 using Zenletia.Kablok.Runtime.parser;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 namespace Zenletia.JLCA.Maps.Compat{
 /// <summary>

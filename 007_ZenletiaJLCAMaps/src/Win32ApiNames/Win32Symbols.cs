@@ -1,7 +1,5 @@
-using Zenletia.Kablok.Runtime;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 
 namespace Zenletia.JLCA.Maps.Win32ApiNames {
 /// <summary>

@@ -1,7 +1,4 @@
-using System;
-using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Object = System.Object;
 
 
 

@@ -1,0 +1,16 @@
+using Zenletia.Kablok.Runtime.parser;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+
+namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xgd_ebub_etm00_nmtq {
+/// <summary>
+/// Holds the symbols that the maps of this namespace match, bind and call. No file held this class;
+/// each string is the one that the other maps use in the same place.
+/// </summary>
+public class xxxx {
+    public static SymbolAtom m41238 = SymbolTable.getSymbol("expression");
+    public static SymbolAtom m41242 = SymbolTable.getSymbol("%id");
+    public static SymbolAtom z141253 = SymbolTable.getSymbol("$call");
+    public static SymbolAtom m41250 = SymbolTable.getSymbol("b");
+    public static SymbolAtom m41254 = SymbolTable.getSymbol("not-map");
+}
+}
