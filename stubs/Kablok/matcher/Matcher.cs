@@ -108,6 +108,11 @@ namespace Zenletia.Kablok.Runtime.matcher
     {
         /// <summary>Whether exp is of the type: made by that type's constructor, or a list headed by
         /// the type whose arguments that constructor accepts.</summary>
+        public static bool isType(Sexp type, Sexp exp, Environment env, Globals globals)
+        {
+            return isType((SymbolAtom)type, exp, env, globals);
+        }
+
         public static bool isType(SymbolAtom type, Sexp exp, Environment env, Globals globals)
         {
             if (exp == null) return false;

@@ -171,6 +171,8 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             return name;
         }
 
+        public Flowable setVariable(string name, Flowable value) { return setVariable(SymbolTable.getSymbol(name), value); }
+
         public Flowable setVariable(Sexp name, Flowable value) { return setVariable(((Variable)name).symbol(), value); }
 
         public void addBinding(Binding b) { defineVariable(b.name, b.value); }

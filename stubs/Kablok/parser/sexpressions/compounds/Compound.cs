@@ -5,7 +5,13 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
 {
-    public class Compound : Sexp
+    /// <summary>A list as an expression: its content with the items of any segment in it spliced in.</summary>
+    public abstract class ListAtom : Sexp
+    {
+        public abstract Compound getExpandedListContent();
+    }
+
+    public class Compound : ListAtom
     {
         /// <summary>The empty list; compared by reference.</summary>
         public static readonly Compound nil = new Compound();
@@ -47,6 +53,14 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
             if (this == nil) return this;
             if (cdr == nil && car is SegmentAtom) return ((SegmentAtom)car).segmentValue();
             return new Compound(car, (Compound)cdr.withEndingAtomToKons());
+        }
+
+        public override Compound getExpandedListContent()
+        {
+            if (this == nil) return this;
+            Compound rest = cdr.getExpandedListContent();
+            if (car is SegmentAtom) return append(car.segmentValue(), rest);
+            return new Compound(car, rest);
         }
 
         public static Compound append(Compound a, Compound b)
