@@ -6,8 +6,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Stmts = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Stmts;
-using Buffers = Zenletia.Kablok.Runtime.parser.sexpressions.Buffers;
 namespace Zenletia.JLCA.Maps {
 /// <summary>
 /// Rule for a bare reference to the package. It has no pattern of its own, so which branch runs

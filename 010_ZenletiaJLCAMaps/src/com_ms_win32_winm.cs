@@ -6,19 +6,13 @@ namespace Zenletia.JLCA.Maps
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using IStringConstant = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SimpleStrings.IStringConstant;
-	using KSymbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KSymbol;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using MPat = Zenletia.Kablok.Runtime.matcher.MPat;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
-	using StackableStrings = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SimpleStrings.StackableStrings;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
-	using Qmode0p = Zenletia.Kablok.Runtime.evaluator.streams.Qmode0p;
-	using StreamBlock = Zenletia.Kablok.Runtime.evaluator.streams.StreamBlock;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	
 	/// <summary>

@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using System;
 using System.Runtime.CompilerServices;
+using Zenletia.JLCA.Maps.Markers;
 namespace Zenletia.JLCA.Maps
 {
 	

@@ -43,7 +43,7 @@ namespace Zenletia.JLCA.Maps
                 env = env.adjoin((Frame)_continue.getHead()); /*push()*/
                 // Builds a one-element list from the fixed atom x1 and passes it to the p2_out
                 // function.
-                return env.lookupVariable(xxxx.p2_out).apply(xxxxx.x1.cross(Compound.consFunc, Compound.nil), null, globals);
+                return env.lookupVariable(xxxx.p2_out).apply(xxxxx.z141943.cross(Compound.consFunc, Compound.nil), null, globals);
             }
             else if ((_continue = matchRule1(x, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
             {

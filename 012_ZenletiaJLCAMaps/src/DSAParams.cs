@@ -39,7 +39,7 @@ namespace Zenletia.JLCA.Maps
                 env = env.adjoin((Frame)_continue.getHead()); /*push()*/
                 // Same shape as the DSA key rule but uses atom x2, so the two interfaces translate
                 // to different targets.
-                return env.lookupVariable(xxxx.p2_out).apply(xxxxx.x2.cross(Compound.consFunc, Compound.nil), null, globals);
+                return env.lookupVariable(xxxx.p2_out).apply(xxxxx.z141983.cross(Compound.consFunc, Compound.nil), null, globals);
             }
             else if ((_continue = matchRule1(x, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
             {

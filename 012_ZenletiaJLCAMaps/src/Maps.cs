@@ -2,7 +2,7 @@ namespace Zenletia.JLCA.Maps
 {
 	namespace pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_nbui00_nmtq
 	{
-		public class xxxxx 
+		public partial class xxxxx 
 		{
 		}
 	}

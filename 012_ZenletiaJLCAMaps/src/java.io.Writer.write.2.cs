@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.matcher;
+using Identifier = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 namespace Zenletia.JLCA.Maps
 {
 	#region Atoms

@@ -4,8 +4,6 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using CompoundType = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-using KablokString = Zenletia.Kablok.Runtime.parser.sexpressions.KablokString;
-using KablokObject = Zenletia.Kablok.Runtime.parser.sexpressions.KablokObject;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser;

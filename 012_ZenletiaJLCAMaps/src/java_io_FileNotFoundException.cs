@@ -20,12 +20,12 @@ namespace Zenletia.JLCA.Maps
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
 			Environment newenv;
-			newenv = MUtils.mmpat(MapSymbols.vars.argsVariable, args, env);
+			newenv = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp00_nmtq.xxxx.m20458, args, env);
 			return java_io_FileNotFoundException_FileNotFoundException_m30( newenv, globals );
 		}
 		public Flowable java_io_FileNotFoundException_FileNotFoundException_m30(Environment env, Globals globals)
 		{
-			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp java_io_FileNotFoundException_FileNotFoundException_m2 = env.lookupVariable(MapSymbols.vars.argsVariable).getHead();
+			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp java_io_FileNotFoundException_FileNotFoundException_m2 = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp00_nmtq.xxxx.m20458).getHead();
 			Zenletia.Kablok.Runtime.evaluator.streams.Flowable newframe;
 			// Rules are tried in order and the first match wins. A helper signals a failed match
 			// only by returning the empty-stream instance, compared by reference. When no rule
@@ -35,7 +35,7 @@ namespace Zenletia.JLCA.Maps
 				env = env.adjoin((Frame)newframe.getHead());
 				// Builds a one-element list from the constant by consing it onto nil, and passes
 				// it to the bound replacement builder. The expression argument is passed as null.
-				return env.lookupVariable(MapSymbols.vars.java_io_FileNotFoundException_FileNotFoundException_m6).apply(((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)MapSymbols.consts.java_io_FileNotFoundException_).cross((InternalFunction)Compound.consFunc,  (Flowable)Compound.nil),(Flowable)null, globals); 
+				return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp00_nmtq.xxxx.m20462).apply(((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp00_nmtq.xxxxx.z123125).cross((InternalFunction)Compound.consFunc,  (Flowable)Compound.nil),(Flowable)null, globals); 
 				}
 			else if((System.Object)(newframe = java_io_FileNotFoundException_FileNotFoundException_m34( java_io_FileNotFoundException_FileNotFoundException_m2,PairFrame.nil,env,globals))!=(System.Object)(KStream.theEmptyStream))
 			{

@@ -25,12 +25,12 @@ namespace Zenletia.JLCA.Maps
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
 			Environment newenv;
-			newenv = MUtils.mmpat(MapSymbols.vars.argsVariable, args, env);
+			newenv = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp00_nmtq.xxxx.m20458, args, env);
 			return java_io_FilenameFilter_FilenameFilter__accept_m3( newenv, globals );
 		}
 		public Flowable java_io_FilenameFilter_FilenameFilter__accept_m3(Environment env, Globals globals)
 		{
-			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp java_io_FilenameFilter_FilenameFilter__accept_m2 = env.lookupVariable(MapSymbols.vars.argsVariable).getHead();
+			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp java_io_FilenameFilter_FilenameFilter__accept_m2 = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp00_nmtq.xxxx.m20458).getHead();
 			Zenletia.Kablok.Runtime.evaluator.streams.Flowable newframe;
 			// Comparison is by object reference, so only the empty-stream instance itself counts
 			// as a failed match. The helper returns the passed frame unchanged, so the later
@@ -40,7 +40,7 @@ namespace Zenletia.JLCA.Maps
 				// The matched frame must be adjoined before the lookup so that bindings from the
 				// match are visible to it.
 				env = env.adjoin((Frame)newframe.getHead());
-				return env.lookupVariable(MapSymbols.vars.java_io_FilenameFilter_);
+				return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp00_nmtq.xxxx.z120507);
 				}
 			else if((System.Object)(newframe = java_io_FilenameFilter_FilenameFilter__accept_m5( java_io_FilenameFilter_FilenameFilter__accept_m2,PairFrame.nil,env,globals))!=(System.Object)(KStream.theEmptyStream))
 			{

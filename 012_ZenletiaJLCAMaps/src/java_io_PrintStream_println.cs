@@ -5,10 +5,8 @@ namespace Zenletia.JLCA.Maps
 	
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-	using AtomStr = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.AtomStr;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using AppendListener = Zenletia.Kablok.Runtime.streams.listeners.AppendListener;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	

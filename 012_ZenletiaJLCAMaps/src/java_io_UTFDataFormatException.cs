@@ -11,10 +11,6 @@ namespace Zenletia.JLCA.Maps
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using atoms = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.atoms;
-	using IntAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.number.IntAtom;
-	using MpatFailure = Zenletia.Kablok.Runtime.matcher.MpatFailure;
-	using MPat = Zenletia.Kablok.Runtime.matcher.MPat;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using Symbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp01_nmtq.xxxx;

@@ -6,6 +6,7 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.parser.sexpressions;
+    using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
     /// <summary>
     /// A ClosureAtom whose bodies are chosen by numeric label in ifmethod. It keeps no fields of
     /// its own. Its output depends only on env, globals and the static members of

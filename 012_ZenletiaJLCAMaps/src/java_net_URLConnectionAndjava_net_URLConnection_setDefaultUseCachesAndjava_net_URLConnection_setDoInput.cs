@@ -6,6 +6,7 @@ namespace Zenletia.JLCA.Maps {
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.utils;
+    using java_net_URLConnectionAndjava_net_URLConnection_setDefaultUseCachesAndjava_net_URLConnection_setDoInput = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_nmtq;
     /// <summary>
     /// Rule for calls that set the default caching. It tries three patterns in order against the
     /// matched argument, and the first pattern that yields a frame decides the result.

@@ -39,7 +39,7 @@ namespace Zenletia.JLCA.Maps
                 env = env.adjoin((Frame)_continue.getHead()); /*push()*/
                 // Applies p1_out to the bound p6_in, pairs that with atom x4 through p5_out, and
                 // wraps it with p3_out applied to p4_out's result, all passed to p7_out.
-                return env.lookupVariable(xxxx.p7_out).apply(env.lookupVariable(xxxx.p5_out).apply(env.lookupVariable(xxxx.p1_out).apply(env.lookupVariable(xxxx.p6_in).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, xxxxx.x4.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.p3_out).apply(env.lookupVariable(xxxx.p4_out).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+                return env.lookupVariable(xxxx.p7_out).apply(env.lookupVariable(xxxx.p5_out).apply(env.lookupVariable(xxxx.p1_out).apply(env.lookupVariable(xxxx.p6_in).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, xxxxx.z141961.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.p3_out).apply(env.lookupVariable(xxxx.p4_out).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
             }
             else if ((_continue = matchRule1(x, f, env, globals)) != KStream.theEmptyStream)
             {

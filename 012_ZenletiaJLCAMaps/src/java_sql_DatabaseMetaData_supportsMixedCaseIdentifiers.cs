@@ -20,12 +20,12 @@ namespace Zenletia.JLCA.Maps
             Environment m44661;
             // Binds the incoming args to the m42040 variable so z144633 can read them back as a
             // single expression.
-            m44661 = MUtils.mmpat(JLCA.Maps.JavaMaps.xxxx.m42040,args,env);
+            m44661 = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040,args,env);
             return z144633(m44661,globals);
         }
         public Flowable z144633(Environment env, Globals globals)
         {
-            Sexp __temp__m42040 = env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42040).getHead();
+            Sexp __temp__m42040 = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040).getHead();
             Flowable m44645;
             Frame m44641 = PairFrame.nil;
             // Order matters: the z142061 pattern is tried before the z142065 one, so an expression
@@ -34,12 +34,12 @@ namespace Zenletia.JLCA.Maps
             {
                 env = env.adjoin(((Frame)m44645.getHead()));
                 // Returns the stored value of m42062 as is, without applying it.
-                return env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42062);
+                return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42062);
             } else if(( m44645 = z144639(__temp__m42040, m44641, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin(((Frame)m44645.getHead()));
                 // Runs the mapped action with no arguments and returns whatever it yields.
-                return env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42066).apply(Compound.nil,null,globals);
+                return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42066).apply(Compound.nil,null,globals);
             } else if(( m44645 = m44640(__temp__m42040, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin(((Frame)m44645.getHead()));
@@ -50,7 +50,7 @@ namespace Zenletia.JLCA.Maps
         public Flowable z144639(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
             // Matches only a z142065 form with no arguments after the functor.
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142065)) != null) return m44638(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142065)) != null) return m44638(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44638(Compound exp,Frame cframe,Environment env,Globals globals)
         {
@@ -58,7 +58,7 @@ namespace Zenletia.JLCA.Maps
         }
         public Flowable z144637(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142061)) != null) return m44636(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142061)) != null) return m44636(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44636(Compound exp,Frame cframe,Environment env,Globals globals)
         {
@@ -67,7 +67,7 @@ namespace Zenletia.JLCA.Maps
         }
         public Flowable z144635(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142057)) != null) return m44634(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142057)) != null) return m44634(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44634(Compound exp,Frame cframe,Environment env,Globals globals)
         {
@@ -75,9 +75,9 @@ namespace Zenletia.JLCA.Maps
             // length is no match.
             if(( (long)exp.Length()) == 2)
             {
-                cframe = cframe.addBinding(new Binding(JLCA.Maps.JavaMaps.xxxx.z142053,exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142053,exp.car));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(JLCA.Maps.JavaMaps.xxxx.m42054,exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42054,exp.car));
                 exp = exp.cdr;
                 return cframe;
             } else return KStream.theEmptyStream;

@@ -20,12 +20,12 @@ namespace Zenletia.JLCA.Maps
             Environment m44659;
             // Packs args into m42040; z144645 reads the head of that binding as the expression to
             // match.
-            m44659 = MUtils.mmpat(JLCA.Maps.JavaMaps.xxxx.m42040,args,env);
+            m44659 = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040,args,env);
             return z144645(m44659,globals);
         }
         public Flowable z144645(Environment env, Globals globals)
         {
-            Sexp __temp__m42040 = env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42040).getHead();
+            Sexp __temp__m42040 = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040).getHead();
             Flowable m44657;
             Frame m44653 = PairFrame.nil;
             // First pattern wins: a z142061 form with one nested z142057 pair yields the stored
@@ -33,12 +33,12 @@ namespace Zenletia.JLCA.Maps
             if(( m44657 = z144649(__temp__m42040, m44653, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin(((Frame)m44657.getHead()));
-                return env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42062);
+                return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42062);
             } else if(( m44657 = z144651(__temp__m42040, m44653, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin(((Frame)m44657.getHead()));
                 // A bare z142065 form runs the action bound to m42066 with an empty argument list.
-                return env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42066).apply(Compound.nil,null,globals);
+                return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42066).apply(Compound.nil,null,globals);
             } else if(( m44657 = m44652(__temp__m42040, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin(((Frame)m44657.getHead()));
@@ -48,7 +48,7 @@ namespace Zenletia.JLCA.Maps
         public Flowable m44652(Sexp expr,Frame cframe,Environment env,Globals globals) => cframe;
         public Flowable z144651(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142065)) != null) return m44650(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142065)) != null) return m44650(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44650(Compound exp,Frame cframe,Environment env,Globals globals)
         {
@@ -58,7 +58,7 @@ namespace Zenletia.JLCA.Maps
         }
         public Flowable z144649(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142061)) != null) return m44648(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142061)) != null) return m44648(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44648(Compound exp,Frame cframe,Environment env,Globals globals)
         {
@@ -67,16 +67,16 @@ namespace Zenletia.JLCA.Maps
         }
         public Flowable z144647(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142057)) != null) return m44646(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142057)) != null) return m44646(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44646(Compound exp,Frame cframe,Environment env,Globals globals)
         {
             // Length must be exactly 2, e.g. (z142057 a b) binds z142053 to a and m42054 to b.
             if(( (long)exp.Length()) == 2)
             {
-                cframe = cframe.addBinding(new Binding(JLCA.Maps.JavaMaps.xxxx.z142053,exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142053,exp.car));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(JLCA.Maps.JavaMaps.xxxx.m42054,exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42054,exp.car));
                 exp = exp.cdr;
                 return cframe;
             } else return KStream.theEmptyStream;

@@ -19,12 +19,12 @@ namespace Zenletia.JLCA.Maps
         {
             Environment m44675;
             // The arguments become the m42040 binding that the pattern chain inspects.
-            m44675 = MUtils.mmpat(JLCA.Maps.JavaMaps.xxxx.m42040,args,env);
+            m44675 = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040,args,env);
             return z144657(m44675,globals);
         }
         public Flowable z144657(Environment env, Globals globals)
         {
-            Sexp __temp__m42040 = env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42040).getHead();
+            Sexp __temp__m42040 = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040).getHead();
             Flowable m44669;
             Frame m44665 = PairFrame.nil;
             // Tried first, so an expression in the z142061 shape never reaches the action branch
@@ -33,12 +33,12 @@ namespace Zenletia.JLCA.Maps
             {
                 // Bindings from the matched frame are added to the environment before the lookup.
                 env = env.adjoin(((Frame)m44669.getHead()));
-                return env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42062);
+                return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42062);
             } else if(( m44669 = z144663(__temp__m42040, m44665, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin(((Frame)m44669.getHead()));
                 // The mapped action is called with Compound.nil arguments and a null expression.
-                return env.lookupVariable(JLCA.Maps.JavaMaps.xxxx.m42066).apply(Compound.nil,null,globals);
+                return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42066).apply(Compound.nil,null,globals);
             } else if(( m44669 = m44664(__temp__m42040, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin(((Frame)m44669.getHead()));
@@ -48,7 +48,7 @@ namespace Zenletia.JLCA.Maps
         public Flowable m44664(Sexp expr,Frame cframe,Environment env,Globals globals) => cframe;
         public Flowable z144663(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142065)) != null) return m44662(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142065)) != null) return m44662(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44662(Compound exp,Frame cframe,Environment env,Globals globals)
         {
@@ -57,7 +57,7 @@ namespace Zenletia.JLCA.Maps
         }
         public Flowable z144661(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142061)) != null) return m44660(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142061)) != null) return m44660(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44660(Compound exp,Frame cframe,Environment env,Globals globals)
         {
@@ -66,7 +66,7 @@ namespace Zenletia.JLCA.Maps
         }
         public Flowable z144659(Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,JLCA.Maps.JavaMaps.xxxx.z142057)) != null) return m44658(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
+            if( (exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142057)) != null) return m44658(((Compound)exp).cdr, cframe, env, globals); else return KStream.theEmptyStream;
         }
         public Flowable m44658(Compound exp,Frame cframe,Environment env,Globals globals)
         {
@@ -74,9 +74,9 @@ namespace Zenletia.JLCA.Maps
             // fail the whole first pattern.
             if(( (long)exp.Length()) == 2)
             {
-                cframe = cframe.addBinding(new Binding(JLCA.Maps.JavaMaps.xxxx.z142053,exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142053,exp.car));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(JLCA.Maps.JavaMaps.xxxx.m42054,exp.car));
+                cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42054,exp.car));
                 exp = exp.cdr;
                 return cframe;
             } else return KStream.theEmptyStream;

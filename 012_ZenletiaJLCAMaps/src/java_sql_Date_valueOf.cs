@@ -21,12 +21,12 @@ namespace Zenletia.JLCA.Maps
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
 			Environment matched = null;
-			matched = MUtils.mmpat(java_sql_DateMap.Symbols.m42040, args, env);
+			matched = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040, args, env);
 			return this.z145305(matched, globals);
 		}
 		public Flowable z145305(Environment env, Globals globals)
 		{
-			Sexp exp = env.lookupVariable(java_sql_DateMap.Symbols.m42040).getHead();
+			Sexp exp = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040).getHead();
 			Flowable posSol = null;
 			Frame cframe = PairFrame.nil;
 			// Order matters here. The two-argument form is tried before the one-argument form, and
@@ -43,7 +43,7 @@ namespace Zenletia.JLCA.Maps
 				env = env.adjoin((Frame) posSol.getHead());
 				// The replacement is the result of applying the closure bound to m42066 with no
 				// arguments.
-				return env.lookupVariable(java_sql_DateMap.Symbols.m42066).apply(Compound.nil, null, globals);
+				return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42066).apply(Compound.nil, null, globals);
 			}
 			else if((posSol = this.m45314(exp, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{
@@ -64,7 +64,7 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable z145313(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, java_sql_DateMap.Symbols.z142065)) != null)
+			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142065)) != null)
 				return this.m45312(((Compound) exp).cdr, cframe, env, globals);
 			else
 				return KStream.theEmptyStream;
@@ -75,7 +75,7 @@ namespace Zenletia.JLCA.Maps
 			// gives the empty stream.
 			if(exp != Compound.nil && exp.cdr == (Compound.nil))
 			{
-				cframe = cframe.addBinding(new Binding(java_sql_DateMap.Symbols.m42058, (Flowable) exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42058, (Flowable) exp.car));
 				return cframe;
 			}
 			else
@@ -85,27 +85,27 @@ namespace Zenletia.JLCA.Maps
 		{
 			// Both calls are forced here, before the result is built, so that their effects happen
 			// even though their values are discarded.
-			env.lookupVariable(java_sql_DateMap.Symbols.z142185).apply(
-				env.lookupVariable(java_sql_DateMap.Symbols.z142053).cross(Compound.consFunc, Compound.nil),
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142185).apply(
+				env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142053).cross(Compound.consFunc, Compound.nil),
 				null, globals).forceAllSolutions();
-			env.lookupVariable(java_sql_DateMap.Symbols.m42186).apply(Compound.nil, null, globals).forceAllSolutions();
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42186).apply(Compound.nil, null, globals).forceAllSolutions();
 			// Builds the result as nested applications. The innermost call takes m132, the next
 			// two calls each add one constant (z145181, then z129269), and the argument bound to
 			// m42058 is wrapped last.
-			return env.lookupVariable(java_sql_DateMap.Symbols.z142087).apply(
-				env.lookupVariable(java_sql_DateMap.Symbols.m42088).apply(
-					env.lookupVariable(java_sql_DateMap.Symbols.m42088).apply(
-						env.lookupVariable(java_sql_DateMap.Symbols.m42044).apply(
-							((Sexp) java_sql_DateMap.Constants.m132).cross(Compound.consFunc, Compound.nil),
+			return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142087).apply(
+				env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42088).apply(
+					env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42088).apply(
+						env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42044).apply(
+							((Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxxx.m132).cross(Compound.consFunc, Compound.nil),
 							null, globals)
-						.cross(Compound.consFunc, ((Sexp) java_sql_DateMap.Constants.z145181).cross(Compound.consFunc, Compound.nil)),
+						.cross(Compound.consFunc, ((Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxxx.z145181).cross(Compound.consFunc, Compound.nil)),
 						null, globals)
-					.cross(Compound.consFunc, ((Sexp) java_sql_DateMap.Constants.z129269).cross(Compound.consFunc, Compound.nil)),
+					.cross(Compound.consFunc, ((Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxxx.z129269).cross(Compound.consFunc, Compound.nil)),
 					null, globals)
 				.cross(Compound.consFunc,
-					env.lookupVariable(java_sql_DateMap.Symbols.z142089).apply(
-						env.lookupVariable(java_sql_DateMap.Symbols.z142091).apply(
-							env.lookupVariable(java_sql_DateMap.Symbols.m42058).cross(Compound.consFunc, Compound.nil),
+					env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142089).apply(
+						env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142091).apply(
+							env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42058).cross(Compound.consFunc, Compound.nil),
 							null, globals)
 						.cross(Compound.consFunc, Compound.nil),
 						null, globals)
@@ -114,7 +114,7 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable m45310(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, java_sql_DateMap.Symbols.z142061)) != null)
+			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142061)) != null)
 				return this.z145309(((Compound) exp).cdr, cframe, env, globals);
 			else
 				return KStream.theEmptyStream;
@@ -143,7 +143,7 @@ namespace Zenletia.JLCA.Maps
 		{
 			if(exp != Compound.nil && exp.cdr == (Compound.nil))
 			{
-				cframe = cframe.addBinding(new Binding(java_sql_DateMap.Symbols.m42058, (Flowable) exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42058, (Flowable) exp.car));
 				return cframe;
 			}
 			else
@@ -151,7 +151,7 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable m45308(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, java_sql_DateMap.Symbols.z142057)) != null)
+			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142057)) != null)
 				return this.z145307(((Compound) exp).cdr, cframe, env, globals);
 			else
 				return KStream.theEmptyStream;
@@ -161,9 +161,9 @@ namespace Zenletia.JLCA.Maps
 			// The head must have exactly two parts. They bind z142053 and m42054 in that order.
 			if(exp.Length() == 2)
 			{
-				cframe = cframe.addBinding(new Binding(java_sql_DateMap.Symbols.z142053, (Flowable) exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.z142053, (Flowable) exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(java_sql_DateMap.Symbols.m42054, (Flowable) exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42054, (Flowable) exp.car));
 				exp = exp.cdr;
 				return cframe;
 			}

@@ -21,18 +21,18 @@ namespace Zenletia.JLCA.Maps
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
 			Environment matched = null;
-			matched = MUtils.mmpat(java_sql_DateMap.Symbols.m42040, args, env);
+			matched = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040, args, env);
 			return this.z145333(matched, globals);
 		}
 		public Flowable z145333(Environment env, Globals globals)
 		{
-			Sexp exp = env.lookupVariable(java_sql_DateMap.Symbols.m42040).getHead();
+			Sexp exp = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42040).getHead();
 			Flowable posSol = null;
 			Frame cframe = PairFrame.nil;
 			if((posSol = this.m45334(exp, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{
 				env = env.adjoin((Frame) posSol.getHead());
-				return env.lookupVariable(java_sql_DateMap.Symbols.m42062);
+				return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm00_nmtq.xxxx.m42062);
 			}
 			else if((posSol = this.z145335(exp, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{

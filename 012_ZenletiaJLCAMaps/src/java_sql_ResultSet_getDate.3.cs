@@ -5,12 +5,12 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using String = Zenletia.Kablok.Runtime.utils.DefaultStrings;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.matcher;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_nmtq.xxxx;
 using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_nmtq.xxxxx;
+using SchemeVariable = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 
 namespace Zenletia.JLCA.Maps
 {

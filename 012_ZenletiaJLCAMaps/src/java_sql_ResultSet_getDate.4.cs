@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
+using Procedure = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 
 
 

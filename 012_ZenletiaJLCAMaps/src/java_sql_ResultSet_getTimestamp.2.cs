@@ -7,11 +7,11 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using Call = Zenletia.Kablok.Runtime.evaluator.calls.Call;
-using Closure = Zenletia.Kablok.Runtime.evaluator.closures.Closure;
+using Call = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
+using Closure = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 
 namespace Zenletia.JLCA.Maps {
-    public class java_sql_ResultSet_getTimestamp : ClosureAtom {
+    public partial class java_sql_ResultSet_getTimestamp : ClosureAtom {
 		public Flowable  z178823(Flowable   matchresult, Environment  env, Globals globals)
 		{
 				// An empty stream means the pattern has already failed, so it is passed straight

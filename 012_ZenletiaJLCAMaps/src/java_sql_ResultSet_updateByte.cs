@@ -3,13 +3,9 @@ namespace Zenletia.JLCA.Maps {
 using envjj=Zenletia.Kablok.Runtime.evaluator.environments;
 using evaljj=Zenletia.Kablok.Runtime.evaluator;
 using parsjj=Zenletia.Kablok.Runtime.parser.sexpressions;
-using prmhj=Zenletia.Kablok.Runtime.parser.prim;
-using exprjj=Zenletia.Kablok.Runtime.parser.expressions;
 using matcjj=Zenletia.Kablok.Runtime.matcher;
 using utilsjj=Zenletia.Kablok.Runtime.utils;
-using fejj=Zenletia.Kablok.Runtime.evaluator.featureexpression;
 using stejj=Zenletia.Kablok.Runtime.evaluator.streams;
-using logijj=Zenletia.Kablok.Runtime.log;
 /// <summary>
 /// Translation rule for one call form. Each alternative in m79460 is a chain of small matchers, and
 /// each matcher returns either a frame of bindings or KStream.theEmptyStream for "no match". Steps

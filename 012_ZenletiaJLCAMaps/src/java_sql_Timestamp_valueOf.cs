@@ -89,7 +89,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable evaluateFirstRule(Environment env, Globals globals)
 		{
-			((Flowable)(env.lookupVariable(xxxx.m77702).apply(env.lookupVariable(xxxx.m77412).cross(((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)(Compound.consFunc)), ((Flowable)(Compound.nil))), ((Flowable)(null)), globals)).forceAllSolutions());
+			((Flowable)(env.lookupVariable(xxxx.m77702).apply(env.lookupVariable(xxxx.m77412).cross(((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)(Compound.consFunc)), ((Flowable)(Compound.nil))), ((Flowable)(null)), globals))).forceAllSolutions();
 			env.lookupVariable(xxxx.z177397).apply(((Compound)Compound.nil), ((Flowable)(null)), globals).forceAllSolutions();
 			// m77402 is applied twice: first to the z177403 result with z145181, then to that with
 			// z129269. The outer result is paired with the z177485 wrapping of z177555, and the

@@ -10,10 +10,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
-using io_Serializable = Zenletia.JLCA.Maps.java_io_Serializable;
-using lang_Cloneable = Zenletia.JLCA.Maps.java_lang_Cloneable;
-using java_lang_Cloneable_clone = Zenletia.JLCA.Maps.java_lang_Cloneable_clone;
-using java_lang_System = Zenletia.JLCA.Maps.java_lang_System;
 namespace Zenletia.JLCA.Maps
 {
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;

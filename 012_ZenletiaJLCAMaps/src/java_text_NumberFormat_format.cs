@@ -9,8 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Console = System.Console;
-using VisitorType = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp.VisitorType;
-namespace Zenletia.JLCA.Maps{ 	using METHOD_RECORD = Zenletia.Kablok.Runtime.evaluator.Globals.FunctionRecord;
+namespace Zenletia.JLCA.Maps{ 
 	/// <summary>
 	/// Rewrite rule for calls to Java's number-formatting method. It tries ten call shapes in a
 	/// fixed order, and the first shape whose arguments match and pass their type checks decides

@@ -10,6 +10,7 @@ namespace Zenletia.JLCA.Maps
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ufyu_sftpvsdft00_nmtq;
+	using Pattern = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
     
     public class java_text_resources_DateFormatZoneData_DateFormatZoneData : ClosureAtom		{
 		

@@ -8,7 +8,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using System;
-using Zenletia.JLCA.Utils.Delegates;
+using ArtKablokJLCAMapJava = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_vujm01_nmtq;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -9,7 +9,6 @@ namespace Zenletia.JLCA.Maps
 	using Flowable    = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using KStream     = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using IF          = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
-	using XNameEx     = Zenletia.Kablok.Runtime.evaluator.streams.XNameEx;
 	using Sexp        = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using Atom        = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
 	using Compound    = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;

@@ -10,7 +10,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using B = Zenletia.Kablok.Runtime.evaluator.streams.BufferedStream;
 
     /// <summary>
     /// Rule closure for the timer constructor pattern. It tries three patterns in a fixed order and

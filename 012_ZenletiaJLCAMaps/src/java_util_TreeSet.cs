@@ -10,7 +10,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using B = Zenletia.Kablok.Runtime.evaluator.streams.BufferedStream;
 
     /// <summary>
     /// Rule closure for the sorted-set pattern. Both matchers always succeed, so the second branch

@@ -1,4 +1,4 @@
-namespace Zenletia.JLCA.Maps {
+namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_mboh01_nmtq {
 	/// <summary>
 	/// Shared table of interned symbols that the conversion rules compare against syntax nodes and
 	/// look up helper routines and warnings by. Every field is fetched once, in the static

@@ -7,5 +7,14 @@ using Zenletia.Kablok.Runtime.evaluator;
 
 namespace Zenletia.JLCA.Maps.Markers
 {
-	public partial class Sentinel {}
+	/// <summary>
+	/// The names the winf maps write out: the class, as "winf_Fields", and each constant of it under
+	/// that prefix, as the other win32 constant maps spell them.
+	/// </summary>
+	public partial class Sentinel
+	{
+		public static StringAtom m13336 = new StringAtom("winf_Fields");
+		public static StringAtom m13350 = new StringAtom("winf_Fields.FACILITY_CERT");
+		public static StringAtom m13360 = new StringAtom("winf_Fields.FACILITY_CONTROL");
+	}
 }

@@ -10,18 +10,19 @@ namespace Zenletia.JLCA.Maps.SymbolKeys
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using IStringConstant = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SimpleStrings.IStringConstant;
-	using KSymbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KSymbol;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using MPat = Zenletia.Kablok.Runtime.matcher.MPat;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
-	using StackableStrings = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SimpleStrings.StackableStrings;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
-	using Qmode0p = Zenletia.Kablok.Runtime.evaluator.streams.Qmode0p;
-	using StreamBlock = Zenletia.Kablok.Runtime.evaluator.streams.StreamBlock;
 	
+	/// <summary>
+	/// The names the winj maps write out: the class, as "winj_Fields", and each constant of it under
+	/// that prefix, as the other win32 constant maps spell them.
+	/// </summary>
 	public partial class KeyHolder
 	{
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom m25008 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("winj_Fields");
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom m25022 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("winj_Fields.JOB_ACCESS_ADMINISTER");
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom m25032 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("winj_Fields.JOB_CONTROL_CANCEL");
 	}
 }

@@ -6,15 +6,17 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using Stmts = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Stmts;
-using Buffers = Zenletia.Kablok.Runtime.parser.sexpressions.Buffers;
 
 namespace Zenletia.JLCA.Maps.Win32Symbols { 
   /// <summary>
-  /// Has no members and only a public parameterless constructor, so creating one sets up no state
-  /// at all.
+  /// The names the wini maps write out: the class, as "wini_Fields", and each constant of it under
+  /// that prefix, as the other win32 constant maps spell them. The public parameterless
+  /// constructor sets up no state.
   /// </summary>
   public class SexpConstants {
+public static StringAtom WiniName = new StringAtom("wini_Fields");
+public static StringAtom ChildrenCallbackName = new StringAtom("wini_Fields.I_CHILDRENCALLBACK");
+public static StringAtom ImageCallbackName = new StringAtom("wini_Fields.I_IMAGECALLBACK");
 public SexpConstants(){}
 
 

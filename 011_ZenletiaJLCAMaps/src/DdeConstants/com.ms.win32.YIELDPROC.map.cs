@@ -93,23 +93,16 @@ namespace Zenletia.JLCA.Maps
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-	using CAtom = Zenletia.Kablok.Runtime.evaluator.streams.CAtom;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
-	using TypeToken = Zenletia.Kablok.Runtime.matcher.TypeToken;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 	using SymbolTable = Zenletia.Kablok.Runtime.parser.SymbolTable;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
 	using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
-	using NameAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.NameAtom;
-	using Nil = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Nil;
-	using StructDeclarationAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StructDeclarationAtom;
-	using Undefined = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Undefined;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using InsbImplElement = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.InsbImplElement;
 	using GenericInternalFunction = Zenletia.Kablok.Runtime.utils.GenericInternalFunction;
 	
 	/// <summary>

@@ -9,7 +9,13 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3206_Sfmfbtf_dpn_nt_xjo3218_nmtq {
+    /// <summary>
+    /// The names the WINSTAENUMPROC maps write out: the class, as "WINSTAENUMPROC_Class", and its
+    /// method "callback", as the other win32 callback maps spell them.
+    /// </summary>
     public partial class EmptyHolder {
+        public static StringAtom z128797 = new StringAtom("WINSTAENUMPROC_Class");
+        public static StringAtom m978 = new StringAtom("callback");
     }    
 }
 

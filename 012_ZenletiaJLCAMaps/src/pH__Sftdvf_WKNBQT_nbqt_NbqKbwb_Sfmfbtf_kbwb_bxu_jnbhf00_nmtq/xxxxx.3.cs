@@ -12,7 +12,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_bxu_jnb
     /// <summary>
     /// Has no fields and its constructor does nothing, so creating an instance has no effect.
     /// </summary>
-    public class xxxxx
+    public partial class xxxxx
     {
         public xxxxx ()
         {

@@ -5,7 +5,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_jp01_nm
     /// <summary>
     /// This class holds all reachable constants in the input File
     /// </summary>
-    public partial class MapConstants
+    public partial class xxxxx
     {
         /// <summary>
         /// Every field here is public, static and not readonly. Whatever one entry holds is shared

@@ -3,6 +3,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_mboh01_
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     
     
     public partial class xxxxx

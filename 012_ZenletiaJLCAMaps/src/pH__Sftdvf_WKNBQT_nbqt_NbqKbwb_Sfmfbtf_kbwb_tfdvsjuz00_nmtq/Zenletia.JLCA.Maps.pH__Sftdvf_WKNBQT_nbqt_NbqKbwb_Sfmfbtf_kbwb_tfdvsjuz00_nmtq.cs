@@ -12,7 +12,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_tfdvsju
     /// afterwards. Field names carry no meaning; only the string passed to getSymbol decides which
     /// symbol a field holds, so search by the keyword text, not by the field name.
     /// </summary>
-    public class xxxx
+    public partial class xxxx
     {
         public static SymbolAtom m40460 = SymbolTable.getSymbol("%id");
         public static SymbolAtom z140493 = SymbolTable.getSymbol("%dot");

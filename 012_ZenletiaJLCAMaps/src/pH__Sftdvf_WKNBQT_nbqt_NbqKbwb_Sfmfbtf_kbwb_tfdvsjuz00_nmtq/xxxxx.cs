@@ -7,7 +7,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_tfdvsju
 	/// code assigns it. Any rule that reads a field before that assignment gets null rather than an
 	/// atom.
 	/// </summary>
-	public class xxxxx
+	public partial class xxxxx
 	{
 		#region Constant Declarations
 		/// <summary>

@@ -9,7 +9,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_n
 	/// once, when the class is first used, and patterns compare against these atoms, so the string
 	/// passed to getSymbol must match the spelling the rules use exactly.
 	/// </summary>
-	public class xxxx
+	public partial class xxxx
     {
 		/// <summary>
 		/// p1 to p7 and p are pattern placeholders that bind parts of a matched expression. The

@@ -11,7 +11,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ufyu_sf
 /// <summary>
 /// Declares no members, so referring to this class adds no matching or rewriting behaviour.
 /// </summary>
-public  class xxxxx
+public  partial class xxxxx
 {
 } 
 }

@@ -10,7 +10,7 @@ using System;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_vujm00_nmtq
 {
-    public class xxxxx
+    public partial class xxxxx
     {
     }
 }

@@ -7,7 +7,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_vujm00_
 	/// Static holder for the rule-map slots. No instance state is kept, so every reader and writer
 	/// in the application domain shares the same fields.
 	/// </summary>
-	public class xxxxx
+	public partial class xxxxx
 	{
 		/// <summary>
 		/// Every slot starts as null. A slot that is read before it is assigned yields null, so a

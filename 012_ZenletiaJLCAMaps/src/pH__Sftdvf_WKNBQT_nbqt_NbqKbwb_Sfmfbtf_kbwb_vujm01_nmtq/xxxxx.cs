@@ -8,7 +8,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_vujm01_nmtq
 {
-    public class xxxxx
+    public partial class xxxxx
     {
         #region Constructor(s)
         public xxxxx()

@@ -11,7 +11,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwby_tfswmf
 	/// <summary>
 	/// Has no members besides an empty constructor, so creating one has no effect.
 	/// </summary>
-	public class xxxxx
+	public partial class xxxxx
 	{
 		public xxxxx()
 		{

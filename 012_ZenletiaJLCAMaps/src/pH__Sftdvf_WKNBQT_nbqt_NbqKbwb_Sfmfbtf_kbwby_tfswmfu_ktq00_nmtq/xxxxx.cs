@@ -10,7 +10,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwby_tfswmf
     /// is still a separate object built by its own constructor call, so code that compares these
     /// fields by reference will treat equal texts as different atoms.
     /// </summary>
-    public class xxxxx
+    public partial class xxxxx
     {
         public static StringAtom z134595 = new StringAtom("E");
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using A=Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-using L=Zenletia.Kablok.Runtime.parser.sexpressions.lists;
 
 namespace Zenletia.JLCA.Maps.renvaVo
 {

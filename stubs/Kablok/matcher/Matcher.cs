@@ -86,12 +86,12 @@ namespace Zenletia.Kablok.Runtime.matcher
     public class WfeHelper
     {
         /// <summary>The expression when it is a list headed by functor, else null.</summary>
-        public static Sexp wfeFunctorCheckExpression(Sexp exp, Sexp functor)
+        public static Compound wfeFunctorCheckExpression(Sexp exp, Sexp functor)
         {
             exp = wfeCheckExpression(exp);
             Compound c = exp as Compound;
             if (c == null || c == Compound.nil || c.car == null) return null;
-            return c.car.equalp(functor) ? exp : null;
+            return c.car.equalp(functor) ? c : null;
         }
 
         /// <summary>The expression when it is well formed (a typed expression gives its expression),
