@@ -12,7 +12,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Kablok.Runtime.evaluator.environments
 {
-    public class Binding
+    /// <summary>A name and its value; as an expression, a binding stands for its first value.</summary>
+    public class Binding : Sexp
     {
         public readonly SymbolAtom name;
         public Flowable value;
@@ -22,13 +23,16 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public Binding(Zenletia.Kablok.Runtime.utils.Symbol name, Flowable value) : this((SymbolAtom)name, value) { }
         public Binding(Flowable name, Flowable value) : this(name.getHead(), value) { }
 
-        public Sexp firstValue() { return value.getHead(); }
+        public override Sexp firstValue() { return value.getHead(); }
+
+        public override string ToString() { return "(" + name + " " + value.getHead() + ")"; }
     }
 
     public interface Frame : Flowable
     {
         Frame addBinding(Binding b);
         Binding getBinding(SymbolAtom name);
+        Binding getBinding(Sexp name);
         Flowable getValue(SymbolAtom name);
     }
 
@@ -50,6 +54,8 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
                 if (f.binding.name == name) return f.binding;
             return null;
         }
+
+        public Binding getBinding(Sexp name) { return getBinding(((Variable)name).symbol()); }
 
         public Flowable getValue(SymbolAtom name)
         {

@@ -24,7 +24,7 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions
 
         public virtual Sexp Convert() { return this; }
 
-        public virtual Flowable firstValue() { return this; }
+        public virtual Sexp firstValue() { return this; }
 
         public override int GetHashCode() { return base.GetHashCode(); }
     }
