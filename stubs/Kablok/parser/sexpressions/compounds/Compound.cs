@@ -16,7 +16,7 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
         /// <summary>The empty list; compared by reference.</summary>
         public static readonly Compound nil = new Compound();
         /// <summary>Prepends one element to a list.</summary>
-        public static readonly InternalFunction consFunc = new ConsFunction();
+        public static readonly LOACons consFunc = new LOACons();
         /// <summary>Splices a whole list (or segment) in front of a list.</summary>
         public static readonly LOAppend appendFunc = new LOAppend();
 
@@ -103,6 +103,9 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
             return sb.Append(')').ToString();
         }
 
+        /// <summary>The function of consFunc.</summary>
+        public sealed class LOACons : ConsFunction { }
+
         /// <summary>The function of appendFunc.</summary>
         public sealed class LOAppend : InternalFunction
         {
@@ -116,8 +119,8 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
         }
     }
 
-    /// <summary>The function of Compound.consFunc.</summary>
-    public sealed class ConsFunction : InternalFunction
+    /// <summary>Prepends one element to a list: the kind of Compound.consFunc.</summary>
+    public class ConsFunction : InternalFunction
     {
         public override Flowable combine(Sexp x, Sexp y) { return new Compound(x, y as Compound ?? Compound.nil); }
     }
