@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_Hsbnnbs_Svmft_norrerex {
 public partial class ClosureDispatchAtom : ClosureAtom
 {
     /// <summary>
@@ -311,4 +312,5 @@ public partial class ClosureDispatchAtom : ClosureAtom
     {
         return this.z144159(env, globals);
     }
+}
 }

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_Hsbnnbs_Svmft_norrerex {
 public partial class ClosureDispatchAtom
     : ClosureAtom {
     public Flowable z144353(Sexp exp, Frame cframe, Environment env, Globals globals) {
@@ -292,4 +293,5 @@ public partial class ClosureDispatchAtom
     public Flowable m44278(Compound exp, Frame cframe, Environment env, Globals globals) {
         return z144239(exp, cframe, env, globals);
     }
+}
 }

@@ -15,6 +15,7 @@ using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex {
     public partial class PatternClosure:ClosureAtom {
 	/// <summary>
 	/// Resumes a suspended matching step: label selects the continuation, state holds the values
@@ -469,4 +470,5 @@ else return KStream.theEmptyStream;
 		// early.
 		return retval;
 	}
+}
 }

@@ -1,4 +1,4 @@
-namespace Zenletia.Evaluator
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_Hsbnnbs_Svmft_norrerex
 {
     using System;
     using streams = Zenletia.Kablok.Runtime.evaluator.streams;

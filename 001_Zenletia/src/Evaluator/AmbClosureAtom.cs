@@ -1,4 +1,4 @@
-namespace Zenletia.Evaluator
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
 	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 	using System;

@@ -28,12 +28,12 @@ namespace Zenletia.Evaluator
 			switch (label)
 			{
 							case 2073:  {
-						exp = env.lookupVariable(Symbols.ListSymbol);
+						exp = env.lookupVariable(TypeOperators.Symbols.ListSymbol);
 					}
 					break;
 				
 							case 2074:  {
-						exp = env.setVariable(Symbols.ListSymbol, env.lookupVariable(Symbols.ApplySymbol).apply((Compound)Compound.nil, null, globals));
+						exp = env.setVariable(TypeOperators.Symbols.ListSymbol, env.lookupVariable(TypeOperators.Symbols.ApplySymbol).apply((Compound)Compound.nil, null, globals));
 					}
 					break;
 				
@@ -51,7 +51,7 @@ namespace Zenletia.Evaluator
 			Zenletia.Kablok.Runtime.evaluator.environments.Frame frame = PairFrame.nil;
 			if (!ReferenceEquals(exp, Compound.nil) && ReferenceEquals(exp.cdr, Compound.nil))
 			{
-				frame = frame.addBinding(new Binding(Symbols.HeadSymbol, exp.car));
+				frame = frame.addBinding(new Binding(TypeOperators.Symbols.HeadSymbol, exp.car));
 				return frame;
 			}
 			else
@@ -66,7 +66,7 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable EvaluateWithBindings(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return env.lookupVariable(Symbols.CombineSymbol).apply((ExpandTail(env, globals).cross(Compound.consFunc, (ExpandSequence(env, globals).cross(Compound.consFunc, Compound.nil)))), (Flowable) null, globals);
+			return env.lookupVariable(TypeOperators.Symbols.CombineSymbol).apply((ExpandTail(env, globals).cross(Compound.consFunc, (ExpandSequence(env, globals).cross(Compound.consFunc, Compound.nil)))), (Flowable) null, globals);
 		}
 
 		/// <summary>
@@ -76,7 +76,7 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Flowable ExpandSequence(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Globals globals)
 		{
-			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp tail = env.lookupVariable(Symbols.TypeOfSymbol).apply(env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals).getHead();
+			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp tail = env.lookupVariable(TypeOperators.Symbols.TypeOfSymbol).apply(env.lookupVariable(TypeOperators.Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals).getHead();
 			Zenletia.Kablok.Runtime.evaluator.streams.Flowable p1 = null;
 			Zenletia.Kablok.Runtime.evaluator.environments.Frame frame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
 			// The plain-functor test must run first, because the fallback binding never fails and
@@ -84,12 +84,12 @@ namespace Zenletia.Evaluator
 			if (!ReferenceEquals(p1 = CheckFunctorFrame(tail, frame, env, globals), Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
 			{
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame) p1.getHead());
-				return env.lookupVariable(Symbols.PlainValueSymbol).apply(env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals);
+				return env.lookupVariable(TypeOperators.Symbols.PlainValueSymbol).apply(env.lookupVariable(TypeOperators.Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals);
 			}
 			else if (!ReferenceEquals(p1 = AddBindingToFrame(tail, Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil, env, globals), Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
 			{
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame) p1.getHead());
-				return env.lookupVariable(Symbols.TypedValueSymbol).apply(env.lookupVariable(Symbols.ValueSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), (Flowable) null, globals);
+				return env.lookupVariable(TypeOperators.Symbols.TypedValueSymbol).apply(env.lookupVariable(TypeOperators.Symbols.ValueSymbol).cross(Compound.consFunc, env.lookupVariable(TypeOperators.Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), (Flowable) null, globals);
 			}
 			else
 				return Globals.FALSE;
@@ -99,7 +99,7 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable AddBindingToFrame(Sexp expr, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(Symbols.ValueSymbol, expr));
+			cframe = cframe.addBinding(new Binding(TypeOperators.Symbols.ValueSymbol, expr));
 			return cframe;
 		}
 
@@ -109,7 +109,7 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable CheckFunctorFrame(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression ( exp, (Sexp) Symbols.PlainFunctorSymbol)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression ( exp, (Sexp) TypeOperators.Symbols.PlainFunctorSymbol)) != null)
 				return FinishNilFrame(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
@@ -127,31 +127,31 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable ExpandTail(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp tail = env.lookupVariable(Symbols.TypeOfSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals).getHead();
+			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp tail = env.lookupVariable(TypeOperators.Symbols.TypeOfSymbol).apply(env.lookupVariable(TypeOperators.Symbols.FirstSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals).getHead();
 			Zenletia.Kablok.Runtime.evaluator.streams.Flowable p1 = null;
 			Zenletia.Kablok.Runtime.evaluator.environments.Frame frame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
 			if (!ReferenceEquals(p1 = CheckFunctorTail(tail, frame, env, globals), Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
 			{
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame) p1.getHead());
-				return env.lookupVariable(Symbols.PlainValueSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals);
+				return env.lookupVariable(TypeOperators.Symbols.PlainValueSymbol).apply(env.lookupVariable(TypeOperators.Symbols.FirstSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals);
 			}
 			else if (!ReferenceEquals(p1 = AddTailBinding(tail, Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil, env, globals), Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
 			{
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame) p1.getHead());
-				return env.lookupVariable(Symbols.TypedValueSymbol).apply(env.lookupVariable(Symbols.ValueSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, Compound.nil)), (Flowable) null, globals);
+				return env.lookupVariable(TypeOperators.Symbols.TypedValueSymbol).apply(env.lookupVariable(TypeOperators.Symbols.ValueSymbol).cross(Compound.consFunc, env.lookupVariable(TypeOperators.Symbols.FirstSymbol).cross(Compound.consFunc, Compound.nil)), (Flowable) null, globals);
 			}
 			else
 				return Globals.FALSE;
 		}
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable AddTailBinding(Sexp expr, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(Symbols.ValueSymbol, expr));
+			cframe = cframe.addBinding(new Binding(TypeOperators.Symbols.ValueSymbol, expr));
 			return cframe;
 		}
 
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable CheckFunctorTail(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression ( exp, (Sexp) Symbols.PlainFunctorSymbol)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression ( exp, (Sexp) TypeOperators.Symbols.PlainFunctorSymbol)) != null)
 				return FinishTailFrame(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
@@ -168,7 +168,7 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable DefineAndForce(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			env.defineVariable(Symbols.ResultSymbol, env.lookupVariable(Symbols.PairSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), (Flowable) null, globals)).forceAllSolutions();
+			env.defineVariable(TypeOperators.Symbols.ResultSymbol, env.lookupVariable(TypeOperators.Symbols.PairSymbol).apply(env.lookupVariable(TypeOperators.Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(TypeOperators.Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), (Flowable) null, globals)).forceAllSolutions();
 			return ResolveDefinition(env, globals);
 		}
 		/// <summary>
@@ -178,19 +178,19 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable ResolveDefinition(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp tail = env.lookupVariable(Symbols.DefinitionCheckSymbol).apply(env.lookupVariable(Symbols.ResultSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.ExpectedTypeSymbol).cross(Compound.consFunc, Compound.nil)), (Flowable) null, globals).getHead();
+			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp tail = env.lookupVariable(TypeOperators.Symbols.DefinitionCheckSymbol).apply(env.lookupVariable(TypeOperators.Symbols.ResultSymbol).cross(Compound.consFunc, env.lookupVariable(TypeOperators.Symbols.ExpectedTypeSymbol).cross(Compound.consFunc, Compound.nil)), (Flowable) null, globals).getHead();
 			Zenletia.Kablok.Runtime.evaluator.streams.Flowable p1 = null;
 			Zenletia.Kablok.Runtime.evaluator.environments.Frame frame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
 			// The definition-check test must come before ReturnFrame, which accepts anything.
 			if (!ReferenceEquals(p1 = CheckFunctorDefinition(tail, frame, env, globals), Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
 			{
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame) p1.getHead());
-				return env.lookupVariable(Symbols.FailSymbol).apply(Compound.nil, (Flowable) null, globals);
+				return env.lookupVariable(TypeOperators.Symbols.FailSymbol).apply(Compound.nil, (Flowable) null, globals);
 			}
 			else if (!ReferenceEquals(p1 = ReturnFrame(tail, Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil, env, globals), Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
 			{
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame) p1.getHead());
-				return env.lookupVariable(Symbols.ResultSymbol);
+				return env.lookupVariable(TypeOperators.Symbols.ResultSymbol);
 			}
 			else
 				return Globals.FALSE;
@@ -202,7 +202,7 @@ namespace Zenletia.Evaluator
 
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable CheckFunctorDefinition(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression ( exp, (Sexp) Symbols.DefinitionCheckSymbol)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression ( exp, (Sexp) TypeOperators.Symbols.DefinitionCheckSymbol)) != null)
 				return ApplyAllInOrder(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
@@ -234,8 +234,8 @@ namespace Zenletia.Evaluator
 		{
 			if (!ReferenceEquals(exp, Compound.nil) && ReferenceEquals(exp.cdr, Compound.nil))
 			{
-				if (!exp.car.equalp(Symbols.MatchSymbol))
-					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp((Sexp) Symbols.MatchSymbol))
+				if (!exp.car.equalp(TypeOperators.Symbols.MatchSymbol))
+					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp((Sexp) TypeOperators.Symbols.MatchSymbol))
 						return KStream.theEmptyStream;
 
 				return cframe;
@@ -245,7 +245,7 @@ namespace Zenletia.Evaluator
 		}
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable CheckFunctorBegin(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression ( exp, (Sexp) Symbols.EqualFunctorSymbol)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression ( exp, (Sexp) TypeOperators.Symbols.EqualFunctorSymbol)) != null)
 				return CloseFrameIfNil(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
@@ -260,7 +260,7 @@ namespace Zenletia.Evaluator
 	
 	public Zenletia.Kablok.Runtime.evaluator.streams.Flowable EvaluateDefinitions(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return env.lookupVariable(Symbols.FlatMapSymbol).apply(env.lookupVariable(Symbols.ListSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals).flatmap(new ifinternalfunction(2074, 2073, this, env, globals));
+			return env.lookupVariable(TypeOperators.Symbols.FlatMapSymbol).apply(env.lookupVariable(TypeOperators.Symbols.ListSymbol).cross(Compound.consFunc, Compound.nil), (Flowable) null, globals).flatmap(new ifinternalfunction(2074, 2073, this, env, globals));
 		}
 		
 	/// <summary>
@@ -328,7 +328,7 @@ namespace Zenletia.Evaluator
 			}
 			if (ReferenceEquals(frame, Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
 			{
-				if (ReferenceEquals(exp, Symbols.EmptyMarkSymbol))
+				if (ReferenceEquals(exp, TypeOperators.Symbols.EmptyMarkSymbol))
 					level00 = Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 				else
 					if(exp is SymbolAtom)

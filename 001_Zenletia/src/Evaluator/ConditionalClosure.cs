@@ -1,6 +1,7 @@
 namespace Zenletia.Evaluator
 {
 	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SymbolCatalog;
+	using Keywords = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.Keywords;
 	using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 	using Zenletia.Kablok.Runtime.utils;
 	using Zenletia.Kablok.Runtime.matcher;

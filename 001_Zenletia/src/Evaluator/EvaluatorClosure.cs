@@ -31,10 +31,10 @@ namespace Zenletia.Evaluator
                 case 2076 : 
                     // Calls the Apply primitive with no arguments and stores its result in
                     // ListSymbol, replacing the nil set by DefineConstructorVariable.
-                    result = env.setVariable(Symbols.ListSymbol, env.lookupVariable(Symbols.ApplySymbol).apply(Compound.nil, null, globals));
+                    result = env.setVariable(TypeOperators.Symbols.ListSymbol, env.lookupVariable(TypeOperators.Symbols.ApplySymbol).apply(Compound.nil, null, globals));
                     break;
                 case 2075 : 
-                    result = env.lookupVariable(Symbols.ListSymbol);
+                    result = env.lookupVariable(TypeOperators.Symbols.ListSymbol);
                     break;
                 default: 
                     break;
@@ -50,7 +50,7 @@ namespace Zenletia.Evaluator
         {
             Frame frame = PairFrame.nil;
             if (exp != Compound.nil && exp.cdr == Compound.nil) {
-                frame = frame.addBinding(new Binding(Symbols.HeadSymbol, exp.car));
+                frame = frame.addBinding(new Binding(TypeOperators.Symbols.HeadSymbol, exp.car));
                 return(frame);
             }
             else
@@ -61,20 +61,20 @@ namespace Zenletia.Evaluator
         {
             // Builds (First (Step First Tail)), zips it, takes the product, then maps over the
             // result; every symbol used must already be bound in env.
-            return env.lookupVariable(Symbols.MapSymbol).apply(env.lookupVariable(Symbols.ProductSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.ZipSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.StepSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+            return env.lookupVariable(TypeOperators.Symbols.MapSymbol).apply(env.lookupVariable(TypeOperators.Symbols.ProductSymbol).cross(Compound.consFunc, env.lookupVariable(TypeOperators.Symbols.ZipSymbol).apply(env.lookupVariable(TypeOperators.Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(TypeOperators.Symbols.StepSymbol).apply(env.lookupVariable(TypeOperators.Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(TypeOperators.Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
         }
         
         public Flowable ExpandPairs(Environment env, Globals globals)
         {
             // Applies PairSymbol to the two-element list (First Tail).
-            return env.lookupVariable(Symbols.PairSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), null, globals);
+            return env.lookupVariable(TypeOperators.Symbols.PairSymbol).apply(env.lookupVariable(TypeOperators.Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(TypeOperators.Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), null, globals);
         }
         
         public Flowable ExpandEach(Environment env, Globals globals)
         {
             // FlatMaps over (List); each result then runs label 2076 (reset List) before 2075
             // (read List).
-            return env.lookupVariable(Symbols.FlatMapSymbol).apply(env.lookupVariable(Symbols.ListSymbol).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(2076, 2075, this, env, globals));
+            return env.lookupVariable(TypeOperators.Symbols.FlatMapSymbol).apply(env.lookupVariable(TypeOperators.Symbols.ListSymbol).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(2076, 2075, this, env, globals));
         }
 
         private int closureid = 0;
@@ -130,7 +130,7 @@ namespace Zenletia.Evaluator
             // symbol is returned as given, and anything else, null included, throws
             // UnknownErrorException.
             if (frame == KStream.theEmptyStream)
-                if (exp == Symbols.EmptyMarkSymbol)
+                if (exp == TypeOperators.Symbols.EmptyMarkSymbol)
                     result = KStream.theEmptyStream;
                 else if (exp is SymbolAtom)
                     result = exp;

@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator
 {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex;
 	using TranslatorSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols;
 	/// <summary>
 	/// Rule set for the unsigned shift-right-assignment operator; its calc-type and translation

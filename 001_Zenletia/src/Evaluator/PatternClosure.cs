@@ -7,7 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
-namespace Zenletia.Evaluator
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
 	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
     public partial class PatternClosure : ClosureAtom

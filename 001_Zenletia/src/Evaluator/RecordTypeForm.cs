@@ -20,7 +20,7 @@ namespace Zenletia.Evaluator
 		{
 			// The type name is declared before the constructor is defined so the new form can
 			// register itself under that name.
-			env.declareType(Symbols.TypeNameSymbol);
+			env.declareType(TypeOperators.Symbols.TypeNameSymbol);
 			return env.defineVariable(functor, new RecordTypeForm(env, globals));
 		}
 		public override void execbody(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
@@ -28,16 +28,16 @@ namespace Zenletia.Evaluator
 			// Core forms must be defined first, since the list variable and core closure they set
 			// up are read by the closures defined next.
 			DefineCoreForms(env, globals).forceAllSolutions();
-			env.defineVariable(Symbols.ApplySymbol, new ClosureForm(1, env, globals));
-			env.defineVariable(Symbols.ClosureSymbol, new ClosureForm(2, env, globals));
+			env.defineVariable(TypeOperators.Symbols.ApplySymbol, new ClosureForm(1, env, globals));
+			env.defineVariable(TypeOperators.Symbols.ClosureSymbol, new ClosureForm(2, env, globals));
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable DefineCoreForms(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			// The list starts as the empty compound, so the first read of it sees nil, not an
 			// unbound symbol.
-			env.defineVariable(Symbols.ListSymbol, Compound.nil).forceAllSolutions();
-			return env.defineVariable(Symbols.CoreSymbol, new ClosureForm(0, env, globals));
+			env.defineVariable(TypeOperators.Symbols.ListSymbol, Compound.nil).forceAllSolutions();
+			return env.defineVariable(TypeOperators.Symbols.CoreSymbol, new ClosureForm(0, env, globals));
 		}
 		
 		public override Zenletia.Kablok.Runtime.evaluator.streams.Flowable match(Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Globals globals)
@@ -47,9 +47,9 @@ namespace Zenletia.Evaluator
 			// and tail to b.
 			if(exp.Length() == 2)
 			{
-				frame = frame.addBinding(new Binding(Symbols.FirstSymbol, exp.car));
+				frame = frame.addBinding(new Binding(TypeOperators.Symbols.FirstSymbol, exp.car));
 				exp = exp.cdr;
-				frame = frame.addBinding(new Binding(Symbols.TailSymbol, exp.car));
+				frame = frame.addBinding(new Binding(TypeOperators.Symbols.TailSymbol, exp.car));
 				exp = exp.cdr;
 				return frame;
 			}
@@ -61,12 +61,12 @@ namespace Zenletia.Evaluator
 		/// The constructor also binds the type name to this instance in the given environment, so
 		/// creating a second form replaces that binding.
 		/// </summary>
-		public RecordTypeForm(Zenletia.Kablok.Runtime.evaluator.environments.Environment e, Globals g): base(Symbols.ConstructorNameSymbol)
+		public RecordTypeForm(Zenletia.Kablok.Runtime.evaluator.environments.Environment e, Globals g): base(TypeOperators.Symbols.ConstructorNameSymbol)
 		{ 
 			env = e;
 			globals = g;
-			type = Symbols.TypeNameSymbol;
-			e.defineVariable(Symbols.TypeNameSymbol, this);
+			type = TypeOperators.Symbols.TypeNameSymbol;
+			e.defineVariable(TypeOperators.Symbols.TypeNameSymbol, this);
 		}
 	}
 }

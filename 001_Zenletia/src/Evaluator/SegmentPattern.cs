@@ -90,8 +90,8 @@ namespace Zenletia.Evaluator
 		{
 			env = e;
 			globals = g;
-			type = Zenletia.Evaluator.SpecialFormSymbols.NetVardeclContainer;
-			env.defineVariable(Zenletia.Evaluator.SpecialFormSymbols.NetVardeclContainer, this);
+			type = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.NetVardeclContainer;
+			env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.NetVardeclContainer, this);
 		}
 		
 		/// <summary>
@@ -149,7 +149,7 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindSegment(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.SpecialFormSymbols.RestSymbol, new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.RestSymbol, new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
 			return cframe;
 		}
 		
@@ -176,8 +176,8 @@ namespace Zenletia.Evaluator
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordOne(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.CaseSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.CaseSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.CaseSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.CaseSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			// No binding is added here. The keyword match only gates the segment binding.
 			return cframe;
@@ -185,64 +185,64 @@ namespace Zenletia.Evaluator
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordTwo(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.SynchronizedSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.SynchronizedSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.SynchronizedSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.SynchronizedSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordThree(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.SwitchSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.SwitchSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.SwitchSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.SwitchSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordFour(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.TrySymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.TrySymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.TrySymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.TrySymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordFive(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.DoSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.DoSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.DoSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.DoSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordSix(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.ForSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.ForSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.ForSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.ForSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordSeven(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.WhileSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.WhileSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.WhileSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.WhileSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordEight(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.IfSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.IfSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.IfSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.IfSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordNine(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.SeqSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.SeqSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.SeqSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.SeqSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}
@@ -253,8 +253,8 @@ namespace Zenletia.Evaluator
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeywordTen(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (!exp.equalp(Zenletia.Evaluator.SpecialFormSymbols.FieldsDeclSymbol))
-				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.SpecialFormSymbols.FieldsDeclSymbol))
+			if (!exp.equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.FieldsDeclSymbol))
+				if (!exp.typedExpressionp() || !exp.getExpression().equalp(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_norrerex.SpecialFormSymbols.FieldsDeclSymbol))
 					return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			return cframe;
 		}

@@ -1,6 +1,7 @@
 using System;
 namespace Zenletia.Evaluator
 {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex;
 	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
 	
 	public class SegmentPatternType:Zenletia.Kablok.Runtime.parser.sexpressions.atoms.TypeConstructor

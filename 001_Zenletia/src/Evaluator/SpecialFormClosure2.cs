@@ -8,6 +8,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using static Zenletia.Kablok.Runtime.evaluator.Globals;
 using static Zenletia.Kablok.Runtime.matcher.MUtils;
+using SymbolTableDotNet = Zenletia.JLCA.SymbolTableDotNet;
 
 namespace Zenletia.Evaluator
 {

@@ -8,7 +8,7 @@ using Zenletia.Kablok.Runtime;
 /// static and not readonly, so any caller can replace an instance and the change is seen by all
 /// other users.
 /// </summary>
-public class TranslationConstants {
+public partial class TranslationConstants {
 /// <summary>
 /// The ~A directive is filled with one argument, so this message expects exactly one value, for
 /// example the file being translated.
@@ -74,6 +74,26 @@ public static StringAtom BeginPreprocessingLabel = new StringAtom("Begin Preproc
 /// </summary>
 public static StringAtom DoubleQuote = new StringAtom("\"");
 public static StringAtom InitFinalizedMessage = new StringAtom("Init Finalized");
+public static SymbolAtom MarkerAtom = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("MarkerAtom");
+public static SymbolAtom m142 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m142");
+public static SymbolAtom m162 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m162");
+public static SymbolAtom m172 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m172");
+public static SymbolAtom m262 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m262");
+public static SymbolAtom m29288 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29288");
+public static SymbolAtom m29316 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29316");
+public static SymbolAtom m29364 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29364");
+public static SymbolAtom m29366 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29366");
+public static SymbolAtom m29368 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29368");
+public static SymbolAtom m302 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m302");
+public static SymbolAtom m312 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m312");
+public static SymbolAtom z1141 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1141");
+public static SymbolAtom z1157 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1157");
+public static SymbolAtom z1161 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1161");
+public static SymbolAtom z1287 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1287");
+public static SymbolAtom z129329 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z129329");
+public static SymbolAtom z129371 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z129371");
+public static SymbolAtom z1313 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1313");
+public static SymbolAtom z1389 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1389");
 } //End of class
 
 } // End of namespace

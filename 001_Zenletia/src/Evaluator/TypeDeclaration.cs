@@ -29,7 +29,7 @@ namespace Zenletia.Evaluator
         /// </summary>
         public static Flowable DeclareTypeVariable(SymbolAtom functor, Environment env, Globals globals)
         {
-            env.declareType(Symbols.TypeNameSymbol);
+            env.declareType(TypeOperators.Symbols.TypeNameSymbol);
             return env.defineVariable(functor, new TypeDeclaration(env, globals));
         }
         
@@ -39,18 +39,18 @@ namespace Zenletia.Evaluator
             // primitives are registered after them.
             DefineConstructorVariable(env, globals).forceAllSolutions();
             //Build-in Primitive definitions.
-            env.defineVariable(Symbols.ApplySymbol, new EvaluatorClosure(1, env, globals));
+            env.defineVariable(TypeOperators.Symbols.ApplySymbol, new EvaluatorClosure(1, env, globals));
             // The number given to EvaluatorClosure picks its branch in apply: 0 core, 1 apply, 2
             // closure.
-            env.defineVariable(Symbols.ClosureSymbol, new EvaluatorClosure(2, env, globals));
+            env.defineVariable(TypeOperators.Symbols.ClosureSymbol, new EvaluatorClosure(2, env, globals));
         }
         
         public Flowable DefineConstructorVariable(Environment env, Globals globals)
         {
             // ListSymbol starts as nil; label 2076 in EvaluatorClosure.ifmethod later overwrites
             // it with setVariable, so it must already be defined here.
-            env.defineVariable(Symbols.ListSymbol, Compound.nil).forceAllSolutions();
-            return env.defineVariable(Symbols.CoreSymbol, new EvaluatorClosure(0, env, globals));
+            env.defineVariable(TypeOperators.Symbols.ListSymbol, Compound.nil).forceAllSolutions();
+            return env.defineVariable(TypeOperators.Symbols.CoreSymbol, new EvaluatorClosure(0, env, globals));
         }
         
         /// <summary>
@@ -62,11 +62,11 @@ namespace Zenletia.Evaluator
             Frame frame = PairFrame.nil;
 
             if (exp.Length() == 2) {
-              frame = frame.addBinding(new Binding(Symbols.FirstSymbol, exp.car));
+              frame = frame.addBinding(new Binding(TypeOperators.Symbols.FirstSymbol, exp.car));
               // exp is advanced locally to reach the second element; the final advance leaves exp
               // at the end and is not read afterwards.
               exp = exp.cdr;
-              frame = frame.addBinding(new Binding(Symbols.TailSymbol, exp.car));
+              frame = frame.addBinding(new Binding(TypeOperators.Symbols.TailSymbol, exp.car));
               exp = exp.cdr;
               return(frame);
             }
@@ -75,14 +75,14 @@ namespace Zenletia.Evaluator
         }
         
         public TypeDeclaration(Environment e, Globals g)
-             : base(Symbols.ConstructorNameSymbol)
+             : base(TypeOperators.Symbols.ConstructorNameSymbol)
         {
             env = e;
             globals = g;
-            type = Symbols.TypeNameSymbol;
+            type = TypeOperators.Symbols.TypeNameSymbol;
             // Registers this instance under TypeNameSymbol as soon as it is built, so constructing
             // one has a side effect on e.
-            e.defineVariable(Symbols.TypeNameSymbol, this);
+            e.defineVariable(TypeOperators.Symbols.TypeNameSymbol, this);
         }
     }
 }

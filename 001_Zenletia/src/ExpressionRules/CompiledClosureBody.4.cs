@@ -298,12 +298,12 @@ namespace Zenletia.ExpressionRules
         {
             Frame frameToUse = cframe;
             Flowable matchresult = ((Flowable)null);
-            matchresult = (FilterDisjunct((BindDisjunct(exp, cframe, env, globals)),env,globals));
+            matchresult = (FilterParamIsNull((BindNullCheckParam(exp, cframe, env, globals)),env,globals));
             return (matchresult.interleave(new GenericPromise(this,24,exp,frameToUse,env,globals)));
         }
         public Flowable EvaluateDeferred(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            return FilterDeferred((BindDeferred(exp, cframe, env, globals)),env,globals);
+            return FilterParamInheritsFrame((BindFrameCheckParam(exp, cframe, env, globals)),env,globals);
         }
     }
 	

@@ -36,11 +36,11 @@ namespace Zenletia.ExpressionRules
       switch (closureid)
       {
         case 0:
-          q=LogicQuery(args,env,globals);
+          q=MatchFieldDeclaration(args,env,globals);
           // The nested if has no braces, so the else binds to the inner test: flatmap runs only
           // for a non-empty stream when exp is CallXOperator.
           if (q!=KStream.theEmptyStream)
-          if(exp!=SymbolAtoms.CallXOperator) returnvalue=AddJoinedResult(env.adjoin((Frame)q.getHead()),globals);
+          if(exp!=SymbolAtoms.CallXOperator) returnvalue=Run(env.adjoin((Frame)q.getHead()),globals);
           else returnvalue=q.flatmap(new GenericInternalFunction(this,21,new object[]{globals}));
 
           break;
@@ -93,19 +93,19 @@ namespace Zenletia.ExpressionRules
         case 10: returnvalue=BindFourFields((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
         case 11: returnvalue=DispatchSegment((Sexp)state[0],(Frame)state[1],(Environment)state[2],(Globals)state[3]);break;
         case 12: if(Globals.FALSE!=arg)returnvalue=(Flowable)state[0]; else return KStream.theEmptyStream; break;
-        case 13: returnvalue=MatchConjunction((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
+        case 13: returnvalue=BindParts2((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
         case 14: if(Globals.FALSE!=arg)returnvalue=(Flowable)state[0]; else return KStream.theEmptyStream; break;
-        case 15: returnvalue=ConjoinTail((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
-        case 16: returnvalue=EvaluateLogicQuery((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
-        case 17: returnvalue=DispatchLogicQuery((Sexp)state[0],(Frame)state[1],(Environment)state[2],(Globals)state[3]);break;
+        case 15: returnvalue=MatchVerticalText((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
+        case 16: returnvalue=BindParts((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
+        case 17: returnvalue=MatchSegmentFallback((Sexp)state[0],(Frame)state[1],(Environment)state[2],(Globals)state[3]);break;
         case 18: if(Globals.FALSE!=arg)returnvalue=(Flowable)state[0]; else return KStream.theEmptyStream; break;
-        case 19: returnvalue=MatchConjunctionTail((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
-        case 20: returnvalue=Conjoin((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
+        case 19: returnvalue=MatchLastFieldDecl((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
+        case 20: returnvalue=MatchModifiersThenRest((Compound)state[0],(Frame)arg,(Environment)state[1],(Globals)state[2]);break;
         // arg is a stream element; its head frame is joined onto this closure's environment. The
         // shared static field means concurrent queries overwrite each other's value, so it is only
         // meaningful right after this assignment.
         case 21: InternalFunction.addjoinresult=env.adjoin((Frame)arg.getHead());
-          returnvalue=AddJoinedResult(InternalFunction.addjoinresult,(Globals)state[0]);break;
+          returnvalue=Run(InternalFunction.addjoinresult,(Globals)state[0]);break;
         case 22: if(Globals.FALSE!=arg)returnvalue=(Flowable)state[0]; else return KStream.theEmptyStream; break;
         case 23: if(Globals.FALSE!=arg)returnvalue=(Flowable)state[0]; else return KStream.theEmptyStream; break;
         case 24: returnvalue=EvaluateDeferred((Sexp)state[0],(Frame)state[1],(Environment)state[2],(Globals)state[3]);break;

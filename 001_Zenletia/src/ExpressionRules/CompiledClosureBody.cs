@@ -115,9 +115,9 @@ namespace Zenletia.ExpressionRules
 					break;
 				
 				
-				// Delegates to RunSecondQuery; its result is returned unchanged and may be any
+				// Delegates to AddArrayFieldVariable; its result is returned unchanged and may be any
 				// Flowable, not only TRUE or FALSE.
-				case 584:  result = (RunSecondQuery(env, globals));
+				case 584:  result = (AddArrayFieldVariable(env, globals));
 					break;
 				
 				

@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.ClassDeclaration
 {
 	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SymbolCatalog;
+	using DeclarationRegistrar = Zenletia.Evaluator.ClassDeclarationRules.ClassDeclarationTypeConstructor;
 
 	public class ClassDeclarationModule : FileBase
 	{

@@ -109,21 +109,21 @@ result = ((ClassDeclarationTypeConstructor)this).BindPatternVariables((Zenletia.
 			// ListBuildAtom indices 0 to 3 select distinct behaviours and are paired with the
 			// variables defined just before each of them. Keep index and variable together when
 			// reordering.
-			env.defineVariable(SymbolCatalog.InsertAxVariableSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ListBuildAtom(0, env, globals));
+			env.defineVariable(SymbolCatalog.InsertAxVariableSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ListBuildAtom(0, env, globals));
 			env.defineVariable(SymbolCatalog.InnerClassesSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals));
-			env.defineVariable(SymbolCatalog.InsertClassSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ListBuildAtom(1, env, globals));
+			env.defineVariable(SymbolCatalog.InsertClassSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ListBuildAtom(1, env, globals));
 			// Starts as nil, meaning no enclosing instance type until
 			// SetEnclosingInstanceTypeSymbol (ListBuildAtom 2) sets one.
 			env.defineVariable(SymbolCatalog.EnclosingInstanceTypeSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil);
-			env.defineVariable(SymbolCatalog.SetEnclosingInstanceTypeSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ListBuildAtom(2, env, globals));
+			env.defineVariable(SymbolCatalog.SetEnclosingInstanceTypeSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ListBuildAtom(2, env, globals));
 			env.defineVariable(SymbolCatalog.IsJspOrServletSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE);
-			env.defineVariable(SymbolCatalog.SetIsJspOrServletSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ListBuildAtom(3, env, globals));
-			env.defineVariable(SymbolCatalog.PreProcessSymbol, new Zenletia.Evaluator.ClassDeclarationRules.PatternClosure(0, env, globals));
+			env.defineVariable(SymbolCatalog.SetIsJspOrServletSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ListBuildAtom(3, env, globals));
+			env.defineVariable(SymbolCatalog.PreProcessSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.PatternClosure(0, env, globals));
 			// The rule tables are defined after all the state variables above, so the closures are
 			// created once those variables exist in env.
 			this.DefineRuleTables(env, globals).forceAllSolutions();
 			// TransSymbol is defined last, after every variable and rule table it shares env with.
-			env.defineVariable(SymbolCatalog.TransSymbol, new Zenletia.Evaluator.ClassDeclarationRules.QueryClosure(0, env, globals));
+			env.defineVariable(SymbolCatalog.TransSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.QueryClosure(0, env, globals));
 		}
 
 		/// <summary>
@@ -136,20 +136,20 @@ result = ((ClassDeclarationTypeConstructor)this).BindPatternVariables((Zenletia.
 		{
 			// PatternClosure indices 1 to 3 all go under InsertParamSymbol. Index 0 is used
 			// separately for PreProcessSymbol in execbody.
-			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.ClassDeclarationRules.PatternClosure(1, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.ClassDeclarationRules.PatternClosure(2, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.ClassDeclarationRules.PatternClosure(3, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.AddVisualInitializationsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ConditionalClosure(0, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ConditionalClosure(1, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ConditionalClosure(2, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ConditionalClosure(3, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.PatternClosure(1, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.PatternClosure(2, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.PatternClosure(3, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.AddVisualInitializationsSymbol, new Zenletia.Evaluator.ConditionalClosure(0, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ConditionalClosure(1, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ConditionalClosure(2, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ConditionalClosure(3, env, globals)).forceAllSolutions();
 			// The fourth ModifyConstructorsSymbol entry is a QueryClosure2, not a
 			// ConditionalClosure like the three before it.
-			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.QueryClosure2(0, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.SetInsideVisualClassSymbol, new Zenletia.Evaluator.ClassDeclarationRules.QueryClosure2(1, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.ClassInfoSeparationSymbol, new Zenletia.Evaluator.ClassDeclarationRules.QueryClosure2(2, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.QueryClosure2(0, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.SetInsideVisualClassSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.QueryClosure2(1, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.ClassInfoSeparationSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.QueryClosure2(2, env, globals)).forceAllSolutions();
 			// Returned unforced; execbody forces it.
-			return env.defineVariable(SymbolCatalog.ClassInfoSeparationSymbol, new Zenletia.Evaluator.ClassDeclarationRules.QueryClosure2(3, env, globals));
+			return env.defineVariable(SymbolCatalog.ClassInfoSeparationSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.QueryClosure2(3, env, globals));
 		}
 
 		/// <summary>
@@ -163,8 +163,8 @@ result = ((ClassDeclarationTypeConstructor)this).BindPatternVariables((Zenletia.
 			env.defineVariable(SymbolCatalog.EmbeddedCommentsSymbol, env.lookupVariable(SymbolCatalog.DollarEmbeddedCommentsSymbol).apply(this.ResolveRuleChain(env, globals).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
 			// SolutionCollectorAtom indices 2 and 3 are used here. Indices 0 and 1 belong to the
 			// footer comments in DefineSequenceRules.
-			env.defineVariable(SymbolCatalog.SetEmbeddedCommentsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.SolutionCollectorAtom(2, env, globals)).forceAllSolutions();
-			return env.defineVariable(SymbolCatalog.GetEmbeddedCommentsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.SolutionCollectorAtom(3, env, globals));
+			env.defineVariable(SymbolCatalog.SetEmbeddedCommentsSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SolutionCollectorAtom(2, env, globals)).forceAllSolutions();
+			return env.defineVariable(SymbolCatalog.GetEmbeddedCommentsSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SolutionCollectorAtom(3, env, globals));
 		}
 
 		/// <summary>
@@ -440,12 +440,12 @@ result = ((ClassDeclarationTypeConstructor)this).BindPatternVariables((Zenletia.
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable DefineSequenceRules(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			env.defineVariable(SymbolCatalog.HeaderCommentsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.AddHeaderCommentsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ClauseClosure(2, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.GetHeaderCommentsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ClauseClosure(3, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.AddHeaderCommentsSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ClauseClosure(2, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.GetHeaderCommentsSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ClauseClosure(3, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.FooterCommentsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.AddFooterCommentsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.SolutionCollectorAtom(0, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.AddFooterCommentsSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SolutionCollectorAtom(0, env, globals)).forceAllSolutions();
 			// Returned unforced; execbody forces it.
-			return env.defineVariable(SymbolCatalog.GetFooterCommentsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.SolutionCollectorAtom(1, env, globals));
+			return env.defineVariable(SymbolCatalog.GetFooterCommentsSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.SolutionCollectorAtom(1, env, globals));
 		}
 
 		/// <summary>
@@ -458,13 +458,13 @@ result = ((ClassDeclarationTypeConstructor)this).BindPatternVariables((Zenletia.
 			env.defineVariable(SymbolCatalog.ConstructorParamsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.IsAppletClassSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.AppletHasGetParameterMethodSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.SetAppletHasGetParameterMethodSymbol, new Zenletia.Evaluator.ClassDeclarationRules.GoalClosure(0, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.SetAppletHasGetParameterMethodSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.GoalClosure(0, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.AppletParametersNamesSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.IsStaticClassSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.IsStaticMethodSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.IsLocalClassSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.IsAnonymousClassSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.SetAnonymousClassSymbol, new Zenletia.Evaluator.ClassDeclarationRules.GoalClosure(1, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.SetAnonymousClassSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.GoalClosure(1, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.VisualInitializationsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.InsideVisualClassSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.ClassInfoSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
@@ -473,9 +473,9 @@ result = ((ClassDeclarationTypeConstructor)this).BindPatternVariables((Zenletia.
 			env.defineVariable(SymbolCatalog.CiOtherDeclsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.CiCommentsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.ClassExtraDeclarationsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.SetClassExtraDeclarationsSymbol, new Zenletia.Evaluator.ClassDeclarationRules.GoalClosure(2, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.SetClassExtraDeclarationsSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.GoalClosure(2, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.ClassExtraMethodsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.AddClassExtraMethodSymbol, new Zenletia.Evaluator.ClassDeclarationRules.GoalClosure(3, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.AddClassExtraMethodSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.GoalClosure(3, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.UserControlClassSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.IsAbstractClassSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.evaluator.Globals.FALSE).forceAllSolutions();
 			// The Old* slots start as nil rather than FALSE, unlike the flag variables above.
@@ -492,8 +492,8 @@ result = ((ClassDeclarationTypeConstructor)this).BindPatternVariables((Zenletia.
 			env.defineVariable(SymbolCatalog.OldMigratedClassNameSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil).forceAllSolutions();
 			// ClauseClosure indices 0 and 1 are used here. Indices 2 and 3 are taken by the header
 			// comments in DefineSequenceRules.
-			env.defineVariable(SymbolCatalog.SetEnvironmentSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ClauseClosure(0, env, globals)).forceAllSolutions();
-			return env.defineVariable(SymbolCatalog.RestoreEnvironmentSymbol, new Zenletia.Evaluator.ClassDeclarationRules.ClauseClosure(1, env, globals));
+			env.defineVariable(SymbolCatalog.SetEnvironmentSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ClauseClosure(0, env, globals)).forceAllSolutions();
+			return env.defineVariable(SymbolCatalog.RestoreEnvironmentSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ClauseClosure(1, env, globals));
 		}
 
 		/// <summary>

@@ -1,6 +1,7 @@
 using System;
 namespace Zenletia.Evaluator.Closures
 {
+	using Keywords = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex.Keywords;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
@@ -117,6 +118,7 @@ namespace Zenletia.Evaluator.Closures
 }
 namespace Zenletia.Evaluator.Closures
 {
+	using Keywords = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex.Keywords;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;
@@ -299,6 +301,7 @@ namespace Zenletia.Evaluator.Closures
 }
 namespace Zenletia.Evaluator.Closures
 {
+	using Keywords = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex.Keywords;
 	using Zenletia.Kablok.Runtime.evaluator.environments;
 	using Zenletia.Kablok.Runtime.evaluator.streams;
 	using Zenletia.Kablok.Runtime.parser.sexpressions;

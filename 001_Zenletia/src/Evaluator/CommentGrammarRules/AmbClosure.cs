@@ -7,7 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
-namespace Zenletia.Evaluator.CommentGrammarRules
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_Hsbnnbs_Svmft_norrerex
 {
 	public partial class AmbClosure : ClosureAtom
 	{

@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime;
 namespace Zenletia.Evaluator.Constructors {
+using Symbols = Zenletia.Evaluator.TypeOperators.Symbols;
 public class RelationClosure: ClosureAtom {
 			
 				 /// <exception cref="System.Exception"></exception>

@@ -9,6 +9,7 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.Declarations {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex;
 	using InteropConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.InteropConstants;
 	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog;
 public class ListTypeConstructor: TypeConstructor {

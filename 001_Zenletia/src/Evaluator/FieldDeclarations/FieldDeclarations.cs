@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.FieldDeclarations 
 {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;

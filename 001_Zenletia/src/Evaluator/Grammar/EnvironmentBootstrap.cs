@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 
 namespace Zenletia.Evaluator.Grammar
 {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex;
 	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex.SymbolCatalog;
 /// <summary>
 /// Sets up a fresh environment for the grammar. It pairs each grammar symbol with either the symbol

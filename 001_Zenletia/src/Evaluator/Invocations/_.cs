@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.Evaluator.Invocations
 {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_norrerex;
     /// <summary>
     /// These are shared atoms reused by the rule definitions, so each literal is allocated once.
     /// They are public static fields and not readonly, so any code can replace one and the change
@@ -91,10 +92,10 @@ namespace Zenletia.Evaluator.Invocations
             StreamTypeConstructor.Define(SymbolNames.DollarCall, env, globals).forceAllSolutions();
             // This runs after StreamTypeConstructor, so any rule it defines can see the stream
             // rules already present in env.
-            SecondTypeConstructor.Define(SymbolNames.DollarCall, env, globals).forceAllSolutions();
+            FlowableTypeConstructor.Install(SymbolNames.DollarCall, env, globals).forceAllSolutions();
             // This is the last definition step. Anything defined here can rely on the earlier two
             // being complete.
-            ThirdTypeConstructor.Define(SymbolNames.DollarCall, env, globals).forceAllSolutions();
+            RuleTypeConstructor.DefineInstance(SymbolNames.DollarCall, env, globals).forceAllSolutions();
             // The return value is 1 whatever happened above. A failing Define surfaces only as an
             // exception, never through this value.
             return 1;

@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator;
 namespace Zenletia.Evaluator.MapFunctionMethod
 {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuipe_norrerex;
 
 /// <summary>JLCA package initializator class
 /// </summary>

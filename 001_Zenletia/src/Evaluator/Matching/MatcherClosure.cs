@@ -10,6 +10,8 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.Matching
 {
+	using SymbolConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex.SymbolConstants;
+	using Exception = System.Exception;
 	
 	using IEnvironment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	

@@ -14,7 +14,7 @@ namespace Zenletia.Evaluator.MethodDeclaration
   /// "pname", or "new-mods" and "&gt;&gt;new-mods". Picking the wrong field silently refers to a
   /// different symbol.
   /// </summary>
-  public class TranslationSymbols
+  public partial class TranslationSymbols
   {
     /// <summary>
     /// Texts starting with "%" are grouped here under Marker names, apart from the "$" keyword
@@ -548,5 +548,6 @@ namespace Zenletia.Evaluator.MethodDeclaration
     public static SymbolAtom AfterHead = SymbolTable.getSymbol("after-head");
     public static SymbolAtom SynchronizedMarker = SymbolTable.getSymbol("%synchronized");
     public static SymbolAtom SharedMarker = SymbolTable.getSymbol("%shared");
+    public static SymbolAtom Value = SymbolTable.getSymbol("value");
   }
 }

@@ -1,6 +1,7 @@
 namespace Zenletia.Evaluator.MethodDeclarations {
 	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
 	using SharedAtoms = Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.SharedAtoms;
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;

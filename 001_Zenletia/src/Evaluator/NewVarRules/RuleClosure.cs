@@ -1,6 +1,7 @@
 namespace Zenletia.Evaluator.NewVarRules
 {
 	using CommonAtoms = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Ofx_Wbst_norrerex.CommonAtoms;
+	using SymbolNames = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Ofx_Wbst_norrerex.SymbolNames;
 
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;

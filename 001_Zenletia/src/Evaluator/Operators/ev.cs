@@ -2,6 +2,7 @@ using System;
 using Zenletia.Evaluator.Operators;
 namespace Zenletia.Evaluator.Operators
 {
+using Symbols = Zenletia.Evaluator.TypeOperators.Symbols;
 
 using ifinternalfunction = Zenletia.Kablok.Runtime.utils.ifinternalfunction;
 using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;

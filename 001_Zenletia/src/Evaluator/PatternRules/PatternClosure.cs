@@ -16,7 +16,7 @@ namespace Zenletia.Evaluator.PatternRules
         /// </summary>
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchRoot(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.ModifiersSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.ModifiersSymbol)) != null)
                 return MatchSingleOperand(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -33,7 +33,7 @@ namespace Zenletia.Evaluator.PatternRules
 
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchInnerExpression(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.PublicDeclSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.PublicDeclSymbol)) != null)
                 return MatchEmptyTail3(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -52,7 +52,7 @@ namespace Zenletia.Evaluator.PatternRules
         {
             // Matches a class declaration: modifiers, name, an extends clause and the remaining
             // clauses, in that order.
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.ClassDeclSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.ClassDeclSymbol)) != null)
                 return MatchTwoBindingsThenTail(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -64,14 +64,14 @@ namespace Zenletia.Evaluator.PatternRules
             // are added in order, modifiers first, then the name.
             if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
-                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.ClassInfoModsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
+                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.ClassInfoModsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
                 exp = exp.cdr;
             }
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
             if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
-                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.ClassInfoNameSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
+                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.ClassInfoNameSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
                 exp = exp.cdr;
             }
             else
@@ -123,7 +123,7 @@ namespace Zenletia.Evaluator.PatternRules
 
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchArgumentFunctor(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.BlockSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.BlockSymbol)) != null)
                 return MatchSegmentArgument(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -140,12 +140,12 @@ namespace Zenletia.Evaluator.PatternRules
         /// </summary>
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindSegmentToFrame(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            return cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.ClassInfoStatementsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
+            return cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.ClassInfoStatementsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)));
         }
 
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSegmentFunctor2(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.ImplementsSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.ImplementsSymbol)) != null)
                 return MatchEmptyTailFrame(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -164,7 +164,7 @@ namespace Zenletia.Evaluator.PatternRules
 
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchHeadExpression(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.ExtendsSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.ExtendsSymbol)) != null)
                 return MatchSingleHeadArgument(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -181,7 +181,7 @@ namespace Zenletia.Evaluator.PatternRules
 
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchHeadFunctor2(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.DotSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.DotSymbol)) != null)
                 return MatchRestSequence2(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -210,7 +210,7 @@ namespace Zenletia.Evaluator.PatternRules
         {
             // The single remaining element must equal AnalysisConstants.ClassInfoName; equalp
             // compares it by value, not by reference.
-            if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && (object)exp.cdr == (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && exp.car.equalp((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.AnalysisConstants.ClassInfoName))
+            if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && (object)exp.cdr == (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && exp.car.equalp((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex.AnalysisConstants.ClassInfoName))
                 return cframe;
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -218,7 +218,7 @@ namespace Zenletia.Evaluator.PatternRules
 
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchTargetFunctor(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.IdDeclSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.IdDeclSymbol)) != null)
                 return MatchKeywordLiteral(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -228,7 +228,7 @@ namespace Zenletia.Evaluator.PatternRules
         {
             // The id declaration must hold exactly AnalysisConstants.UserControlName and nothing
             // else.
-            if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && (object)exp.cdr == (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && exp.car.equalp((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.AnalysisConstants.UserControlName))
+            if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && (object)exp.cdr == (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && exp.car.equalp((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex.AnalysisConstants.UserControlName))
                 return cframe;
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -243,7 +243,7 @@ namespace Zenletia.Evaluator.PatternRules
             Zenletia.Kablok.Runtime.evaluator.environments.Frame frame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
             if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
-                frame = frame.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.ClassInfoSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
+                frame = frame.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.ClassInfoSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
                 exp = exp.cdr;
             }
             else
@@ -256,7 +256,7 @@ namespace Zenletia.Evaluator.PatternRules
 
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchPatternFunctor(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertyMarkerSymbol)) != null)
+            if ((object)(exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertyMarkerSymbol)) != null)
                 return MatchPatternSequence(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(object)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -277,7 +277,7 @@ namespace Zenletia.Evaluator.PatternRules
             // The segment starts empty (end equals start) and is bound before the loop; setEnd
             // widens the same bound atom, so later matches see the grown prefix without rebinding.
             Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom segment = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(iseg, exp);
-            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertyModsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)segment));
+            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertyModsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)segment));
             // Tries every split point: the prefix [iseg, exp) becomes PropertyModsSymbol and the
             // rest must match MatchExpressionSequence. The first non-empty split is returned at
             // once and the remaining splits are deferred.
@@ -331,14 +331,14 @@ namespace Zenletia.Evaluator.PatternRules
             // search, which needs exactly two trailing elements after the imps segment.
             if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
-                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertyTypeSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
+                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertyTypeSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
                 exp = exp.cdr;
             }
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
             if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
-                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertyArgsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
+                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertyArgsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
                 exp = exp.cdr;
             }
             else
@@ -354,7 +354,7 @@ namespace Zenletia.Evaluator.PatternRules
             // the suffix must be exactly two elements. For a tail (a b c d), only the split with
             // prefix (a b) can match.
             Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom segment = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(iseg, exp);
-            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertyImpsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)segment));
+            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertyImpsSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)segment));
             for (; (object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil; exp = exp.cdr, segment.setEnd(exp))
                 if ((object)(results = MatchLengthTwo(exp, cframe, env, globals)) != (object)Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
                 {
@@ -382,9 +382,9 @@ namespace Zenletia.Evaluator.PatternRules
             // the setter; any other length fails the match.
             if (exp.Length() == 2)
             {
-                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertyGetSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
+                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertyGetSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertySetSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
+                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertySetSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp.car));
                 exp = exp.cdr;
                 return cframe;
             }
@@ -430,14 +430,14 @@ namespace Zenletia.Evaluator.PatternRules
         {
             // Conses the bound property name onto nil to make a one-argument list, then applies
             // the predicate bound to StringPredicateSymbol to it.
-            return env.lookupVariable(Zenletia.Evaluator.PatternRules.SymbolAtoms.StringPredicateSymbol).apply(env.lookupVariable(Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertyNameSymbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, globals);
+            return env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringPredicateSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertyNameSymbol).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, globals);
         }
 
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindExpression2(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
             // Binds the current element as the property name before the predicate in
             // ApplyMatchResult3 filters it.
-            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.PatternRules.SymbolAtoms.PropertyNameSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp));
+            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.PropertyNameSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)exp));
             return cframe;
         }
     }

@@ -1,4 +1,4 @@
-namespace Zenletia.Evaluator.RuleFunctions {
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_Gvodujpot_norrerex {
 	using AppletStrings = Zenletia.Evaluator.ClassDeclarationFunctions.AppletStrings;
     using System;
     

@@ -9,7 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 using System;
 using System.Runtime.CompilerServices;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-namespace Zenletia.Evaluator.Rules
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_Hsbnnbs_Svmft_norrerex
 {
     public partial class AmbClosure : ClosureAtom
     {

@@ -1,5 +1,5 @@
 using System;
-namespace Zenletia.Evaluator.Rules
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_Hsbnnbs_Svmft_norrerex
 {
 public partial class ClosureDispatchAtom: Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom{
 public Zenletia.Kablok.Runtime.evaluator.streams.Flowable Apply(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) => ApplySegment(exp, cframe, env, globals);

@@ -1,5 +1,8 @@
 namespace Zenletia.Evaluator.Rules
 {
+	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo_Gvodujpot2_norrerex.SymbolCatalog;
+	using Builtins = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo_Gvodujpot2_norrerex.Builtins;
+	using SymbolTableDotNet = Zenletia.JLCA.SymbolTableDotNet;
 	/// <summary>
 	/// Rule closure for the virtual-member modifier check. `closureid` picks the entry point used
 	/// by `apply`: 0 binds a four-part declaration, and 1 binds a single element. The other members

@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.Statements {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex;
 	using StatementSymbols = Zenletia.Evaluator.FlowControlStatements.StatementSymbols;
     public class QueryType : TypeConstructor {
         /// <summary>

@@ -1,5 +1,6 @@
-namespace Zenletia.Evaluator.Translation
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
 {
+	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
 	using SharedAtoms = Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.SharedAtoms;
 	using Zenletia.Kablok.Runtime;
 	using Zenletia.Kablok.Runtime.evaluator;

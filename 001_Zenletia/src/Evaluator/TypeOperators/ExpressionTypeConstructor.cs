@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.Evaluator.TypeOperators
 {
+	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex;
 	/// <summary>
 	/// Rule type for expressions with exactly two parts, a left side and a right side. It is
 	/// registered under the "vj-expression" symbol.

@@ -109,7 +109,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Efdmbsbujpo_Dpogmj
             env = env.adjoin(PairFrame.nil);
             Flowable defined = env.defineVariable(SpecialFormSymbols.SearchedDeclFoundSymbol, Globals.FALSE);
             env.defineVariable(SpecialFormSymbols.SearchedDeclNameSymbol, StringConstants.EmptyString);
-            env.defineVariable(SpecialFormSymbols.SetInfoSymbol, new HeadClosure(3, env, globals));
+            env.defineVariable(SpecialFormSymbols.SetInfoSymbol, new RuleClosure4(3, env, globals));
             env.defineVariable(SpecialFormSymbols.FieldDeclSymbol, SpecialFormSymbols.FieldDeclSymbol);
             env.defineVariable(SpecialFormSymbols.FieldDeclSymbol, new RuleClosure2(0, env, globals));
             return env;
@@ -124,11 +124,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Efdmbsbujpo_Dpogmj
             env = env.adjoin(PairFrame.nil);
             Flowable defined = env.defineVariable(SpecialFormSymbols.OldNameSymbol, StringConstants.EmptyString);
             env.defineVariable(SpecialFormSymbols.NewNameSymbol, StringConstants.EmptyString);
-            env.defineVariable(SpecialFormSymbols.SetInfoSymbol, new HeadClosure(0, env, globals));
+            env.defineVariable(SpecialFormSymbols.SetInfoSymbol, new RuleClosure4(0, env, globals));
             env.defineVariable(SpecialFormSymbols.IdSymbol, SpecialFormSymbols.IdSymbol);
-            env.defineVariable(SpecialFormSymbols.IdSymbol, new HeadClosure(1, env, globals));
+            env.defineVariable(SpecialFormSymbols.IdSymbol, new RuleClosure4(1, env, globals));
             env.defineVariable(SpecialFormSymbols.FieldsDeclSymbol, SpecialFormSymbols.FieldsDeclSymbol);
-            env.defineVariable(SpecialFormSymbols.FieldsDeclSymbol, new HeadClosure(2, env, globals));
+            env.defineVariable(SpecialFormSymbols.FieldsDeclSymbol, new RuleClosure4(2, env, globals));
             return env;
         }
     }

@@ -218,13 +218,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
           result = this.m50982(arg, (Environment)state[0], (Globals)state[1]);
           break;
         case 44:
-          result = this.m51004(arg, (Environment)state[0], (Globals)state[1]);
+          result = this.OnThirdCondition(arg, (Environment)state[0], (Globals)state[1]);
           break;
         case 45:
-          result = this.z151003(arg, (Environment)state[0], (Globals)state[1]);
+          result = this.OnSecondCondition(arg, (Environment)state[0], (Globals)state[1]);
           break;
         case 46:
-          result = this.m51002(arg, (Environment)state[0], (Globals)state[1]);
+          result = this.OnFirstCondition(arg, (Environment)state[0], (Globals)state[1]);
           break;
       }
 
@@ -266,18 +266,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 
           break;
         case 4:
-          formals = this.m51008(args, env, globals);
+          formals = this.BindFourParts(args, env, globals);
 
           if((object)formals != (object)KStream.theEmptyStream) {
-            result = this.m50990(env.adjoin((Frame)(object)formals.getHead()), globals);
+            result = this.EvaluateDefinitions(env.adjoin((Frame)(object)formals.getHead()), globals);
           }
 
           break;
         case 1:
-          formals = this.m50986(args, env, globals);
+          formals = this.BindSevenParts(args, env, globals);
 
           if((object)formals != (object)KStream.theEmptyStream) {
-            result = this.m50848(env.adjoin((Frame)(object)formals.getHead()), globals);
+            result = this.Dispatch(env.adjoin((Frame)(object)formals.getHead()), globals);
           }
 
           break;

@@ -98,7 +98,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		/// it evaluates m50900 in the environment extended with that match. If m50636 has no match,
 		/// the result is Globals.FALSE.
 		/// </summary>
-		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable m50964(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
+		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable ExpandTail(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			// getHead means only the first element of m50636 is examined; any later elements are
 			// ignored.
@@ -123,7 +123,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		/// <summary>
 		/// Returns a stream of frames, and theEmptyStream when the expression fails the check. The
 		/// result must be either that exact empty-stream instance or a stream of frames, because
-		/// m50964 depends on both.
+		/// ExpandTail depends on both.
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable m50978(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp sexp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
@@ -140,7 +140,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 			}
 			else
 			{
-				// This exact shared instance is what m50964 compares against by reference to
+				// This exact shared instance is what ExpandTail compares against by reference to
 				// detect "no match".
 				return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 			}

@@ -10,7 +10,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// 
 	///CONSTANTES IMPORTANTES
 	///
-	public class Builtins
+	public partial class Builtins
 	{
 		public static IntegerAtom MinusOne = new IntegerAtom(-1);
 		public static IntegerAtom Zero = new IntegerAtom(0);
@@ -99,7 +99,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 			((Sexp)env.defineVariable(SymbolCatalog.z150623, new ClosureDispatchAtom(0, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolCatalog.z150847, new ClosureDispatchAtom(1, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolCatalog.z150987, new ClosureDispatchAtom(4, env, globals))).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolCatalog.z151009, new TemplateClosure(0, env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolCatalog.z151009, new Zenletia.Evaluator.Rules.TemplateClosure(0, env, globals))).forceAllSolutions();
 			// Always returns 1; no failure path is reported through this value.
 			return 1;
 		}

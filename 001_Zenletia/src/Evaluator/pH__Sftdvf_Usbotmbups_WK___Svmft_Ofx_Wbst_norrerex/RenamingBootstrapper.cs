@@ -45,16 +45,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Ofx_Wbst_norrerex
 				((Sexp) env.defineVariable(SymbolNames.GetNewVar2Symbol, new RelationalClosure(3,env,globals))).forceAllSolutions();
 			}
 			{
-				((Sexp) env.defineVariable(SymbolNames.GetNewVar2Symbol, new RuleClosure(0,env,globals))).forceAllSolutions();
+				((Sexp) env.defineVariable(SymbolNames.GetNewVar2Symbol, new Zenletia.Evaluator.NewVarRules.RuleClosure(0,env,globals))).forceAllSolutions();
 			}
 			{
-				((Sexp) env.defineVariable(SymbolNames.GetNewVarSymbol, new RuleClosure(1,env,globals))).forceAllSolutions();
+				((Sexp) env.defineVariable(SymbolNames.GetNewVarSymbol, new Zenletia.Evaluator.NewVarRules.RuleClosure(1,env,globals))).forceAllSolutions();
 			}
 			{
-				((Sexp) env.defineVariable(SymbolNames.GetCompletelyNewVarSymbol, new RuleClosure(2,env,globals))).forceAllSolutions();
+				((Sexp) env.defineVariable(SymbolNames.GetCompletelyNewVarSymbol, new Zenletia.Evaluator.NewVarRules.RuleClosure(2,env,globals))).forceAllSolutions();
 			}
 			{
-				((Sexp) env.defineVariable(SymbolNames.NewClassNameSymbol, new RuleClosure(3,env,globals))).forceAllSolutions();
+				((Sexp) env.defineVariable(SymbolNames.NewClassNameSymbol, new Zenletia.Evaluator.NewVarRules.RuleClosure(3,env,globals))).forceAllSolutions();
 			}
 			{
 				((Sexp) env.defineVariable(SymbolNames.GetReferencedLabelSymbol, new QueryClosure(0,env,globals))).forceAllSolutions();

@@ -143,22 +143,22 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___19 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GeneratedCastCs, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.RuleClosure5(0, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___19 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GeneratedCastCs, new Zenletia.Evaluator.RuleClosure5(0, env, globals));
                 strm___19.forceAllSolutions();
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___20 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GeneratedCastCs, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.RuleClosure5(1, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___20 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GeneratedCastCs, new Zenletia.Evaluator.RuleClosure5(1, env, globals));
                 strm___20.forceAllSolutions();
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___21 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GeneratedCastCs, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.RuleClosure5(2, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___21 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GeneratedCastCs, new Zenletia.Evaluator.RuleClosure5(2, env, globals));
                 strm___21.forceAllSolutions();
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___22 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GeneratedCastCs, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.RuleClosure5(3, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___22 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GeneratedCastCs, new Zenletia.Evaluator.RuleClosure5(3, env, globals));
                 strm___22.forceAllSolutions();
             }
 
@@ -247,22 +247,22 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_
             {
                 // The four DefinitionRules variants each go to a different symbol:
                 // TypeExpPredicate, DeclareTempVar, GetNewLabel and TryToContractOperation.
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___39 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.TypeExpPredicate, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.DefinitionRules(0, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___39 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.TypeExpPredicate, new Zenletia.Evaluator.TranslationRules.DefinitionRules(0, env, globals));
                 strm___39.forceAllSolutions();
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___40 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.DeclareTempVar, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.DefinitionRules(1, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___40 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.DeclareTempVar, new Zenletia.Evaluator.TranslationRules.DefinitionRules(1, env, globals));
                 strm___40.forceAllSolutions();
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___41 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GetNewLabel, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.DefinitionRules(2, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___41 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.GetNewLabel, new Zenletia.Evaluator.TranslationRules.DefinitionRules(2, env, globals));
                 strm___41.forceAllSolutions();
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___42 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.TryToContractOperation, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.DefinitionRules(3, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___42 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.TryToContractOperation, new Zenletia.Evaluator.TranslationRules.DefinitionRules(3, env, globals));
                 strm___42.forceAllSolutions();
             }
 
@@ -375,18 +375,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_
             {
                 // RangeStream is created only with even indices here, 0 and 2 for CorrectStatement
                 // and 4 for PutBlockStatement, so its index steps by two rather than one.
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___62 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.CorrectStatement, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.RangeStream(0, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___62 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.CorrectStatement, new Zenletia.Evaluator.Rules.RangeStream(0, env, globals));
                 strm___62.forceAllSolutions();
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___63 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.CorrectStatement, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.RangeStream(2, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___63 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.CorrectStatement, new Zenletia.Evaluator.Rules.RangeStream(2, env, globals));
                 strm___63.forceAllSolutions();
             }
 
             {
                 // PutBlockStatement is bound twice: RangeStream 4, then RuleClosure7 0.
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___64 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.PutBlockStatement, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.RangeStream(4, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___64 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.PutBlockStatement, new Zenletia.Evaluator.Rules.RangeStream(4, env, globals));
                 strm___64.forceAllSolutions();
             }
 
@@ -483,18 +483,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___81 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.CheckForDollarChar, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.LogicClosure(0, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___81 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.CheckForDollarChar, new Zenletia.Evaluator.TranslationRules.LogicClosure(0, env, globals));
                 strm___81.forceAllSolutions();
             }
 
             {
                 // LogicClosure index 1 goes to RenameIfNeeded and index 3 to Wd.
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___82 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.RenameIfNeeded, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.LogicClosure(1, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___82 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.RenameIfNeeded, new Zenletia.Evaluator.TranslationRules.LogicClosure(1, env, globals));
                 strm___82.forceAllSolutions();
             }
 
             {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___83 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.Wd, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.LogicClosure(3, env, globals));
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___83 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.Wd, new Zenletia.Evaluator.TranslationRules.LogicClosure(3, env, globals));
                 strm___83.forceAllSolutions();
             }
 

@@ -1,5 +1,6 @@
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_jowplbujpo_gvodujpot_norrerex {
 	using KnownStrings = Zenletia.Evaluator.InvocationFunctions.KnownStrings;
+	using SymbolNames = Zenletia.Evaluator.InvocationFunctions.SymbolNames;
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;

@@ -74,7 +74,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 		public Flowable MatchFunctorHead4(Sexp exp, Frame cframe, Environment env, Globals globals) {
 			// A null result means exp is not this functor's form. Otherwise the result is used as
 			// a compound whose cdr holds the arguments.
-			if ((!((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.MethodDeclSymbol)))==null))
+			if (((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.MethodDeclSymbol))!=null))
 				 {
 				return ExpandArgumentList(((Compound)exp).cdr, cframe, env, globals);
 				}
@@ -132,7 +132,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 				return KStream.theEmptyStream;
 		}
 		public Flowable MatchSingleArgument(Sexp exp, Frame cframe, Environment env, Globals globals) {
-			if ((!((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.BlockSymbol)))==null))
+			if (((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.BlockSymbol))!=null))
 				 {
 				return ExpandSingleOperand(((Compound)exp).cdr, cframe, env, globals);
 				}
@@ -207,7 +207,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 			return cframe.addBinding(new Binding(SymbolAtoms.SlotThree, new SegmentAtom(exp, Compound.nil)));
 		}
 		public Flowable MatchOperatorFunctor(Sexp exp, Frame cframe, Environment env, Globals globals) {
-			if ((!((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.CallSymbol)))==null))
+			if (((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.CallSymbol))!=null))
 				 {
 				return ExpandOperatorArguments(((Compound)exp).cdr, cframe, env, globals);
 				}
@@ -230,7 +230,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 			return cframe.addBinding(new Binding(SymbolAtoms.ClassAttributesSymbol, new SegmentAtom(exp, Compound.nil)));
 		}
 		public Flowable MatchOperatorArgument(Sexp exp, Frame cframe, Environment env, Globals globals) {
-			if ((!((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.DotSymbol)))==null))
+			if (((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.DotSymbol))!=null))
 				 {
 				return ExpandOperatorTail(((Compound)exp).cdr, cframe, env, globals);
 				}
@@ -255,7 +255,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 				return KStream.theEmptyStream;
 		}
 		public Flowable MatchNamedFunctor(Sexp exp, Frame cframe, Environment env, Globals globals) {
-			if ((!((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.IdDeclSymbol)))==null))
+			if (((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.IdDeclSymbol))!=null))
 				 {
 				return MatchBoundValue2(((Compound)exp).cdr, cframe, env, globals);
 				}
@@ -271,7 +271,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 				return KStream.theEmptyStream;
 		}
 		public Flowable MatchOperandFunctor(Sexp exp, Frame cframe, Environment env, Globals globals) {
-			if ((!((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.CallSymbol)))==null))
+			if (((exp=WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.CallSymbol))!=null))
 				 {
 				return ExpandOperandList(((Compound)exp).cdr, cframe, env, globals);
 				}

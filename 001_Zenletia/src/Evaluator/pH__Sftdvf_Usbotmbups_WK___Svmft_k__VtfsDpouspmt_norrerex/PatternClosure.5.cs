@@ -95,7 +95,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 			// Each pass tries a match starting at exp. segment runs from iseg to exp, so
 			// ArgSlotOne holds the elements skipped before the candidate. With the list (a b c)
 			// and a match at b, ArgSlotOne is (a).
-			for ( ; (exp != Compound.nil); (exp = exp.cdr), segment.setEnd(exp))
+			for ( ; (exp != Compound.nil); exp = exp.cdr, segment.setEnd(exp))
 				{
 					if ((temp = ExpandFirstMatch(exp, cframe, env,globals)) != KStream.theEmptyStream)
 						{
@@ -204,7 +204,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 			cframe = cframe.addBinding(new Binding(SymbolAtoms.FieldSlotOne, (Flowable) segment));
 			// The same suffix scan as ExpandSegmentFrom, but the prefix is bound to FieldSlotOne
 			// and later matches resume through the promise here.
-			for ( ; (exp != Compound.nil); (exp = exp.cdr), segment.setEnd(exp))
+			for ( ; (exp != Compound.nil); exp = exp.cdr, segment.setEnd(exp))
 				{
 					if ((temp = ExpandListHead(exp, cframe, env,globals)) != KStream.theEmptyStream)
 						{

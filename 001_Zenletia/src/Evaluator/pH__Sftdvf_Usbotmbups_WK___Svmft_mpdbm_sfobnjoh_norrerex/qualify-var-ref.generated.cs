@@ -40,10 +40,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_nor
 			segmentPattern = new SegmentPattern(env, globals);
 			// The number passed to each closure picks which rule body of that closure class it
 			// runs, so the same number in two different classes names two different rules.
-			env.defineVariable(SpecialFormSymbols.IsDeclaredSymbol, new PairRelationClosure(0, env, globals));
-			env.defineVariable(SpecialFormSymbols.ChangeVarNameSymbol, new PairRelationClosure(1, env, globals));
-			env.defineVariable(SpecialFormSymbols.QualifyVarRefSymbol, new PairRelationClosure(2, env, globals));
-			env.defineVariable(SpecialFormSymbols.IsUsedSymbol, new PairRelationClosure(3, env, globals));
+			env.defineVariable(SpecialFormSymbols.IsDeclaredSymbol, new Zenletia.Evaluator.LocalRenaming.PairRelationClosure(0, env, globals));
+			env.defineVariable(SpecialFormSymbols.ChangeVarNameSymbol, new Zenletia.Evaluator.LocalRenaming.PairRelationClosure(1, env, globals));
+			env.defineVariable(SpecialFormSymbols.QualifyVarRefSymbol, new Zenletia.Evaluator.LocalRenaming.PairRelationClosure(2, env, globals));
+			env.defineVariable(SpecialFormSymbols.IsUsedSymbol, new Zenletia.Evaluator.LocalRenaming.PairRelationClosure(3, env, globals));
 			env.defineVariable(SpecialFormSymbols.IsDeclarationIn2Symbol, new RuleClosure(0, env, globals));
 			env.defineVariable(SpecialFormSymbols.IsDeclarationInSymbol, new RuleClosure(1, env, globals));
 			// The statement symbols are first bound to themselves so the names already exist in

@@ -815,25 +815,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
 		
 		public Flowable DefineLevel06Step12(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.AddSymbol, (Flowable) new QueryClosure25(0, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.AddSymbol, (Flowable) new Zenletia.Evaluator.PrecedenceRules.QueryClosure25(0, env, globals))).forceAllSolutions();
 			return DefineLevel06Step13(env, globals);
 		}
 		
 		public Flowable DefineLevel06Step13(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.SubtractSymbol, (Flowable) new QueryClosure25(1, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.SubtractSymbol, (Flowable) new Zenletia.Evaluator.PrecedenceRules.QueryClosure25(1, env, globals))).forceAllSolutions();
 			return DefineLevel06Step14(env, globals);
 		}
 		
 		public Flowable DefineLevel06Step14(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.MultiplySymbol, (Flowable) new QueryClosure25(2, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.MultiplySymbol, (Flowable) new Zenletia.Evaluator.PrecedenceRules.QueryClosure25(2, env, globals))).forceAllSolutions();
 			return DefineLevel06Step15(env, globals);
 		}
 		
 		public Flowable DefineLevel06Step15(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.DivideSymbol, (Flowable) new QueryClosure25(3, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.DivideSymbol, (Flowable) new Zenletia.Evaluator.PrecedenceRules.QueryClosure25(3, env, globals))).forceAllSolutions();
 			return DefineLevel06Step16(env, globals);
 		}
 		
@@ -863,20 +863,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
 		
 		public Flowable DefineLevel06Step20(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.CastSymbol, (Flowable) new SequenceClosure(0, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.CastSymbol, (Flowable) new Zenletia.Evaluator.PrecedenceRules.SequenceClosure(0, env, globals))).forceAllSolutions();
 			return DefineLevel06Step21(env, globals);
 		}
 		
 		public Flowable DefineLevel06Step21(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.DotSymbol, (Flowable) new SequenceClosure(1, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.DotSymbol, (Flowable) new Zenletia.Evaluator.PrecedenceRules.SequenceClosure(1, env, globals))).forceAllSolutions();
 			return DefineLevel06Step22(env, globals);
 		}
 		
 		public Flowable DefineLevel06Step22(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.PostIncrementSymbol, (Flowable) new SequenceClosure(2, env, globals))).forceAllSolutions();
-			return env.defineVariable(OperatorSymbols.PostDecrementSymbol, (Flowable) new SequenceClosure(3, env, globals));
+			((Sexp) env.defineVariable(OperatorSymbols.PostIncrementSymbol, (Flowable) new Zenletia.Evaluator.PrecedenceRules.SequenceClosure(2, env, globals))).forceAllSolutions();
+			return env.defineVariable(OperatorSymbols.PostDecrementSymbol, (Flowable) new Zenletia.Evaluator.PrecedenceRules.SequenceClosure(3, env, globals));
 		}
 		
 		/// <summary>
@@ -922,25 +922,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
 		
 		public Flowable DefineLevel05Step07(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.LessOrEqualSymbol, (Flowable) new QueryClosure7(0, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.LessOrEqualSymbol, (Flowable) new Zenletia.Evaluator.Closures.QueryClosure7(0, env, globals))).forceAllSolutions();
 			return DefineLevel05Step08(env, globals);
 		}
 		
 		public Flowable DefineLevel05Step08(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.GreaterOrEqualSymbol, (Flowable) new QueryClosure7(1, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.GreaterOrEqualSymbol, (Flowable) new Zenletia.Evaluator.Closures.QueryClosure7(1, env, globals))).forceAllSolutions();
 			return DefineLevel05Step09(env, globals);
 		}
 		
 		public Flowable DefineLevel05Step09(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.IsSymbol, (Flowable) new QueryClosure7(2, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.IsSymbol, (Flowable) new Zenletia.Evaluator.Closures.QueryClosure7(2, env, globals))).forceAllSolutions();
 			return DefineLevel05Step10(env, globals);
 		}
 		
 		public Flowable DefineLevel05Step10(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.ShiftLeftSymbol, (Flowable) new QueryClosure7(3, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.ShiftLeftSymbol, (Flowable) new Zenletia.Evaluator.Closures.QueryClosure7(3, env, globals))).forceAllSolutions();
 			return DefineLevel05Step11(env, globals);
 		}
 		
@@ -1130,25 +1130,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
 		
 		public Flowable DefineLevel04Step19(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.PreIncrementSymbol, (Flowable) new QueryClosure24(0, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.PreIncrementSymbol, (Flowable) new Zenletia.Evaluator.OperatorRules.QueryClosure24(0, env, globals))).forceAllSolutions();
 			return DefineLevel04Step20(env, globals);
 		}
 		
 		public Flowable DefineLevel04Step20(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.PreDecrementSymbol, (Flowable) new QueryClosure24(1, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.PreDecrementSymbol, (Flowable) new Zenletia.Evaluator.OperatorRules.QueryClosure24(1, env, globals))).forceAllSolutions();
 			return DefineLevel04Step21(env, globals);
 		}
 		
 		public Flowable DefineLevel04Step21(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.CastSymbol, (Flowable) new QueryClosure24(2, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.CastSymbol, (Flowable) new Zenletia.Evaluator.OperatorRules.QueryClosure24(2, env, globals))).forceAllSolutions();
 			return DefineLevel04Step22(env, globals);
 		}
 		
 		public Flowable DefineLevel04Step22(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.DotSymbol, (Flowable) new QueryClosure24(3, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.DotSymbol, (Flowable) new Zenletia.Evaluator.OperatorRules.QueryClosure24(3, env, globals))).forceAllSolutions();
 			return DefineLevel04Step23(env, globals);
 		}
 		
@@ -1230,25 +1230,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
 		
 		public Flowable DefineLevel03Step12(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.ShiftLeftSymbol, (Flowable) new QueryClosure3(0, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.ShiftLeftSymbol, (Flowable) new Zenletia.Evaluator.Rules.QueryClosure3(0, env, globals))).forceAllSolutions();
 			return DefineLevel03Step13(env, globals);
 		}
 		
 		public Flowable DefineLevel03Step13(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.ShiftRightSymbol, (Flowable) new QueryClosure3(1, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.ShiftRightSymbol, (Flowable) new Zenletia.Evaluator.Rules.QueryClosure3(1, env, globals))).forceAllSolutions();
 			return DefineLevel03Step14(env, globals);
 		}
 		
 		public Flowable DefineLevel03Step14(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.AddSymbol, (Flowable) new QueryClosure3(2, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.AddSymbol, (Flowable) new Zenletia.Evaluator.Rules.QueryClosure3(2, env, globals))).forceAllSolutions();
 			return DefineLevel03Step15(env, globals);
 		}
 		
 		public Flowable DefineLevel03Step15(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.SubtractSymbol, (Flowable) new QueryClosure3(3, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.SubtractSymbol, (Flowable) new Zenletia.Evaluator.Rules.QueryClosure3(3, env, globals))).forceAllSolutions();
 			return DefineLevel03Step16(env, globals);
 		}
 		
@@ -1278,25 +1278,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
 		
 		public Flowable DefineLevel03Step20(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.PreIncrementSymbol, (Flowable) new QueryClosure5(0, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.PreIncrementSymbol, (Flowable) new Zenletia.Evaluator.Matcher.QueryClosure5(0, env, globals))).forceAllSolutions();
 			return DefineLevel03Step21(env, globals);
 		}
 		
 		public Flowable DefineLevel03Step21(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.PreDecrementSymbol, (Flowable) new QueryClosure5(1, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.PreDecrementSymbol, (Flowable) new Zenletia.Evaluator.Matcher.QueryClosure5(1, env, globals))).forceAllSolutions();
 			return DefineLevel03Step22(env, globals);
 		}
 		
 		public Flowable DefineLevel03Step22(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.CastSymbol, (Flowable) new QueryClosure5(2, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.CastSymbol, (Flowable) new Zenletia.Evaluator.Matcher.QueryClosure5(2, env, globals))).forceAllSolutions();
 			return DefineLevel03Step23(env, globals);
 		}
 		
 		public Flowable DefineLevel03Step23(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.DotSymbol, (Flowable) new QueryClosure5(3, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.DotSymbol, (Flowable) new Zenletia.Evaluator.Matcher.QueryClosure5(3, env, globals))).forceAllSolutions();
 			return DefineLevel03Step24(env, globals);
 		}
 		
@@ -1390,25 +1390,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_n
 		
 		public Flowable DefineLevel02Step14(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.ShiftRightSymbol, (Flowable) new QueryClosure17(0, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.ShiftRightSymbol, (Flowable) new Zenletia.Evaluator.Rules.QueryClosure17(0, env, globals))).forceAllSolutions();
 			return DefineLevel02Step15(env, globals);
 		}
 		
 		public Flowable DefineLevel02Step15(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.AddSymbol, (Flowable) new QueryClosure17(1, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.AddSymbol, (Flowable) new Zenletia.Evaluator.Rules.QueryClosure17(1, env, globals))).forceAllSolutions();
 			return DefineLevel02Step16(env, globals);
 		}
 		
 		public Flowable DefineLevel02Step16(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.SubtractSymbol, (Flowable) new QueryClosure17(2, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.SubtractSymbol, (Flowable) new Zenletia.Evaluator.Rules.QueryClosure17(2, env, globals))).forceAllSolutions();
 			return DefineLevel02Step17(env, globals);
 		}
 		
 		public Flowable DefineLevel02Step17(Environment env, Globals globals)
 		{
-			((Sexp) env.defineVariable(OperatorSymbols.MultiplySymbol, (Flowable) new QueryClosure17(3, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(OperatorSymbols.MultiplySymbol, (Flowable) new Zenletia.Evaluator.Rules.QueryClosure17(3, env, globals))).forceAllSolutions();
 			return DefineLevel02Step18(env, globals);
 		}
 		

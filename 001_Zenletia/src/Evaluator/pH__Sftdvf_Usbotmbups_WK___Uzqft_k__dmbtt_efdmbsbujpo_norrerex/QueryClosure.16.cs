@@ -79,7 +79,7 @@ return KStream .theEmptyStream ;}
  cframe  = cframe . addBinding( new Binding( SymbolCatalog .S1Symbol, (Flowable) segment ));
  // The first split whose tail yields a non-empty stream is returned at once; the rest of the
  // splits are put off and only computed if the stream is read past its current matches.
- for  (;( exp  !=  Compound .nil);( exp  =  exp . cdr) ,(( segment . setEnd( exp ))) ) if (( cz  =  MatchCompoundTail ( exp , cframe , env , globals )) != KStream .theEmptyStream) {
+ for  (;( exp  !=  Compound .nil); exp  =  exp . cdr , segment . setEnd( exp ) ) if (( cz  =  MatchCompoundTail ( exp , cframe , env , globals )) != KStream .theEmptyStream) {
  // The promise carries the current exp and the original startFrame rather than cframe, so the
  // later splits begin again from the frame without S1Symbol.
  return   cz . interleave (((Forzable) new GenericPromise((DelayedCallInterface) this, 32, new object[] { exp, iseg, startFrame, env, globals })));}
@@ -155,7 +155,7 @@ return KStream .theEmptyStream ;}
  cframe  = cframe . addBinding( new Binding( SymbolCatalog .S1Symbol, (Flowable) segment ));
  // Same prefix search as InterleaveSegmentMatches2; the later splits are deferred through
  // delayed-call id 30.
- for  (;( exp  !=  Compound .nil);( exp  =  exp . cdr) ,(( segment . setEnd( exp ))) ) if (( cz  =  MatchNegatedTail ( exp , cframe , env , globals )) != KStream .theEmptyStream) {
+ for  (;( exp  !=  Compound .nil); exp  =  exp . cdr , segment . setEnd( exp ) ) if (( cz  =  MatchNegatedTail ( exp , cframe , env , globals )) != KStream .theEmptyStream) {
  return   cz . interleave (((Forzable) new GenericPromise((DelayedCallInterface) this, 30, new object[] { exp, iseg, startFrame, env, globals })));}
 return   MatchNegatedTail ( exp , cframe , env , globals);
 }
@@ -215,7 +215,7 @@ return KStream .theEmptyStream ;}
  Flowable  cz  =  null ;
  SegmentAtom  segment  =  new   SegmentAtom ( iseg , exp );
  cframe  = cframe . addBinding( new Binding( SymbolCatalog .S1Symbol, (Flowable) segment ));
- for  (;( exp  !=  Compound .nil);( exp  =  exp . cdr) ,(( segment . setEnd( exp ))) ) if (( cz  =  MatchDisjunctTail ( exp , cframe , env , globals )) != KStream .theEmptyStream) {
+ for  (;( exp  !=  Compound .nil); exp  =  exp . cdr , segment . setEnd( exp ) ) if (( cz  =  MatchDisjunctTail ( exp , cframe , env , globals )) != KStream .theEmptyStream) {
  return   cz . interleave (((Forzable) new GenericPromise((DelayedCallInterface) this, 28, new object[] { exp, iseg, startFrame, env, globals })));}
 return   MatchDisjunctTail ( exp , cframe , env , globals);
 }

@@ -20,6 +20,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
         /// is safe, but editing the string changes which symbol the rules see.
         /// </summary>
         public static SymbolAtom ArgsSymbol = SymbolTable.getSymbol("args");
+        public static SymbolAtom z19273 = SymbolTable.getSymbol("z19273");
         public static SymbolAtom D2Symbol = SymbolTable.getSymbol("d2");
         /// <summary>
         /// The numeric suffix is part of the name. Names ending in a number must keep that number

@@ -28,7 +28,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			switch(label)
 			{
 				case 695:
-					  ret = ((closure)env.lookupVariable(SymbolCatalog.StringAppend)).apply((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName).cross(Compound.consFunc,((Sexp)InteropConstants.DotSeparator).cross(Compound.consFunc,((Compound)env.lookupVariable(SymbolCatalog.Name)).cross(Compound.consFunc,Compound.nil))),(Flowable)null,globals);
+					  ret = ((Flowable)env.lookupVariable(SymbolCatalog.StringAppend)).apply((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName).cross(Compound.consFunc,((Sexp)InteropConstants.DotSeparator).cross(Compound.consFunc,((Compound)env.lookupVariable(SymbolCatalog.Name)).cross(Compound.consFunc,Compound.nil))),(Flowable)null,globals);
 					break;
 				case 696:
 					  ret = env.lookupVariable(SymbolCatalog.Name);
@@ -42,7 +42,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			// runs after CurrentInterface is restored but before CurrentClassName, so it still
 			// sees the interface's own class name.
 			env.setVariable(SymbolCatalog.CurrentInterface,env.lookupVariable(SymbolCatalog.OldInterface)).forceAllSolutions();
-			((closure)env.lookupVariable(SymbolCatalog.StEndCurrentClass)).apply(Compound.nil,null,globals).forceAllSolutions();
+			((Flowable)env.lookupVariable(SymbolCatalog.StEndCurrentClass)).apply(Compound.nil,null,globals).forceAllSolutions();
 			env.setVariable(SymbolCatalog.InsideInterface,env.lookupVariable(SymbolCatalog.OldInsideInterface)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.PropertyDeclarations,env.lookupVariable(SymbolCatalog.OldPropertyDeclarations)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.EventDeclarations,env.lookupVariable(SymbolCatalog.OldEventDeclarations)).forceAllSolutions();
@@ -66,13 +66,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			// class reference below.
 			env.setVariable(SymbolCatalog.CurrentInterface,env.lookupVariable(SymbolCatalog.Self)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.OldCurrentClassRef,env.lookupVariable(SymbolCatalog.CurrentClassRef)).forceAllSolutions();
-			env.setVariable(SymbolCatalog.CurrentClassRef,((closure)env.lookupVariable(SymbolCatalog.IdSymbol)).apply(((Compound)env.lookupVariable(SymbolCatalog.Name)).cross(Compound.consFunc,Compound.nil),null,globals)).forceAllSolutions();
+			env.setVariable(SymbolCatalog.CurrentClassRef,((Flowable)env.lookupVariable(SymbolCatalog.IdSymbol)).apply(((Compound)env.lookupVariable(SymbolCatalog.Name)).cross(Compound.consFunc,Compound.nil),null,globals)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.OldPropertyDeclarations,env.lookupVariable(SymbolCatalog.PropertyDeclarations)).forceAllSolutions();
 			// Property and event lists start empty for each interface, so declarations of the
 			// enclosing class are not mixed in.
-			env.setVariable(SymbolCatalog.PropertyDeclarations,((closure)env.lookupVariable(SymbolCatalog.Segment)).apply(Compound.nil,null,globals)).forceAllSolutions();
+			env.setVariable(SymbolCatalog.PropertyDeclarations,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply(Compound.nil,null,globals)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.OldEventDeclarations,env.lookupVariable(SymbolCatalog.EventDeclarations)).forceAllSolutions();
-			env.setVariable(SymbolCatalog.EventDeclarations,((closure)env.lookupVariable(SymbolCatalog.Segment)).apply(Compound.nil,null,globals)).forceAllSolutions();
+			env.setVariable(SymbolCatalog.EventDeclarations,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply(Compound.nil,null,globals)).forceAllSolutions();
 			// The context classification is set on the new class reference, which must already
 			// hold the value written above.
 			MUtils.theexecuting(new Compound(SymbolCatalog.SetContextClassification,Compound.nil),env.lookupVariable(SymbolCatalog.CurrentClassRef)).apply(((Compound)env.lookupVariable(SymbolCatalog.TypeName)).cross(Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
@@ -80,7 +80,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			// When CurrentClassName equals the empty string the new name is Name alone (branch
 			// 696); otherwise it is CurrentClassName, the dot separator and Name joined (branch
 			// 695), so nested interfaces get qualified names such as Outer.Inner.
-			env.setVariable(SymbolCatalog.CurrentClassName,((closure)env.lookupVariable(SymbolCatalog.IsEqual)).apply(((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName)).cross(Compound.consFunc,((Sexp)InteropConstants.EmptyString).cross(Compound.consFunc,Compound.nil)),null,globals).flatmap(new ifinternalfunction(696,695,this,env,globals))).forceAllSolutions();
+			env.setVariable(SymbolCatalog.CurrentClassName,((Flowable)env.lookupVariable(SymbolCatalog.IsEqual)).apply(((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName)).cross(Compound.consFunc,((Sexp)InteropConstants.EmptyString).cross(Compound.consFunc,Compound.nil)),null,globals).flatmap(new ifinternalfunction(696,695,this,env,globals))).forceAllSolutions();
 			// The log name copies the qualified name computed just before it, not the outer one.
 			env.setVariable(SymbolCatalog.CurrentClassNameForLog,env.lookupVariable(SymbolCatalog.CurrentClassName)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.OldMigratedClassName,env.lookupVariable(SymbolCatalog.MigratedClassName)).forceAllSolutions();
@@ -88,7 +88,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			// OldMigratedClassName.
 			env.setVariable(SymbolCatalog.MigratedClassName,(Flowable)Compound.nil).forceAllSolutions();
 			// The current class is announced only after every saved value is in place.
-			return ((closure)env.lookupVariable(SymbolCatalog.StSetCurrentClass)).apply(((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName)).cross(Compound.consFunc,Compound.nil),null,globals);
+			return ((Flowable)env.lookupVariable(SymbolCatalog.StSetCurrentClass)).apply(((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName)).cross(Compound.consFunc,Compound.nil),null,globals);
 		}
 		public Flowable GetResults(Environment env,Globals globals)
 		{
@@ -177,7 +177,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 		{
 			// Appends the new Comments list after the existing footer list, so earlier comments
 			// come first, and wraps the result with Segment.
-			return env.setVariable(SymbolCatalog.FooterComments,((closure)env.lookupVariable(SymbolCatalog.Segment)).apply((Compound)env.lookupVariable(SymbolCatalog.FooterComments).cross(Compound.appendFunc,((Compound)env.lookupVariable(SymbolCatalog.Comments)).cross(Compound.appendFunc,Compound.nil)),null,globals));
+			return env.setVariable(SymbolCatalog.FooterComments,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply((Compound)env.lookupVariable(SymbolCatalog.FooterComments).cross(Compound.appendFunc,((Compound)env.lookupVariable(SymbolCatalog.Comments)).cross(Compound.appendFunc,Compound.nil)),null,globals));
 		}
 	}
 	/// <summary>
@@ -258,7 +258,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 		public Flowable AppendAccumulated(Environment env,Globals globals)
 		{
 			// New comments are appended after those already held, keeping arrival order.
-			return env.setVariable(SymbolCatalog.HeaderComments,((closure)env.lookupVariable(SymbolCatalog.Segment)).apply((Compound)env.lookupVariable(SymbolCatalog.HeaderComments).cross(Compound.appendFunc,((Compound)env.lookupVariable(SymbolCatalog.Comments)).cross(Compound.appendFunc,Compound.nil)),null,globals));
+			return env.setVariable(SymbolCatalog.HeaderComments,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply((Compound)env.lookupVariable(SymbolCatalog.HeaderComments).cross(Compound.appendFunc,((Compound)env.lookupVariable(SymbolCatalog.Comments)).cross(Compound.appendFunc,Compound.nil)),null,globals));
 		}
 		public Flowable GetHeldValue(Environment env,Globals globals)
 		{

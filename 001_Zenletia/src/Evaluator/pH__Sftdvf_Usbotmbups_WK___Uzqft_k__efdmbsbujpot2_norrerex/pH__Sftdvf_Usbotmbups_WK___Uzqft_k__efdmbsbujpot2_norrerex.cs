@@ -64,8 +64,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
             // Each definition below is keyed by a symbol from SymbolCatalog and forced in full
             // before the next one is registered.
             ClassDefinition.DefineClass(SymbolCatalog.InstanceBlock, env, globals).forceAllSolutions();
-            ListTypeConstructor.DefineTypeConstructor(SymbolCatalog.StaticBlockMarker, env, globals).forceAllSolutions();
-            TypeConstructorForm.Define(SymbolCatalog.StructureSymbol, env, globals).forceAllSolutions();
+            Zenletia.Evaluator.Declarations.ListTypeConstructor.DefineTypeConstructor(SymbolCatalog.StaticBlockMarker, env, globals).forceAllSolutions();
+            TypeConstructorForm.DefineType(SymbolCatalog.StructureSymbol, env, globals).forceAllSolutions();
             SegmentPattern2.Install(SymbolCatalog.AnonymousClassTrans, env, globals).forceAllSolutions();
             DefineTypeForm.Install(SymbolCatalog.InterfaceDecl, env, globals).forceAllSolutions();
             RelationConstructor.Create(SymbolCatalog.ParamMarker, env, globals).forceAllSolutions();

@@ -32,7 +32,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot_no
 			
 			// This global is declared as persistent, unlike the plain variables defined by
 			// defineVariable.
-			SequenceLoader2.DefinePersistentGlobal(SymbolNames.DollarUnit, env, globals).forceAllSolutions();
+			Zenletia.Evaluator.TypeDeclarations.TypeDeclarationConstructor.Define(SymbolNames.DollarUnit, env, globals).forceAllSolutions();
 			
 			// Each definition is forced to completion at once, so it exists before the next step
 			// runs.

@@ -24,14 +24,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			// The field declarations are wrapped as a one-element list, passed to the segment-rest
 			// function, whose result is wrapped again for the empty-segment predicate. The three
 			// conditional steps then run in this order on each result.
-			return env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.EmptySegmentPredicateSymbol).apply(env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.SegmentRestSymbol).apply(env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.FieldDeclsSymbol).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Compound.nil),null,globals).flatmap(new ifinternalfunction(814,813,this,env,globals)).flatmap(new ifinternalfunction(816,815,this,env,globals)).flatmap(new ifinternalfunction(818,817,this,env,globals))
+			return env.lookupVariable(SymbolRegistry.EmptySegmentPredicateSymbol).apply(env.lookupVariable(SymbolRegistry.SegmentRestSymbol).apply(env.lookupVariable(SymbolRegistry.FieldDeclsSymbol).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Compound.nil),null,globals).flatmap(new ifinternalfunction(814,813,this,env,globals)).flatmap(new ifinternalfunction(816,815,this,env,globals)).flatmap(new ifinternalfunction(818,817,this,env,globals))
 				;
 		}
 		
 		public Flowable EvaluateMatchTest(Environment env,Globals globals)
 		{
 		
-			Sexp exp = env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.ModifiersSymbol).getHead();
+			Sexp exp = env.lookupVariable(SymbolRegistry.ModifiersSymbol).getHead();
 			Flowable res = null;
 			Frame cframe = PairFrame.nil;
 			// The first match wins: its frame is joined to the environment and the test is true.
@@ -84,7 +84,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			// shortest first, starting with an empty segment.
 			SegmentAtom vseg = new SegmentAtom(iseg, exp);
 			// Rule Sv (Variable check)
-			cframe = cframe.addBinding(new Binding(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.M1Symbol, vseg));
+			cframe = cframe.addBinding(new Binding(SymbolRegistry.M1Symbol, vseg));
 			// Iterate over all combinations
 			for(;exp != Compound.nil; exp = exp.cdr, vseg.setEnd(exp))
 				if((res = MatchCompoundRest(exp,cframe,env,globals)) != KStream.theEmptyStream)
@@ -124,7 +124,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		{
 		
 			// The M2 segment always runs from the current position to the end of the list.
-			return cframe = cframe.addBinding(new Binding(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.M2Symbol, new SegmentAtom(exp, Compound.nil)))
+			return cframe = cframe.addBinding(new Binding(SymbolRegistry.M2Symbol, new SegmentAtom(exp, Compound.nil)))
 				;
 		}
 		
@@ -148,7 +148,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		public Flowable MatchFunctorTail2(Sexp exp,Frame cframe,Environment env,Globals globals)
 		{
 		
-			if((exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.StaticSymbol)) != null)
+			if((exp = WfeHelper.wfeFunctorCheckExpression(exp,SymbolRegistry.StaticSymbol)) != null)
 			{
 				return MatchEmptyTail4(((Compound) exp).cdr,cframe,env,globals);
 			}
@@ -171,7 +171,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		public Flowable MatchFunctorHead4(Sexp exp,Frame cframe,Environment env,Globals globals)
 		{
 		
-			if((exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.FinalSymbol)) != null)
+			if((exp = WfeHelper.wfeFunctorCheckExpression(exp,SymbolRegistry.FinalSymbol)) != null)
 			{
 				return MatchArgumentsEnd(((Compound) exp).cdr,cframe,env,globals);
 			}
@@ -201,7 +201,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			// Only FALSE triggers the extra test, which compares the complete name of the bound
 			// type with the class constant; any other constant passes through unchanged.
 			if(arg == Globals.FALSE)
-				return env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.EqualSymbol).apply(MUtils.theexecuting(new Compound(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.GetCompleteNameSymbol, Compound.nil),env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.TypeSymbol)).apply(Compound.nil,null,globals).cross(Compound.consFunc, ((Sexp) pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.JavaTypeNames.ScrollBarClass).cross(Compound.consFunc,Compound.nil)),null,globals).flatmap(new GenericInternalFunction(this,73,new Object[]{env, globals}));
+				return env.lookupVariable(SymbolRegistry.EqualSymbol).apply(MUtils.theexecuting(new Compound(SymbolRegistry.GetCompleteNameSymbol, Compound.nil),env.lookupVariable(SymbolRegistry.TypeSymbol)).apply(Compound.nil,null,globals).cross(Compound.consFunc, ((Sexp) JavaTypeNames.ScrollBarClass).cross(Compound.consFunc,Compound.nil)),null,globals).flatmap(new GenericInternalFunction(this,73,new Object[]{env, globals}));
 			else return arg
 				;
 		}
@@ -215,7 +215,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			// passes a conditional step before the continuation. Other constants pass through
 			// unchanged.
 			if(arg == Globals.FALSE)
-				return env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.EqualSymbol).apply(MUtils.theexecuting(new Compound(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.GetCompleteNameSymbol, Compound.nil),env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.TypeSymbol)).apply(Compound.nil,null,globals).cross(Compound.consFunc, ((Sexp) pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.JavaTypeNames.FileDialogClass).cross(Compound.consFunc,Compound.nil)),null,globals).flatmap(new ifinternalfunction(812,811,this,env,globals)).flatmap(new GenericInternalFunction(this,72,new Object[]{env, globals}));
+				return env.lookupVariable(SymbolRegistry.EqualSymbol).apply(MUtils.theexecuting(new Compound(SymbolRegistry.GetCompleteNameSymbol, Compound.nil),env.lookupVariable(SymbolRegistry.TypeSymbol)).apply(Compound.nil,null,globals).cross(Compound.consFunc, ((Sexp) JavaTypeNames.FileDialogClass).cross(Compound.consFunc,Compound.nil)),null,globals).flatmap(new ifinternalfunction(812,811,this,env,globals)).flatmap(new GenericInternalFunction(this,72,new Object[]{env, globals}));
 			else return arg
 				;
 		}
@@ -223,7 +223,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		public Flowable EvaluateSegmentMatch(Environment env,Globals globals)
 		{
 		
-			Sexp exp = env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.FieldDeclsSymbol).getHead();
+			Sexp exp = env.lookupVariable(SymbolRegistry.FieldDeclsSymbol).getHead();
 			Flowable res = null;
 			Frame cframe = PairFrame.nil;
 			// The first match of the field declarations wins and the test is true; otherwise the
@@ -275,7 +275,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			// the declarations skipped so far, starting from an empty segment.
 			SegmentAtom vseg = new SegmentAtom(iseg, exp);
 			// Rule Pv (Variable check)
-			cframe = cframe.addBinding(new Binding(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.Step1Symbol, vseg));
+			cframe = cframe.addBinding(new Binding(SymbolRegistry.Step1Symbol, vseg));
 			// Iterate over all combinations
 			for(;exp != Compound.nil; exp = exp.cdr, vseg.setEnd(exp))
 				if((res = MatchTermRest(exp,cframe,env,globals)) != KStream.theEmptyStream)
@@ -314,14 +314,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		{
 		
 			// The Step2 segment always runs from the current position to the end of the list.
-			return cframe = cframe.addBinding(new Binding(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.Step2Symbol, new SegmentAtom(exp, Compound.nil)))
+			return cframe = cframe.addBinding(new Binding(SymbolRegistry.Step2Symbol, new SegmentAtom(exp, Compound.nil)))
 				;
 		}
 		
 		public Flowable MatchTermHead(Sexp exp,Frame cframe,Environment env,Globals globals)
 		{
 		
-			if((exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.FieldDeclSymbol)) != null)
+			if((exp = WfeHelper.wfeFunctorCheckExpression(exp,SymbolRegistry.FieldDeclSymbol)) != null)
 			{
 				return MatchTermPair(((Compound) exp).cdr,cframe,env,globals);
 			}
@@ -338,13 +338,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			// body. Fewer or more parts give no match.
 			if(exp != Compound.nil)
 			{
-				cframe = cframe.addBinding(new Binding(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.NameSymbol, exp.car));
+				cframe = cframe.addBinding(new Binding(SymbolRegistry.NameSymbol, exp.car));
 				exp = exp.cdr;
 			}
 			else return KStream.theEmptyStream;
 			if(exp != Compound.nil)
 			{
-				cframe = cframe.addBinding(new Binding(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.DimensionsSymbol, exp.car));
+				cframe = cframe.addBinding(new Binding(SymbolRegistry.DimensionsSymbol, exp.car));
 				exp = exp.cdr;
 			}
 			else return KStream.theEmptyStream;
@@ -359,7 +359,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		public Flowable MatchTermBody(Sexp exp,Frame cframe,Environment env,Globals globals)
 		{
 		
-			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex.SymbolRegistry.NewSymbol)) != null)
+			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, SymbolRegistry.NewSymbol)) != null)
 			{
 				return MatchTermSingle(((Compound) exp).cdr,cframe,env,globals);
 			}

@@ -89,7 +89,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			// xenv keeps the frame from before this binding, so a resumed search adds a fresh
 			// Step3 binding and does not stack on this one.
 			cframe = cframe.addBinding(new Binding(SymbolRegistry.Step3Symbol, newseg));
-			for (; exp != Compound.nil; (exp = exp.cdr , newseg.setEnd(exp)))
+			for (; exp != Compound.nil; exp = exp.cdr , newseg.setEnd(exp))
 			{
 				if ((head = ExpandSingleSegment(exp, cframe, env, globals)) != KStream.theEmptyStream)
 					return head.interleave(new GenericPromise(this, 34, new object[]{exp, iseg, xenv, env, globals}));
@@ -153,7 +153,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			Flowable head = null;
 			SegmentAtom newseg = new SegmentAtom(iseg, exp);
 			cframe = cframe.addBinding(new Binding(SymbolRegistry.Step3Symbol, newseg));
-			for (; exp != Compound.nil; (exp = exp.cdr , newseg.setEnd(exp)))
+			for (; exp != Compound.nil; exp = exp.cdr , newseg.setEnd(exp))
 			{
 				if ((head = ExpandSingleNested(exp, cframe, env, globals)) != KStream.theEmptyStream)
 					return head.interleave(new GenericPromise(this, 33, new object[]{exp, iseg, xenv, env, globals}));
@@ -233,7 +233,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			Flowable head = null;
 			SegmentAtom newseg = new SegmentAtom(iseg, exp);
 			cframe = cframe.addBinding(new Binding(SymbolRegistry.Step3Symbol, newseg));
-			for (; exp != Compound.nil; (exp = exp.cdr , newseg.setEnd(exp)))
+			for (; exp != Compound.nil; exp = exp.cdr , newseg.setEnd(exp))
 			{
 				if ((head = ExpandSingleTail(exp, cframe, env, globals)) != KStream.theEmptyStream)
 					return head.interleave(new GenericPromise(this, 32, new object[]{exp, iseg, xenv, env, globals}));

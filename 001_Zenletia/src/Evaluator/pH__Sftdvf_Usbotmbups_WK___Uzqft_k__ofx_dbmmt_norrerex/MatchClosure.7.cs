@@ -232,7 +232,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norre
 		public Flowable MatchGoal(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
 			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, TranslationSymbols.StaticSymbol)) != null)
-				return m21000((exp as Compound).cdr, cframe, env, globals);
+				return MatchEmptyRest((exp as Compound).cdr, cframe, env, globals);
 			else
 				return KStream.theEmptyStream;
 		}

@@ -21,25 +21,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norre
 			switch (label)
 			{
 				case 0:
-					retval = BindElement((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+					retval = MatchModifiersRest((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 					break;
 				case 1:
-					retval = MatchElements(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+					retval = MatchModifiersSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 					break;
 				case 2:
-					retval = MatchElementsRest(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+					retval = MatchFieldContentsSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 					break;
 				case 3:
-					retval = BindElementRest((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+					retval = MatchDeclsRest((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 					break;
 				case 4:
-					retval = MatchElementsTail(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+					retval = MatchDeclsSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 					break;
 				case 5:
-					retval = BindElementHead((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+					retval = MatchTypeAndDecls((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 					break;
 				case 6:
-					retval = ReduceSequenceItem(arg, (Environment)state[0], (Globals)state[1]);
+					retval = CheckConditionResult(arg, (Environment)state[0], (Globals)state[1]);
 					break;
 				case 7:
 					retval = BindSegmentOnly((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
@@ -54,7 +54,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norre
 					retval = MatchFunctor((Sexp)state[0], (Frame)state[1], (Environment)state[2], (Globals)state[3]);
 					break;
 				case 11:
-					retval = ReduceSequenceResult(arg, (Environment)state[0], (Globals)state[1]);
+					retval = EvaluateCondition(arg, (Environment)state[0], (Globals)state[1]);
 					break;
 				case 12:
 					retval = BindSegmentTail((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);

@@ -12,7 +12,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norre
 	/// Shared atoms are built once when this type is first used and are reused by reference across
 	/// rules.
 	/// </summary>
-	public class Constants
+	public partial class Constants
 	{
 		public static StringAtom _atom_java_lang_String = new StringAtom("java.lang.String");
 		public static StringAtom _atom_x = new StringAtom("x");

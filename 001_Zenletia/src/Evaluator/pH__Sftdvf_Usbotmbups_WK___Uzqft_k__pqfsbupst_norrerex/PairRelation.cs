@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex
 {
+	using ResolveClosure = Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex.ResolveClosure;
 	/// <summary>
 	/// Type constructor taking exactly two arguments, bound as FirstSymbol and TailSymbol; its
 	/// closures are built over the environment given to the constructor.

@@ -11,6 +11,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex
 {
+	using CollectClosure = Zenletia.Evaluator.Operators.CollectClosure;
     public class CollectConstructor : TypeConstructor
     {
       public static Flowable Define(SymbolAtom functor, Environment env, Globals globals)

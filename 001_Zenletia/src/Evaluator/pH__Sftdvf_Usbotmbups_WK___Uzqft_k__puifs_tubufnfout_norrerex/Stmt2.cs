@@ -178,14 +178,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfou
 			DefaultRules.Install(StatementSymbols.DefaultDeclSymbol, env, globals).forceAllSolutions();
 			EmptyRules.Install(StatementSymbols.EmptyDeclSymbol, env, globals).forceAllSolutions();
 			LabelRules.Install(StatementSymbols.LabelStatementSymbol, env, globals).forceAllSolutions();
-			SynchronizedRules.Install(StatementSymbols.SynchronizedBlockDeclSymbol, env, globals).forceAllSolutions();
+			SynchronizedRules.Define(StatementSymbols.SynchronizedBlockDeclSymbol, env, globals).forceAllSolutions();
 			// The throw form goes through the closure constructor, unlike its neighbours, which
 			// call an Install method; it still gets the same forced solve.
 			ClosureTypeConstructor.DefineClosure(StatementSymbols.ThrowDeclSymbol, env, globals).forceAllSolutions();
 			// The try form is registered through the append relation under the try symbol. Catch
 			// and finally are registered separately above, each under its own symbol.
-			AppendRelation.Install(StatementSymbols.TryDeclSymbol, env, globals).forceAllSolutions();
-			EmbeddedCommentRules.Install(StatementSymbols.EmbeddedCommentsDeclSymbol, env, globals).forceAllSolutions();
+			AppendRelation.Define(StatementSymbols.TryDeclSymbol, env, globals).forceAllSolutions();
+			EmbeddedCommentRules.DefineRules(StatementSymbols.EmbeddedCommentsDeclSymbol, env, globals).forceAllSolutions();
 		return 1;
 		}
 		

@@ -40,8 +40,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsf
 			RelationConstructor.DeclareRelation(TranslatorSymbols.ShiftLeftAssignOperator, env, globals).forceAllSolutions();
 			ListTypeConstructor.Create(TranslatorSymbols.ShiftRightAssignOperator, env, globals).forceAllSolutions();
 			PairTypeConstructor.Create(TranslatorSymbols.UnsignedShiftRightAssignOperator, env, globals).forceAllSolutions();
-			PairSwapConstructor.Create(TranslatorSymbols.PreIncrementOperator, env, globals).forceAllSolutions();
-			PairFlattenConstructor.Create(TranslatorSymbols.PreDecrementOperator, env, globals).forceAllSolutions();
+			PairSwapConstructor.Declare(TranslatorSymbols.PreIncrementOperator, env, globals).forceAllSolutions();
+			PairFlattenConstructor.Declare(TranslatorSymbols.PreDecrementOperator, env, globals).forceAllSolutions();
 			ValueSequenceType.CreateValueTypeBinding(TranslatorSymbols.PostIncrementDollar, env, globals).forceAllSolutions();
 			SequenceType.CreateTypeBinding(TranslatorSymbols.PostDecrementOperator, env, globals).forceAllSolutions();
 			return 1;

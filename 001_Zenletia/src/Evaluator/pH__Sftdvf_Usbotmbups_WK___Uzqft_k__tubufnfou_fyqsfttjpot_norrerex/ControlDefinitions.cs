@@ -31,17 +31,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsf
             typeRules.forceAllSolutions();
             // The first argument selects which rule body the closure runs: 0 for GetExpType, 1 for
             // CalcType, 2 for Trans.
-            env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.CalcType, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.RuleClosure4(1, env, globals));
+            env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.CalcType, new Zenletia.Evaluator.RuleClosure4(1, env, globals));
             // FullRightSide is bound to whatever RightSide holds in this environment at this
             // point, not to a later rebinding.
             env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.FullRightSide, env.lookupVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.RightSide));
-            env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.Trans, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.RuleClosure4(2, env, globals));
+            env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.Trans, new Zenletia.Evaluator.RuleClosure4(2, env, globals));
         }
         
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable DefineGetExpType(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)(env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.TypeSymbol, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))).forceAllSolutions();
-            return env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.GetExpType, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.RuleClosure4(0, env, globals));
+            return env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsfttjpot_norrerex.TranslatorSymbols.GetExpType, new Zenletia.Evaluator.RuleClosure4(0, env, globals));
         }
         
         public override Zenletia.Kablok.Runtime.evaluator.streams.Flowable match(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)

@@ -70,7 +70,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 
 			// entries is filled in the same order as names, one slot per name, so moving a name in
 			// the array moves its result in the returned list.
-			Sexp[] entries = new Sexp[names.Length];
+			Flowable[] entries = new Flowable[names.Length];
 			for (int i = 0; i < names.Length; i++)
 			{
 				// Each call passes the two-element argument list (name TRUE) to the function bound

@@ -14,6 +14,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
     public partial class ArgumentListBuilder : Zenletia.Kablok.Runtime.utils.FileBase
     {
         /// <summary>
+        /// Module loader, as the other loaders: each step is forced before the next and 1 is
+        /// returned. BuildArgumentList2 heads the type-name list (it ends in BuildArgumentList,
+        /// BuildArgumentList3, BuildSexpList and BuildList); DefineAndSolve then defines Result.
+        /// </summary>
+        public override int initialize(Environment env, Globals globals)
+        {
+            BuildArgumentList2(env, globals).forceAllSolutions();
+            DefineAndSolve(env, globals).forceAllSolutions();
+            return 1;
+        }
+
+        /// <summary>
         /// Evaluates eagerly: each step calls forceAllSolutions, so its effects on env happen
         /// before the next step reads from it. The value returned is whatever Result holds once
         /// classification has run.

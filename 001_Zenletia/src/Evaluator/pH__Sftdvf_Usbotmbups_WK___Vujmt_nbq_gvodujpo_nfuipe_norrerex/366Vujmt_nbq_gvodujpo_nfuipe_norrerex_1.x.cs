@@ -190,14 +190,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuip
 			// Appends the complete name of the bound Type to OriginalParamTypes. The name is
 			// wrapped in a one-element list so that appendFunc adds it as a single item; for
 			// example (int) followed by String gives (int String).
-			return env.setVariable(SymbolAtoms.OriginalParamTypesSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(env.lookupVariable(SymbolAtoms.OriginalParamTypesSymbol).cross(Compound.appendFunc, MUtils.theexecuting(new cons(SymbolAtoms.GetCompleteNameSymbol, cons.nil), env.lookupVariable(SymbolAtoms.TypeSymbol)).apply(cons.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals));
+			return env.setVariable(SymbolAtoms.OriginalParamTypesSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(env.lookupVariable(SymbolAtoms.OriginalParamTypesSymbol).cross(Compound.appendFunc, MUtils.theexecuting(new Compound(SymbolAtoms.GetCompleteNameSymbol, Compound.nil), env.lookupVariable(SymbolAtoms.TypeSymbol)).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals));
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable UpdateRuleStore(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			// Has the same body as UpdateFunctorStore; it is kept separate because the rule clause
 			// path, labels 4 and 8, reaches it on its own.
-			return env.setVariable(SymbolAtoms.OriginalParamTypesSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(env.lookupVariable(SymbolAtoms.OriginalParamTypesSymbol).cross(Compound.appendFunc, MUtils.theexecuting(new cons(SymbolAtoms.GetCompleteNameSymbol, cons.nil), env.lookupVariable(SymbolAtoms.TypeSymbol)).apply(cons.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals));
+			return env.setVariable(SymbolAtoms.OriginalParamTypesSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(env.lookupVariable(SymbolAtoms.OriginalParamTypesSymbol).cross(Compound.appendFunc, MUtils.theexecuting(new Compound(SymbolAtoms.GetCompleteNameSymbol, Compound.nil), env.lookupVariable(SymbolAtoms.TypeSymbol)).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals));
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleRule(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
@@ -381,8 +381,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuip
 		{
 			// Both stores start out as empty segments before the parameters are walked; the map
 			// step fills OriginalParamTypes through clause 2.
-			env.defineVariable(SymbolAtoms.OriginalParamsSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(cons.nil, null, globals)).forceAllSolutions();
-			env.defineVariable(SymbolAtoms.OriginalParamTypesSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(cons.nil, null, globals)).forceAllSolutions();
+			env.defineVariable(SymbolAtoms.OriginalParamsSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(Compound.nil, null, globals)).forceAllSolutions();
+			env.defineVariable(SymbolAtoms.OriginalParamTypesSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(Compound.nil, null, globals)).forceAllSolutions();
 			// OriginalParams is replaced with the parameter list of the current method, or nil
 			// when that method is not a declaration.
 			env.setVariable(SymbolAtoms.OriginalParamsSymbol, EvaluateCaseRules(env, globals)).forceAllSolutions();
@@ -902,7 +902,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuip
 		{
 			// Records the method's name, writes the prefix and the name through Wd, and appends
 			// the name to ServletMethodList, then returns the body unchanged.
-			env.defineVariable(SymbolAtoms.MethodNameSymbol, MUtils.theexecuting(new cons(SymbolAtoms.NameSymbol, cons.nil), env.lookupVariable(SymbolAtoms.CurrentMethodSymbol))).forceAllSolutions();
+			env.defineVariable(SymbolAtoms.MethodNameSymbol, MUtils.theexecuting(new Compound(SymbolAtoms.NameSymbol, Compound.nil), env.lookupVariable(SymbolAtoms.CurrentMethodSymbol))).forceAllSolutions();
 			env.lookupVariable(SymbolAtoms.WdSymbol).apply(StringAtoms.ModifMethodPrefix.cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
 			env.lookupVariable(SymbolAtoms.WdSymbol).apply(env.lookupVariable(SymbolAtoms.MethodNameSymbol).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
 			// The name is wrapped in a one-element list so that appendFunc adds it as a single
@@ -915,8 +915,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuip
 		{
 			// Same setup as in RunPrimaryRules: both stores are reset before the parameters are
 			// collected by closure 6.
-			env.defineVariable(SymbolAtoms.OriginalParamsSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(cons.nil, null, globals)).forceAllSolutions();
-			env.defineVariable(SymbolAtoms.OriginalParamTypesSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(cons.nil, null, globals)).forceAllSolutions();
+			env.defineVariable(SymbolAtoms.OriginalParamsSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(Compound.nil, null, globals)).forceAllSolutions();
+			env.defineVariable(SymbolAtoms.OriginalParamTypesSymbol, env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(Compound.nil, null, globals)).forceAllSolutions();
 			env.setVariable(SymbolAtoms.OriginalParamsSymbol, EvaluateSequence(env, globals)).forceAllSolutions();
 			// Closure 6 fills OriginalParamTypes through RunTailRules before ApplyRuleCases reads
 			// the types.

@@ -233,7 +233,7 @@ namespace Zenletia.JLCA.AwtEventHandling
 			env.lookupVariable(AwtSymbols.WriteDebugSymbol).apply(((Sexp) EventNameTable.SeparatorLine).cross(Compound.consFunc, (Flowable) Compound.nil), null, globals).forceAllSolutions();
 			env.lookupVariable(AwtSymbols.WriteDebugSymbol).apply(env.lookupVariable(AwtSymbols.ListenerNameSymbol).cross(Compound.consFunc, (Flowable) Compound.nil), null, globals).forceAllSolutions();
 			env.lookupVariable(AwtSymbols.WriteDebugSymbol).apply(env.lookupVariable(AwtSymbols.ClassTypeSymbol).cross(Compound.consFunc, (Flowable) Compound.nil), null, globals).forceAllSolutions();
-			((Sexp) env.defineVariable(AwtSymbols.MethodsSymbol, this.ComputeMethods(env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(AwtSymbols.MethodsSymbol, this.DispatchQuery(env, globals))).forceAllSolutions();
 			((Sexp) env.defineVariable(AwtSymbols.ClassHandleSymbol, MUtils.theexecuting(new Compound((Sexp) AwtSymbols.GetHandleSymbol, (Compound) Compound.nil), env.lookupVariable(AwtSymbols.ClassTypeSymbol)).apply((Compound) Compound.nil, null, globals))).forceAllSolutions();
 			((Sexp) env.defineVariable(AwtSymbols.ResultMethodsSymbol, env.lookupVariable(AwtSymbols.IsFromUserSymbol).apply(env.lookupVariable(AwtSymbols.ClassHandleSymbol).cross(Compound.consFunc, (Flowable) Compound.nil), null, globals).flatmap((InternalFunction) new ifinternalfunction(3672, 3671, this, env, globals)).flatmap((InternalFunction) new ifinternalfunction(3674, 3673, this, env, globals)))).forceAllSolutions();
 			return env.lookupVariable(AwtSymbols.ResultMethodsSymbol);

@@ -264,11 +264,11 @@ public partial class RuleClosure : Zenletia.Kablok.Runtime.parser.sexpressions.a
             case 13 : InternalFunction.addjoinresult = env.adjoin((Frame)arg.getHead()); return this.DefineTrueCons(InternalFunction.addjoinresult, (Globals)state[0]);
             case 14 : InternalFunction.addjoinresult = env.adjoin((Frame)arg.getHead()); return this.SetDefinedVariable(InternalFunction.addjoinresult, (Globals)state[0]);
 
-            case 15 : return this.MatchLiteralFour((Sexp)state[0], (Frame)state[1], (Environment)state[2], (Globals)state[3]);
-            case 16 : return this.MatchLiteralFive((Sexp)state[0], (Frame)state[1], (Environment)state[2], (Globals)state[3]);
-            case 17 : return this.MatchSegmentRest2(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
-            case 18 : return this.MatchSegmentList3(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
-            case 19 : return this.MatchSegmentsFromStart2((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+            case 15 : return this.MatchOpenBracket((Sexp)state[0], (Frame)state[1], (Environment)state[2], (Globals)state[3]);
+            case 16 : return this.MatchCloseBracket((Sexp)state[0], (Frame)state[1], (Environment)state[2], (Globals)state[3]);
+            case 17 : return this.MatchParamsSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+            case 18 : return this.MatchFunctorCharsSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+            case 19 : return this.MatchFunctorChars((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
             default: return null;
         }
     }

@@ -112,10 +112,10 @@ namespace Zenletia.JLCA.AwtEventHandling
 
 				case 3696:
 					{
-					   // Opens a profiler block named by the result of EventRule. EventRule runs
+					   // Opens a profiler block named by the result of FormatEventName. FormatEventName runs
 					   // before StartBlock is applied, so the block opens after the rule has been
 					   // evaluated.
-					   result = MUtils.theexecuting(new Compound(AwtSymbols.StartBlockSymbol, Compound.nil), env.lookupVariable(AwtSymbols.ProfilerSymbol)).apply((EventRule(env, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+					   result = MUtils.theexecuting(new Compound(AwtSymbols.StartBlockSymbol, Compound.nil), env.lookupVariable(AwtSymbols.ProfilerSymbol)).apply((FormatEventName(env, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 
 						break;
 					}
@@ -270,9 +270,9 @@ namespace Zenletia.JLCA.AwtEventHandling
 
 				case 3673:
 					{
-						// QueryFallback and ExpandQuery form a pair. Which one runs depends on the
+						// Execute2 and ExpandQuery form a pair. Which one runs depends on the
 						// paired condition label.
-						result = QueryFallback(env, globals);
+						result = Execute2(env, globals);
 						break;
 					}
 

@@ -77,16 +77,16 @@ namespace Zenletia.JLCA.AwtEventHandling
 				}
 
 				case 9:  {
-					oargs = ParseArgumentList(args, env, globals);
+					oargs = BindEventName(args, env, globals);
 					if (oargs != KStream.theEmptyStream)
-						retorno = EvaluateArgumentList(env.adjoin((Frame)oargs.getHead()), globals);
+						retorno = ProcessGetSourceWithProfiling(env.adjoin((Frame)oargs.getHead()), globals);
 					break;
 				}
 
 				case 2:  {
-					oargs = BindPairArgument(args, env, globals);
+					oargs = BindComponentListener(args, env, globals);
 					if (oargs != KStream.theEmptyStream)
-						retorno = ApplyPairBinding(env.adjoin((Frame)oargs.getHead()), globals);
+						retorno = ExecuteWithProfiling(env.adjoin((Frame)oargs.getHead()), globals);
 					break;
 				}
 

@@ -75,7 +75,7 @@ namespace Zenletia.JLCA.Bootstrap {
       // Each pass moves the segment end to the current element. On the first element that matches,
       // its frames are returned interleaved with a deferred retry (label 1) that starts one
       // element further on, so later start positions are tried lazily rather than eagerly.
-      for (; exp != Compound.nil; (exp=exp.cdr),seg.setEnd(exp)) if ((returnvalue0=MatchElements(exp,cframe,env,globals)) != KStream.theEmptyStream) { 
+      for (; exp != Compound.nil; exp=exp.cdr,seg.setEnd(exp)) if ((returnvalue0=MatchElements(exp,cframe,env,globals)) != KStream.theEmptyStream) { 
         Flowable f=returnvalue0;
         RuleClosure g=this;
         int h=1;

@@ -91,5 +91,39 @@ namespace Zenletia.JLCA.Bootstrap
         /// Namespace of the interop attributes that the produced code refers to.
         /// </summary>
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom InteropServicesNamespace = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("System.Runtime.InteropServices");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13662 = SymbolTable.getSymbol("m13662");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13718 = SymbolTable.getSymbol("m13718");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13762 = SymbolTable.getSymbol("m13762");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13824 = SymbolTable.getSymbol("m13824");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13828 = SymbolTable.getSymbol("m13828");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13834 = SymbolTable.getSymbol("m13834");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13846 = SymbolTable.getSymbol("m13846");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13848 = SymbolTable.getSymbol("m13848");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13850 = SymbolTable.getSymbol("m13850");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13856 = SymbolTable.getSymbol("m13856");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13860 = SymbolTable.getSymbol("m13860");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13864 = SymbolTable.getSymbol("m13864");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13890 = SymbolTable.getSymbol("m13890");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13892 = SymbolTable.getSymbol("m13892");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13894 = SymbolTable.getSymbol("m13894");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13900 = SymbolTable.getSymbol("m13900");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13926 = SymbolTable.getSymbol("m13926");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13930 = SymbolTable.getSymbol("m13930");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113707 = SymbolTable.getSymbol("z113707");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113759 = SymbolTable.getSymbol("z113759");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113823 = SymbolTable.getSymbol("z113823");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113825 = SymbolTable.getSymbol("z113825");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113845 = SymbolTable.getSymbol("z113845");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113847 = SymbolTable.getSymbol("z113847");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113849 = SymbolTable.getSymbol("z113849");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113855 = SymbolTable.getSymbol("z113855");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113859 = SymbolTable.getSymbol("z113859");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113889 = SymbolTable.getSymbol("z113889");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113891 = SymbolTable.getSymbol("z113891");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113893 = SymbolTable.getSymbol("z113893");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113895 = SymbolTable.getSymbol("z113895");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113923 = SymbolTable.getSymbol("z113923");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113927 = SymbolTable.getSymbol("z113927");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113931 = SymbolTable.getSymbol("z113931");
     }
 }

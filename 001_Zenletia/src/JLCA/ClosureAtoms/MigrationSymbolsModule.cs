@@ -6,6 +6,7 @@ using Zenletia.JLCA.ClosureAtoms;
 
 namespace Zenletia.JLCA.ClosureAtoms
 {
+    using ListPrimitiveFlow = Zenletia.JLCA.ClosureAtoms.QueryClosure5;
     /// <summary>
     /// Sets up the migration symbols in a single environment. Call initialize once, before any
     /// migration code looks these symbols up.

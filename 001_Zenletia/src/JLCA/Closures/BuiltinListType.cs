@@ -63,7 +63,7 @@ if(exp != Compound.nil && exp.cdr == Compound.nil) {
 f1 = f1.addBinding(p);
 return f1;
 }
-return Flowable.theEmptyStream;
+return KStream.theEmptyStream;
 
 }
 

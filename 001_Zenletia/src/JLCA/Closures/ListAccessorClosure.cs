@@ -60,7 +60,7 @@ if(args == Compound.nil)
 // argument-taking closures.
 r = InvokeNullaryOperatorOne(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 case 2: 
 if(args == Compound.nil)
@@ -69,7 +69,7 @@ if(args == Compound.nil)
   env2 = f;
 r = InvokeNullaryOperatorTwo(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 case 1: 
 if(args == Compound.nil)
@@ -78,7 +78,7 @@ if(args == Compound.nil)
   env2 = f;
 r = InvokeNullaryOperatorThree(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 case 0: 
 if(args == Compound.nil)
@@ -87,12 +87,12 @@ if(args == Compound.nil)
   env2 = f;
 r = InvokeNullaryOperatorFour(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 }
 // The failure handling matches the other closure classes, so a wrong argument count behaves the
 // same for every project function.
-if(env2 == Flowable.theEmptyStream) if(exp == SymbolNames.CallXOperator) 	r = Flowable.theEmptyStream;
+if(env2 == KStream.theEmptyStream) if(exp == SymbolNames.CallXOperator) 	r = KStream.theEmptyStream;
 	else if(exp is SymbolAtom) r = exp;
 	else throw new UnknownErrorException(exp==null?"Out of the language":exp.ToString());
 return r;

@@ -34,7 +34,7 @@ if(exp != Compound.nil && exp.cdr == Compound.nil) {
 f1 = f1.addBinding(p);
 return f1;
 }
-return Flowable.theEmptyStream;
+return KStream.theEmptyStream;
 
 }
 
@@ -52,7 +52,7 @@ if(exp != Compound.nil && exp.cdr == Compound.nil) {
 f2 = f2.addBinding(p);
 return f2;
 }
-return Flowable.theEmptyStream;
+return KStream.theEmptyStream;
 
 }
 
@@ -91,15 +91,15 @@ if(args == Compound.nil)
   env2 = f;
 r = InvokeNullaryOperatorSelf(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 case 2: 
 env2 = BindFirstArgFrame(args,env,globals);
-if(env2 != Flowable.theEmptyStream)r = InvokeWithFirstArg(env.adjoin(env2.getHead()), globals);
+if(env2 != KStream.theEmptyStream)r = InvokeWithFirstArg(env.adjoin(env2.getHead()), globals);
 break;
 case 1: 
 env2 = BindSecondArgFrame(args,env,globals);
-if(env2 != Flowable.theEmptyStream)r = InvokeWithSecondArg(env.adjoin(env2.getHead()), globals);
+if(env2 != KStream.theEmptyStream)r = InvokeWithSecondArg(env.adjoin(env2.getHead()), globals);
 break;
 case 0: 
 if(args == Compound.nil)
@@ -108,13 +108,13 @@ if(args == Compound.nil)
   env2 = f;
 r = InvokeZeroArgOperator(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 }
 // On a failed match, a call through CallXOperator yields the empty stream, a symbol expression is
 // returned unchanged, and anything else throws, with "Out of the language" when the expression is
 // null.
-if(env2 == Flowable.theEmptyStream) if(exp == SymbolNames.CallXOperator) 	r = Flowable.theEmptyStream;
+if(env2 == KStream.theEmptyStream) if(exp == SymbolNames.CallXOperator) 	r = KStream.theEmptyStream;
 	else if(exp is SymbolAtom) r = exp;
 	else throw new UnknownErrorException(exp==null?"Out of the language":exp.ToString());
 return r;

@@ -42,7 +42,7 @@ if(exp != Compound.nil && exp.cdr == Compound.nil) {
 f3 = f3.addBinding(p);
 return f3;
 }
-return Flowable.theEmptyStream;
+return KStream.theEmptyStream;
 
 }
 
@@ -72,7 +72,7 @@ if(args == Compound.nil)
   env2 = f;
 r = InvokeOperatorOne(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 case 2: 
 if(args == Compound.nil)
@@ -81,7 +81,7 @@ if(args == Compound.nil)
   env2 = f;
 r = InvokeOperatorTwo(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 case 1: 
 if(args == Compound.nil)
@@ -90,17 +90,17 @@ if(args == Compound.nil)
   env2 = f;
 r = InvokeOperatorThree(env.adjoin(env2.getHead()), globals);
 }
-else env2 = Flowable.theEmptyStream;
+else env2 = KStream.theEmptyStream;
 break;
 case 0: 
 // Only this case can fail on a missing argument; the nullary cases fail on any argument.
 env2 = BindSingleArgFrame(args,env,globals);
-if(env2 != Flowable.theEmptyStream)r = InvokeWithBoundArg(env.adjoin(env2.getHead()), globals);
+if(env2 != KStream.theEmptyStream)r = InvokeWithBoundArg(env.adjoin(env2.getHead()), globals);
 break;
 }
 // The empty stream is compared by reference, so binders must return the shared instance for a
 // failure to be recognised.
-if(env2 == Flowable.theEmptyStream) if(exp == SymbolNames.CallXOperator) 	r = Flowable.theEmptyStream;
+if(env2 == KStream.theEmptyStream) if(exp == SymbolNames.CallXOperator) 	r = KStream.theEmptyStream;
 	else if(exp is SymbolAtom) r = exp;
 	else throw new UnknownErrorException(exp==null?"Out of the language":exp.ToString());
 return r;

@@ -9,11 +9,11 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.Closures3
 {
-	public class DotSuffixClosures : ClosureAtom
+	public class RuleClosure1 : ClosureAtom
 	{
 		private int closureid = 0;
 
-		public DotSuffixClosures(int cid, Environment env, Globals globals) : base(env) { closureid = cid; }
+		public RuleClosure1(int cid, Environment env, Globals globals) : base(env) { closureid = cid; }
 
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{

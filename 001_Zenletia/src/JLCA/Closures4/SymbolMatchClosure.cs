@@ -5,6 +5,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+using TypedSexp = Zenletia.Kablok.Runtime.parser.sexpressions.TypedExpression;
 using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.JLCA.Closures4

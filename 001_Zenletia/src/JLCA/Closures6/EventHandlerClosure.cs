@@ -12,13 +12,13 @@ namespace Zenletia.JLCA.Closures6
 	
 	/// <remarks> This is a subclass of class ClosureAtom generated from a macro pattern and template rule.
 	/// </remarks>
-	public class EventHandlerClosure:ClosureAtom
+	public class ListenerHandlerClosure:ClosureAtom
 	{
 		/// <summary>
 		/// Chooses which of the four subclauses apply runs; valid values are 0 to 3.
 		/// </summary>
 		private int closureid = 0;
-		public EventHandlerClosure(int cid, Environment env, Globals globals) : base(env)
+		public ListenerHandlerClosure(int cid, Environment env, Globals globals) : base(env)
 		{
 			closureid = cid;
 		}

@@ -17,7 +17,7 @@ namespace Zenletia.JLCA.Closures6
 	/// Translation rule closure for Java key and mouse listener methods; one instance serves a
 	/// single event, chosen by the closure id.
 	/// </summary>
-	public class EventHandlerDeclarationClosure : ClosureAtom
+	public class KeyAdapterClosure : ClosureAtom
 	{
 		/// <summary>
 		/// Selects the branch in apply; 0 to 3 are handled, other values leave apply without a
@@ -25,7 +25,7 @@ namespace Zenletia.JLCA.Closures6
 		/// </summary>
 		private int closureid = 0;
 
-		public EventHandlerDeclarationClosure (int cid, Environment env, Globals globals) : base (env)
+		public KeyAdapterClosure (int cid, Environment env, Globals globals) : base (env)
 		{
 			closureid = cid;
 		}

@@ -14,7 +14,7 @@ namespace Zenletia.JLCA.Closures6
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 	#endregion
 	
-	public class MouseListenerClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
+	public class MouseAdapterClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 	{
 		#region '#' symbol-filtered methods
 		/// <summary>
@@ -382,7 +382,7 @@ namespace Zenletia.JLCA.Closures6
 		/// cid picks the callback: 0 entered, 1 exited, 2 pressed, 3 released. The environment goes
 		/// to the base closure and becomes the env used by apply.
 		/// </summary>
-		public MouseListenerClosure(int cid, Environment env, Globals globals):base(env)
+		public MouseAdapterClosure(int cid, Environment env, Globals globals):base(env)
 		{
 			closureid = cid;
 		}

@@ -23,9 +23,9 @@ namespace Zenletia.JLCA.Closures6
 	/// Closure that rewrites window iconify and deiconify listener methods into event handler
 	/// declarations. The id chosen at construction fixes which of the two rewrites apply performs.
 	/// </summary>
-	public class WindowIconifyClosure:ClosureAtom{
+	public class WindowAdapterClosure:ClosureAtom{
 		private int closureid=0;
-		public WindowIconifyClosure(int cid, Environment env, Globals globals):base(env) {
+		public WindowAdapterClosure(int cid, Environment env, Globals globals):base(env) {
 			this.closureid=cid;
 		}
 		public Flowable match_iconified_args(Compound exp,Environment env, Globals globals)

@@ -128,9 +128,9 @@ namespace Zenletia.JLCA.ComInteropRules {
         public Flowable BindRuleSegment(Compound exp,Compound iseg,Frame cframe,Environment env,Globals globals) { return (cframe = cframe.addBinding(new Binding(ComSymbols.SAtom,new SegmentAtom(exp,Compound.nil)))); }
 
         public Flowable RunPipeline(Environment env,Globals globals) {
-            // forceAllSolutions makes sure every side effect of PrepareTransform has finished
+            // forceAllSolutions makes sure every side effect of RewriteComMigrated has finished
             // before NewDefinition is read below.
-            PrepareTransform(env,globals).forceAllSolutions();
+            RewriteComMigrated(env,globals).forceAllSolutions();
             return (ApplyTransform(env,globals));
         }
 
@@ -141,7 +141,7 @@ namespace Zenletia.JLCA.ComInteropRules {
             expr = (env.lookupVariable(ComSymbols.NewDefinition)).getHead();
             matches = null;
             frame = PairFrame.nil;
-            if (((matches = MatchTransformHead(expr,frame,env,globals)))!=KStream.theEmptyStream) {
+            if (((matches = MatchPercentClass(expr,frame,env,globals)))!=KStream.theEmptyStream) {
                 env = env.adjoin((Frame)(matches.getHead()));
                 // Both branches send ComRegisterVar through two steps in turn; they differ only in
                 // which internal functions run after the matched pattern.

@@ -493,7 +493,7 @@ namespace Zenletia.JLCA.ComInteropRules
             // The element that closes FirstString must be a form headed by PercentComRegister.
             if ((exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, ComSymbols.PercentComRegister)) != null)
             {
-                return this.MatchSegmentArguments(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound) (exp)).cdr, cframe, env, globals);
+                return this.BindProgId(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound) (exp)).cdr, cframe, env, globals);
             }
             else
             {

@@ -100,7 +100,7 @@ namespace Zenletia.JLCA.ComInteropRules
 			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(ComSymbols.FirstString, segatom));
 			// The SegmentAtom is changed in place by setEnd, so the FirstString binding sees the
 			// prefix up to the current position.
-			for (; exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil; (exp = exp.cdr), segatom.setEnd(exp))
+			for (; exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil; exp = exp.cdr, segatom.setEnd(exp))
 			{
 				if (!((result = this.MatchSequenceTail(exp, cframe, env, globals)) == Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
 				{

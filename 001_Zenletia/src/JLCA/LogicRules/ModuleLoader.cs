@@ -27,11 +27,11 @@ namespace Zenletia.JLCA.LogicRules
 			RuleTypeConstructor.DefineRuleType(SymbolCatalog.DollarQuestion, env, globals).forceAllSolutions();
 			RuleConstructor.DefineRule(SymbolCatalog.DollarArrayAccess, env, globals).forceAllSolutions();
 			TypeDefinition.DefineType(SymbolCatalog.DollarDot, env, globals).forceAllSolutions();
-			TypeRelation.DefineRelation(SymbolCatalog.DollarDot, env, globals).forceAllSolutions();
+			TypeRelation.Declare(SymbolCatalog.DollarDot, env, globals).forceAllSolutions();
 			AssertionForm.Install(SymbolCatalog.DollarDot, env, globals).forceAllSolutions();
 			TypeDeclarer.Install(SymbolCatalog.DollarId, env, globals).forceAllSolutions();
 			TwoArgRule.RegisterTwoArgRule(SymbolCatalog.DollarInstanceof, env, globals).forceAllSolutions();
-			SegmentMatcher.DefineSegment(SymbolCatalog.DollarNewArray, env, globals).forceAllSolutions();
+			SegmentMatcher.RegisterSegmentMatcher(SymbolCatalog.DollarNewArray, env, globals).forceAllSolutions();
 			MatchConstructor.DefineInFrame(SymbolCatalog.DollarNewArray, env, globals).forceAllSolutions();
 			return 1;
 		}

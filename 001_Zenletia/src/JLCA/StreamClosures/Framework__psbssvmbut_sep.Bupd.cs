@@ -100,7 +100,7 @@ namespace Zenletia.JLCA.StreamClosures
 					// different: it comes from BuildFunction, which is given ItemTypeVariable, the
 					// evaluated member value, and the literal pair TRUE then FALSE. The argument
 					// order of that list must match what BuildFunction expects.
-					return env.lookupVariable(SymbolCatalog.StoreFunction).apply(env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PrefixVariable).cross(Compound.consFunc, ((Sexp)RuntimeConstants.DotText).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NameVariable).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.KindVariable).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.BuildFunction).apply(env.lookupVariable(SymbolCatalog.ItemTypeVariable).cross(Compound.consFunc, EvaluateMemberValue(env, globals).cross(Compound.consFunc, (Globals.TRUE).cross(Compound.consFunc, (Globals.FALSE).cross(Compound.consFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals); 
+					return env.lookupVariable(SymbolCatalog.StoreFunction).apply(env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PrefixVariable).cross(Compound.consFunc, ((Sexp)RuntimeConstants.DotText).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NameVariable).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.KindVariable).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.BuildFunction).apply(env.lookupVariable(SymbolCatalog.ItemTypeVariable).cross(Compound.consFunc, EvaluateApplication(env, globals).cross(Compound.consFunc, (Globals.TRUE).cross(Compound.consFunc, (Globals.FALSE).cross(Compound.consFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals); 
 				case 4161:  
 					return Globals.FALSE; 
 				case 4162:  
@@ -151,13 +151,13 @@ namespace Zenletia.JLCA.StreamClosures
 				case 4145:  
 					return Globals.FALSE; 
 				case 4146:  
-					return EvaluateNoArguments(env, globals); 
+					return EvaluateBooleanTest(env, globals); 
 				case 4143:  
 					return env.lookupVariable(SymbolCatalog.StoreFunction).apply(env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PrefixVariable).cross(Compound.consFunc, ((Sexp)RuntimeConstants.DotText).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NameVariable).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.KindVariable).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ValueVariable).cross(Compound.consFunc, Compound.nil))), null, globals); 
 				case 4144:  
-					// This mirrors 4164, but the built value comes from EvaluateTypeValue instead
-					// of EvaluateMemberValue.
-					return env.lookupVariable(SymbolCatalog.StoreFunction).apply(env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PrefixVariable).cross(Compound.consFunc, ((Sexp)RuntimeConstants.DotText).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NameVariable).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.KindVariable).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.BuildFunction).apply(env.lookupVariable(SymbolCatalog.ItemTypeVariable).cross(Compound.consFunc, EvaluateTypeValue(env, globals).cross(Compound.consFunc, (Globals.TRUE).cross(Compound.consFunc, (Globals.FALSE).cross(Compound.consFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals); 
+					// This mirrors 4164, but the built value comes from EvaluateOperatorCall instead
+					// of EvaluateApplication.
+					return env.lookupVariable(SymbolCatalog.StoreFunction).apply(env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PrefixVariable).cross(Compound.consFunc, ((Sexp)RuntimeConstants.DotText).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NameVariable).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.KindVariable).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.BuildFunction).apply(env.lookupVariable(SymbolCatalog.ItemTypeVariable).cross(Compound.consFunc, EvaluateOperatorCall(env, globals).cross(Compound.consFunc, (Globals.TRUE).cross(Compound.consFunc, (Globals.FALSE).cross(Compound.consFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals); 
 				case 4141:  
 					return Globals.FALSE; 
 				case 4142:  
@@ -193,10 +193,10 @@ namespace Zenletia.JLCA.StreamClosures
 				case 4125:  
 					return Globals.FALSE; 
 				case 4126:  
-					// This differs from the 4150 chain. The result of CheckNoArguments is passed
+					// This differs from the 4150 chain. The result of EvaluateAltBoolean is passed
 					// through one more constant pair, 4123/4124, so this branch yields only TRUE
 					// or FALSE, not a stored value.
-					return CheckNoArguments(env, globals).flatmap(new ifinternalfunction(4124, 4123, this, env, globals)); 
+					return EvaluateAltBoolean(env, globals).flatmap(new ifinternalfunction(4124, 4123, this, env, globals)); 
 				case 4123:  
 					return Globals.TRUE; 
 				case 4124:  
@@ -245,7 +245,7 @@ namespace Zenletia.JLCA.StreamClosures
 				case 4103:  
 					return Globals.FALSE; 
 				case 4104:  
-					return EvaluateSingleArgument(env, globals); 
+					return EvaluateGuardedBoolean(env, globals); 
 				case 4101:  
 					return Globals.FALSE; 
 				case 4102:  
@@ -262,8 +262,8 @@ namespace Zenletia.JLCA.StreamClosures
 					return Globals.TRUE; 
 				case 4098:  
 					// This is the same one-argument ValueMessage send, with the argument from
-					// EvaluateMessageArgument.
-					return MUtils.theexecuting(new Compound(SymbolCatalog.ValueMessage, Compound.nil), env.lookupVariable(SymbolCatalog.TargetObject)).apply(EvaluateMessageArgument(env, globals).cross(Compound.consFunc, Compound.nil), null, globals); 
+					// Execute.
+					return MUtils.theexecuting(new Compound(SymbolCatalog.ValueMessage, Compound.nil), env.lookupVariable(SymbolCatalog.TargetObject)).apply(Execute(env, globals).cross(Compound.consFunc, Compound.nil), null, globals); 
 				case 4095:  
 					return Globals.FALSE; 
 				case 4096:  

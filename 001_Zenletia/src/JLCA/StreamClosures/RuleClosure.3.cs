@@ -388,7 +388,7 @@ namespace Zenletia.JLCA.StreamClosures
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(SymbolCatalog.z152795, env.lookupVariable(SymbolCatalog.m52534).apply(env.lookupVariable(SymbolCatalog.m52792).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)(RuntimeConstants.EmptyString)).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, globals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(4100, 4099, ((Zenletia.Kablok.Runtime.utils.Ifable)(this)), env, globals)).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(4102, 4101, ((Zenletia.Kablok.Runtime.utils.Ifable)(this)), env, globals)))).forceAllSolutions();
 			// Called after both definitions are forced, so it can rely on m52792 and z152795 being
 			// present in env.
-			return z152825(env, globals);
+			return EvaluateConditional(env, globals);
 		}
 	}
 }

@@ -100,15 +100,15 @@ namespace Zenletia.JLCA.StreamClosures
 			{
 				
 				case 0: 
-					return z152763(((Sexp) state[0]), (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));
+					return MatchOpenBracket(((Sexp) state[0]), (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));
 				
 				case 1: 
-					return z152769((Sexp) state[0], (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));
+					return MatchCloseBracket((Sexp) state[0], (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));
 				
 				case 2: 
 					// These interleaving labels pass the cdr of state[0], so each resumption moves
 					// one element further along the segment.
-					return z152765(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], ((Environment) state[3]), ((Globals) state[4]));
+					return MatchElements(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], ((Environment) state[3]), ((Globals) state[4]));
 				
 				case 3: 
 					return MatchSegment(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], ((Environment) state[3]), ((Globals) state[4]));
@@ -123,7 +123,7 @@ namespace Zenletia.JLCA.StreamClosures
 					return MatchSingleArgument(((Compound) state[0]), (Frame) arg, ((Environment) state[1]), ((Globals) state[2]));
 				
 				case 7: 
-					return z152797(arg, ((Environment) state[0]), ((Globals) state[1]));
+					return CheckCondition(arg, ((Environment) state[0]), ((Globals) state[1]));
 				
 				case 8: 
 					return ReduceConditional(arg, ((Environment) state[0]), ((Globals) state[1]));
@@ -135,16 +135,16 @@ namespace Zenletia.JLCA.StreamClosures
 					return MatchSegmentStart(((Compound) state[0]), (Frame) arg, ((Environment) state[1]), ((Globals) state[2]));
 				
 				case 11: 
-					return z152869((Sexp) state[0], (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));
+					return MatchElseOperator((Sexp) state[0], (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));
 				
 				case 12: 
-					return z152865(((Compound) state[0]), (Frame) arg, ((Environment) state[1]), ((Globals) state[2]));
+					return BindOperatorSegment(((Compound) state[0]), (Frame) arg, ((Environment) state[1]), ((Globals) state[2]));
 				
 				case 13: 
-					return z152887((Sexp) state[0], (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));
+					return MatchElseMarker((Sexp) state[0], (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));
 				
 				case 14: 
-					return z152883(((Compound) state[0]), (Frame) arg, ((Environment) state[1]), ((Globals) state[2]));
+					return BindClauseSegment(((Compound) state[0]), (Frame) arg, ((Environment) state[1]), ((Globals) state[2]));
 				
 				case 15: 
 					return FilterFrameOnKeywordC((Sexp) state[0], (Frame) state[1], ((Environment) state[2]), ((Globals) state[3]));

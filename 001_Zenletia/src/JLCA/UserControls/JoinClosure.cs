@@ -34,7 +34,7 @@ namespace Zenletia.JLCA.UserControls
 						// Outside the CallXOperatorSymbol form only the first matching frame is
 						// tested. Under that form every frame from n is tested through call label
 						// 1.
-						if(exp != Zenletia.JLCA.UserControls.SymbolAtoms.CallXOperatorSymbol)
+						if(exp != Zenletia.Evaluator.UserControlRules.SymbolAtoms.CallXOperatorSymbol)
 						{
 							returnexp = JoinAppendedResults(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)(n.getHead())), ksglobals);
 						}
@@ -46,7 +46,7 @@ namespace Zenletia.JLCA.UserControls
 					}
 					if(n == Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
 					{
-						if(exp == Zenletia.JLCA.UserControls.SymbolAtoms.CallXOperatorSymbol)
+						if(exp == Zenletia.Evaluator.UserControlRules.SymbolAtoms.CallXOperatorSymbol)
 						{
 							returnexp = Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 						}
@@ -115,7 +115,7 @@ namespace Zenletia.JLCA.UserControls
 					// This line runs only when the rest letters are equal. Equal first letters
 					// become FALSE, which falls through to 3733 and gives FALSE. Differing first
 					// letters become TRUE and go on to 3734.
-					returnexp = env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringEqualSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.FirstLetterOneSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.FirstLetterTwoSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(3732, 3731, this, env, ksglobals)
+					returnexp = env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringEqualSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.FirstLetterOneSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.FirstLetterTwoSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(3732, 3731, this, env, ksglobals)
 						).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(3734, 3733, this, env, ksglobals)
 						);
 					break;
@@ -125,7 +125,7 @@ namespace Zenletia.JLCA.UserControls
 				case 3734: 
 					// Reached only when the first letters differ. Upcasing the second string's
 					// letter makes "F" and "f" succeed but "f" and "F" fail.
-					returnexp = env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringEqualSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.FirstLetterOneSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringUpcaseSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.FirstLetterTwoSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals);
+					returnexp = env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringEqualSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.FirstLetterOneSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringUpcaseSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.FirstLetterTwoSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals);
 					break;
 				case 3731: 
 					returnexp = Zenletia.Kablok.Runtime.evaluator.Globals.TRUE;
@@ -196,7 +196,7 @@ namespace Zenletia.JLCA.UserControls
 			// binding an empty segment.
 			if(exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
 			{
-				cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.JLCA.UserControls.SymbolAtoms.FirstLetterTwoSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp.car))
+				cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.FirstLetterTwoSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp.car))
 					);
 				exp = exp.cdr;
 			}
@@ -212,7 +212,7 @@ namespace Zenletia.JLCA.UserControls
 		{
 			// The rest letters are bound as a segment running from exp to nil. For "foo" this is
 			// the characters "oo", and for "f" it is an empty segment.
-			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.JLCA.UserControls.SymbolAtoms.RestLettersTwoSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)))
+			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.RestLettersTwoSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)))
 							);
 			return cframe;
 		}
@@ -240,7 +240,7 @@ namespace Zenletia.JLCA.UserControls
 		{
 			if(exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
 			{
-				cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.JLCA.UserControls.SymbolAtoms.FirstLetterOneSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp.car))
+				cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.FirstLetterOneSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp.car))
 					);
 				exp = exp.cdr;
 			}
@@ -254,7 +254,7 @@ namespace Zenletia.JLCA.UserControls
 		
 		public  Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindRemainingSegment(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env , Zenletia.Kablok.Runtime.evaluator.Globals ksglobals)
 		{
-			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.JLCA.UserControls.SymbolAtoms.RestLettersOneSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)))
+			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Zenletia.Evaluator.UserControlRules.SymbolAtoms.RestLettersOneSymbol, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom(exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)))
 							);
 			return cframe;
 		}
@@ -266,7 +266,7 @@ namespace Zenletia.JLCA.UserControls
 		/// </summary>
 		public  Zenletia.Kablok.Runtime.evaluator.streams.Flowable JoinAppendedResults(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals ksglobals)
 		{
-			return env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringEqualSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.RestLettersOneSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.JLCA.UserControls.SymbolAtoms.RestLettersTwoSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(3736, 3735, this, env, ksglobals)
+			return env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringEqualSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.RestLettersOneSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.StringSymbol).apply(env.lookupVariable(Zenletia.Evaluator.UserControlRules.SymbolAtoms.RestLettersTwoSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, ksglobals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(3736, 3735, this, env, ksglobals)
 					);
 		}
 	}

@@ -10,6 +10,7 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
 {
+	using RelationType = Zenletia.Evaluator.MethodDeclarations.RelationType;
 	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
 	
 	

@@ -1,6 +1,7 @@
 using System;
 namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex
 {
+	using Symbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex.Symbols;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;

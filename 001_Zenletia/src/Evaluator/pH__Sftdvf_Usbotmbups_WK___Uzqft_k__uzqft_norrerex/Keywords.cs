@@ -1,0 +1,108 @@
+using Zenletia.Kablok.Runtime.parser;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
+{
+	/// <summary>
+	/// Symbols of this module that no other holder declares. A field's meaning is its string.
+	/// </summary>
+	public partial class Keywords
+	{
+		public static SymbolAtom m24276 = SymbolTable.getSymbol("m24276");
+		public static SymbolAtom m24282 = SymbolTable.getSymbol("m24282");
+		public static SymbolAtom m24296 = SymbolTable.getSymbol("m24296");
+		public static SymbolAtom m24300 = SymbolTable.getSymbol("m24300");
+		public static SymbolAtom m24304 = SymbolTable.getSymbol("m24304");
+		public static SymbolAtom m24308 = SymbolTable.getSymbol("m24308");
+		public static SymbolAtom m24312 = SymbolTable.getSymbol("m24312");
+		public static SymbolAtom m24316 = SymbolTable.getSymbol("m24316");
+		public static SymbolAtom m24320 = SymbolTable.getSymbol("m24320");
+		public static SymbolAtom m24340 = SymbolTable.getSymbol("m24340");
+		public static SymbolAtom m24346 = SymbolTable.getSymbol("m24346");
+		public static SymbolAtom m24348 = SymbolTable.getSymbol("m24348");
+		public static SymbolAtom m24350 = SymbolTable.getSymbol("m24350");
+		public static SymbolAtom m24352 = SymbolTable.getSymbol("m24352");
+		public static SymbolAtom m24354 = SymbolTable.getSymbol("m24354");
+		public static SymbolAtom m24356 = SymbolTable.getSymbol("m24356");
+		public static SymbolAtom m24358 = SymbolTable.getSymbol("m24358");
+		public static SymbolAtom m24360 = SymbolTable.getSymbol("m24360");
+		public static SymbolAtom m24362 = SymbolTable.getSymbol("m24362");
+		public static SymbolAtom m24364 = SymbolTable.getSymbol("m24364");
+		public static SymbolAtom m24366 = SymbolTable.getSymbol("m24366");
+		public static SymbolAtom m24368 = SymbolTable.getSymbol("m24368");
+		public static SymbolAtom m24400 = SymbolTable.getSymbol("m24400");
+		public static SymbolAtom m24424 = SymbolTable.getSymbol("m24424");
+		public static SymbolAtom m24428 = SymbolTable.getSymbol("m24428");
+		public static SymbolAtom m24430 = SymbolTable.getSymbol("m24430");
+		public static SymbolAtom m24432 = SymbolTable.getSymbol("m24432");
+		public static SymbolAtom m24434 = SymbolTable.getSymbol("m24434");
+		public static SymbolAtom m24436 = SymbolTable.getSymbol("m24436");
+		public static SymbolAtom m24438 = SymbolTable.getSymbol("m24438");
+		public static SymbolAtom m24442 = SymbolTable.getSymbol("m24442");
+		public static SymbolAtom m24446 = SymbolTable.getSymbol("m24446");
+		public static SymbolAtom m24454 = SymbolTable.getSymbol("m24454");
+		public static SymbolAtom m24460 = SymbolTable.getSymbol("m24460");
+		public static SymbolAtom m24466 = SymbolTable.getSymbol("m24466");
+		public static SymbolAtom m24474 = SymbolTable.getSymbol("m24474");
+		public static SymbolAtom m24478 = SymbolTable.getSymbol("m24478");
+		public static SymbolAtom m24484 = SymbolTable.getSymbol("m24484");
+		public static SymbolAtom m24494 = SymbolTable.getSymbol("m24494");
+		public static SymbolAtom m24594 = SymbolTable.getSymbol("m24594");
+		public static SymbolAtom m24604 = SymbolTable.getSymbol("m24604");
+		public static SymbolAtom m24656 = SymbolTable.getSymbol("m24656");
+		public static SymbolAtom m24758 = SymbolTable.getSymbol("m24758");
+		public static SymbolAtom m24860 = SymbolTable.getSymbol("m24860");
+		public static SymbolAtom m24908 = SymbolTable.getSymbol("m24908");
+		public static SymbolAtom m24962 = SymbolTable.getSymbol("m24962");
+		public static SymbolAtom m25012 = SymbolTable.getSymbol("m25012");
+		public static SymbolAtom m25020 = SymbolTable.getSymbol("m25020");
+		public static SymbolAtom m25022 = SymbolTable.getSymbol("m25022");
+		public static SymbolAtom m25066 = SymbolTable.getSymbol("m25066");
+		public static SymbolAtom m25078 = SymbolTable.getSymbol("m25078");
+		public static SymbolAtom m25080 = SymbolTable.getSymbol("m25080");
+		public static SymbolAtom z124277 = SymbolTable.getSymbol("z124277");
+		public static SymbolAtom z124287 = SymbolTable.getSymbol("z124287");
+		public static SymbolAtom z124293 = SymbolTable.getSymbol("z124293");
+		public static SymbolAtom z124323 = SymbolTable.getSymbol("z124323");
+		public static SymbolAtom z124345 = SymbolTable.getSymbol("z124345");
+		public static SymbolAtom z124347 = SymbolTable.getSymbol("z124347");
+		public static SymbolAtom z124349 = SymbolTable.getSymbol("z124349");
+		public static SymbolAtom z124351 = SymbolTable.getSymbol("z124351");
+		public static SymbolAtom z124353 = SymbolTable.getSymbol("z124353");
+		public static SymbolAtom z124355 = SymbolTable.getSymbol("z124355");
+		public static SymbolAtom z124357 = SymbolTable.getSymbol("z124357");
+		public static SymbolAtom z124359 = SymbolTable.getSymbol("z124359");
+		public static SymbolAtom z124361 = SymbolTable.getSymbol("z124361");
+		public static SymbolAtom z124363 = SymbolTable.getSymbol("z124363");
+		public static SymbolAtom z124365 = SymbolTable.getSymbol("z124365");
+		public static SymbolAtom z124367 = SymbolTable.getSymbol("z124367");
+		public static SymbolAtom z124369 = SymbolTable.getSymbol("z124369");
+		public static SymbolAtom z124423 = SymbolTable.getSymbol("z124423");
+		public static SymbolAtom z124427 = SymbolTable.getSymbol("z124427");
+		public static SymbolAtom z124431 = SymbolTable.getSymbol("z124431");
+		public static SymbolAtom z124433 = SymbolTable.getSymbol("z124433");
+		public static SymbolAtom z124435 = SymbolTable.getSymbol("z124435");
+		public static SymbolAtom z124437 = SymbolTable.getSymbol("z124437");
+		public static SymbolAtom z124439 = SymbolTable.getSymbol("z124439");
+		public static SymbolAtom z124443 = SymbolTable.getSymbol("z124443");
+		public static SymbolAtom z124451 = SymbolTable.getSymbol("z124451");
+		public static SymbolAtom z124457 = SymbolTable.getSymbol("z124457");
+		public static SymbolAtom z124463 = SymbolTable.getSymbol("z124463");
+		public static SymbolAtom z124471 = SymbolTable.getSymbol("z124471");
+		public static SymbolAtom z124479 = SymbolTable.getSymbol("z124479");
+		public static SymbolAtom z124481 = SymbolTable.getSymbol("z124481");
+		public static SymbolAtom z124489 = SymbolTable.getSymbol("z124489");
+		public static SymbolAtom z124491 = SymbolTable.getSymbol("z124491");
+		public static SymbolAtom z124495 = SymbolTable.getSymbol("z124495");
+		public static SymbolAtom z124545 = SymbolTable.getSymbol("z124545");
+		public static SymbolAtom z124597 = SymbolTable.getSymbol("z124597");
+		public static SymbolAtom z124601 = SymbolTable.getSymbol("z124601");
+		public static SymbolAtom z124605 = SymbolTable.getSymbol("z124605");
+		public static SymbolAtom z124707 = SymbolTable.getSymbol("z124707");
+		public static SymbolAtom z124809 = SymbolTable.getSymbol("z124809");
+		public static SymbolAtom z124911 = SymbolTable.getSymbol("z124911");
+		public static SymbolAtom z125009 = SymbolTable.getSymbol("z125009");
+		public static SymbolAtom z125021 = SymbolTable.getSymbol("z125021");
+		public static SymbolAtom z125079 = SymbolTable.getSymbol("z125079");
+	}
+}
