@@ -8,7 +8,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_Vujmt_joufsgb__norrerex
 	/// </summary>
 	public partial class Symbols
 	{
-		public static SymbolAtom AllSolutions = SymbolTable.getSymbol("AllSolutions");
+		public static SymbolAtom AllSolutions = SymbolTable.getSymbol("callxoperator");
 		public static SymbolAtom ApplyOperator = SymbolTable.getSymbol("ApplyOperator");
 		public static SymbolAtom Element = SymbolTable.getSymbol("Element");
 		public static SymbolAtom FirstArg = SymbolTable.getSymbol("FirstArg");

@@ -108,7 +108,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 		public static SymbolAtom z143555 = SymbolTable.getSymbol("z143555");
 		public static SymbolAtom z143557 = SymbolTable.getSymbol("z143557");
 		public static SymbolAtom z143559 = SymbolTable.getSymbol("z143559");
-		public static SymbolAtom z143575 = SymbolTable.getSymbol("z143575");
+		public static SymbolAtom z143575 = SymbolTable.getSymbol("callxoperator");
 		public static SymbolAtom z143593 = SymbolTable.getSymbol("z143593");
 		public static SymbolAtom z143629 = SymbolTable.getSymbol("z143629");
 		public static SymbolAtom z143663 = SymbolTable.getSymbol("z143663");

@@ -92,7 +92,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom m51074 = SymbolTable.getSymbol("m51074");
 		public static SymbolAtom m51078 = SymbolTable.getSymbol("m51078");
 		public static SymbolAtom m51082 = SymbolTable.getSymbol("m51082");
-		public static SymbolAtom m51086 = SymbolTable.getSymbol("m51086");
+		public static SymbolAtom m51086 = SymbolTable.getSymbol("callxoperator");
 		public static SymbolAtom z150623 = SymbolTable.getSymbol("z150623");
 		public static SymbolAtom z150627 = SymbolTable.getSymbol("z150627");
 		public static SymbolAtom z150633 = SymbolTable.getSymbol("z150633");

@@ -103,6 +103,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom z124911 = SymbolTable.getSymbol("z124911");
 		public static SymbolAtom z125009 = SymbolTable.getSymbol("z125009");
 		public static SymbolAtom z125021 = SymbolTable.getSymbol("z125021");
-		public static SymbolAtom z125079 = SymbolTable.getSymbol("z125079");
+		public static SymbolAtom z125079 = SymbolTable.getSymbol("callxoperator");
 	}
 }

@@ -179,7 +179,7 @@ namespace Zenletia.JLCA.Bootstrap
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113587 = SymbolTable.getSymbol("z113587");
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113595 = SymbolTable.getSymbol("z113595");
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113597 = SymbolTable.getSymbol("z113597");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113633 = SymbolTable.getSymbol("z113633");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113633 = SymbolTable.getSymbol("callxoperator");
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113653 = SymbolTable.getSymbol("z113653");
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113659 = SymbolTable.getSymbol("z113659");
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113665 = SymbolTable.getSymbol("z113665");

@@ -32,7 +32,7 @@ namespace Zenletia.JLCA.ClosureRules {
         public static SymbolAtom z129253 = SymbolTable.getSymbol("z129253");
         public static SymbolAtom z129261 = SymbolTable.getSymbol("z129261");
         public static SymbolAtom z129265 = SymbolTable.getSymbol("z129265");
-        public static SymbolAtom z129273 = SymbolTable.getSymbol("z129273");
+        public static SymbolAtom z129273 = SymbolTable.getSymbol("callxoperator");
         public static SymbolAtom z129285 = SymbolTable.getSymbol("z129285");
         public static SymbolAtom z129287 = SymbolTable.getSymbol("z129287");
         public static SymbolAtom z129289 = SymbolTable.getSymbol("z129289");

@@ -62,13 +62,13 @@ namespace Zenletia.JLCA.Closures4
 			((Sexp) (env.defineVariable(SymbolNames.OctalUnsignedLowerLiteralWithOverflow, Markers.z118065))).forceAllSolutions( );
 			((Sexp) (env.defineVariable(SymbolNames.OctalUnsignedHigherLiteralWithOverflow, Markers.z118067))).forceAllSolutions( );
 			((Sexp) (env.defineVariable(SymbolNames.IsOctalUnsignedLiteralWithOverflow, new ConsClosure(0, env, globals)))).forceAllSolutions( );
-			QuoteLoader.z118079(SymbolNames.DollarOctValue, env, globals).forceAllSolutions( );
+			TypeConstructorForm.Install(SymbolNames.DollarOctValue, env, globals).forceAllSolutions( );
 			((Sexp) (env.defineVariable(SymbolNames.HexadecimalUnsignedLowerLiteralWithOverflow, Markers.m18128))).forceAllSolutions( );
 			((Sexp) (env.defineVariable(SymbolNames.HexadecimalUnsignedHigherLiteralWithOverflow, Markers.m18130))).forceAllSolutions( );
 			((Sexp) (env.defineVariable(SymbolNames.IsHexadecimalUnsignedLiteralWithOverflow, new ConsClosure(1, env, globals)))).forceAllSolutions( );
-			CallLoader.m18142(SymbolNames.DollarHexValue, env, globals).forceAllSolutions( );
+			UnaryTypeConstructor.Install(SymbolNames.DollarHexValue, env, globals).forceAllSolutions( );
 			PairRelationConstructor.Install(SymbolNames.DollarCharOct, env, globals).forceAllSolutions( );
-			DefineLoader.z118215(SymbolNames.DollarCharHex, env, globals).forceAllSolutions( );
+			DefineLoader.Load(SymbolNames.DollarCharHex, env, globals).forceAllSolutions( );
 			ApplyLoader.z118239(SymbolNames.DollarTypeChar, env, globals).forceAllSolutions( );
 			SequenceLoader.m18262(SymbolNames.DollarInvalidNumber, env, globals).forceAllSolutions( );
 			// The null, super and this forms come near the end, after the literal and character

@@ -25,14 +25,14 @@ namespace Zenletia.JLCA.Closures4
 			// forceAllSolutions makes the assignment happen now rather than when the stream is
 			// read.
 			env.setVariable(SymbolNames.Type, env.lookupVariable(SymbolNames.DollarDouble).apply(Compound.nil, null, globals)).forceAllSolutions();
-			env.defineVariable(SymbolNames.ReviewFloatCs, new z118003(1, env, globals));
-			env.defineVariable(SymbolNames.Trans, new z118003(2, env, globals));
+			env.defineVariable(SymbolNames.ReviewFloatCs, new FloatReviewClosure(1, env, globals));
+			env.defineVariable(SymbolNames.Trans, new FloatReviewClosure(2, env, globals));
 		}
 		
 		public Flowable InitializeRoot(Environment env, Globals globals)
 		{
 			env.defineVariable(SymbolNames.Type, Compound.nil).forceAllSolutions();
-			return env.defineVariable(SymbolNames.GetExpType, new z118003(0, env, globals));
+			return env.defineVariable(SymbolNames.GetExpType, new FloatReviewClosure(0, env, globals));
 		}
 		
 		/// <summary>

@@ -7,7 +7,7 @@ namespace Zenletia.JLCA.Closures4
 	/// Shared, mutable static atoms that translation rules match against or emit. Every field is a
 	/// public non-readonly static, so reassigning one changes it for every rule that reads it.
 	/// </summary>
-	public class Markers
+	public partial class Markers
 	{
 		public static StringAtom GeneratedVariableName = new StringAtom("generated_var");
 		public static StringAtom DxmEventType = new StringAtom("com.ms.dxmedia.DXMEvent");

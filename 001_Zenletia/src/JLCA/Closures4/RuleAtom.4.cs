@@ -176,15 +176,15 @@ namespace Zenletia.JLCA.Closures4
 		}
 		public Flowable EvalFrameChoice(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			return EvalChoiceTarget(exp, cframe, env, globals);
+			return EvaluateFormC(exp, cframe, env, globals);
 		}
 		public Flowable EvalFrameFallback(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			return EvalFallbackTarget(exp, cframe, env, globals);
+			return EvaluateFormK(exp, cframe, env, globals);
 		}
 		public Flowable EvalFrameAlternateTwo(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			return EvalAlternateTwoTarget(exp, cframe, env, globals);
+			return EvaluateFormL(exp, cframe, env, globals);
 		}
 		public Flowable EvalFunctorOperand(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
@@ -348,7 +348,7 @@ namespace Zenletia.JLCA.Closures4
 			{
 				// Same chaining as the other Epair forms, with internal function 17 handling the
 				// tail after the head match.
-				return EvalFlatMapHead(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 17, exp.cdr, env, globals));
+				return EvaluateFormA(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 17, exp.cdr, env, globals));
 			}
 			return KStream.theEmptyStream;
 		}
@@ -356,7 +356,7 @@ namespace Zenletia.JLCA.Closures4
 		{
 			if (exp != Compound.nil && exp.cdr == Compound.nil)
 			{
-				return EvalSingleCarOperand(exp.car, cframe, env, globals);
+				return EvaluateFormB(exp.car, cframe, env, globals);
 			}
 			return KStream.theEmptyStream;
 		}

@@ -113,18 +113,18 @@ namespace Zenletia.JLCA.Closures4
 					break;
 				
 				case 8:
-					ans = EvalCompoundForm(((Compound) state[0]), ((Frame) (object) arg), ((Environment) state[1]), ((Globals) state[2]));
+					ans = UnaryFormLTail(((Compound) state[0]), ((Frame) (object) arg), ((Environment) state[1]), ((Globals) state[2]));
 					break;
 				
 				case 9:
 					// For the labels that take four slots, the frame comes from state[1] rather
 					// than from arg, because these steps are resumed by a promise with no incoming
 					// value.
-					ans = ResumeGoalForm(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
+					ans = DelegateFormO(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
 					break;
 				
 				case 10:
-					stream = (Flowable) EvalGoalForm(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
+					stream = (Flowable) DelegateFormP(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
 					
 					
 					// Only the first alternative is computed now. The second is wrapped in a
@@ -136,29 +136,29 @@ namespace Zenletia.JLCA.Closures4
 					break;
 				
 				case 11:
-					ans = EvalCompoundGoal(((Compound) state[0]), ((Frame) (object) arg), ((Environment) state[1]), ((Globals) state[2]));
+					ans = EvaluateUnaryAltForm(((Compound) state[0]), ((Frame) (object) arg), ((Environment) state[1]), ((Globals) state[2]));
 					break;
 				
 				case 12:
-					ans = ResumeChainForm(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
+					ans = DelegateFormH(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
 					break;
 				
 				case 13:
-					stream = (Flowable) EvalChainStep(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
+					stream = (Flowable) DelegateFormG(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
 					
 					
 					ans = stream.interleave(new GenericPromise(this, 12, new Object[]{((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3])}));
 					break;
 				
 				case 14:
-					stream = (Flowable) EvalChainForm(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
+					stream = (Flowable) DelegateFormF(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
 					
 					
 					ans = stream.interleave(new GenericPromise(this, 13, new Object[]{((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3])}));
 					break;
 				
 				case 15:
-					stream = (Flowable) EvalChainEntry(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
+					stream = (Flowable) DelegateFormE(((Sexp) state[0]), ((Frame) state[1]), ((Environment) state[2]), ((Globals) state[3]));
 					
 					
 					// Labels 15, 14, 13 and 12 form a chain. Each one evaluates one alternative
@@ -169,7 +169,7 @@ namespace Zenletia.JLCA.Closures4
 					break;
 				
 				case 16:
-					ans = EvalCompoundChain(((Compound) state[0]), ((Frame) (object) arg), ((Environment) state[1]), ((Globals) state[2]));
+					ans = EvaluateUnaryForm2(((Compound) state[0]), ((Frame) (object) arg), ((Environment) state[1]), ((Globals) state[2]));
 					break;
 				
 				case 17:

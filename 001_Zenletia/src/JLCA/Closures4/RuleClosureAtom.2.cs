@@ -33,7 +33,7 @@ namespace Zenletia.JLCA.Closures4
 			// instance, so an empty stream built some other way would count as a match.
 			if((object)(rs = EvaluateAlternative(tocheck, fcf0, env, globals)) != (object)KStream.theEmptyStream)
 				return BindRuleVariables(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)rs.getHead()), globals);
-			else if((object)(rs = MatchCastAlternative(tocheck, fcf0, env, globals)) != (object)KStream.theEmptyStream)
+			else if((object)(rs = MatchCallOperand(tocheck, fcf0, env, globals)) != (object)KStream.theEmptyStream)
 			{
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)rs.getHead());
 				// Both the destination type and the expression are passed through the arrow
@@ -93,8 +93,8 @@ namespace Zenletia.JLCA.Closures4
 			// Inhibit requests are enabled only around the two type computations and disabled
 			// again right after. An exception between the two calls would leave them enabled.
 			MUtils.theexecuting(new Compound(SymbolNames.EnableInhibitRequests, Compound.nil), env.lookupVariable(SymbolNames.StatementsControl)).apply(Compound.nil, null, globals).forceAllSolutions();
-			env.setVariable(SymbolNames.TrueAType, ComputeTrueAType(env, globals)).forceAllSolutions();
-			env.setVariable(SymbolNames.ExpressionType, ComputeExpressionType(env, globals)).forceAllSolutions();
+			env.setVariable(SymbolNames.TrueAType, EvaluateBindingsForm(env, globals)).forceAllSolutions();
+			env.setVariable(SymbolNames.ExpressionType, EvaluateDefinitionForm(env, globals)).forceAllSolutions();
 			MUtils.theexecuting(new Compound(SymbolNames.DisableInhibitRequests, Compound.nil), env.lookupVariable(SymbolNames.StatementsControl)).apply(Compound.nil, null, globals).forceAllSolutions();
 			// QueryRules reads the variables set above, so it must run last.
 			return QueryRules(env, globals);
@@ -147,7 +147,7 @@ namespace Zenletia.JLCA.Closures4
 		{
 			Zenletia.Kablok.Runtime.evaluator.environments.Frame cframesave = cframe;
 			Zenletia.Kablok.Runtime.evaluator.streams.Flowable res = null;
-			res = MatchAlternativeFirst(exp, cframe, env, globals);
+			res = ApplyFunctorArguments(exp, cframe, env, globals);
 			// The first alternative's results come out first and the remaining ones are deferred
 			// behind a promise, so they are only computed when the consumer asks for more. The
 			// saved starting frame is passed on so the deferred alternative starts from the same
@@ -189,7 +189,7 @@ namespace Zenletia.JLCA.Closures4
 		{
 			Zenletia.Kablok.Runtime.evaluator.environments.Frame cframesave = cframe;
 			Zenletia.Kablok.Runtime.evaluator.streams.Flowable res = null;
-			res = MatchBodyFirst(exp, cframe, env, globals);
+			res = RequireKeywordTwelve(exp, cframe, env, globals);
 			// Same interleaving scheme as in InterleaveAlternatives: the deferred alternative gets
 			// the original body and starting frame, not anything bound by the first attempt.
 			return res.interleave(new GenericPromise(this, 43, new object[] { exp, cframesave, env, globals }));

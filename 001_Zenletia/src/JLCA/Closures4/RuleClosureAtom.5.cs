@@ -362,7 +362,7 @@ namespace Zenletia.JLCA.Closures4
 		{
 			if (exp != Compound.nil)
 			{
-				Zenletia.Kablok.Runtime.evaluator.streams.Flowable matchresult = this.MatchSequenceElement(exp.car, cframe, env, globals);
+				Zenletia.Kablok.Runtime.evaluator.streams.Flowable matchresult = this.EvaluateThenFlattenAlt(exp.car, cframe, env, globals);
 
 
 
@@ -411,11 +411,11 @@ namespace Zenletia.JLCA.Closures4
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchOperandWithFlatmap(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			Flowable matchset = null;
-			matchset = this.MatchOperandSet(exp, cframe, env, globals);
+			matchset = this.ExpandFirstArgument(exp, cframe, env, globals);
 
 
 
-			// Each frame from MatchOperandSet goes to continuation 13 along with the same operand
+			// Each frame from ExpandFirstArgument goes to continuation 13 along with the same operand
 			// expression.
 			return matchset.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 13, exp, env, globals));
 		}//*** <kablok params="exp cframe env globals" />

@@ -26,13 +26,13 @@ namespace Zenletia.JLCA.Closures4 {
           ret = EvaluateSingleOperand2((Compound) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 1:
-          ret = MatchOptionSecond((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          ret = DelegateOperandTail((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           break;
         case 2:
           // Option alternatives: the first alternative is evaluated now, and the second is wrapped
           // in a promise for label 1. It is only computed when the interleaved stream is forced
           // that far.
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l0 = MatchOptionFirst((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l0 = DelegateOperandMatch((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l1 = this;
           int l2 = 1;
           // The promise gets its own array holding the same four values. This way the deferred
@@ -49,10 +49,10 @@ namespace Zenletia.JLCA.Closures4 {
         case 3:
           // Per-frame step: it extends the frame from the option match. The Sexp in state[0] is
           // used with the frame passed in arg.
-          ret = BindOptionFrame((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
+          ret = BindExpressionFrame((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 4:
-          ret = CheckOptionFrame((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
+          ret = BindExpressionBinding((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 5:
           // Filter continuation for label 6. A FALSE test result drops the frame by giving the
@@ -65,7 +65,7 @@ namespace Zenletia.JLCA.Closures4 {
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable l6 = null;
             // The frame is adjoined onto the stored environment before the test runs. This lets
             // the test procedure see the variables bound by the match.
-            l6 = RunTestProcedure(((Environment) state[0]).adjoin((Frame) (object) arg), (Globals) state[1]);
+            l6 = ExecuteIfBranch(((Environment) state[0]).adjoin((Frame) (object) arg), (Globals) state[1]);
             // An empty result means the test produced no values, so this frame gives no output.
             if ((object) l6 == (object) KStream.theEmptyStream) ret = KStream.theEmptyStream; else {
               // A single result is decided here at once: the frame is passed on unchanged unless
@@ -88,17 +88,17 @@ namespace Zenletia.JLCA.Closures4 {
           }
         case 7:
           // Per-frame step: the frame in arg is evaluated against the compound in state[0].
-          ret = EvaluateCompoundOperand((Compound) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
+          ret = EvaluateSingleOperand3((Compound) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 8:
           // Deferred second branch of a choice. It is reached only through the promise built in
           // label 9.
-          ret = MatchChoiceSecond((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          ret = DelegateToSecondMatch((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           break;
         case 9:
           // Choice alternatives: this works the same way as the option pair in labels 2 and 1. The
           // first branch runs now, and the second is deferred to label 8 and interleaved.
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l12 = MatchChoiceFirst((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l12 = DelegateToNestedMatch((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l13 = this;
           int l14 = 8;
           object[] l15 = new object [4];
@@ -110,13 +110,13 @@ namespace Zenletia.JLCA.Closures4 {
           break;
         case 10:
           // Per-frame step: it binds the choice result into the frame from arg.
-          ret = BindChoiceFrame((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
+          ret = BindExpressionAlt((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 11:
-          ret = CheckChoiceFrame((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
+          ret = BindExpressionToFrame((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 12:
-          ret = EvaluateChoiceOperand((Compound) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
+          ret = BindRemainingSegment((Compound) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 13:
           // Per-frame step: it binds an operand variable into the frame from arg.
@@ -193,10 +193,10 @@ namespace Zenletia.JLCA.Closures4 {
         case 24:
           // End of the pattern chain: the default pattern is the last alternative. It is reached
           // only after the seventh alternative's promise is forced.
-          ret = MatchPatternDefault((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          ret = RequireKeywordFourteen((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           break;
         case 25:
-          ret = MatchPatternSeventh((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          ret = RequireKeywordSeven((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           break;
         case 26:
           Zenletia.Kablok.Runtime.evaluator.streams.Flowable l42 = null;
@@ -205,7 +205,7 @@ namespace Zenletia.JLCA.Closures4 {
           // defers 30. Then 30 runs the second and defers 29, and so on until 25 runs the seventh
           // and defers 24, the default. Only the next alternative is built when a stream is
           // forced, so later patterns cost nothing until needed.
-          l42 = MatchPatternSixth((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          l42 = RequireKeywordSix((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l43 = this;
           int l44 = 25;
           object[] l45 = new object [4];
@@ -216,7 +216,7 @@ namespace Zenletia.JLCA.Closures4 {
           ret = l42.interleave((Forzable) new Zenletia.Kablok.Runtime.utils.GenericPromise(l43, l44, l45));
           break;
         case 27:
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l46 = MatchPatternFifth((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l46 = RequireKeywordFive((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l47 = this;
           int l48 = 26;
           object[] l49 = new object [4];
@@ -227,7 +227,7 @@ namespace Zenletia.JLCA.Closures4 {
           ret = l46.interleave((Forzable) new Zenletia.Kablok.Runtime.utils.GenericPromise(l47, l48, l49));
           break;
         case 28:
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l50 = MatchPatternFourth((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l50 = RequireKeywordFour((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l51 = this;
           int l52 = 27;
           object[] l53 = new object [4];
@@ -238,7 +238,7 @@ namespace Zenletia.JLCA.Closures4 {
           ret = l50.interleave((Forzable) new Zenletia.Kablok.Runtime.utils.GenericPromise(l51, l52, l53));
           break;
         case 29:
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l54 = MatchPatternThird((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l54 = RequireKeywordThree((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l55 = this;
           int l56 = 28;
           object[] l57 = new object [4];
@@ -249,7 +249,7 @@ namespace Zenletia.JLCA.Closures4 {
           ret = l54.interleave((Forzable) new Zenletia.Kablok.Runtime.utils.GenericPromise(l55, l56, l57));
           break;
         case 30:
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l58 = MatchPatternSecond((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l58 = RequireKeywordTwo((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l59 = this;
           int l60 = 29;
           object[] l61 = new object [4];
@@ -262,7 +262,7 @@ namespace Zenletia.JLCA.Closures4 {
         case 31:
           // Entry point of the pattern chain. Inserting a new alternative means adding a label and
           // changing the label number passed on by its neighbour.
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l62 = MatchPatternFirst((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l62 = RequireKeywordOne((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l63 = this;
           int l64 = 30;
           object[] l65 = new object [4];
@@ -274,7 +274,7 @@ namespace Zenletia.JLCA.Closures4 {
           break;
         case 32:
           // Per-frame step: it evaluates a pattern form with the frame from arg.
-          ret = EvaluatePatternForm((Compound) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
+          ret = EvaluateSingleArgument2((Compound) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 33:
           // End of the keyword chain. The first keyword alternative is the last one deferred.
@@ -351,7 +351,7 @@ namespace Zenletia.JLCA.Closures4 {
           ret = l88.interleave((Forzable) new Zenletia.Kablok.Runtime.utils.GenericPromise(l89, l90, l91));
           break;
         case 40:
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l92 = MatchKeywordEighth((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l92 = RequireKeywordEight((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l93 = this;
           int l94 = 39;
           object[] l95 = new object [4];
@@ -362,7 +362,7 @@ namespace Zenletia.JLCA.Closures4 {
           ret = l92.interleave((Forzable) new Zenletia.Kablok.Runtime.utils.GenericPromise(l93, l94, l95));
           break;
         case 41:
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l96 = MatchKeywordNinth((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l96 = RequireKeywordNine((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l97 = this;
           int l98 = 40;
           object[] l99 = new object [4];
@@ -373,7 +373,7 @@ namespace Zenletia.JLCA.Closures4 {
           ret = l96.interleave((Forzable) new Zenletia.Kablok.Runtime.utils.GenericPromise(l97, l98, l99));
           break;
         case 42:
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l100 = MatchKeywordTenth((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l100 = RequireKeywordTen((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l101 = this;
           int l102 = 41;
           object[] l103 = new object [4];
@@ -386,7 +386,7 @@ namespace Zenletia.JLCA.Closures4 {
         case 43:
           // Entry point of the keyword chain. Here the eleventh alternative is the one computed
           // immediately.
-          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l104 = MatchKeywordEleventh((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
+          Zenletia.Kablok.Runtime.evaluator.streams.Flowable l104 = RequireKeywordEleven((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l105 = this;
           int l106 = 42;
           object[] l107 = new object [4];

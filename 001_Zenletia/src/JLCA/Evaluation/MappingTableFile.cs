@@ -51,11 +51,11 @@ namespace Zenletia.JLCA.Evaluation
 
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.ClassBeingMapped,env.lookupVariable(Symbols.IdToken).apply(((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)TranslationConstants.UnknownName).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,(Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.CurrentClassName,new ReferenceClosure(0,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.CurrentClassName,new ReferenceMappingClosure(0,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.AddReferences,new ReferenceClosure(1,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.AddReferences,new ReferenceMappingClosure(1,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.AddReferences,new ReferenceClosure(3,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.AddReferences,new ReferenceMappingClosure(3,env,globals))).forceAllSolutions();
 
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.GetMapsCounterKeyInfo,new RuleClosure(0,env,globals))).forceAllSolutions();
 
@@ -99,21 +99,21 @@ namespace Zenletia.JLCA.Evaluation
 
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.ApplySupportClassToStack,new RuleClosure3(3,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap3,new MapClosure(0,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap3,new MtMapClosure(0,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap3,new MapClosure(1,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap3,new MtMapClosure(1,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap3,new MapClosure(2,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap3,new MtMapClosure(2,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MapClosure(3,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MtMapClosure(3,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MapClosure2(0,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MappingTableClosure(0,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MapClosure2(1,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MappingTableClosure(1,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MapClosure2(2,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MappingTableClosure(2,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MapClosure2(3,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new MappingTableClosure(3,env,globals))).forceAllSolutions();
 
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap2,new RuleClosure8(0,env,globals))).forceAllSolutions();
 
@@ -155,11 +155,11 @@ namespace Zenletia.JLCA.Evaluation
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable DefineSpecialMaps(Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MakeOrExp,new OperatorClosure(1,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MakeOrExp,new MessageBoxStyleClosure(1,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MakeOrExp,new OperatorClosure(2,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MakeOrExp,new MessageBoxStyleClosure(2,env,globals))).forceAllSolutions();
 
-			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.GetIconButtonStyle,new OperatorClosure(3,env,globals))).forceAllSolutions();
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.GetIconButtonStyle,new MessageBoxStyleClosure(3,env,globals))).forceAllSolutions();
 
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.GetIcon,new PatternClosure2(0,env,globals))).forceAllSolutions();
 
@@ -177,7 +177,7 @@ namespace Zenletia.JLCA.Evaluation
 
 			// The last definition is returned without being forced here, unlike the earlier ones
 			// in this method.
-			return env.defineVariable(Symbols.ComMsWfcUiMessageboxShow,new MessageBoxClosure(0,env,globals));
+			return env.defineVariable(Symbols.ComMsWfcUiMessageboxShow,new JoinClosure(0,env,globals));
 		}
 		/// <summary>
 		/// Builds a child scope whose frame holds only the joker operator closure. That scope is
@@ -187,7 +187,7 @@ namespace Zenletia.JLCA.Evaluation
 		{
 			// The empty frame keeps JokerOperator out of the table's top-level environment.
 			env=env.adjoin(Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil);
-			Zenletia.Kablok.Runtime.evaluator.streams.Flowable ret=env.defineVariable(Symbols.JokerOperator,new OperatorClosure(0,env,globals));
+			Zenletia.Kablok.Runtime.evaluator.streams.Flowable ret=env.defineVariable(Symbols.JokerOperator,new MessageBoxStyleClosure(0,env,globals));
 			return env;
 		}
 		/// <summary>

@@ -21,7 +21,7 @@ namespace Zenletia.JLCA.Evaluator {
         public static SymbolAtom z1119 = SymbolTable.getSymbol("z1119");
         public static SymbolAtom z1121 = SymbolTable.getSymbol("z1121");
         public static SymbolAtom z131 = SymbolTable.getSymbol("z131");
-        public static SymbolAtom z157 = SymbolTable.getSymbol("z157");
+        public static SymbolAtom z157 = SymbolTable.getSymbol("callxoperator");
         public static SymbolAtom z189 = SymbolTable.getSymbol("z189");
         public static SymbolAtom z195 = SymbolTable.getSymbol("z195");
         public static SymbolAtom z199 = SymbolTable.getSymbol("z199");

@@ -33,7 +33,7 @@ namespace Zenletia.JLCA.Profiling {
         public static SymbolAtom m300 = SymbolTable.getSymbol("m300");
         public static SymbolAtom m310 = SymbolTable.getSymbol("m310");
         public static SymbolAtom m316 = SymbolTable.getSymbol("m316");
-        public static SymbolAtom m326 = SymbolTable.getSymbol("m326");
+        public static SymbolAtom m326 = SymbolTable.getSymbol("callxoperator");
         public static SymbolAtom m388 = SymbolTable.getSymbol("m388");
         public static SymbolAtom z1139 = SymbolTable.getSymbol("z1139");
         public static SymbolAtom z1145 = SymbolTable.getSymbol("z1145");

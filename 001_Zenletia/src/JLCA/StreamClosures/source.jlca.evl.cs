@@ -211,11 +211,11 @@ namespace Zenletia.JLCA.StreamClosures
         public static SymbolAtom ArgumentsVariable = SymbolTable.getSymbol("ArgumentsVariable");
         public static SymbolAtom BodyFunctor = SymbolTable.getSymbol("BodyFunctor");
         public static SymbolAtom BodySegment = SymbolTable.getSymbol("BodySegment");
-        public static SymbolAtom BuildFunction = SymbolTable.getSymbol("BuildFunction");
+        public static SymbolAtom BuildFunction = SymbolTable.getSymbol("m52800");
         public static SymbolAtom CharDowncase = SymbolTable.getSymbol("char-downcase");
         public static SymbolAtom Character = SymbolTable.getSymbol("Character");
         public static SymbolAtom CombineFunction = SymbolTable.getSymbol("CombineFunction");
-        public static SymbolAtom ConcatFunction = SymbolTable.getSymbol("ConcatFunction");
+        public static SymbolAtom ConcatFunction = SymbolTable.getSymbol("m52828");
         public static SymbolAtom ConditionVariable = SymbolTable.getSymbol("ConditionVariable");
         public static SymbolAtom ConjunctSegment = SymbolTable.getSymbol("ConjunctSegment");
         public static SymbolAtom ConjunctionFunctor = SymbolTable.getSymbol("ConjunctionFunctor");
@@ -252,9 +252,9 @@ namespace Zenletia.JLCA.StreamClosures
         public static SymbolAtom HeadVar = SymbolTable.getSymbol("HeadVar");
         public static SymbolAtom InputVar = SymbolTable.getSymbol("InputVar");
         public static SymbolAtom Item = SymbolTable.getSymbol("Item");
-        public static SymbolAtom ItemTypeVariable = SymbolTable.getSymbol("ItemTypeVariable");
+        public static SymbolAtom ItemTypeVariable = SymbolTable.getSymbol("z152441");
         public static SymbolAtom JoinFunction = SymbolTable.getSymbol("JoinFunction");
-        public static SymbolAtom KindVariable = SymbolTable.getSymbol("KindVariable");
+        public static SymbolAtom KindVariable = SymbolTable.getSymbol("m52830");
         public static SymbolAtom LeadingVar = SymbolTable.getSymbol("LeadingVar");
         public static SymbolAtom LengthFunction = SymbolTable.getSymbol("LengthFunction");
         public static SymbolAtom ListFunction = SymbolTable.getSymbol("ListFunction");
@@ -264,7 +264,7 @@ namespace Zenletia.JLCA.StreamClosures
         public static SymbolAtom MakeSymbol = SymbolTable.getSymbol("MakeSymbol");
         public static SymbolAtom Map = SymbolTable.getSymbol("map");
         public static SymbolAtom Match = SymbolTable.getSymbol("Match");
-        public static SymbolAtom NameVariable = SymbolTable.getSymbol("NameVariable");
+        public static SymbolAtom NameVariable = SymbolTable.getSymbol("z152755");
         public static SymbolAtom NewLine = SymbolTable.getSymbol("newline");
         public static SymbolAtom NumEqual = SymbolTable.getSymbol("=");
         public static SymbolAtom OperandVar = SymbolTable.getSymbol("OperandVar");
@@ -282,7 +282,7 @@ namespace Zenletia.JLCA.StreamClosures
         public static SymbolAtom PlainMessage = SymbolTable.getSymbol("PlainMessage");
         public static SymbolAtom Prefix = SymbolTable.getSymbol("Prefix");
         public static SymbolAtom PrefixVar = SymbolTable.getSymbol("PrefixVar");
-        public static SymbolAtom PrefixVariable = SymbolTable.getSymbol("PrefixVariable");
+        public static SymbolAtom PrefixVariable = SymbolTable.getSymbol("z152801");
         public static SymbolAtom Query = SymbolTable.getSymbol("Query");
         public static SymbolAtom QueryArgVar = SymbolTable.getSymbol("QueryArgVar");
         public static SymbolAtom ReadFunction = SymbolTable.getSymbol("ReadFunction");
@@ -318,8 +318,8 @@ namespace Zenletia.JLCA.StreamClosures
         public static SymbolAtom SegmentVariable = SymbolTable.getSymbol("SegmentVariable");
         public static SymbolAtom Separator = SymbolTable.getSymbol("Separator");
         public static SymbolAtom SingletonVar = SymbolTable.getSymbol("SingletonVar");
-        public static SymbolAtom StoreFunction = SymbolTable.getSymbol("StoreFunction");
-        public static SymbolAtom StreamRequest = SymbolTable.getSymbol("StreamRequest");
+        public static SymbolAtom StoreFunction = SymbolTable.getSymbol("z152827");
+        public static SymbolAtom StreamRequest = SymbolTable.getSymbol("callxoperator");
         public static SymbolAtom StringOf = SymbolTable.getSymbol("StringOf");
         public static SymbolAtom Tail = SymbolTable.getSymbol("tail");
         public static SymbolAtom TailSegment = SymbolTable.getSymbol("TailSegment");
@@ -396,7 +396,7 @@ namespace Zenletia.JLCA.StreamClosures
         public static SymbolAtom m53594 = SymbolTable.getSymbol("m53594");
         public static SymbolAtom m53600 = SymbolTable.getSymbol("m53600");
         public static SymbolAtom z152441 = SymbolTable.getSymbol("z152441");
-        public static SymbolAtom z152445 = SymbolTable.getSymbol("z152445");
+        public static SymbolAtom z152445 = SymbolTable.getSymbol("callxoperator");
         public static SymbolAtom z152447 = SymbolTable.getSymbol("z152447");
         public static SymbolAtom z152449 = SymbolTable.getSymbol("z152449");
         public static SymbolAtom z152467 = SymbolTable.getSymbol("z152467");
