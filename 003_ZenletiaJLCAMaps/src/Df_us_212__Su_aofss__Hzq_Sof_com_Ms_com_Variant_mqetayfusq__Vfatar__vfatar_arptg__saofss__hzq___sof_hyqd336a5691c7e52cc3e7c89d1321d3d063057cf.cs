@@ -5,7 +5,6 @@ namespace Zenletia.JLCA.Maps
     using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
     using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
     using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-    using ExpressionEvaluator = Zenletia.Kablok.Runtime.evaluator.ExpressionEvaluator;
     using Evaluator = Zenletia.Kablok.Runtime.evaluator.Evaluator;
     using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
     using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
@@ -13,23 +12,16 @@ namespace Zenletia.JLCA.Maps
     using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
     using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
     using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-    using IAtom = Zenletia.Kablok.Runtime.parser.sexpressions.IAtom;
     
-    using IdAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IdAtom;
 
     
 
-    using TypeAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.TypeAtom;
 
-    using BinaryOperation = Zenletia.Kablok.Runtime.utils.BinaryOperation;
 
-    using Delegator = Zenletia.Kablok.Runtime.utils.Delegator;
     using DelayedCallInterface = Zenletia.Kablok.Runtime.utils.DelayedCallInterface;
     using GenericInternalFunction = Zenletia.Kablok.Runtime.utils.GenericInternalFunction;
 
     using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
-    using MachineHelper = Zenletia.Kablok.Runtime.matcher.MachineHelper;
-    using IMachine = Zenletia.Kablok.Runtime.matcher.IMachine;
     using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 		
 		/// <summary>

@@ -9,7 +9,7 @@ using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.matcher;
 //--KablokFixImport_end
-using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_emm00_nmtq.xxxx;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_emm00_nmtq.xxxx;
 using MapConstants = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_emm00_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps
 {
@@ -23,7 +23,7 @@ namespace Zenletia.JLCA.Maps
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             Environment lcStarEnv66640 = null;
-            lcStarEnv66640 = MUtils.mmpat(MapSymbols.m64544, args, env);
+            lcStarEnv66640 = MUtils.mmpat(xxxx.m64544, args, env);
             return Rewrite(lcStarEnv66640, globals);
         }
         /// <summary>
@@ -32,7 +32,7 @@ namespace Zenletia.JLCA.Maps
         /// </summary>
         public Flowable Rewrite(Environment env, Globals globals)
         {
-            Sexp hObj_own0_255 = env.lookupVariable(MapSymbols.m64544).getHead();
+            Sexp hObj_own0_255 = env.lookupVariable(xxxx.m64544).getHead();
             Flowable cs;
             Frame subCols = PairFrame.nil;
             // Each case starts from an empty frame so bindings from a failed case never leak into
@@ -46,7 +46,7 @@ namespace Zenletia.JLCA.Maps
                     // Builds a call from the receiver bound by the first case, paired with the
                     // constant m64598, plus the value of a zero-argument helper; lists are built
                     // right to left with cons onto nil.
-                    return env.lookupVariable(MapSymbols.z164563).apply(env.lookupVariable(MapSymbols.z164579).apply(env.lookupVariable(MapSymbols.m64566).apply(env.lookupVariable(MapSymbols.z164573).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, ((Sexp)MapConstants.m64598).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, env.lookupVariable(MapSymbols.z164565).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals);
+                    return env.lookupVariable(xxxx.z164563).apply(env.lookupVariable(xxxx.z164579).apply(env.lookupVariable(xxxx.m64566).apply(env.lookupVariable(xxxx.z164573).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, ((Sexp)MapConstants.m64598).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, env.lookupVariable(xxxx.z164565).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals);
                 }
             }
             else if ((cs = MatchSecondCase(hObj_own0_255, subCols, env, globals)) != KStream.theEmptyStream)
@@ -56,7 +56,7 @@ namespace Zenletia.JLCA.Maps
                     // The list passed here starts with FALSE, then the result of a nested
                     // zero-argument call, the constant m64598, and two more zero-argument calls,
                     // in that order.
-                    return env.lookupVariable(MapSymbols.m64584).apply(((Sexp)Globals.FALSE).cross((InternalFunction)Compound.consFunc, env.lookupVariable(MapSymbols.z164585).apply(env.lookupVariable(MapSymbols.m64586).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, ((Sexp)MapConstants.m64598).cross((InternalFunction)Compound.consFunc, env.lookupVariable(MapSymbols.z164587).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, env.lookupVariable(MapSymbols.z164601).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil))))), (Flowable)null, globals);
+                    return env.lookupVariable(xxxx.m64584).apply(((Sexp)Globals.FALSE).cross((InternalFunction)Compound.consFunc, env.lookupVariable(xxxx.z164585).apply(env.lookupVariable(xxxx.m64586).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, ((Sexp)MapConstants.m64598).cross((InternalFunction)Compound.consFunc, env.lookupVariable(xxxx.z164587).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, env.lookupVariable(xxxx.z164601).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil))))), (Flowable)null, globals);
                 }
             }
             else if ((cs = MatchDefaultCase(hObj_own0_255, (Frame)PairFrame.nil, env, globals)) != KStream.theEmptyStream)
@@ -82,7 +82,7 @@ namespace Zenletia.JLCA.Maps
         {
             // The functor check returns null on a mismatch; on success its cdr is the argument
             // list.
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.z164583)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z164583)) != null)
                 return MatchSecondCaseArgs(((Compound)exp).cdr, cframe, env, globals);
             return KStream.theEmptyStream;
         }
@@ -95,7 +95,7 @@ namespace Zenletia.JLCA.Maps
         }
         public Flowable MatchFirstCase(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.z164561)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z164561)) != null)
                 return MatchFirstCaseArgs(((Compound)exp).cdr, cframe, env, globals);
             return KStream.theEmptyStream;
         }
@@ -109,7 +109,7 @@ namespace Zenletia.JLCA.Maps
         }
         public Flowable MatchFirstCaseInner(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m64576)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m64576)) != null)
                 return MatchFirstCaseInnerArgs(((Compound)exp).cdr, cframe, env, globals);
             return KStream.theEmptyStream;
         }
@@ -119,11 +119,11 @@ namespace Zenletia.JLCA.Maps
             // second to m64556. Any other count fails the match.
             if (exp.Length() == 2)
             {
-                cframe = cframe.addBinding(new Binding(MapSymbols.z164573, (Flowable)exp.car));
+                cframe = cframe.addBinding(new Binding(xxxx.z164573, (Flowable)exp.car));
                 // Advancing after the first binding so the second binding takes the next element;
                 // the final advance leaves exp at nil.
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(MapSymbols.m64556, (Flowable)exp.car));
+                cframe = cframe.addBinding(new Binding(xxxx.m64556, (Flowable)exp.car));
                 exp = exp.cdr;
                 return cframe;
             }
@@ -140,19 +140,19 @@ namespace Zenletia.JLCA.Maps
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             Environment lcStarEnv66648 = null;
-            lcStarEnv66648 = MUtils.mmpat(MapSymbols.m64544, args, env);
+            lcStarEnv66648 = MUtils.mmpat(xxxx.m64544, args, env);
             return Rewrite(lcStarEnv66648, globals);
         }
         public Flowable Rewrite(Environment env, Globals globals)
         {
-            Sexp hObj_own0_269 = env.lookupVariable(MapSymbols.m64544).getHead();
+            Sexp hObj_own0_269 = env.lookupVariable(xxxx.m64544).getHead();
             Flowable ms;
             // MatchFirstCase accepts any expression, so the default branch below is never taken.
             if ((ms = MatchFirstCase(hObj_own0_269, (Frame)PairFrame.nil, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin((Frame)ms.getHead());
                 {
-                    return env.lookupVariable(MapSymbols.z164609);
+                    return env.lookupVariable(xxxx.z164609);
                 }
             }
             else if ((ms = MatchDefaultCase(hObj_own0_269, (Frame)PairFrame.nil, env, globals)) != KStream.theEmptyStream)
@@ -184,12 +184,12 @@ namespace Zenletia.JLCA.Maps
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             Environment lcStarEnv66650 = null;
-            lcStarEnv66650 = MUtils.mmpat(MapSymbols.m64544, args, env);
+            lcStarEnv66650 = MUtils.mmpat(xxxx.m64544, args, env);
             return Rewrite(lcStarEnv66650, globals);
         }
         public Flowable Rewrite(Environment env, Globals globals)
         {
-            Sexp hObj_own0_272 = env.lookupVariable(MapSymbols.m64544).getHead();
+            Sexp hObj_own0_272 = env.lookupVariable(xxxx.m64544).getHead();
             Flowable ms;
             // As with the callback rule, the first case accepts every expression and the default
             // branch is never taken.
@@ -197,7 +197,7 @@ namespace Zenletia.JLCA.Maps
             {
                 env = env.adjoin((Frame)ms.getHead());
                 {
-                    return env.lookupVariable(MapSymbols.m64548).apply(((Sexp)MapConstants.m13872).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals);
+                    return env.lookupVariable(xxxx.m64548).apply(((Sexp)MapConstants.m13872).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals);
                 }
             }
             else if ((ms = MatchDefaultCase(hObj_own0_272, (Frame)PairFrame.nil, env, globals)) != KStream.theEmptyStream)

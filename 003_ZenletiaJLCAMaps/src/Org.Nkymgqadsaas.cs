@@ -14,7 +14,7 @@ namespace Zenletia.JLCA.Maps
     /// matched argument to the next. An empty stream means no match, and a frame means the match
     /// succeeded with its bindings.
     /// </summary>
-    public class com_ms_dxmedia_Statics_sub : ClosureAtom
+    public partial class com_ms_dxmedia_Statics_sub : ClosureAtom
     {
         public Flowable m76428(Sexp exp, Frame cframe, Environment env, Globals globals)
         {

@@ -8,16 +8,9 @@ namespace Zenletia.JLCA.Maps {
   using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
   using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
   using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
-  using InternalLambda = Zenletia.Kablok.Runtime.evaluator.InternalLambda;
   using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-  using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Symbol;
-  using KBoolean = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KBoolean;
-  using Expression = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Expression;
-  using Quote = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Quote;
-  using CompoundCode = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.CompoundCode;
   using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
   using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-  using KFixnum = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KFixnum;
   using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
   
 

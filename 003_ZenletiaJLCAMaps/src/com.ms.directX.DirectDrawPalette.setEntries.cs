@@ -9,7 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.JLCA.Maps;
-using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq.xxxx;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq.xxxx;
 using MapLiterals = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps {
 public partial class com_ms_directX_DirectDrawPalette_setEntries : ClosureAtom {
@@ -29,11 +29,11 @@ public partial class com_ms_directX_DirectDrawPalette_setEntries : ClosureAtom {
             return funcretval;
         }
     }
-    public Flowable z136707(Environment env, Globals globals) => env.lookupVariable(MapSymbols.z135583).apply(env.lookupVariable(MapSymbols.m33196).cross(Compound.consFunc,env.lookupVariable(MapSymbols.z135589).apply(env.lookupVariable(MapSymbols.m35620).apply(((Sexp)MapLiterals.z135621).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,((Sexp)MapLiterals.m392).cross(Compound.consFunc,Compound.nil)),null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
+    public Flowable z136707(Environment env, Globals globals) => env.lookupVariable(xxxx.z135583).apply(env.lookupVariable(xxxx.m33196).cross(Compound.consFunc,env.lookupVariable(xxxx.z135589).apply(env.lookupVariable(xxxx.m35620).apply(((Sexp)MapLiterals.z135621).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,((Sexp)MapLiterals.m392).cross(Compound.consFunc,Compound.nil)),null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
     public Flowable m36708(Sexp exp,Frame cframe,Environment env,Globals globals) {
         // addBinding returns the extended frame. Assigning it back is what keeps the new binding,
         // and the frame passed in is not used afterwards.
-        cframe = cframe.addBinding(new Binding(MapSymbols.m33196,(Flowable)exp));
+        cframe = cframe.addBinding(new Binding(xxxx.m33196,(Flowable)exp));
         return cframe;
     }
     public Flowable m36706(Flowable matchresult, Environment env, Globals globals) {
@@ -48,9 +48,9 @@ public partial class com_ms_directX_DirectDrawPalette_setEntries : ClosureAtom {
             return funcretval;
         }
     }
-    public Flowable z136703(Environment env, Globals globals) => env.lookupVariable(MapSymbols.z135583).apply(env.lookupVariable(MapSymbols.z133195).cross(Compound.consFunc,env.lookupVariable(MapSymbols.m35584).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
+    public Flowable z136703(Environment env, Globals globals) => env.lookupVariable(xxxx.z135583).apply(env.lookupVariable(xxxx.z133195).cross(Compound.consFunc,env.lookupVariable(xxxx.m35584).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
     public Flowable m36704(Sexp exp,Frame cframe,Environment env,Globals globals) {
-        cframe = cframe.addBinding(new Binding(MapSymbols.z133195,(Flowable)exp));
+        cframe = cframe.addBinding(new Binding(xxxx.z133195,(Flowable)exp));
         return cframe;
     }
     public Flowable z136701(Flowable matchresult, Environment env, Globals globals) {
@@ -65,9 +65,9 @@ public partial class com_ms_directX_DirectDrawPalette_setEntries : ClosureAtom {
             return funcretval;
         }
     }
-    public Flowable m36698(Environment env, Globals globals) => env.lookupVariable(MapSymbols.z135583).apply(env.lookupVariable(MapSymbols.m33094).cross(Compound.consFunc,env.lookupVariable(MapSymbols.m35584).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
+    public Flowable m36698(Environment env, Globals globals) => env.lookupVariable(xxxx.z135583).apply(env.lookupVariable(xxxx.m33094).cross(Compound.consFunc,env.lookupVariable(xxxx.m35584).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
     public Flowable z136699(Sexp exp,Frame cframe,Environment env,Globals globals) {
-        cframe = cframe.addBinding(new Binding(MapSymbols.m33094,(Flowable)exp));
+        cframe = cframe.addBinding(new Binding(xxxx.m33094,(Flowable)exp));
         return cframe;
     }
     public Flowable m36696(Flowable matchresult, Environment env, Globals globals) {
@@ -82,15 +82,15 @@ public partial class com_ms_directX_DirectDrawPalette_setEntries : ClosureAtom {
             return funcretval;
         }
     }
-    public Flowable z136693(Environment env, Globals globals) => env.lookupVariable(MapSymbols.z135583).apply(env.lookupVariable(MapSymbols.z133093).cross(Compound.consFunc,env.lookupVariable(MapSymbols.m35584).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
+    public Flowable z136693(Environment env, Globals globals) => env.lookupVariable(xxxx.z135583).apply(env.lookupVariable(xxxx.z133093).cross(Compound.consFunc,env.lookupVariable(xxxx.m35584).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
     public Flowable m36694(Sexp exp,Frame cframe,Environment env,Globals globals) {
-        cframe = cframe.addBinding(new Binding(MapSymbols.z133093,(Flowable)exp));
+        cframe = cframe.addBinding(new Binding(xxxx.z133093,(Flowable)exp));
         return cframe;
     }
     public Flowable z136691(Sexp exp,Frame cframe,Environment env,Globals globals) {
         // The functor check yields null on mismatch, which becomes an empty stream. On success
         // only the argument list (the cdr) is matched further.
-        if ((object)(exp = WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)MapSymbols.m33092)) != null) return m36690(((Compound)exp).cdr,cframe,env,globals);
+        if ((object)(exp = WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)xxxx.m33092)) != null) return m36690(((Compound)exp).cdr,cframe,env,globals);
         else return KStream.theEmptyStream;
     }
     public Flowable m36690(Compound exp,Frame cframe,Environment env,Globals globals) {
@@ -98,16 +98,16 @@ public partial class com_ms_directX_DirectDrawPalette_setEntries : ClosureAtom {
         // partially. The first argument is bound before the second, so their order in the call
         // decides which variable gets which.
         if (exp.Length() == 2) {
-            cframe = cframe.addBinding(new Binding(MapSymbols.m33088,(Flowable)exp.car));
+            cframe = cframe.addBinding(new Binding(xxxx.m33088,(Flowable)exp.car));
             exp = exp.cdr;
-            cframe = cframe.addBinding(new Binding(MapSymbols.z133089,(Flowable)exp.car));
+            cframe = cframe.addBinding(new Binding(xxxx.z133089,(Flowable)exp.car));
             exp = exp.cdr;
             return cframe;
         }
         else return KStream.theEmptyStream;
     }
     public Flowable m36688(Sexp exp,Frame cframe,Environment env,Globals globals) {
-        if ((object)(exp = WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)MapSymbols.m33104)) != null) return z136687(((Compound)exp).cdr,cframe,env,globals);
+        if ((object)(exp = WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)xxxx.m33104)) != null) return z136687(((Compound)exp).cdr,cframe,env,globals);
         else return KStream.theEmptyStream;
     }
     public Flowable z136687(Compound exp,Frame cframe,Environment env,Globals globals) {

@@ -3,7 +3,6 @@ using Zenletia.Kablok.Runtime.utils;
 using r = Zenletia.Kablok.Runtime;
 using p = Zenletia.Kablok.Runtime.parser.sexpressions;
 using pc = Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using m = Zenletia.Kablok.Runtime.matcher.MatchingHelpers;
 using h = Zenletia.Kablok.Runtime.matcher;
 using e = Zenletia.Kablok.Runtime.evaluator;
 using k = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY06_nmtq.xxxx;

@@ -5,6 +5,8 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Root = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_emm00_nmtq.xxxx;
+using RootAtoms = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_emm00_nmtq.xxxxx;
 
 namespace Zenletia.JLCA.Maps
 {
@@ -63,7 +65,7 @@ namespace Zenletia.JLCA.Maps
 			// Builds and applies the call z164689(m64558, z164697()) with the arguments as a cons
 			// list ending in nil; the null argument and globals are passed straight through to
 			// apply.
-			return env.lookupVariable(com.ms.dll.Root.z164689).apply(env.lookupVariable(com.ms.dll.Root.m64558).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(com.ms.dll.Root.z164697).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+			return env.lookupVariable(Root.z164689).apply(env.lookupVariable(Root.m64558).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Root.z164697).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable m64816(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
@@ -71,7 +73,7 @@ namespace Zenletia.JLCA.Maps
 			// Binder step: binds the matched sub-expression to the m64558 variable in the current
 			// frame and returns the extended frame as the match result. This frame holds no other
 			// test, so any expression matches here.
-			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(com.ms.dll.Root.m64558, exp));
+			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Root.m64558, exp));
 			return cframe;
 		}
 		
@@ -110,13 +112,13 @@ namespace Zenletia.JLCA.Maps
 		{
 			// Nested check: z164689(z164557, m64690(m64788(), m392)). The inner calls are applied
 			// first, and their results become list elements for the outer call.
-			return env.lookupVariable(com.ms.dll.Root.z164689).apply(env.lookupVariable(com.ms.dll.Root.z164557).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(com.ms.dll.Root.m64690).apply(env.lookupVariable(com.ms.dll.Root.m64788).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, com.ms.dll.RootAtoms.m392.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+			return env.lookupVariable(Root.z164689).apply(env.lookupVariable(Root.z164557).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Root.m64690).apply(env.lookupVariable(Root.m64788).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, RootAtoms.m392.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable z164811(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			// Binds the matched expression to z164557, the variable the m64810 check reads.
-			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(com.ms.dll.Root.z164557, exp));
+			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Root.z164557, exp));
 			return cframe;
 		}
 		
@@ -125,7 +127,7 @@ namespace Zenletia.JLCA.Maps
 			// Only an expression whose functor passes the z164561 check goes on; its argument list
 			// (the cdr) is then matched element by element. Any other expression gives the empty
 			// stream, meaning no match.
-			if ((exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, com.ms.dll.Root.z164561)) != null)
+			if ((exp = Zenletia.Kablok.Runtime.matcher.WfeHelper.wfeFunctorCheckExpression(exp, Root.z164561)) != null)
 				return z164807(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound) exp).cdr, cframe, env, globals);
 			else
 				return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -260,13 +262,13 @@ namespace Zenletia.JLCA.Maps
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable z164803(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			// Check z164689(m64708, z164697()), read against the binding made by m64804.
-			return env.lookupVariable(com.ms.dll.Root.z164689).apply(env.lookupVariable(com.ms.dll.Root.m64708).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(com.ms.dll.Root.z164697).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+			return env.lookupVariable(Root.z164689).apply(env.lookupVariable(Root.m64708).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Root.z164697).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable m64804(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			// Binds the last argument to m64708.
-			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(com.ms.dll.Root.m64708, exp));
+			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Root.m64708, exp));
 			return cframe;
 		}
 		
@@ -305,12 +307,12 @@ namespace Zenletia.JLCA.Maps
 		{
 			// Check z164689(z164703, z164697()), the same shape as the others but for the z164703
 			// binding.
-			return env.lookupVariable(com.ms.dll.Root.z164689).apply(env.lookupVariable(com.ms.dll.Root.z164703).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(com.ms.dll.Root.z164697).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+			return env.lookupVariable(Root.z164689).apply(env.lookupVariable(Root.z164703).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Root.z164697).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable m64800(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(com.ms.dll.Root.z164703, exp));
+			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Root.z164703, exp));
 			return cframe;
 		}
 		
@@ -348,7 +350,7 @@ namespace Zenletia.JLCA.Maps
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable m64794(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			// This builds the same check as z164815; both read the m64558 variable.
-			return env.lookupVariable(com.ms.dll.Root.z164689).apply(env.lookupVariable(com.ms.dll.Root.m64558).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(com.ms.dll.Root.z164697).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+			return env.lookupVariable(Root.z164689).apply(env.lookupVariable(Root.m64558).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Root.z164697).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
 		}
 		
 		/// <summary>
@@ -357,7 +359,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable z164795(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(com.ms.dll.Root.m64558, exp));
+			cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(Root.m64558, exp));
 			return cframe;
 		}
 		

@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx;
 
 namespace Zenletia.JLCA.Maps
 {
@@ -15,14 +16,14 @@ namespace Zenletia.JLCA.Maps
 		/// Applies the z1103 value to a two-element list: the value bound to m26 first, then the
 		/// result of calling z11973 with no arguments.
 		/// </summary>
-		public Flowable z12537(Environment env, Globals globals) => env.lookupVariable(MapSymbols.xxxx.z1103).apply(env.lookupVariable(MapSymbols.xxxx.m26).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z11973).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+		public Flowable z12537(Environment env, Globals globals) => env.lookupVariable(xxxx.z1103).apply(env.lookupVariable(xxxx.m26).cross(Compound.consFunc, env.lookupVariable(xxxx.z11973).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 		/// <summary>
 		/// Binding a pattern variable always succeeds; the extended frame itself is the single
 		/// match result.
 		/// </summary>
 		public Flowable m2538(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m26, exp));
+			cframe = cframe.addBinding(new Binding(xxxx.m26, exp));
 			return cframe;
 		}
 
@@ -48,10 +49,10 @@ namespace Zenletia.JLCA.Maps
 		/// Same shape as z12537, but the list starts with the value bound to z125 and ends with the
 		/// result of calling m2380. z125 must already be bound in env.
 		/// </summary>
-		public Flowable z12533(Environment env, Globals globals) => env.lookupVariable(MapSymbols.xxxx.z1103).apply(env.lookupVariable(MapSymbols.xxxx.z125).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.m2380).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+		public Flowable z12533(Environment env, Globals globals) => env.lookupVariable(xxxx.z1103).apply(env.lookupVariable(xxxx.z125).cross(Compound.consFunc, env.lookupVariable(xxxx.m2380).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 		public Flowable m2534(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z125, exp));
+			cframe = cframe.addBinding(new Binding(xxxx.z125, exp));
 			return cframe;
 		}
 
@@ -59,7 +60,7 @@ namespace Zenletia.JLCA.Maps
 		{
 			// A null from the functor check means the head is not z131. Otherwise only the
 			// argument list (cdr) is matched further.
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.z131)) != null) return m2530(((Compound) exp).cdr, cframe, env, globals);
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z131)) != null) return m2530(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
 
@@ -99,10 +100,10 @@ namespace Zenletia.JLCA.Maps
 		/// <summary>
 		/// The same expression as z12537. It reads m26, so it must run after z12527 has bound it.
 		/// </summary>
-		public Flowable m2526(Environment env, Globals globals) => env.lookupVariable(MapSymbols.xxxx.z1103).apply(env.lookupVariable(MapSymbols.xxxx.m26).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z11973).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+		public Flowable m2526(Environment env, Globals globals) => env.lookupVariable(xxxx.z1103).apply(env.lookupVariable(xxxx.m26).cross(Compound.consFunc, env.lookupVariable(xxxx.z11973).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 		public Flowable z12527(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m26, exp));
+			cframe = cframe.addBinding(new Binding(xxxx.m26, exp));
 			return cframe;
 		}
 
@@ -120,17 +121,17 @@ namespace Zenletia.JLCA.Maps
 		/// <summary>
 		/// The same expression as z12533. It reads z125, so it must run after z12523 has bound it.
 		/// </summary>
-		public Flowable m2522(Environment env, Globals globals) => env.lookupVariable(MapSymbols.xxxx.z1103).apply(env.lookupVariable(MapSymbols.xxxx.z125).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.m2380).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+		public Flowable m2522(Environment env, Globals globals) => env.lookupVariable(xxxx.z1103).apply(env.lookupVariable(xxxx.z125).cross(Compound.consFunc, env.lookupVariable(xxxx.m2380).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 		public Flowable z12523(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z125, exp));
+			cframe = cframe.addBinding(new Binding(xxxx.z125, exp));
 			return cframe;
 		}
 
 		public Flowable m2520(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
 			// Matches only an m24 form; its arguments go to z12519.
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.m24)) != null) return z12519(((Compound) exp).cdr, cframe, env, globals);
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m24)) != null) return z12519(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
 
@@ -141,9 +142,9 @@ namespace Zenletia.JLCA.Maps
 			if (exp.Length() == 2)
 			{
 				// Bindings follow argument order: first m20, then z121.
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m20, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.m20, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z121, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.z121, exp.car));
 				exp = exp.cdr;
 				return cframe;
 			}
@@ -154,7 +155,7 @@ namespace Zenletia.JLCA.Maps
 		public Flowable z12517(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
 			// Matches only an m34 form with its arguments handled by m2516.
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.m34)) != null) return m2516(((Compound) exp).cdr, cframe, env, globals);
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m34)) != null) return m2516(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
 
@@ -164,13 +165,13 @@ namespace Zenletia.JLCA.Maps
 			// d), z125 is a and m28 is d.
 			if (exp.Length() == 4)
 			{
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z125, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.z125, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m26, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.m26, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z127, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.z127, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m28, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.m28, exp.car));
 				exp = exp.cdr;
 				return cframe;
 			}
@@ -180,7 +181,7 @@ namespace Zenletia.JLCA.Maps
 
 		public Flowable m2514(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.z131)) != null) return z12513(((Compound) exp).cdr, cframe, env, globals);
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z131)) != null) return z12513(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
 
@@ -196,13 +197,13 @@ namespace Zenletia.JLCA.Maps
 			// Same four positional bindings as m2516.
 			if (exp.Length() == 4)
 			{
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z125, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.z125, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m26, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.m26, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z127, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.z127, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m28, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.m28, exp.car));
 				exp = exp.cdr;
 				return cframe;
 			}
@@ -212,7 +213,7 @@ namespace Zenletia.JLCA.Maps
 
 		public Flowable m2512(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.m24)) != null) return z12511(((Compound) exp).cdr, cframe, env, globals);
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m24)) != null) return z12511(((Compound) exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}
 	}

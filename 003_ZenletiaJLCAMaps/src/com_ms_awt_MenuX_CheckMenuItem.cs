@@ -1,3 +1,5 @@
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_bxu01_nmtq.xxxx;
+using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_bxu01_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps
 {
 	using Zenletia.Kablok.Runtime;
@@ -27,20 +29,20 @@ namespace Zenletia.JLCA.Maps
 		{
 		}
 		/// <summary>
-		/// Binds the incoming arguments to MapSymbols.xxxx.m8534 in a fresh environment, then hands
+		/// Binds the incoming arguments to xxxx.m8534 in a fresh environment, then hands
 		/// that environment to the pattern cascade.
 		/// </summary>
 		public override Flowable apply (Compound args, Flowable exp, Globals globals)
 		{
 			Environment menv;
 			
-			menv = (Environment) MUtils.mmpat (MapSymbols.xxxx.m8534, (Sexp) args, (Environment) env);
+			menv = (Environment) MUtils.mmpat (xxxx.m8534, (Sexp) args, (Environment) env);
 			
 			return m9088 ((Environment) menv, (Globals) globals);
 		}
 		/// <summary>
 		/// Tries the patterns in order, and the order is significant. Patterns 1 and 3 share the
-		/// functor MapSymbols.xxxx.z18941, and patterns 2 and 4 share MapSymbols.xxxx.z18967. They
+		/// functor xxxx.z18941, and patterns 2 and 4 share xxxx.z18967. They
 		/// differ only in the guard on their middle argument, so an expression that passes both
 		/// guards takes the earlier branch's result.
 		/// </summary>
@@ -51,7 +53,7 @@ namespace Zenletia.JLCA.Maps
 			Frame crule;
 			
 			// The expression to rewrite is the head of the value bound to m8534 by apply.
-			Sexp fex = (Sexp) ((Environment) env).lookupVariable (MapSymbols.xxxx.m8534).getHead ();
+			Sexp fex = (Sexp) ((Environment) env).lookupVariable (xxxx.m8534).getHead ();
 			
 			matchresult = null;
 			{
@@ -63,23 +65,23 @@ namespace Zenletia.JLCA.Maps
 					// Only the first frame of the match stream is adjoined. If a guard yielded
 					// several solutions, the later ones are ignored.
 					cenv = (Environment) ((Environment) cenv.adjoin ((Frame) ((object) matchresult.getHead ())));
-					// The result is whatever value MapSymbols.xxxx.m8650 has in the environment
+					// The result is whatever value xxxx.m8650 has in the environment
 					// extended with the match bindings.
-					return (Flowable) ((Environment) cenv).lookupVariable (MapSymbols.xxxx.m8650);
+					return (Flowable) ((Environment) cenv).lookupVariable (xxxx.m8650);
 				}
 				else if ((matchresult = z19115 ((Sexp) fex, (Frame) crule, (Environment) cenv, (Globals) globals)) != KStream.theEmptyStream)  {
 					cenv = (Environment) ((Environment) cenv.adjoin ((Frame) ((object) matchresult.getHead ())));
 					// Unlike pattern 1, this branch calls the value bound to m8968 with no
 					// arguments and returns the call's result.
-					return (Flowable) ((Environment) cenv).lookupVariable (MapSymbols.xxxx.m8968).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals);
+					return (Flowable) ((Environment) cenv).lookupVariable (xxxx.m8968).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals);
 				}
 				else if ((matchresult = m9130 ((Sexp) fex, (Frame) crule, (Environment) cenv, (Globals) globals)) != KStream.theEmptyStream)  {
 					cenv = (Environment) ((Environment) cenv.adjoin ((Frame) ((object) matchresult.getHead ())));
-					return (Flowable) ((Environment) cenv).lookupVariable (MapSymbols.xxxx.m8650);
+					return (Flowable) ((Environment) cenv).lookupVariable (xxxx.m8650);
 				}
 				else if ((matchresult = z19141 ((Sexp) fex, (Frame) crule, (Environment) cenv, (Globals) globals)) != KStream.theEmptyStream)  {
 					cenv = (Environment) ((Environment) cenv.adjoin ((Frame) ((object) matchresult.getHead ())));
-					return (Flowable) ((Environment) cenv).lookupVariable (MapSymbols.xxxx.m8968).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals);
+					return (Flowable) ((Environment) cenv).lookupVariable (xxxx.m8968).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals);
 				}
 				else if ((matchresult = m9142 ((Sexp) fex, (Frame) PairFrame.nil, (Environment) cenv, (Globals) globals)) != KStream.theEmptyStream)  {
 					cenv = (Environment) ((Environment) cenv.adjoin ((Frame) ((object) matchresult.getHead ())));
@@ -103,7 +105,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable z19141 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) MapSymbols.xxxx.z18967)) != null)
+			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) xxxx.z18967)) != null)
 			{
 				
 				return m9140 ((Compound) ((Compound) exp).cdr, (Frame) cframe, (Environment) env, (Globals) globals);
@@ -182,7 +184,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable m9136 (Environment env, Globals globals)
 		{
-			return (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (MapSymbols.xxxx.m8976).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
+			return (Flowable) ((Environment) env).lookupVariable (xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (xxxx.m8976).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
 		}
 		/// <summary>
 		/// Binding steps never fail. They always return the extended frame, and only the following
@@ -190,7 +192,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable z19137 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.m8976, (Flowable) ((Flowable) exp)))));
+			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.m8976, (Flowable) ((Flowable) exp)))));
 			
 			return (Frame) cframe;
 		}
@@ -221,11 +223,11 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable m9132 (Environment env, Globals globals)
 		{
-			return (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (MapSymbols.xxxx.z18975).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.m9120).apply ((Compound) ((Sexp) MapSymbols.xxxxx.z12455).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
+			return (Flowable) ((Environment) env).lookupVariable (xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (xxxx.z18975).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (xxxx.m9120).apply ((Compound) ((Sexp) xxxxx.z12455).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
 		}
 		public Flowable z19133 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.z18975, (Flowable) ((Flowable) exp)))));
+			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.z18975, (Flowable) ((Flowable) exp)))));
 			
 			return (Frame) cframe;
 		}
@@ -236,7 +238,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable m9130 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) MapSymbols.xxxx.z18941)) != null)
+			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) xxxx.z18941)) != null)
 			{
 				
 				return z19129 ((Compound) ((Compound) exp).cdr, (Frame) cframe, (Environment) env, (Globals) globals);
@@ -317,11 +319,11 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable z19125 (Environment env, Globals globals)
 		{
-			return (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (MapSymbols.xxxx.m8976).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
+			return (Flowable) ((Environment) env).lookupVariable (xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (xxxx.m8976).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
 		}
 		public Flowable m9126 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.m8976, (Flowable) ((Flowable) exp)))));
+			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.m8976, (Flowable) ((Flowable) exp)))));
 			
 			return (Frame) cframe;
 		}
@@ -347,11 +349,11 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable z19121 (Environment env, Globals globals)
 		{
-			return (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (MapSymbols.xxxx.z18975).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.m9120).apply ((Compound) ((Sexp) MapSymbols.xxxxx.z12455).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
+			return (Flowable) ((Environment) env).lookupVariable (xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (xxxx.z18975).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (xxxx.m9120).apply ((Compound) ((Sexp) xxxxx.z12455).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
 		}
 		public Flowable m9122 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.z18975, (Flowable) ((Flowable) exp)))));
+			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.z18975, (Flowable) ((Flowable) exp)))));
 			
 			return (Frame) cframe;
 		}
@@ -360,7 +362,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable m9118 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) MapSymbols.xxxx.z18549)) != null)
+			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) xxxx.z18549)) != null)
 			{
 				
 				return z19117 ((Compound) ((Compound) exp).cdr, (Frame) cframe, (Environment) env, (Globals) globals);
@@ -380,12 +382,12 @@ namespace Zenletia.JLCA.Maps
 			if (exp.Length () == 2)
 			{
 				
-				cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.z18545, (Flowable) ((Flowable) ((Compound) exp).car)))));
+				cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.z18545, (Flowable) ((Flowable) ((Compound) exp).car)))));
 				
 				// Advancing exp moves to the second operand before it is bound.
 				exp = (Compound) ((Compound) ((Compound) exp).cdr);
 				
-				cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.m8546, (Flowable) ((Flowable) ((Compound) exp).car)))));
+				cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.m8546, (Flowable) ((Flowable) ((Compound) exp).car)))));
 				
 				exp = (Compound) ((Compound) ((Compound) exp).cdr);
 				
@@ -403,7 +405,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable z19115 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) MapSymbols.xxxx.z18967)) != null)
+			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) xxxx.z18967)) != null)
 			{
 				
 				return m9114 ((Compound) ((Compound) exp).cdr, (Frame) cframe, (Environment) env, (Globals) globals);
@@ -468,11 +470,11 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable m9110 (Environment env, Globals globals)
 		{
-			return (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (MapSymbols.xxxx.m8976).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
+			return (Flowable) ((Environment) env).lookupVariable (xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (xxxx.m8976).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
 		}
 		public Flowable z19111 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.m8976, (Flowable) ((Flowable) exp)))));
+			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.m8976, (Flowable) ((Flowable) exp)))));
 			
 			return (Frame) cframe;
 		}
@@ -498,11 +500,11 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable m9106 (Environment env, Globals globals)
 		{
-			return (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (MapSymbols.xxxx.z18975).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
+			return (Flowable) ((Environment) env).lookupVariable (xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (xxxx.z18975).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
 		}
 		public Flowable z19107 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.z18975, (Flowable) ((Flowable) exp)))));
+			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.z18975, (Flowable) ((Flowable) exp)))));
 			
 			return (Frame) cframe;
 		}
@@ -512,7 +514,7 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public Flowable m9104 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) MapSymbols.xxxx.z18941)) != null)
+			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) xxxx.z18941)) != null)
 			{
 				
 				return z19103 ((Compound) ((Compound) exp).cdr, (Frame) cframe, (Environment) env, (Globals) globals);
@@ -593,11 +595,11 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable z19099 (Environment env, Globals globals)
 		{
-			return (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (MapSymbols.xxxx.m8976).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
+			return (Flowable) ((Environment) env).lookupVariable (xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (xxxx.m8976).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
 		}
 		public Flowable m9100 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.m8976, (Flowable) ((Flowable) exp)))));
+			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.m8976, (Flowable) ((Flowable) exp)))));
 			
 			return (Frame) cframe;
 		}
@@ -623,17 +625,17 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable z19095 (Environment env, Globals globals)
 		{
-			return (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (MapSymbols.xxxx.z18975).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (MapSymbols.xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
+			return (Flowable) ((Environment) env).lookupVariable (xxxx.z19093).apply ((Compound) ((Environment) env).lookupVariable (xxxx.z18975).cross ((InternalFunction) Compound.consFunc, (Flowable) ((Environment) env).lookupVariable (xxxx.m9094).apply ((Compound) Compound.nil, (Flowable) ((Flowable) null), (Globals) globals).cross ((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) ((Flowable) null), (Globals) globals);
 		}
 		public Flowable m9096 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.z18975, (Flowable) ((Flowable) exp)))));
+			cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.z18975, (Flowable) ((Flowable) exp)))));
 			
 			return (Frame) cframe;
 		}
 		public Flowable z19091 (Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) MapSymbols.xxxx.z18549)) != null)
+			if ((exp = (Sexp) WfeHelper.wfeFunctorCheckExpression ((Sexp) exp, (Sexp) xxxx.z18549)) != null)
 			{
 				
 				return m9090 ((Compound) ((Compound) exp).cdr, (Frame) cframe, (Environment) env, (Globals) globals);
@@ -652,11 +654,11 @@ namespace Zenletia.JLCA.Maps
 			if (exp.Length () == 2)
 			{
 				
-				cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.z18545, (Flowable) ((Flowable) ((Compound) exp).car)))));
+				cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.z18545, (Flowable) ((Flowable) ((Compound) exp).car)))));
 				
 				exp = (Compound) ((Compound) ((Compound) exp).cdr);
 				
-				cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) MapSymbols.xxxx.m8546, (Flowable) ((Flowable) ((Compound) exp).car)))));
+				cframe = (Frame) ((Frame) ((Frame) cframe.addBinding (new Binding ((Symbol) xxxx.m8546, (Flowable) ((Flowable) ((Compound) exp).car)))));
 				
 				exp = (Compound) ((Compound) ((Compound) exp).cdr);
 				

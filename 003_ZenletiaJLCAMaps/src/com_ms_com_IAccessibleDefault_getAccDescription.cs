@@ -10,15 +10,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using Boolean = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Boolean;
-using Byte = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Byte;
-using Char = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Char;
-using Double = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Double;
-using Float = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Float;
-using Int = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Int;
-using Long = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Long;
-using Short = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Short;
-using String = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.String;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -66,7 +66,7 @@ namespace Zenletia.JLCA.Maps
 		
 		public Flowable z115205(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.Vars.CallFunctor)) !=null)
+			if((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.Vars.EmptyCallFunctor)) !=null)
 				return m15204(((Compound)exp).cdr, cframe, env, globals);
 			return KStream.theEmptyStream;
 		}

@@ -8,7 +8,8 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.evaluator;
     using Zenletia.Kablok.Runtime.evaluator.environments;
     using Zenletia.Kablok.Runtime.evaluator.streams;
-    using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn00_nmtq;
+    using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn00_nmtq.xxxx;
+    using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn00_nmtq.xxxxx;
 
     /// <summary>
     /// Conversion rule closure with three patterns tried in order. The first two each build a
@@ -31,14 +32,14 @@ namespace Zenletia.JLCA.Maps
 
             // Binds the whole incoming argument list under m13096 so that m14764 can look it up.
             // Only its head is then matched.
-            env = MUtils.mmpat(MapSymbols.xxxx.m13096, args, this.env);
+            env = MUtils.mmpat(xxxx.m13096, args, this.env);
             return this.m14764(env, globals);
 
         }
 
         public Flowable m14764(Environment env, Globals globals)
         {
-            Sexp obj = env.lookupVariable(MapSymbols.xxxx.m13096).getHead();
+            Sexp obj = env.lookupVariable(xxxx.m13096).getHead();
             Flowable objvar;
             // Each pattern starts from an empty frame, so bindings from a failed earlier pattern
             // never leak into a later one.
@@ -55,24 +56,24 @@ namespace Zenletia.JLCA.Maps
                 // the nested call) and m13132 (the trailing argument). m14770 is placed as a fixed
                 // element alongside them.
                 return 
-                env.lookupVariable(MapSymbols.xxxx.m13124).apply(
-                    env.lookupVariable(MapSymbols.xxxx.m13164).apply(
-                        env.lookupVariable(MapSymbols.xxxx.z113129).apply(
-                            env.lookupVariable(MapSymbols.xxxx.m13158).cross(
+                env.lookupVariable(xxxx.m13124).apply(
+                    env.lookupVariable(xxxx.m13164).apply(
+                        env.lookupVariable(xxxx.z113129).apply(
+                            env.lookupVariable(xxxx.m13158).cross(
                                 (InternalFunction)Compound.consFunc,
                                 (Flowable)Compound.nil),
                             null,
                             globals).cross(
                             (InternalFunction)Compound.consFunc,
-                            MapSymbols.xxxxx.m14770.cross(
+                            xxxxx.m14770.cross(
                                 (InternalFunction)Compound.consFunc,
                                 (Flowable)Compound.nil)),
                         null,
                         globals).cross(
                     (InternalFunction)Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.m13126).apply(
-                        env.lookupVariable(MapSymbols.xxxx.z113129).apply(
-                            env.lookupVariable(MapSymbols.xxxx.m13132).cross(
+                    env.lookupVariable(xxxx.m13126).apply(
+                        env.lookupVariable(xxxx.z113129).apply(
+                            env.lookupVariable(xxxx.m13132).cross(
                                 (InternalFunction)Compound.consFunc,
                                 (Flowable)Compound.nil),
                             null,
@@ -92,11 +93,11 @@ namespace Zenletia.JLCA.Maps
                 // The result is built from the m13132 binding together with the constants m4976
                 // and m2582. Globals.FALSE is the first element of the list passed to m13168.
                 return 
-                env.lookupVariable(MapSymbols.xxxx.m13168).apply(
+                env.lookupVariable(xxxx.m13168).apply(
                     Globals.FALSE.cross(
                         (InternalFunction)Compound.consFunc,
-                        env.lookupVariable(MapSymbols.xxxx.z113169).apply(
-                            env.lookupVariable(MapSymbols.xxxx.m13170).apply(
+                        env.lookupVariable(xxxx.z113169).apply(
+                            env.lookupVariable(xxxx.m13170).apply(
                                 (Compound)Compound.nil,
                                 null,
                                 globals).cross(
@@ -105,28 +106,28 @@ namespace Zenletia.JLCA.Maps
                             null,
                             globals).cross(
                             (InternalFunction)Compound.consFunc,
-                            MapSymbols.xxxxx.m14770.cross(
+                            xxxxx.m14770.cross(
                                 (InternalFunction)Compound.consFunc,
-                                env.lookupVariable(MapSymbols.xxxx.m13172).apply(
-                                    env.lookupVariable(MapSymbols.xxxx.z113173).apply(
-                                        env.lookupVariable(MapSymbols.xxxx.m13174).apply(
+                                env.lookupVariable(xxxx.m13172).apply(
+                                    env.lookupVariable(xxxx.z113173).apply(
+                                        env.lookupVariable(xxxx.m13174).apply(
                                             (Compound)Compound.nil,
                                             null,
                                             globals).cross(
                                             (InternalFunction)Compound.consFunc,
-                                            env.lookupVariable(MapSymbols.xxxx.z113175).apply(
+                                            env.lookupVariable(xxxx.z113175).apply(
                                                 MUtils.theexecuting(
                                                     new Compound(
-                                                        MapSymbols.xxxx.m13176,
+                                                        xxxx.m13176,
                                                         (Compound)Compound.nil),
-                                                    env.lookupVariable(MapSymbols.xxxx.m13132)).cross(
+                                                    env.lookupVariable(xxxx.m13132)).cross(
                                                     (InternalFunction)Compound.consFunc,
                                                     (Flowable)Compound.nil),
                                                 null,
                                                 globals).cross(
                                                 (InternalFunction)Compound.consFunc,
-                                                env.lookupVariable(MapSymbols.xxxx.m13100).apply(
-                                                    MapSymbols.xxxxx.m4976.cross(
+                                                env.lookupVariable(xxxx.m13100).apply(
+                                                    xxxxx.m4976.cross(
                                                         (InternalFunction)Compound.consFunc,
                                                         (Flowable)Compound.nil),
                                                     null,
@@ -140,8 +141,8 @@ namespace Zenletia.JLCA.Maps
                                     null,
                                     globals).cross(
                                     (InternalFunction)Compound.consFunc,
-                                    env.lookupVariable(MapSymbols.xxxx.m13100).apply(
-                                        MapSymbols.xxxxx.m2582.cross(
+                                    env.lookupVariable(xxxx.m13100).apply(
+                                        xxxxx.m2582.cross(
                                             (InternalFunction)Compound.consFunc,
                                             (Flowable)Compound.nil),
                                         null,
@@ -177,7 +178,7 @@ namespace Zenletia.JLCA.Maps
         public Flowable m14772(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
 
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.z113167)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z113167)) != null)
                 return this.z114771((Compound)((Compound)exp).cdr, cframe, env, globals);
             else
                 return KStream.theEmptyStream;
@@ -192,7 +193,7 @@ namespace Zenletia.JLCA.Maps
             {
                 cframe = cframe.addBinding(
                     new Binding(
-                        MapSymbols.xxxx.m13132,
+                        xxxx.m13132,
                         (Flowable)exp.car));
                 return cframe;
             }
@@ -206,7 +207,7 @@ namespace Zenletia.JLCA.Maps
         /// </summary>
         public Flowable z114769(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.m13122)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m13122)) != null)
                 return this.m14768((Compound)((Compound)exp).cdr, cframe, env, globals);
             else
                 return KStream.theEmptyStream;
@@ -244,7 +245,7 @@ namespace Zenletia.JLCA.Maps
             {
                 cframe = cframe.addBinding(
                     new Binding(
-                        MapSymbols.xxxx.m13132,
+                        xxxx.m13132,
                         (Flowable)exp.car));
                 return cframe;
             }
@@ -254,7 +255,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable z114767(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.z113161)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z113161)) != null)
                 return this.m14766((Compound)((Compound)exp).cdr, cframe, env, globals);
             else
                 return KStream.theEmptyStream;
@@ -270,12 +271,12 @@ namespace Zenletia.JLCA.Maps
             {
                 cframe = cframe.addBinding(
                     new Binding(
-                        MapSymbols.xxxx.m13158,
+                        xxxx.m13158,
                         (Flowable)exp.car));
                 exp = exp.cdr;
                 cframe = cframe.addBinding(
                     new Binding(
-                        MapSymbols.xxxx.m13108,
+                        xxxx.m13108,
                         (Flowable)exp.car));
                 exp = exp.cdr;
                 return cframe;

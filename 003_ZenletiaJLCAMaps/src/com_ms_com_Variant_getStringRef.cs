@@ -1,12 +1,7 @@
 using System;
 namespace Zenletia.JLCA.Maps{
-	using StringBuffer = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringBuffer;
-	using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Symbol;
-	using RegularExpression = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.RegularExpression;
-	using IntNumber = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntNumber;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using KMatcher = Zenletia.Kablok.Runtime.matcher.KMatcher;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;

@@ -2,7 +2,6 @@ namespace Zenletia.JLCA.Maps
 {
 	
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using Cons = Zenletia.Kablok.Runtime.evaluator.streams.Cons;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
@@ -13,7 +12,6 @@ namespace Zenletia.JLCA.Maps
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
-	using FunPat1 = Zenletia.Kablok.Runtime.matcher.FunPat1;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using GenericInternalFunction = Zenletia.Kablok.Runtime.utils.GenericInternalFunction;

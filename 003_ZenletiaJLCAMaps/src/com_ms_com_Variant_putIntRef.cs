@@ -7,7 +7,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
-using Type=Zenletia.Kablok.Runtime.types.Type;
 using Environment=Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using xxxx=Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn01_nmtq.xxxx;
 namespace Zenletia.JLCA.Maps {

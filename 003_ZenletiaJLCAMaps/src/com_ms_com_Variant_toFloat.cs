@@ -6,7 +6,7 @@ using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn01_nmtq.xxxx;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn01_nmtq.xxxx;
 
 namespace Zenletia.JLCA.Maps
 {
@@ -26,7 +26,7 @@ namespace Zenletia.JLCA.Maps
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
 			Environment temp_environment1 = null;
-			temp_environment1 = MUtils.mmpat(MapSymbols.m18968, args, env);
+			temp_environment1 = MUtils.mmpat(xxxx.m18968, args, env);
 			return Expand(temp_environment1, globals);
 		}// closure method                       
 
@@ -35,7 +35,7 @@ namespace Zenletia.JLCA.Maps
 		{
 			// Only the head of the bound value is examined; any further elements bound to m18968
 			// are ignored.
-			Sexp __0 = env.lookupVariable(MapSymbols.m18968).getHead();
+			Sexp __0 = env.lookupVariable(xxxx.m18968).getHead();
 			Flowable temp_flow1 = null;
 			Frame init_frame1 = PairFrame.nil;
 			// Branch order matters: the specific conversion shape is tried first, then the nullary
@@ -48,7 +48,7 @@ namespace Zenletia.JLCA.Maps
 				// Builds the result from z119257 and from z119071 applied to the bound m19002
 				// part, then passes both to z119069; the z119003 part is bound but never used
 				// here.
-				return env.lookupVariable(MapSymbols.z119069).apply(env.lookupVariable(MapSymbols.z119257).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z119071).apply(env.lookupVariable(MapSymbols.m19002).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+				return env.lookupVariable(xxxx.z119069).apply(env.lookupVariable(xxxx.z119257).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z119071).apply(env.lookupVariable(xxxx.m19002).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 			}// if conditional
 			else
 				if ((temp_flow1 = MatchNullaryCall(__0, init_frame1, env, globals)) != KStream.theEmptyStream)
@@ -56,7 +56,7 @@ namespace Zenletia.JLCA.Maps
 					env = env.adjoin((Frame)temp_flow1.getHead());
 					// A call with no arguments becomes the m19034 result, with nothing taken from
 					// the frame.
-					return env.lookupVariable(MapSymbols.m19034).apply(Compound.nil, null, globals);
+					return env.lookupVariable(xxxx.m19034).apply(Compound.nil, null, globals);
 				}// if conditional
 				else
 					if ((temp_flow1 = MatchAny(__0, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
@@ -80,7 +80,7 @@ namespace Zenletia.JLCA.Maps
 		// matching function
 		public Flowable MatchNullaryCall(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.z119033)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z119033)) != null)
 				return MatchEmptyArguments(((Compound)exp).cdr, cframe, env, globals);
 			else return KStream.theEmptyStream;
 		}
@@ -98,7 +98,7 @@ namespace Zenletia.JLCA.Maps
 		// matching function
 		public Flowable MatchConversionCall(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m19016)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m19016)) != null)
 				return MatchSingleArgument(((Compound)exp).cdr, cframe, env, globals);
 			else return KStream.theEmptyStream;
 		}
@@ -115,7 +115,7 @@ namespace Zenletia.JLCA.Maps
 		// matching function
 		public Flowable MatchVariantExpression(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m19006)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m19006)) != null)
 				return BindVariantParts(((Compound)exp).cdr, cframe, env, globals);
 			else return KStream.theEmptyStream;
 		}
@@ -127,9 +127,9 @@ namespace Zenletia.JLCA.Maps
 			// z119003; any other count fails the whole conversion branch.
 			if (exp.Length() == 2)
 			{
-				cframe = cframe.addBinding(new Binding(MapSymbols.m19002, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.m19002, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.z119003, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.z119003, exp.car));
 				exp = exp.cdr;
 				return cframe;
 			}

@@ -6,7 +6,7 @@ using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn01_nmtq.xxxx;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn01_nmtq.xxxx;
 
 namespace Zenletia.JLCA.Maps
 {
@@ -24,7 +24,7 @@ namespace Zenletia.JLCA.Maps
 			Environment temp_environment1 = null;
 			// Binds the incoming args against the m18968 pattern, then expands with that
 			// environment.
-			temp_environment1 = MUtils.mmpat(MapSymbols.m18968, args, env);
+			temp_environment1 = MUtils.mmpat(xxxx.m18968, args, env);
 			return Expand(temp_environment1, globals);
 		}// closure method                       
 
@@ -32,7 +32,7 @@ namespace Zenletia.JLCA.Maps
 		public Flowable Expand(Environment env, Globals globals)
 		{
 			// Only the head of the bound value is inspected; the rest is ignored.
-			Sexp __0 = env.lookupVariable(MapSymbols.m18968).getHead();
+			Sexp __0 = env.lookupVariable(xxxx.m18968).getHead();
 			Flowable temp_flow1 = null;
 			Frame init_frame1 = PairFrame.nil;
 			// The catch-all MatchAny must stay last, otherwise the specific conversion and nullary
@@ -44,14 +44,14 @@ namespace Zenletia.JLCA.Maps
 				env = env.adjoin((Frame)temp_flow1.getHead());
 				// Same shape as the float rule but with m19232 in place of z119257; the bound
 				// z119003 part is unused.
-				return env.lookupVariable(MapSymbols.z119069).apply(env.lookupVariable(MapSymbols.m19232).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z119071).apply(env.lookupVariable(MapSymbols.m19002).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+				return env.lookupVariable(xxxx.z119069).apply(env.lookupVariable(xxxx.m19232).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z119071).apply(env.lookupVariable(xxxx.m19002).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 			}// if conditional
 			else
 				if ((temp_flow1 = MatchNullaryCall(__0, init_frame1, env, globals)) != KStream.theEmptyStream)
 				{
 					env = env.adjoin((Frame)temp_flow1.getHead());
 					// A zero-argument call maps straight to m19034 and uses no bindings.
-					return env.lookupVariable(MapSymbols.m19034).apply(Compound.nil, null, globals);
+					return env.lookupVariable(xxxx.m19034).apply(Compound.nil, null, globals);
 				}// if conditional
 				else
 					if ((temp_flow1 = MatchAny(__0, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
@@ -73,7 +73,7 @@ namespace Zenletia.JLCA.Maps
 		// matching function
 		public Flowable MatchNullaryCall(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.z119033)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z119033)) != null)
 				return MatchEmptyArguments(((Compound)exp).cdr, cframe, env, globals);
 			else return KStream.theEmptyStream;
 		}
@@ -90,7 +90,7 @@ namespace Zenletia.JLCA.Maps
 		// matching function
 		public Flowable MatchConversionCall(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m19016)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m19016)) != null)
 				return MatchSingleArgument(((Compound)exp).cdr, cframe, env, globals);
 			else return KStream.theEmptyStream;
 		}
@@ -107,7 +107,7 @@ namespace Zenletia.JLCA.Maps
 		// matching function
 		public Flowable MatchVariantExpression(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m19006)) != null)
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m19006)) != null)
 				return BindVariantParts(((Compound)exp).cdr, cframe, env, globals);
 			else return KStream.theEmptyStream;
 		}
@@ -119,9 +119,9 @@ namespace Zenletia.JLCA.Maps
 			// length rejects the branch.
 			if (exp.Length() == 2)
 			{
-				cframe = cframe.addBinding(new Binding(MapSymbols.m19002, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.m19002, exp.car));
 				exp = exp.cdr;
-				cframe = cframe.addBinding(new Binding(MapSymbols.z119003, exp.car));
+				cframe = cframe.addBinding(new Binding(xxxx.z119003, exp.car));
 				exp = exp.cdr;
 				return cframe;
 			}

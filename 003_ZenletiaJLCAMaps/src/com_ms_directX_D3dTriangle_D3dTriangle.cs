@@ -6,7 +6,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY00_nmtq;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY00_nmtq.xxxx;
+using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY00_nmtq.xxxxx;
 
 namespace Zenletia.JLCA.Maps
 {
@@ -20,13 +21,13 @@ namespace Zenletia.JLCA.Maps
             Environment _env = null;
             // Binds the incoming argument list to m20434. rewrite reads its head as the expression
             // to match.
-            _env = MUtils.mmpat(MapSymbols.xxxx.m20434, args, env);
+            _env = MUtils.mmpat(xxxx.m20434, args, env);
             return rewrite(_env, globals);
         }
 
         public Flowable rewrite(Environment env, Globals globals)
         {
-            Sexp target = env.lookupVariable(MapSymbols.xxxx.m20434).getHead();
+            Sexp target = env.lookupVariable(xxxx.m20434).getHead();
             Flowable match = null;
             Frame emptyFrame = PairFrame.nil;
             // Rule 1 is tried before rule 2 and both accept the same functor and arity. A call
@@ -65,26 +66,26 @@ namespace Zenletia.JLCA.Maps
         {
             // This runs before the output is built, and its result is discarded. forceAllSolutions
             // makes the whole stream evaluate, so its effects happen here and not lazily later.
-            env.lookupVariable(MapSymbols.xxxx.m21990).apply(env.lookupVariable(MapSymbols.xxxx.z121991).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+            env.lookupVariable(xxxx.m21990).apply(env.lookupVariable(xxxx.z121991).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
             // The output is an application of m20472 to two items. The first is z120451 over
             // m20438's result and the constant m23398. The second is m20474 over the four bound
             // arguments, each passed through m20452 in their original order.
-            return env.lookupVariable(MapSymbols.xxxx.m20472).apply(
-                env.lookupVariable(MapSymbols.xxxx.z120451).apply(
-                    env.lookupVariable(MapSymbols.xxxx.m20438).apply(
-                        env.lookupVariable(MapSymbols.xxxx.m21992).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil),
+            return env.lookupVariable(xxxx.m20472).apply(
+                env.lookupVariable(xxxx.z120451).apply(
+                    env.lookupVariable(xxxx.m20438).apply(
+                        env.lookupVariable(xxxx.m21992).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil),
                         null, globals)
-                    .cross(Compound.consFunc, ((Sexp)MapSymbols.xxxxx.m23398).cross(Compound.consFunc, Compound.nil)),
+                    .cross(Compound.consFunc, ((Sexp)xxxxx.m23398).cross(Compound.consFunc, Compound.nil)),
                     null, globals)
                 .cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.m20474).apply(
-                        env.lookupVariable(MapSymbols.xxxx.m20452).apply(env.lookupVariable(MapSymbols.xxxx.m21980).cross(Compound.consFunc, Compound.nil), null, globals)
+                    env.lookupVariable(xxxx.m20474).apply(
+                        env.lookupVariable(xxxx.m20452).apply(env.lookupVariable(xxxx.m21980).cross(Compound.consFunc, Compound.nil), null, globals)
                         .cross(Compound.consFunc,
-                            env.lookupVariable(MapSymbols.xxxx.m20452).apply(env.lookupVariable(MapSymbols.xxxx.z121981).cross(Compound.consFunc, Compound.nil), null, globals)
+                            env.lookupVariable(xxxx.m20452).apply(env.lookupVariable(xxxx.z121981).cross(Compound.consFunc, Compound.nil), null, globals)
                             .cross(Compound.consFunc,
-                                env.lookupVariable(MapSymbols.xxxx.m20452).apply(env.lookupVariable(MapSymbols.xxxx.m21982).cross(Compound.consFunc, Compound.nil), null, globals)
+                                env.lookupVariable(xxxx.m20452).apply(env.lookupVariable(xxxx.m21982).cross(Compound.consFunc, Compound.nil), null, globals)
                                 .cross(Compound.consFunc,
-                                    env.lookupVariable(MapSymbols.xxxx.m20452).apply(env.lookupVariable(MapSymbols.xxxx.z121983).cross(Compound.consFunc, Compound.nil), null, globals)
+                                    env.lookupVariable(xxxx.m20452).apply(env.lookupVariable(xxxx.z121983).cross(Compound.consFunc, Compound.nil), null, globals)
                                     .cross(Compound.consFunc, Compound.nil)))),
                         null, globals)
                     .cross(Compound.consFunc, Compound.nil)),
@@ -94,25 +95,25 @@ namespace Zenletia.JLCA.Maps
         public Flowable rewriteRule2(Environment env, Globals globals)
         {
             // This matches rule 1's prelude, evaluated eagerly for its effects.
-            env.lookupVariable(MapSymbols.xxxx.m21990).apply(env.lookupVariable(MapSymbols.xxxx.z121991).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+            env.lookupVariable(xxxx.m21990).apply(env.lookupVariable(xxxx.z121991).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
             // This has the same shape as rule 1's output. The only difference is the constant
             // z123421 in place of m23398.
-            return env.lookupVariable(MapSymbols.xxxx.m20472).apply(
-                env.lookupVariable(MapSymbols.xxxx.z120451).apply(
-                    env.lookupVariable(MapSymbols.xxxx.m20438).apply(
-                        env.lookupVariable(MapSymbols.xxxx.m21992).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil),
+            return env.lookupVariable(xxxx.m20472).apply(
+                env.lookupVariable(xxxx.z120451).apply(
+                    env.lookupVariable(xxxx.m20438).apply(
+                        env.lookupVariable(xxxx.m21992).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil),
                         null, globals)
-                    .cross(Compound.consFunc, ((Sexp)MapSymbols.xxxxx.z123421).cross(Compound.consFunc, Compound.nil)),
+                    .cross(Compound.consFunc, ((Sexp)xxxxx.z123421).cross(Compound.consFunc, Compound.nil)),
                     null, globals)
                 .cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.m20474).apply(
-                        env.lookupVariable(MapSymbols.xxxx.m20452).apply(env.lookupVariable(MapSymbols.xxxx.m21980).cross(Compound.consFunc, Compound.nil), null, globals)
+                    env.lookupVariable(xxxx.m20474).apply(
+                        env.lookupVariable(xxxx.m20452).apply(env.lookupVariable(xxxx.m21980).cross(Compound.consFunc, Compound.nil), null, globals)
                         .cross(Compound.consFunc,
-                            env.lookupVariable(MapSymbols.xxxx.m20452).apply(env.lookupVariable(MapSymbols.xxxx.z121981).cross(Compound.consFunc, Compound.nil), null, globals)
+                            env.lookupVariable(xxxx.m20452).apply(env.lookupVariable(xxxx.z121981).cross(Compound.consFunc, Compound.nil), null, globals)
                             .cross(Compound.consFunc,
-                                env.lookupVariable(MapSymbols.xxxx.m20452).apply(env.lookupVariable(MapSymbols.xxxx.m21982).cross(Compound.consFunc, Compound.nil), null, globals)
+                                env.lookupVariable(xxxx.m20452).apply(env.lookupVariable(xxxx.m21982).cross(Compound.consFunc, Compound.nil), null, globals)
                                 .cross(Compound.consFunc,
-                                    env.lookupVariable(MapSymbols.xxxx.m20452).apply(env.lookupVariable(MapSymbols.xxxx.z121983).cross(Compound.consFunc, Compound.nil), null, globals)
+                                    env.lookupVariable(xxxx.m20452).apply(env.lookupVariable(xxxx.z121983).cross(Compound.consFunc, Compound.nil), null, globals)
                                     .cross(Compound.consFunc, Compound.nil)))),
                         null, globals)
                     .cross(Compound.consFunc, Compound.nil)),
@@ -125,7 +126,7 @@ namespace Zenletia.JLCA.Maps
         {
             // A null result means the expression does not have functor m20470, so rule 1 does not
             // apply.
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp)MapSymbols.xxxx.m20470)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp)xxxx.m20470)) != null)
                 return matchRule1Args(((Compound)exp).cdr, cframe, env, globals);
             return KStream.theEmptyStream;
         }
@@ -136,7 +137,7 @@ namespace Zenletia.JLCA.Maps
             // anything is bound.
             if (exp == Compound.nil)
                 return KStream.theEmptyStream;
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z120447, (Flowable)exp.car));
+            cframe = cframe.addBinding(new Binding(xxxx.z120447, (Flowable)exp.car));
             exp = exp.cdr;
             // A call with only the leading value and no vertex arguments fails here.
             if (exp == Compound.nil)
@@ -151,7 +152,7 @@ namespace Zenletia.JLCA.Maps
         {
             // The binding is added before the test runs, because the test reads m21980 from an
             // environment extended with this frame.
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m21980, (Flowable)exp));
+            cframe = cframe.addBinding(new Binding(xxxx.m21980, (Flowable)exp));
             return cframe;
         }
 
@@ -178,9 +179,9 @@ namespace Zenletia.JLCA.Maps
         /// </summary>
         public Flowable testRule1Arg1(Environment env, Globals globals)
         {
-            return env.lookupVariable(MapSymbols.xxxx.m23374).apply(
-                env.lookupVariable(MapSymbols.xxxx.m21980).cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.z123375).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
+            return env.lookupVariable(xxxx.m23374).apply(
+                env.lookupVariable(xxxx.m21980).cross(Compound.consFunc,
+                    env.lookupVariable(xxxx.z123375).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 
@@ -194,7 +195,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable bindRule1Arg2(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z121981, (Flowable)exp));
+            cframe = cframe.addBinding(new Binding(xxxx.z121981, (Flowable)exp));
             return cframe;
         }
 
@@ -212,9 +213,9 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable testRule1Arg2(Environment env, Globals globals)
         {
-            return env.lookupVariable(MapSymbols.xxxx.m23374).apply(
-                env.lookupVariable(MapSymbols.xxxx.z121981).cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.z123375).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
+            return env.lookupVariable(xxxx.m23374).apply(
+                env.lookupVariable(xxxx.z121981).cross(Compound.consFunc,
+                    env.lookupVariable(xxxx.z123375).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 
@@ -228,7 +229,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable bindRule1Arg3(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m21982, (Flowable)exp));
+            cframe = cframe.addBinding(new Binding(xxxx.m21982, (Flowable)exp));
             return cframe;
         }
 
@@ -246,9 +247,9 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable testRule1Arg3(Environment env, Globals globals)
         {
-            return env.lookupVariable(MapSymbols.xxxx.m23374).apply(
-                env.lookupVariable(MapSymbols.xxxx.m21982).cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.z123375).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
+            return env.lookupVariable(xxxx.m23374).apply(
+                env.lookupVariable(xxxx.m21982).cross(Compound.consFunc,
+                    env.lookupVariable(xxxx.z123375).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 
@@ -264,7 +265,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable bindRule1Arg4(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z121983, (Flowable)exp));
+            cframe = cframe.addBinding(new Binding(xxxx.z121983, (Flowable)exp));
             return cframe;
         }
 
@@ -282,9 +283,9 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable testRule1Arg4(Environment env, Globals globals)
         {
-            return env.lookupVariable(MapSymbols.xxxx.m23374).apply(
-                env.lookupVariable(MapSymbols.xxxx.z121983).cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
+            return env.lookupVariable(xxxx.m23374).apply(
+                env.lookupVariable(xxxx.z121983).cross(Compound.consFunc,
+                    env.lookupVariable(xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 
@@ -296,7 +297,7 @@ namespace Zenletia.JLCA.Maps
         {
             // Rule 2 checks for the same functor as rule 1. The two rules differ only in the
             // argument tests.
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp)MapSymbols.xxxx.m20470)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp)xxxx.m20470)) != null)
                 return matchRule2Args(((Compound)exp).cdr, cframe, env, globals);
             return KStream.theEmptyStream;
         }
@@ -305,7 +306,7 @@ namespace Zenletia.JLCA.Maps
         {
             if (exp == Compound.nil)
                 return KStream.theEmptyStream;
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z120447, (Flowable)exp.car));
+            cframe = cframe.addBinding(new Binding(xxxx.z120447, (Flowable)exp.car));
             exp = exp.cdr;
             if (exp == Compound.nil)
                 return KStream.theEmptyStream;
@@ -317,7 +318,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable bindRule2Arg1(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m21980, (Flowable)exp));
+            cframe = cframe.addBinding(new Binding(xxxx.m21980, (Flowable)exp));
             return cframe;
         }
 
@@ -339,9 +340,9 @@ namespace Zenletia.JLCA.Maps
         /// </summary>
         public Flowable testRule2Arg1(Environment env, Globals globals)
         {
-            return env.lookupVariable(MapSymbols.xxxx.m23374).apply(
-                env.lookupVariable(MapSymbols.xxxx.m21980).cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
+            return env.lookupVariable(xxxx.m23374).apply(
+                env.lookupVariable(xxxx.m21980).cross(Compound.consFunc,
+                    env.lookupVariable(xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 
@@ -355,7 +356,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable bindRule2Arg2(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z121981, (Flowable)exp));
+            cframe = cframe.addBinding(new Binding(xxxx.z121981, (Flowable)exp));
             return cframe;
         }
 
@@ -373,9 +374,9 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable testRule2Arg2(Environment env, Globals globals)
         {
-            return env.lookupVariable(MapSymbols.xxxx.m23374).apply(
-                env.lookupVariable(MapSymbols.xxxx.z121981).cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
+            return env.lookupVariable(xxxx.m23374).apply(
+                env.lookupVariable(xxxx.z121981).cross(Compound.consFunc,
+                    env.lookupVariable(xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 
@@ -389,7 +390,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable bindRule2Arg3(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m21982, (Flowable)exp));
+            cframe = cframe.addBinding(new Binding(xxxx.m21982, (Flowable)exp));
             return cframe;
         }
 
@@ -407,9 +408,9 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable testRule2Arg3(Environment env, Globals globals)
         {
-            return env.lookupVariable(MapSymbols.xxxx.m23374).apply(
-                env.lookupVariable(MapSymbols.xxxx.m21982).cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
+            return env.lookupVariable(xxxx.m23374).apply(
+                env.lookupVariable(xxxx.m21982).cross(Compound.consFunc,
+                    env.lookupVariable(xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 
@@ -424,7 +425,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable bindRule2Arg4(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z121983, (Flowable)exp));
+            cframe = cframe.addBinding(new Binding(xxxx.z121983, (Flowable)exp));
             return cframe;
         }
 
@@ -442,9 +443,9 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable testRule2Arg4(Environment env, Globals globals)
         {
-            return env.lookupVariable(MapSymbols.xxxx.m23374).apply(
-                env.lookupVariable(MapSymbols.xxxx.z121983).cross(Compound.consFunc,
-                    env.lookupVariable(MapSymbols.xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
+            return env.lookupVariable(xxxx.m23374).apply(
+                env.lookupVariable(xxxx.z121983).cross(Compound.consFunc,
+                    env.lookupVariable(xxxx.m23390).apply((Compound)Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 

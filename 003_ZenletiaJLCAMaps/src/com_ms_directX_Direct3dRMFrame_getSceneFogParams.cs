@@ -10,7 +10,6 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.utils;
-    using Pair = Zenletia.Kablok.Runtime.utils.StackablePair;
     /// <summary>
     /// This is a rewrite rule closure. apply matches the incoming call and returns either the
     /// rewritten expression stream, Compound.nil or Globals.FALSE.

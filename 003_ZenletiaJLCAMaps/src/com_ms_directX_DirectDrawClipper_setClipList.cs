@@ -158,7 +158,7 @@ namespace Zenletia.JLCA.Maps
 		/// state[0] is the remaining argument list, state[1] the environment and state[2] the
 		/// globals. arg is the frame produced so far. Any label other than 0 returns null.
 		/// </summary>
-		public override Flowable call(int label, Object[] state, Sexp arg)
+		public override Flowable call(int label, object[] state, Sexp arg)
 		{
 			Flowable result = null;
 			int selector = (label);

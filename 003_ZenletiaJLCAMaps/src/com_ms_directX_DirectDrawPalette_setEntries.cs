@@ -8,7 +8,7 @@ namespace Zenletia.JLCA.Maps
     /// <summary>
     /// Rule object for one Java method. The runtime calls apply for each candidate expression.
     /// </summary>
-    public class com_ms_directX_DirectDrawPalette_setEntries : ClosureAtom
+    public partial class com_ms_directX_DirectDrawPalette_setEntries : ClosureAtom
 	{
 		public com_ms_directX_DirectDrawPalette_setEntries(Zenletia.Kablok.Runtime.evaluator.environments.Environment env)
             : base(env)

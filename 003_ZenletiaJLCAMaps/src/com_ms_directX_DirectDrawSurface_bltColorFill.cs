@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Maps
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
-	using ExcFrame = Zenletia.Kablok.Runtime.evaluator.environments.ExcFrame;
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;

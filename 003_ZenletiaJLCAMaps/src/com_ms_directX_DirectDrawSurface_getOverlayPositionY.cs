@@ -1,3 +1,4 @@
+using DirectXMapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq;
 namespace Zenletia.JLCA.Maps
 {
    using Zenletia.Kablok.Runtime.parser.sexpressions;
@@ -34,14 +35,14 @@ namespace Zenletia.JLCA.Maps
       public override Flowable apply(Compound args, Flowable exp, Globals globals)
       {
          Environment bindings = null; 
-         bindings = Zenletia.Kablok.Runtime.matcher.MUtils.mmpat(DirectXMapSymbols.Symbols.m33076, args, env);
+         bindings = Zenletia.Kablok.Runtime.matcher.MUtils.mmpat(DirectXMapSymbols.xxxx.m33076, args, env);
          return m37072(bindings, globals);
       }
       public Flowable m37072(Environment env, Globals globals)
       {
          // The whole argument list was bound under m33076 by mmpat, so its head is the expression
          // being rewritten.
-         Sexp expr = env.lookupVariable(DirectXMapSymbols.Symbols.m33076).getHead();
+         Sexp expr = env.lookupVariable(DirectXMapSymbols.xxxx.m33076).getHead();
          Flowable flow = null;
          Frame cframe = PairFrame.nil;
          // Patterns are tried in order and the first non-empty match wins, so the single-argument
@@ -54,14 +55,14 @@ namespace Zenletia.JLCA.Maps
             // Builds the replacement from the bound first argument, the literal z137077 and the
             // result of z133101; only m33088 from the match is used here, z133089 is bound but not
             // read.
-            return env.lookupVariable(DirectXMapSymbols.Symbols.m33098).apply(env.lookupVariable(DirectXMapSymbols.Symbols.z133099).apply(env.lookupVariable(DirectXMapSymbols.Symbols.m33100).apply(env.lookupVariable(DirectXMapSymbols.Symbols.m33088).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, ((Sexp) DirectXMapSymbols.Literals.z137077).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.Symbols.z133101).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+            return env.lookupVariable(DirectXMapSymbols.xxxx.m33098).apply(env.lookupVariable(DirectXMapSymbols.xxxx.z133099).apply(env.lookupVariable(DirectXMapSymbols.xxxx.m33100).apply(env.lookupVariable(DirectXMapSymbols.xxxx.m33088).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, ((Sexp) DirectXMapSymbols.xxxxx.z137077).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.xxxx.z133101).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
          }
          else if ((flow = z137079(expr, cframe, env, globals)) != KStream.theEmptyStream)
          {
             env = env.adjoin((Frame) flow.getHead());
             // This shape carries no arguments, so the result is built only from FALSE, the shared
             // literal z137077 and zero-argument calls.
-            return env.lookupVariable(DirectXMapSymbols.Symbols.z133105).apply(((Sexp) Globals.FALSE).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.Symbols.m33106).apply(env.lookupVariable(DirectXMapSymbols.Symbols.z133107).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.Symbols.m33108).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, ((Sexp) DirectXMapSymbols.Literals.z137077).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.Symbols.z133109).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.Symbols.z133245).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil))))), null, globals);
+            return env.lookupVariable(DirectXMapSymbols.xxxx.z133105).apply(((Sexp) Globals.FALSE).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.xxxx.m33106).apply(env.lookupVariable(DirectXMapSymbols.xxxx.z133107).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.xxxx.m33108).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, ((Sexp) DirectXMapSymbols.xxxxx.z137077).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.xxxx.z133109).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(DirectXMapSymbols.xxxx.z133245).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil))))), null, globals);
          }
          else if ((flow = m37080(expr, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
          {
@@ -78,7 +79,7 @@ namespace Zenletia.JLCA.Maps
       }
       public Flowable z137079(Sexp exp, Frame cframe, Environment env, Globals globals)
       {
-         if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) DirectXMapSymbols.Symbols.m33104)) != null)
+         if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) DirectXMapSymbols.xxxx.m33104)) != null)
             return m37078(((Compound) exp).cdr, cframe, env, globals);
          return KStream.theEmptyStream;
       }
@@ -92,7 +93,7 @@ namespace Zenletia.JLCA.Maps
       }
       public Flowable m37076(Sexp exp, Frame cframe, Environment env, Globals globals)
       {
-         if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) DirectXMapSymbols.Symbols.z133097)) != null)
+         if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) DirectXMapSymbols.xxxx.z133097)) != null)
             return z137075(((Compound) exp).cdr, cframe, env, globals);
          return KStream.theEmptyStream;
       }
@@ -106,7 +107,7 @@ namespace Zenletia.JLCA.Maps
       }
       public Flowable m37074(Sexp exp, Frame cframe, Environment env, Globals globals)
       {
-         if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) DirectXMapSymbols.Symbols.m33092)) != null)
+         if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) DirectXMapSymbols.xxxx.m33092)) != null)
             return z137073(((Compound) exp).cdr, cframe, env, globals);
          return KStream.theEmptyStream;
       }
@@ -118,9 +119,9 @@ namespace Zenletia.JLCA.Maps
          {
             // Bindings are added to a new frame value, so a failed branch leaves the caller's
             // frame untouched.
-            cframe = cframe.addBinding(new Binding(DirectXMapSymbols.Symbols.m33088, (Flowable) exp.car));
+            cframe = cframe.addBinding(new Binding(DirectXMapSymbols.xxxx.m33088, (Flowable) exp.car));
             exp = exp.cdr;
-            cframe = cframe.addBinding(new Binding(DirectXMapSymbols.Symbols.z133089, (Flowable) exp.car));
+            cframe = cframe.addBinding(new Binding(DirectXMapSymbols.xxxx.z133089, (Flowable) exp.car));
             exp = exp.cdr;
             return cframe;
          }

@@ -1,28 +1,16 @@
 namespace Zenletia.JLCA.Maps
 {
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
-	using Kalign = Zenletia.Kablok.Runtime.evaluator.environments.Frame.Kalign;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-	using Pair = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Pair;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 	using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using BuiltInAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.BuiltIn.BuiltInAtom;
-	using RTManager = Zenletia.Kablok.Runtime.rtmanager.RTManager;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
-	using SharedObject = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SharedObject;
-	using SharedObjectAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SharedObjectAtom;
-	using KException = Zenletia.Kablok.Runtime.parser.reader.verification.errors.KException;
-	using Expression = Zenletia.Kablok.Runtime.parser.sexpressions.Expression;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
-	using Matcher = Zenletia.Kablok.Runtime.matcher.Matcher;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
-	using UnifyHelper = Zenletia.Kablok.Runtime.matcher.UnifyHelper;
-	using EvalOrCpsCaller = Zenletia.Kablok.Runtime.evaluator.vm.calls.EvalOrCpsCaller;
-	using Slot = Zenletia.Kablok.Runtime.evaluator.streams.Slot;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 

@@ -1,3 +1,5 @@
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY03_nmtq.xxxx;
+using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY03_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps
 {
     using Zenletia.Kablok.Runtime.evaluator;
@@ -23,13 +25,13 @@ namespace Zenletia.JLCA.Maps
             Environment env = null;
             // Binds the incoming argument list under z138399 so that z139727 can read its head
             // back from the environment.
-            env = MUtils.mmpat(MapSymbols.xxxx.z138399, args, this.env);
+            env = MUtils.mmpat(xxxx.z138399, args, this.env);
             return z139727(env, globals);
         }
         
         public Flowable z139727(Environment env, Globals globals)
         {
-            Sexp sexp = env.lookupVariable(MapSymbols.xxxx.z138399).getHead();
+            Sexp sexp = env.lookupVariable(xxxx.z138399).getHead();
             Flowable startStream = null;
             Frame cframe = PairFrame.nil;
             // Alternatives are tried in order and the first that yields a non-empty stream wins;
@@ -39,12 +41,12 @@ namespace Zenletia.JLCA.Maps
                 // The matched frame is adjoined so the template below can look up z138411 and
                 // m38530 by name.
                 env = env.adjoin(((Frame)(startStream.getHead())));
-                return env.lookupVariable(MapSymbols.xxxx.z138419).apply(env.lookupVariable(MapSymbols.xxxx.m38420).apply(env.lookupVariable(MapSymbols.xxxx.z138421).apply(env.lookupVariable(MapSymbols.xxxx.z138411).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, ((Sexp)(MapSymbols.xxxxx.z126029)).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138423).apply(env.lookupVariable(MapSymbols.xxxx.z138533).apply(env.lookupVariable(MapSymbols.xxxx.z138403).apply(((Sexp)(MapSymbols.xxxxx.z139733)).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138421).apply(env.lookupVariable(MapSymbols.xxxx.m38530).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+                return env.lookupVariable(xxxx.z138419).apply(env.lookupVariable(xxxx.m38420).apply(env.lookupVariable(xxxx.z138421).apply(env.lookupVariable(xxxx.z138411).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, ((Sexp)(xxxxx.z126029)).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z138423).apply(env.lookupVariable(xxxx.z138533).apply(env.lookupVariable(xxxx.z138403).apply(((Sexp)(xxxxx.z139733)).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z138421).apply(env.lookupVariable(xxxx.m38530).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
             }
             else if ((startStream = z139735(sexp, cframe, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin(((Frame)(startStream.getHead())));
-                return env.lookupVariable(MapSymbols.xxxx.z138427).apply(((Sexp)(Globals.TRUE)).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.m38428).apply(env.lookupVariable(MapSymbols.xxxx.z138429).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.m38430).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, ((Sexp)(MapSymbols.xxxxx.z126029)).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138431).apply(env.lookupVariable(MapSymbols.xxxx.z138477).apply(env.lookupVariable(MapSymbols.xxxx.z138537).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138479).apply(MUtils.theexecuting(new Compound(((Sexp)(MapSymbols.xxxx.m38480)), Compound.nil), env.lookupVariable(MapSymbols.xxxx.m38530)).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138403).apply(((Sexp)(MapSymbols.xxxxx.z139733)).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.m38634).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil))))), null, globals);
+                return env.lookupVariable(xxxx.z138427).apply(((Sexp)(Globals.TRUE)).cross(Compound.consFunc, env.lookupVariable(xxxx.m38428).apply(env.lookupVariable(xxxx.z138429).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.m38430).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, ((Sexp)(xxxxx.z126029)).cross(Compound.consFunc, env.lookupVariable(xxxx.z138431).apply(env.lookupVariable(xxxx.z138477).apply(env.lookupVariable(xxxx.z138537).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z138479).apply(MUtils.theexecuting(new Compound(((Sexp)(xxxx.m38480)), Compound.nil), env.lookupVariable(xxxx.m38530)).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z138403).apply(((Sexp)(xxxxx.z139733)).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.m38634).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil))))), null, globals);
             }
             else if ((startStream = m39736(sexp, Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil, env, globals)) != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
             {
@@ -65,7 +67,7 @@ namespace Zenletia.JLCA.Maps
         
         public Flowable z139735(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, ((Sexp)(MapSymbols.xxxx.m38426)))) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, ((Sexp)(xxxx.m38426)))) != null)
             {
                 return m39734(((Compound)(exp)).cdr, cframe, env, globals);
             }
@@ -79,7 +81,7 @@ namespace Zenletia.JLCA.Maps
             if ((exp != Compound.nil)
                         && (exp.cdr == Compound.nil))
             {
-                cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m38530, ((Flowable)(exp.car))));
+                cframe = cframe.addBinding(new Binding(xxxx.m38530, ((Flowable)(exp.car))));
                 return cframe;
             }
             return KStream.theEmptyStream;
@@ -89,7 +91,7 @@ namespace Zenletia.JLCA.Maps
         {
             // A form with functor m38418 whose first argument must itself be a z138415 form with
             // two arguments, followed by exactly one more argument.
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, ((Sexp)(MapSymbols.xxxx.m38418)))) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, ((Sexp)(xxxx.m38418)))) != null)
             {
                 return z139731(((Compound)(exp)).cdr, cframe, env, globals);
             }
@@ -122,7 +124,7 @@ namespace Zenletia.JLCA.Maps
             if ((exp != Compound.nil)
                         && (exp.cdr == Compound.nil))
             {
-                cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m38530, ((Flowable)(exp.car))));
+                cframe = cframe.addBinding(new Binding(xxxx.m38530, ((Flowable)(exp.car))));
                 return cframe;
             }
             return KStream.theEmptyStream;
@@ -130,7 +132,7 @@ namespace Zenletia.JLCA.Maps
         
         public Flowable m39730(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, ((Sexp)(MapSymbols.xxxx.z138415)))) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, ((Sexp)(xxxx.z138415)))) != null)
             {
                 return z139729(((Compound)(exp)).cdr, cframe, env, globals);
             }
@@ -141,9 +143,9 @@ namespace Zenletia.JLCA.Maps
         {
             if (exp.Length() == 2)
             {
-                cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z138411, ((Flowable)(exp.car))));
+                cframe = cframe.addBinding(new Binding(xxxx.z138411, ((Flowable)(exp.car))));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m38412, ((Flowable)(exp.car))));
+                cframe = cframe.addBinding(new Binding(xxxx.m38412, ((Flowable)(exp.car))));
                 exp = exp.cdr;
                 return cframe;
             }

@@ -8,7 +8,8 @@ namespace Zenletia.JLCA.Maps
     using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
     using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
     using Zenletia.Kablok.Runtime.utils;
-    using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY03_nmtq;
+    using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY03_nmtq.xxxx;
+    using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY03_nmtq.xxxxx;
 
     /// <summary>
     /// A translation rule for one call shape. It tries three patterns in a fixed order and builds
@@ -25,13 +26,13 @@ namespace Zenletia.JLCA.Maps
             Environment bound = null;
             // The pattern binds the incoming arguments under z138399, and function reads that
             // binding back. Both places must use the same symbol.
-            bound = MUtils.mmpat(MapSymbols.xxxx.z138399, args, env);
+            bound = MUtils.mmpat(xxxx.z138399, args, env);
             return this.function(bound, globals);
         }
 
         public Flowable function(Environment env, Globals globals)
         {
-            Sexp expr = env.lookupVariable(MapSymbols.xxxx.z138399).getHead();
+            Sexp expr = env.lookupVariable(xxxx.z138399).getHead();
             Flowable cframeAux;
             Frame cframe = PairFrame.nil;
             // The first form is tried before the second. An expression whose functor passes both
@@ -43,14 +44,14 @@ namespace Zenletia.JLCA.Maps
                 env = env.adjoin((Frame) cframeAux.getHead());
                 // The first-form replacement reads only z138411 and m38530. Both are bound by the
                 // first-form matchers.
-                return env.lookupVariable(MapSymbols.xxxx.z138419).apply(env.lookupVariable(MapSymbols.xxxx.m38420).apply(env.lookupVariable(MapSymbols.xxxx.z138421).apply(env.lookupVariable(MapSymbols.xxxx.z138411).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, MapSymbols.xxxxx.z126015.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138423).apply(env.lookupVariable(MapSymbols.xxxx.z138421).apply(env.lookupVariable(MapSymbols.xxxx.m38530).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+                return env.lookupVariable(xxxx.z138419).apply(env.lookupVariable(xxxx.m38420).apply(env.lookupVariable(xxxx.z138421).apply(env.lookupVariable(xxxx.z138411).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, xxxxx.z126015.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z138423).apply(env.lookupVariable(xxxx.z138421).apply(env.lookupVariable(xxxx.m38530).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
             }
             else if ((cframeAux = this.MatchSecondForm(expr, cframe, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin((Frame) cframeAux.getHead());
                 // The second-form replacement reads m38530, which MatchSecondFormArguments binds
                 // to the call's single argument.
-                return env.lookupVariable(MapSymbols.xxxx.z138427).apply(Globals.TRUE.cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.m38428).apply(env.lookupVariable(MapSymbols.xxxx.z138429).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.m38430).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, MapSymbols.xxxxx.z126015.cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138431).apply(env.lookupVariable(MapSymbols.xxxx.z138477).apply(env.lookupVariable(MapSymbols.xxxx.z138537).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138479).apply(MUtils.theexecuting(new Compound(MapSymbols.xxxx.m38480, Compound.nil), env.lookupVariable(MapSymbols.xxxx.m38530)).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138403).apply(MapSymbols.xxxxx.m4976.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z138403).apply(MapSymbols.xxxxx.m7352.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))))), null, globals);
+                return env.lookupVariable(xxxx.z138427).apply(Globals.TRUE.cross(Compound.consFunc, env.lookupVariable(xxxx.m38428).apply(env.lookupVariable(xxxx.z138429).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.m38430).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, xxxxx.z126015.cross(Compound.consFunc, env.lookupVariable(xxxx.z138431).apply(env.lookupVariable(xxxx.z138477).apply(env.lookupVariable(xxxx.z138537).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z138479).apply(MUtils.theexecuting(new Compound(xxxx.m38480, Compound.nil), env.lookupVariable(xxxx.m38530)).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z138403).apply(xxxxx.m4976.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z138403).apply(xxxxx.m7352.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))))), null, globals);
             }
             else if ((cframeAux = this.MatchAny(expr, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
             {
@@ -71,7 +72,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable MatchSecondForm(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.m38426)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m38426)) != null)
                 return this.MatchSecondFormArguments(((Compound) exp).cdr, cframe, env, globals);
             return KStream.theEmptyStream;
         }
@@ -84,7 +85,7 @@ namespace Zenletia.JLCA.Maps
         {
             if (exp != Compound.nil && exp.cdr == Compound.nil)
             {
-                cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m38530, exp.car));
+                cframe = cframe.addBinding(new Binding(xxxx.m38530, exp.car));
                 return cframe;
             }
             return KStream.theEmptyStream;
@@ -96,7 +97,7 @@ namespace Zenletia.JLCA.Maps
         /// </summary>
         public Flowable MatchFirstForm(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.m38418)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m38418)) != null)
                 return this.MatchFirstFormArguments(((Compound) exp).cdr, cframe, env, globals);
             return KStream.theEmptyStream;
         }
@@ -130,7 +131,7 @@ namespace Zenletia.JLCA.Maps
         {
             if (exp != Compound.nil && exp.cdr == Compound.nil)
             {
-                cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m38530, exp.car));
+                cframe = cframe.addBinding(new Binding(xxxx.m38530, exp.car));
                 return cframe;
             }
             return KStream.theEmptyStream;
@@ -138,7 +139,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable MatchInnerForm(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.z138415)) != null)
+            if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z138415)) != null)
                 return this.MatchInnerFormArguments(((Compound) exp).cdr, cframe, env, globals);
             return KStream.theEmptyStream;
         }
@@ -149,9 +150,9 @@ namespace Zenletia.JLCA.Maps
             // to z138411 and the second to m38412.
             if (exp.Length() == 2)
             {
-                cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.z138411, exp.car));
+                cframe = cframe.addBinding(new Binding(xxxx.z138411, exp.car));
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Binding(MapSymbols.xxxx.m38412, exp.car));
+                cframe = cframe.addBinding(new Binding(xxxx.m38412, exp.car));
                 exp = exp.cdr;
                 return cframe;
             }

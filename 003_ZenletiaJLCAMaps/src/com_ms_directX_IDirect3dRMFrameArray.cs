@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.utils;
-using pK = Zenletia.Kablok.Runtime.evaluator.streams.primitives.PrimitiveKit;
 
 namespace Zenletia.JLCA.Maps
 {

@@ -135,7 +135,7 @@ public class com_ms_directX_IDirect3dRMTexture_getImageBuffer:Closure{
    if(exp!=Compound.nil){
   // The remaining arguments, env and globals are passed as state in this order. call() reads them
   // back as state[0], state[1] and state[2].
-  return z158275(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this,0,new Object[] {exp.cdr,env,globals}));}
+  return z158275(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this,0,new object[] {exp.cdr,env,globals}));}
    return (Flowable)KStream.theEmptyStream;
  }
  public Flowable z158273(Compound exp, Frame cframe, Environment env, Globals globals){

@@ -1,3 +1,4 @@
+using JLCAParsingUnit = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY05_nmtq;
 namespace Zenletia.JLCA.Maps
 {
 	using System;

@@ -26,17 +26,17 @@ Frame cframe = PairFrame.nil;
 // come before the empty-call shape and the catch-all must stay last.
 if((result=matchGetObjectCall(exp,cframe,env,globals)) != KStream.theEmptyStream) {
 env = env.adjoin((Frame)result.getHead());
-// Builds the target-call form: the converted Target and MemberName go to BuildReceiver, and that
+// Builds the target-call form: the converted Target and GetObjectName go to BuildReceiver, and that
 // result plus BuildArguments applied to an empty list go to BuildResult. The bound Arguments value
 // is never read here.
-return env.lookupVariable(Vars.BuildResult).apply(env.lookupVariable(Vars.BuildReceiver).apply(env.lookupVariable(Vars.ConvertTarget).apply(env.lookupVariable(Vars.Target).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Atoms.MemberName.cross(Compound.consFunc,Compound.nil)),null,globals).cross(Compound.consFunc,env.lookupVariable(Vars.BuildArguments).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
+return env.lookupVariable(Vars.BuildResult).apply(env.lookupVariable(Vars.BuildReceiver).apply(env.lookupVariable(Vars.ConvertTarget).apply(env.lookupVariable(Vars.Target).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Atoms.GetObjectName.cross(Compound.consFunc,Compound.nil)),null,globals).cross(Compound.consFunc,env.lookupVariable(Vars.BuildArguments).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
 }
 ;
 if((result=matchEmptyCall(exp,cframe,env,globals)) != KStream.theEmptyStream) {
 env = env.adjoin((Frame)result.getHead());
-// Builds the empty-call replacement: BuildDefault receives FALSE, the built type, MemberName, the
+// Builds the empty-call replacement: BuildDefault receives FALSE, the built type, GetObjectName, the
 // empty argument list and a note made from NoteText.
-return env.lookupVariable(Vars.BuildDefault).apply(Globals.FALSE.cross(Compound.consFunc,env.lookupVariable(Vars.BuildType).apply(env.lookupVariable(Vars.BuildTypeName).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Atoms.MemberName.cross(Compound.consFunc,env.lookupVariable(Vars.BuildEmptyArguments).apply(Compound.nil,null,globals).cross(Compound.consFunc,env.lookupVariable(Vars.BuildNote).apply(Atoms.NoteText.cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Compound.nil))))),null,globals);
+return env.lookupVariable(Vars.BuildDefault).apply(Globals.FALSE.cross(Compound.consFunc,env.lookupVariable(Vars.BuildType).apply(env.lookupVariable(Vars.BuildTypeName).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Atoms.GetObjectName.cross(Compound.consFunc,env.lookupVariable(Vars.BuildEmptyArguments).apply(Compound.nil,null,globals).cross(Compound.consFunc,env.lookupVariable(Vars.BuildNote).apply(Atoms.NoteText.cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Compound.nil))))),null,globals);
 }
 ;
 if((result=matchAnything(exp,cframe,env,globals)) != KStream.theEmptyStream) {

@@ -5,7 +5,8 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
-using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY06_nmtq;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY06_nmtq.xxxx;
+using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY06_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps
 {
     /// <summary>
@@ -23,13 +24,13 @@ namespace Zenletia.JLCA.Maps
             Environment bound  =  null;
             // Binds the incoming arguments to the rule's input variable; RewriteMatch reads that
             // same symbol back, so the two must stay in step.
-            bound  =  MUtils.mmpat(MapSymbols.xxxx.m60892, args, env);
+            bound  =  MUtils.mmpat(xxxx.m60892, args, env);
             return RewriteMatch(bound, globals);
         }
         
         public Flowable RewriteMatch(Environment env, Globals globals)
         {
-            Sexp expression  =  env.lookupVariable(MapSymbols.xxxx.m60892).getHead();
+            Sexp expression  =  env.lookupVariable(xxxx.m60892).getHead();
             Flowable result  =  null;
             Frame frame  =  PairFrame.nil;
             // Patterns are tried in fixed order; the first pattern binds the receiver and a second
@@ -41,7 +42,7 @@ namespace Zenletia.JLCA.Maps
                 env  =  env.adjoin((Frame)result.getHead());
                 // Builds the result around the receiver bound by BindInnerArguments; the second
                 // bound argument is not used in this output.
-                return env.lookupVariable(MapSymbols.xxxx.m60914).apply(env.lookupVariable(MapSymbols.xxxx.z160915).apply(env.lookupVariable(MapSymbols.xxxx.m60916).apply(env.lookupVariable(MapSymbols.xxxx.m60904).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc,  MapSymbols.xxxxx.m37064.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z160917).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+                return env.lookupVariable(xxxx.m60914).apply(env.lookupVariable(xxxx.z160915).apply(env.lookupVariable(xxxx.m60916).apply(env.lookupVariable(xxxx.m60904).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc,  xxxxx.m37064.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z160917).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
             }
             else
             {
@@ -50,7 +51,7 @@ namespace Zenletia.JLCA.Maps
                     env  =  env.adjoin((Frame)result.getHead());
                     // The output starts with FALSE as its first element, unlike the first
                     // pattern's result.
-                    return env.lookupVariable(MapSymbols.xxxx.z160921).apply((Globals.FALSE.cross(Compound.consFunc, (env.lookupVariable(MapSymbols.xxxx.m60922).apply((env.lookupVariable(MapSymbols.xxxx.z160923).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, MapSymbols.xxxxx.m37064.cross(Compound.consFunc, (env.lookupVariable(MapSymbols.xxxx.m60924).apply(Compound.nil, null, globals).cross(Compound.consFunc, (env.lookupVariable(MapSymbols.xxxx.z160913).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil))))))))), null, globals);
+                    return env.lookupVariable(xxxx.z160921).apply((Globals.FALSE.cross(Compound.consFunc, (env.lookupVariable(xxxx.m60922).apply((env.lookupVariable(xxxx.z160923).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, xxxxx.m37064.cross(Compound.consFunc, (env.lookupVariable(xxxx.m60924).apply(Compound.nil, null, globals).cross(Compound.consFunc, (env.lookupVariable(xxxx.z160913).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil))))))))), null, globals);
                 }
                 else
                 {
@@ -79,7 +80,7 @@ namespace Zenletia.JLCA.Maps
         
         public Flowable MatchSecondPattern(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp  =  WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.m60920))  !=  null)
+            if ((exp  =  WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m60920))  !=  null)
             {
                 return MatchSecondPatternArguments(((Compound)exp).cdr, cframe, env, globals);
             }
@@ -106,7 +107,7 @@ namespace Zenletia.JLCA.Maps
         
         public Flowable MatchFirstPattern(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp  =  WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.z160911))  !=  null)
+            if ((exp  =  WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z160911))  !=  null)
             {
                 return MatchFirstPatternArguments(((Compound)exp).cdr, cframe, env, globals);
             }
@@ -132,7 +133,7 @@ namespace Zenletia.JLCA.Maps
         
         public Flowable MatchInnerPattern(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
-            if ((exp  =  WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.m60908))  !=  null)
+            if ((exp  =  WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m60908))  !=  null)
             {
                 return BindInnerArguments(((Compound)exp).cdr, cframe, env, globals);
             }
@@ -149,9 +150,9 @@ namespace Zenletia.JLCA.Maps
             // accumulate on the frame passed in.
             if (exp.Length()  ==  2)
             {
-                cframe  =    cframe.addBinding(new Binding(MapSymbols.xxxx.m60904, (Flowable)exp.car));
+                cframe  =    cframe.addBinding(new Binding(xxxx.m60904, (Flowable)exp.car));
                 exp  =  exp.cdr;
-                cframe  =    cframe.addBinding(new Binding(MapSymbols.xxxx.z160905, (Flowable)exp.car));
+                cframe  =    cframe.addBinding(new Binding(xxxx.z160905, (Flowable)exp.car));
                 exp  =  exp.cdr;
                 return cframe;
             }

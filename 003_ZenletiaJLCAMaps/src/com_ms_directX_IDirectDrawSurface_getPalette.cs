@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
+using com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY06_nmtq;
 
 namespace Zenletia.JLCA.Maps
 {
@@ -25,7 +26,7 @@ public class com_ms_directX_IDirectDrawSurface_getPalette: ClosureAtom
     Environment newEnv;
 
     //**** FIRST: PATTERN MATCYING ****
-    newEnv = MUtils.mmpat(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60892, args, env);
+    newEnv = MUtils.mmpat(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60892, args, env);
 
     //**** SECOND: COND FUNCTION ****
     return z161347(newEnv,globals);
@@ -35,7 +36,7 @@ public class com_ms_directX_IDirectDrawSurface_getPalette: ClosureAtom
   {
     // Only the head of the bound argument list is examined; any further elements of args are not
     // inspected here.
-    Sexp expToEval = env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60892).getHead();
+    Sexp expToEval = env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60892).getHead();
     Flowable aux;
     Frame initFrame = (Frame)PairFrame.nil;
     
@@ -46,14 +47,14 @@ if((aux=z161351(expToEval,initFrame,env,globals))!=KStream.theEmptyStream)
   // Adds the bindings from the successful match to the environment before building the result, so
   // the variable lookups below can see the matched pieces.
   env = env.adjoin((Frame)aux.getHead());
-  return env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60912).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60896).apply(((Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Constants.z135597).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60914).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.z160915).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60916).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60904).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,((Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Constants.m37090).cross(Compound.consFunc,Compound.nil)),null,globals).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.z160917).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
+  return env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60912).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60896).apply(((Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxxx.z135597).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60914).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.z160915).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60916).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60904).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,((Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxxx.m37090).cross(Compound.consFunc,Compound.nil)),null,globals).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.z160917).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil)),null,globals).cross(Compound.consFunc,Compound.nil)),null,globals);
 }
 else if((aux=z161353(expToEval,initFrame,env,globals))!=KStream.theEmptyStream)
 {
   env = env.adjoin((Frame)aux.getHead());
   // The result list starts with Globals.FALSE, the same value this method returns when nothing
   // matches.
-  return env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.z160921).apply(((Sexp)Globals.FALSE).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60922).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.z160923).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,((Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Constants.m37090).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60924).apply(Compound.nil,null,globals).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60896).apply(((Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Constants.z135611).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Compound.nil))))),null,globals);
+  return env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.z160921).apply(((Sexp)Globals.FALSE).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60922).apply(env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.z160923).apply(Compound.nil,null,globals).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,((Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxxx.m37090).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60924).apply(Compound.nil,null,globals).cross(Compound.consFunc,env.lookupVariable(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60896).apply(((Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxxx.z135611).cross(Compound.consFunc,Compound.nil),null,globals).cross(Compound.consFunc,Compound.nil))))),null,globals);
 }
 else if((aux=m61354(expToEval,(Frame)PairFrame.nil,env,globals))!=KStream.theEmptyStream)
 {
@@ -79,7 +80,7 @@ return cframe;
 public Flowable z161353(Sexp exp, Frame cframe, Environment env, Globals globals)
 {
 
-if((exp=WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60920))!=null) return m61352(((Compound)exp).cdr,cframe,env,globals);
+if((exp=WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60920))!=null) return m61352(((Compound)exp).cdr,cframe,env,globals);
 return KStream.theEmptyStream;
 }
  
@@ -95,7 +96,7 @@ return KStream.theEmptyStream;
 public Flowable z161351(Sexp exp, Frame cframe, Environment env, Globals globals)
 {
 
-if((exp=WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.z160911))!=null) return m61350(((Compound)exp).cdr,cframe,env,globals);
+if((exp=WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.z160911))!=null) return m61350(((Compound)exp).cdr,cframe,env,globals);
 return KStream.theEmptyStream;
 }
  
@@ -111,7 +112,7 @@ return KStream.theEmptyStream;
 public Flowable z161349(Sexp exp, Frame cframe, Environment env, Globals globals)
 {
 
-if((exp=WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60908))!=null) return m61348(((Compound)exp).cdr,cframe,env,globals);
+if((exp=WfeHelper.wfeFunctorCheckExpression(exp,(Sexp)com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60908))!=null) return m61348(((Compound)exp).cdr,cframe,env,globals);
 return KStream.theEmptyStream;
 }
  
@@ -122,10 +123,10 @@ if(exp.Length()==2)
 {
   // Binds the first of exactly two arguments under m60904; the first branch of z161347 reads it
   // back through that variable when it builds the output.
-  cframe=cframe.addBinding(new Binding(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.m60904,(Flowable)exp.car));
+  cframe=cframe.addBinding(new Binding(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.m60904,(Flowable)exp.car));
   exp=exp.cdr;
   // Binds the second argument under z160905, which neither output branch reads.
-  cframe=cframe.addBinding(new Binding(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.Variables.z160905,(Flowable)exp.car));
+  cframe=cframe.addBinding(new Binding(com_ms_2e_directx_2e_ddraw_2e_IDirectDrawSurface_2e_getPaletteMDTClosure.xxxx.z160905,(Flowable)exp.car));
   exp=exp.cdr;
   return cframe;
 }

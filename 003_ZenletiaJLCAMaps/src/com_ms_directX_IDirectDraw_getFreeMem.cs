@@ -43,9 +43,9 @@ namespace Zenletia.JLCA.Maps
 			else if ((object)(_rml = MatchUnqualifiedCall(_head, _cframe, _newenv, globals)) != (object)KStream.theEmptyStream)
 			{
 				_newenv = _newenv.adjoin((Frame)_rml.getHead());
-				return _newenv.lookupVariable(MapSymbols.Variables.BuildInvocation)
+				return _newenv.lookupVariable(MapSymbols.Variables.ResultFunction)
 				.apply(((Sexp)Globals.FALSE)
-				.cross(Compound.consFunc, _newenv.lookupVariable(MapSymbols.Variables.BuildTarget)
+				.cross(Compound.consFunc, _newenv.lookupVariable(MapSymbols.Variables.InvocationFunction)
 				.apply(_newenv.lookupVariable(MapSymbols.Variables.ThisReference)
 				.apply(Compound.nil, null, globals)
 				.cross(Compound.consFunc, Compound.nil), null, globals)

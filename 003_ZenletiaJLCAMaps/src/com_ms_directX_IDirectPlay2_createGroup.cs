@@ -9,7 +9,6 @@ namespace Zenletia.JLCA.Maps
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 	using Ifable = Zenletia.Kablok.Runtime.utils.Ifable;
 	using ifinternalfunction = Zenletia.Kablok.Runtime.utils.ifinternalfunction;
-	using ConstantAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ConstantAtom;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using DelayedCallInterface = Zenletia.Kablok.Runtime.utils.DelayedCallInterface;

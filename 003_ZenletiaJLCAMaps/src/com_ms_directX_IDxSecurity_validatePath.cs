@@ -1,14 +1,9 @@
 namespace Zenletia.JLCA.Maps
 {
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
-	using Visitor = Zenletia.Kablok.Runtime.parser.sexpressions.Visitor;
 	using Atom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Atom;
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using Number = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Number;
-	using Identifier = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Identifier;
-	using String = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.String;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using OSharp32 = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.OSharp32;
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
@@ -18,7 +13,6 @@ namespace Zenletia.JLCA.Maps
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
-	using mmr = Zenletia.Kablok.Runtime.matcher.mmr;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using GenericInternalFunction = Zenletia.Kablok.Runtime.utils.GenericInternalFunction;
 	

@@ -15,8 +15,6 @@ namespace Zenletia.JLCA.Maps
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using UndefinedVariableMetaException = Zenletia.Kablok.Runtime.evaluator.metaexceptions.UndefinedVariableMetaException;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
-	using ZeroMetaException = Zenletia.Kablok.Runtime.evaluator.metaexceptions.ZeroMetaException;
-	using Tracer = Zenletia.Kablok.Runtime.Tracer;
 	using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_emm00_nmtq.xxxx;
 	using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_emm00_nmtq.xxxxx;
 

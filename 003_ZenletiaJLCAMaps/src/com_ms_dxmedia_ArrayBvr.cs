@@ -18,25 +18,15 @@ namespace Zenletia.JLCA.Maps
 	using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using PairFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-	using HashFrame = Zenletia.Kablok.Runtime.evaluator.environments.HashFrame;
 	using InternalFunction = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
-	using ObjectMatcher = Zenletia.Kablok.Runtime.matcher.ObjectMatcher;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
-	using NamedLazyMatch = Zenletia.Kablok.Runtime.matcher.NamedLazyMatch;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
-	using RTMUtils = Zenletia.Kablok.Runtime.parser.sexpressions.RTMUtils;
-	using KSymbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KSymbol;
-	using KString = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.KString;
-	using JObject = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.JObject;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Forzable = Zenletia.Kablok.Runtime.evaluator.streams.Forzable;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
-	using Promise = Zenletia.Kablok.Runtime.evaluator.streams.Promise;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
 
 	using ClosureAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom;
-	using VariablleAtomicValueMatcher = Zenletia.Kablok.Runtime.matcher.VariableObjectMatcher;
-	using ValueObjectMatcher = Zenletia.Kablok.Runtime.matcher.ValueObjectMatcher;
 	using GenericInternalFunction = Zenletia.Kablok.Runtime.utils.GenericInternalFunction;
 	using GenericPromise = Zenletia.Kablok.Runtime.utils.GenericPromise;
 

@@ -15,11 +15,9 @@ namespace Zenletia.JLCA.Maps
 	using FStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using PFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame;
-	using Patterns = Zenletia.Kablok.Runtime.matcher.Patterns;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using DelayedCallInterface = Zenletia.Kablok.Runtime.utils.DelayedCallInterface;
 	using SegmentAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SegmentAtom;
-	using vertical = Zenletia.Kablok.Runtime.parser.sexpressions.Vertical;
 	using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxx;
 	using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxxx;
 	/// <summary>

@@ -2,17 +2,10 @@ namespace Zenletia.JLCA.Maps
 {
 	using CS = Zenletia.Kablok.Runtime.parser.sexpressions;
 	using CAR = Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
-	using CAC = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.current;
-	using CMT = Zenletia.Kablok.Runtime.parser.sexpressions.mutation;
-	using CP = Zenletia.Kablok.Runtime.parser.sexpressions.pairs;
 	using CC = Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
-	using CSS = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.string_;
-	using CSCH = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.character;
 	using CEV = Zenletia.Kablok.Runtime.evaluator;
 	using CENV = Zenletia.Kablok.Runtime.evaluator.environments;
 	using CSTRM = Zenletia.Kablok.Runtime.evaluator.streams;
-	using CES = Zenletia.Kablok.Runtime.evaluator.streams.eager;
-	using LangPrims = Zenletia.Kablok.Runtime.Langx.primitive;
 	
 	public partial class com_ms_dxmedia_StaticsBase_bSpline:CAR.ClosureAtom
 	{

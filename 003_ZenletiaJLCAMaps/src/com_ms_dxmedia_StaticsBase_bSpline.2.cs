@@ -6,14 +6,13 @@ namespace Zenletia.JLCA.Maps
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using GenericInternalFunction = Zenletia.Kablok.Runtime.utils.GenericInternalFunction;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
-	using KGenericPattern = Zenletia.Kablok.Runtime.matcher.KGenericPattern;
 	using KStream = Zenletia.Kablok.Runtime.evaluator.streams.KStream;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
-	using Lookups = Zenletia.JLCA.Maps.MapSymbols.Lookups;
-	using Atoms = Zenletia.JLCA.Maps.MapSymbols.Atoms;
+	using Lookups = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx;
+	using Atoms = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxxx;
 	public partial class com_ms_dxmedia_StaticsBase_bSpline:ClosureAtom
 	{
 		public Flowable z178159(Flowable matchresult, Environment env, Globals globals)
@@ -42,15 +41,15 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable m78156(Environment env, Globals globals)
 		{
-			// The condition is built from the value bound to Lookup177887 by z178157, so that
+			// The condition is built from the value bound to z177887 by z178157, so that
 			// binding must already be in the frame.
-			return env.lookupVariable(Lookups.Lookup77880).apply(env.lookupVariable(Lookups.Lookup177887).cross(Compound.consFunc, env.lookupVariable(Lookups.Lookup77888).apply(env.lookupVariable(Lookups.Lookup177889).apply(((Sexp) Atoms.Atom67160).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, ((Sexp) Atoms.Atom392).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+			return env.lookupVariable(Lookups.m77880).apply(env.lookupVariable(Lookups.z177887).cross(Compound.consFunc, env.lookupVariable(Lookups.m77888).apply(env.lookupVariable(Lookups.z177889).apply(((Sexp) Atoms.m67160).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, ((Sexp) Atoms.m392).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 		public Flowable z178157(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
 			// Records the matched argument in the frame and returns the frame as the single
 			// solution of this step.
-			cframe = cframe.addBinding(new Binding(Lookups.Lookup177887, (Flowable) exp));
+			cframe = cframe.addBinding(new Binding(Lookups.z177887, (Flowable) exp));
 			return cframe;
 		}
 		public Flowable m78154(Flowable matchresult, Environment env, Globals globals)
@@ -75,12 +74,12 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable z178151(Environment env, Globals globals)
 		{
-			// Checks the value bound to Lookup177879 by m78152.
-			return env.lookupVariable(Lookups.Lookup77880).apply(env.lookupVariable(Lookups.Lookup177879).cross(Compound.consFunc, env.lookupVariable(Lookups.Lookup177881).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+			// Checks the value bound to z177879 by m78152.
+			return env.lookupVariable(Lookups.m77880).apply(env.lookupVariable(Lookups.z177879).cross(Compound.consFunc, env.lookupVariable(Lookups.z177881).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 		public Flowable m78152(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(Lookups.Lookup177879, (Flowable) exp));
+			cframe = cframe.addBinding(new Binding(Lookups.z177879, (Flowable) exp));
 			return cframe;
 		}
 		public Flowable m78148(Environment env, Globals globals)
@@ -88,20 +87,20 @@ namespace Zenletia.JLCA.Maps
 			// Both calls are forced only for their side effects; their solution streams are
 			// discarded, and forcing them here makes those effects happen before the replacement
 			// is built.
-			env.lookupVariable(Lookups.Lookup177845).apply(env.lookupVariable(Lookups.Lookup77846).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
-			env.lookupVariable(Lookups.Lookup177915).apply(env.lookupVariable(Lookups.Lookup77916).apply(env.lookupVariable(Lookups.Lookup77856).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+			env.lookupVariable(Lookups.z177845).apply(env.lookupVariable(Lookups.m77846).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+			env.lookupVariable(Lookups.z177915).apply(env.lookupVariable(Lookups.m77916).apply(env.lookupVariable(Lookups.m77856).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
 			// Builds the replacement expression from the bindings recorded during matching
-			// (Lookup177879, Lookup177887, Lookup177895, Lookup177901, Lookup77906), so it only
+			// (z177879, z177887, z177895, z177901, m77906), so it only
 			// yields a useful result after every argument matcher has succeeded and bound its
 			// variable.
-			return env.lookupVariable(Lookups.Lookup177917).apply(env.lookupVariable(Lookups.Lookup177847).apply(env.lookupVariable(Lookups.Lookup177847).apply(env.lookupVariable(Lookups.Lookup177847).apply(env.lookupVariable(Lookups.Lookup77848).apply(env.lookupVariable(Lookups.Lookup177849).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, ((Sexp) Atoms.Atom66822).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, ((Sexp) Atoms.Atom166823).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, ((Sexp) Atoms.Atom178149).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.Lookup177919).apply(env.lookupVariable(Lookups.Lookup77916).apply(env.lookupVariable(Lookups.Lookup177879).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.Lookup77916).apply(env.lookupVariable(Lookups.Lookup177887).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.Lookup77916).apply(env.lookupVariable(Lookups.Lookup177895).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.Lookup77916).apply(env.lookupVariable(Lookups.Lookup177901).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.Lookup77916).apply(env.lookupVariable(Lookups.Lookup77906).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))))), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+			return env.lookupVariable(Lookups.z177917).apply(env.lookupVariable(Lookups.z177847).apply(env.lookupVariable(Lookups.z177847).apply(env.lookupVariable(Lookups.z177847).apply(env.lookupVariable(Lookups.m77848).apply(env.lookupVariable(Lookups.z177849).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, ((Sexp) Atoms.m66822).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, ((Sexp) Atoms.z166823).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, ((Sexp) Atoms.z178149).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.z177919).apply(env.lookupVariable(Lookups.m77916).apply(env.lookupVariable(Lookups.z177879).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.m77916).apply(env.lookupVariable(Lookups.z177887).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.m77916).apply(env.lookupVariable(Lookups.z177895).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.m77916).apply(env.lookupVariable(Lookups.z177901).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(Lookups.m77916).apply(env.lookupVariable(Lookups.m77906).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))))), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 		public Flowable z178147(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
 			Sexp matchvalue;
-			// Only an expression whose functor matches Lookup177913 goes on to argument matching;
+			// Only an expression whose functor matches z177913 goes on to argument matching;
 			// anything else yields no solutions.
-			if ((matchvalue = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) Lookups.Lookup177913)) != null)
+			if ((matchvalue = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp) Lookups.z177913)) != null)
 			return m78146(((Compound) matchvalue).cdr, cframe, env, globals);
 			else
 			return KStream.theEmptyStream;

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 using Zenletia.JLCA.Maps;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+using ObjectAA = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq;
 
 namespace Zenletia.JLCA.Maps
 {

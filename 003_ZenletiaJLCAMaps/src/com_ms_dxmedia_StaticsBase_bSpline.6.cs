@@ -15,14 +15,14 @@ namespace Zenletia.JLCA.Maps
 	{
 		public Flowable z178081(Environment env, Globals globals)
 		{
-			return ((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.m77880)).apply(((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.z177901)).cross(Compound.consFunc,((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.m77888)).apply((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.z177889).apply(((Sexp)com_ms_dxmedia_StaticsBase.xxxxx.m67160).cross(Compound.consFunc,Compound.nil), null, globals).cross(Compound.consFunc,((Sexp)com_ms_dxmedia_StaticsBase.xxxxx.m392).cross(Compound.consFunc,Compound.nil)), null, globals).cross(Compound.consFunc,Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77880)).apply(((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177901)).cross(Compound.consFunc,((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77888)).apply((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177889).apply(((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxxx.m67160).cross(Compound.consFunc,Compound.nil), null, globals).cross(Compound.consFunc,((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxxx.m392).cross(Compound.consFunc,Compound.nil)), null, globals).cross(Compound.consFunc,Compound.nil)), null, globals);
 		}
 
 		public Flowable m78082(Sexp exp,Frame cframe, Environment env, Globals globals)
 		{
 			// The bound frame is returned directly, so a successful single match is a one-frame
 			// stream, not a wrapped list.
-			cframe = cframe.addBinding(new Binding(com_ms_dxmedia_StaticsBase.xxxx.z177901,exp));
+			cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177901,exp));
 			return cframe;
 		}
 
@@ -70,12 +70,12 @@ namespace Zenletia.JLCA.Maps
 		{
 			// Calls the function bound to m77880 with z177895 and a value built from constant
 			// m71278; its result decides whether the frame survives in m78074's counterpart chain.
-			return ((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.m77880)).apply(((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.z177895)).cross(Compound.consFunc,((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.m77888)).apply((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.z177889).apply(((Sexp)com_ms_dxmedia_StaticsBase.xxxxx.m71278).cross(Compound.consFunc,Compound.nil), null, globals).cross(Compound.consFunc,((Sexp)com_ms_dxmedia_StaticsBase.xxxxx.m392).cross(Compound.consFunc,Compound.nil)), null, globals).cross(Compound.consFunc,Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77880)).apply(((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177895)).cross(Compound.consFunc,((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77888)).apply((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177889).apply(((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxxx.m71278).cross(Compound.consFunc,Compound.nil), null, globals).cross(Compound.consFunc,((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxxx.m392).cross(Compound.consFunc,Compound.nil)), null, globals).cross(Compound.consFunc,Compound.nil)), null, globals);
 		}
 
 		public Flowable z178077(Sexp exp,Frame cframe, Environment env, Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(com_ms_dxmedia_StaticsBase.xxxx.z177895,exp));
+			cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177895,exp));
 			return cframe;
 		}
 
@@ -108,12 +108,12 @@ namespace Zenletia.JLCA.Maps
 		}
 		public Flowable z178071(Environment env, Globals globals)
 		{
-			return ((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.m77880)).apply(((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.z177887)).cross(Compound.consFunc,((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.m77888)).apply((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.z177889).apply(((Sexp)com_ms_dxmedia_StaticsBase.xxxxx.m67160).cross(Compound.consFunc,Compound.nil), null, globals).cross(Compound.consFunc,((Sexp)com_ms_dxmedia_StaticsBase.xxxxx.m392).cross(Compound.consFunc,Compound.nil)), null, globals).cross(Compound.consFunc,Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77880)).apply(((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177887)).cross(Compound.consFunc,((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77888)).apply((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177889).apply(((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxxx.m67160).cross(Compound.consFunc,Compound.nil), null, globals).cross(Compound.consFunc,((Sexp)pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxxx.m392).cross(Compound.consFunc,Compound.nil)), null, globals).cross(Compound.consFunc,Compound.nil)), null, globals);
 		}
 
 		public Flowable m78072(Sexp exp,Frame cframe, Environment env, Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(com_ms_dxmedia_StaticsBase.xxxx.z177887,exp));
+			cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177887,exp));
 			return cframe;
 		}
 
@@ -148,12 +148,12 @@ namespace Zenletia.JLCA.Maps
 		{
 			// Unlike the other guards, the second argument comes from calling z177881 with no
 			// arguments.
-			return ((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.m77880)).apply(((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.z177879)).cross(Compound.consFunc,((Flowable) env.lookupVariable(com_ms_dxmedia_StaticsBase.xxxx.z177881)).apply((Compound) Compound.nil, null, globals).cross(Compound.consFunc,Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77880)).apply(((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177879)).cross(Compound.consFunc,((Flowable) env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177881)).apply((Compound) Compound.nil, null, globals).cross(Compound.consFunc,Compound.nil)), null, globals);
 		}
 
 		public Flowable z178067(Sexp exp,Frame cframe, Environment env, Globals globals)
 		{
-			cframe = cframe.addBinding(new Binding(com_ms_dxmedia_StaticsBase.xxxx.z177879,exp));
+			cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177879,exp));
 			return cframe;
 		}
 
@@ -161,7 +161,7 @@ namespace Zenletia.JLCA.Maps
 		{
 			// wfeFunctorCheckExpression returns null when exp does not have the functor m77860; on
 			// success its cdr, the argument list, is matched.
-			if((exp=((Sexp)WfeHelper.wfeFunctorCheckExpression(exp,(Sexp) com_ms_dxmedia_StaticsBase.xxxx.m77860)))!=null){
+			if((exp=((Sexp)WfeHelper.wfeFunctorCheckExpression(exp,(Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77860)))!=null){
 				return z178063(((Compound)exp).cdr,cframe, env, globals);
 			}
 			return KStream.theEmptyStream;
@@ -172,9 +172,9 @@ namespace Zenletia.JLCA.Maps
 			// instead of binding part of them.
 			if(exp.Length()==2){
 				// Arguments bind in order, the first to m77856 and the second to z177857.
-				cframe = cframe.addBinding(new Binding(com_ms_dxmedia_StaticsBase.xxxx.m77856,exp.car));
+				cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77856,exp.car));
 				exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(com_ms_dxmedia_StaticsBase.xxxx.z177857,exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.z177857,exp.car));
 				// This advance leaves exp at nil, which the length check already guarantees.
 				exp = exp.cdr;
 				return cframe;
@@ -184,7 +184,7 @@ namespace Zenletia.JLCA.Maps
 
 		public Flowable z178061(Sexp exp,Frame cframe, Environment env, Globals globals)
 		{
-			if((exp=((Sexp)WfeHelper.wfeFunctorCheckExpression(exp,(Sexp) com_ms_dxmedia_StaticsBase.xxxx.m77946)))!=null){
+			if((exp=((Sexp)WfeHelper.wfeFunctorCheckExpression(exp,(Sexp) pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb01_nmtq.xxxx.m77946)))!=null){
 				return m78060(((Compound)exp).cdr,cframe, env, globals);
 			}
 			return KStream.theEmptyStream;

@@ -14,7 +14,7 @@ namespace Zenletia.JLCA.Maps
 	/// that binds the matched expression to a pattern variable, and a filter that keeps or drops
 	/// the match by the condition's outcome.
 	/// </summary>
-	public class com_ms_dxmedia_StaticsBase_bSpline:ClosureAtom
+	public partial class com_ms_dxmedia_StaticsBase_bSpline:ClosureAtom
 	{
 		/// <summary>
 		/// Builds a call whose argument list pairs the variable bound by z178057 with the result of
@@ -69,7 +69,7 @@ namespace Zenletia.JLCA.Maps
 					result = KStream.theEmptyStream;
 			else
 			{
-				result = result.flatmap( new GenericInternalFunction( (DelayedCallInterface) this, 51, new Object[]{ matchresult}));
+				result = result.flatmap( new GenericInternalFunction( (DelayedCallInterface) this, 51, new object[]{ matchresult}));
 			}
 			
 			return result;
@@ -133,7 +133,7 @@ namespace Zenletia.JLCA.Maps
 			{
 				// Uses index 50 so the delayed filter resumes in this step rather than in the one
 				// that uses 51.
-				result = result.flatmap( new GenericInternalFunction( (DelayedCallInterface) this, 50, new Object[]{ matchresult}));
+				result = result.flatmap( new GenericInternalFunction( (DelayedCallInterface) this, 50, new object[]{ matchresult}));
 			}
 			
 			return result;
@@ -186,7 +186,7 @@ namespace Zenletia.JLCA.Maps
 			else
 			{
 				// Index 49 pairs this filter with the condition built in m78042.
-				result = result.flatmap( new GenericInternalFunction( (DelayedCallInterface) this, 49, new Object[]{ matchresult}));
+				result = result.flatmap( new GenericInternalFunction( (DelayedCallInterface) this, 49, new object[]{ matchresult}));
 			}
 			
 			return result;
@@ -238,7 +238,7 @@ namespace Zenletia.JLCA.Maps
 					result = KStream.theEmptyStream;
 			else
 			{
-				result = result.flatmap( new GenericInternalFunction( (DelayedCallInterface) this, 48, new Object[]{ matchresult}));
+				result = result.flatmap( new GenericInternalFunction( (DelayedCallInterface) this, 48, new object[]{ matchresult}));
 			}
 			
 			return result;

@@ -6,7 +6,6 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.matcher;
-using Zenletia.Kablok.Runtime.utils.@string;
 using Zenletia.JLCA.Maps;
 namespace Zenletia.JLCA.Maps
 {

@@ -1,7 +1,6 @@
 using System;
 using Environment=Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime;
-using MatcherHeaders=Zenletia.Kablok.Runtime.matcher.java.DotNetMatcherHeaders;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;

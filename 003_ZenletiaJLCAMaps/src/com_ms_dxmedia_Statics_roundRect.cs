@@ -9,7 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.JLCA.Maps;
-using MapSymbols = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxx;
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxx;
 using MapLiterals = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps {
 
@@ -29,7 +29,7 @@ public com_ms_dxmedia_Statics_roundRect(Environment env)
 /// </summary>
 public override Flowable apply(Compound args, Flowable exp, Globals globals) {
 Environment localEnv = null;
-localEnv = MUtils.mmpat(MapSymbols.z166705,
+localEnv = MUtils.mmpat(xxxx.z166705,
 		    args, env);
 return Evaluate(localEnv, globals);
 }
@@ -42,7 +42,7 @@ return Evaluate(localEnv, globals);
 public Flowable Evaluate(Environment env, Globals globals) {
 // The rule works on the head of the z166705 binding. Any further elements of that binding are
 // ignored.
-Sexp dest = env.lookupVariable(MapSymbols.z166705).getHead();
+Sexp dest = env.lookupVariable(xxxx.z166705).getHead();
 Flowable resultList;
 Frame cframe = PairFrame.nil;
 // Only the first frame of a match stream is used. A pattern can yield several frames when a test
@@ -56,7 +56,7 @@ return RewriteCase1(env, globals);
  env = env.adjoin((Frame)resultList.getHead());
 // For the z166783 form, a case-2 match produces no replacement call. The result is whatever m66784
 // returns when called with no arguments.
-return env.lookupVariable(MapSymbols.m66784).apply(Compound.nil, null,
+return env.lookupVariable(xxxx.m66784).apply(Compound.nil, null,
 		       globals);
 }else if ((resultList =MatchCase3(dest,cframe,env,globals)) != KStream.theEmptyStream){
  env = env.adjoin((Frame)resultList.getHead());
@@ -65,7 +65,7 @@ return RewriteCase3(env, globals);
  env = env.adjoin((Frame)resultList.getHead());
 // Same outcome as case 2. Case 4 accepts arguments that pass the z166745/m67160 test instead of
 // the z167177 test, but the result is still the no-argument call to m66784.
-return env.lookupVariable(MapSymbols.m66784).apply(Compound.nil, null,
+return env.lookupVariable(xxxx.m66784).apply(Compound.nil, null,
 		       globals);
 }else if ((resultList =MatchAny(dest,PairFrame.nil,env,globals)) != KStream.theEmptyStream){
  env = env.adjoin((Frame)resultList.getHead());
@@ -87,7 +87,7 @@ return cframe;
 /// </summary>
 public Flowable MatchCase4(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.z166783))!=null)
+if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z166783))!=null)
    return MatchCase4Arg1(((Compound)exp).cdr, cframe, env, globals);
 else return KStream.theEmptyStream;
 }
@@ -155,13 +155,13 @@ else
 }public Flowable TestCase4Arg4(Environment env, Globals globals) {
 // Applies m66744 to the bound fourth argument and the value z166745 gives for literal m67160.
 // Cases 3 and 4 test every argument this way. Cases 1 and 2 test against z167177() instead.
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.z167421).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167421).cross(Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
 		   globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase4Arg4(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
 // z167421 always holds the fourth argument in every case. The rewrites read it under that name.
-return cframe.addBinding(new Binding(MapSymbols.z167421,exp));
+return cframe.addBinding(new Binding(xxxx.z167421,exp));
 }public Flowable FilterCase4Arg3(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -178,13 +178,13 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase4Arg3(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.m67126).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67126).cross(Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
 		   globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase4Arg3(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
 // m67126 always holds the third argument.
-return cframe.addBinding(new Binding(MapSymbols.m67126,exp));
+return cframe.addBinding(new Binding(xxxx.m67126,exp));
 }public Flowable FilterCase4Arg2(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -201,13 +201,13 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase4Arg2(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.z167125).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167125).cross(Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
 		   globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase4Arg2(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
 // z167125 always holds the second argument.
-return cframe.addBinding(new Binding(MapSymbols.z167125,exp));
+return cframe.addBinding(new Binding(xxxx.z167125,exp));
 }public Flowable FilterCase4Arg1(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -224,48 +224,48 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase4Arg1(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.m67124).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67124).cross(Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
 		   globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase4Arg1(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
 // m67124 always holds the first argument. The bindings keep the argument order that the rewrites
 // rely on.
-return cframe.addBinding(new Binding(MapSymbols.m67124,exp));
+return cframe.addBinding(new Binding(xxxx.m67124,exp));
 }public Flowable RewriteCase3(Environment env, Globals globals) {
 // Works on z166817, which this file never binds. It must already be present in the environment.
-env.lookupVariable(MapSymbols.m66816).apply(env.lookupVariable(MapSymbols.z166817).cross(Compound.consFunc, Compound.nil),null
+env.lookupVariable(xxxx.m66816).apply(env.lookupVariable(xxxx.z166817).cross(Compound.consFunc, Compound.nil),null
 		 ,globals).forceAllSolutions();
 // Works on the target object bound by BindCase3Target.
-env.lookupVariable(MapSymbols.z171483).apply(env.lookupVariable(MapSymbols.z166775).cross(Compound.consFunc, Compound.nil),null
+env.lookupVariable(xxxx.z171483).apply(env.lookupVariable(xxxx.z166775).cross(Compound.consFunc, Compound.nil),null
 		 ,globals).forceAllSolutions();
 // Result shape: m66766 receives a name and an argument list. The name is m66732 applied to
 // z166821(), extended by three nested z166731 calls with the literals m66822, z166823 and z175545.
 // The list wraps each of the four arguments in z166795, in their original order. RewriteCase1
 // differs from this only in using m75498 in place of z175545.
-return env.lookupVariable(MapSymbols.m66766).
-    apply(env.lookupVariable(MapSymbols.z166731).
-	  apply(env.lookupVariable(MapSymbols.z166731).
-		apply(env.lookupVariable(MapSymbols.z166731).
-		      apply(env.lookupVariable(MapSymbols.m66732).
-			    apply(env.lookupVariable(MapSymbols.z166821).
+return env.lookupVariable(xxxx.m66766).
+    apply(env.lookupVariable(xxxx.z166731).
+	  apply(env.lookupVariable(xxxx.z166731).
+		apply(env.lookupVariable(xxxx.z166731).
+		      apply(env.lookupVariable(xxxx.m66732).
+			    apply(env.lookupVariable(xxxx.z166821).
 				  apply(Compound.nil, null,
 		   globals).cross(Compound.consFunc, Compound.nil),
 			     null,globals).cross(Compound.consFunc, MapLiterals.m66822.cross(Compound.consFunc, Compound.nil)),
 		   null,globals).cross(Compound.consFunc, MapLiterals.z166823.cross(Compound.consFunc, Compound.nil)),
 	   null,globals).cross(Compound.consFunc, MapLiterals.z175545.cross(Compound.consFunc, Compound.nil)),
-     null,globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.m66768).
-	  apply(env.lookupVariable(MapSymbols.z166795).apply(env.lookupVariable(MapSymbols.m67124).cross(Compound.consFunc, Compound.nil),
-		   null,globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166795).apply(env.lookupVariable(MapSymbols.z167125).cross(Compound.consFunc, Compound.nil),
-		   null,globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166795).apply(env.lookupVariable(MapSymbols.m67126).cross(Compound.consFunc, Compound.nil),
-		   null,globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166795).apply(env.lookupVariable(MapSymbols.z167421).cross(Compound.consFunc, Compound.nil),
+     null,globals).cross(Compound.consFunc, env.lookupVariable(xxxx.m66768).
+	  apply(env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.m67124).cross(Compound.consFunc, Compound.nil),
+		   null,globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.z167125).cross(Compound.consFunc, Compound.nil),
+		   null,globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.m67126).cross(Compound.consFunc, Compound.nil),
+		   null,globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.z167421).cross(Compound.consFunc, Compound.nil),
 		   null,globals).cross(Compound.consFunc, Compound.nil)))),
 	   null,globals).cross(Compound.consFunc, Compound.nil)),
     null,globals);
 }public Flowable MatchCase3(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
 // Case 3 uses the same form and target checks as case 1. Only the argument tests differ.
-if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m66754))!=null)
+if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m66754))!=null)
    return MatchCase3Target(((Compound)exp).cdr, cframe, env, globals);
 else return KStream.theEmptyStream;
 }
@@ -330,12 +330,12 @@ else
  return test; }
 }public Flowable TestCase3Arg4(Environment env, Globals globals) {
 // Same z166745/m67160 test as case 4, applied to the fourth argument.
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.z167421).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167421).cross(Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
 		   globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase3Arg4(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.z167421,exp));
+return cframe.addBinding(new Binding(xxxx.z167421,exp));
 }public Flowable FilterCase3Arg3(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -352,12 +352,12 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase3Arg3(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.m67126).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67126).cross(Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
 		   globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase3Arg3(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.m67126,exp));
+return cframe.addBinding(new Binding(xxxx.m67126,exp));
 }public Flowable FilterCase3Arg2(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -374,12 +374,12 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase3Arg2(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.z167125).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167125).cross(Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
 		   globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase3Arg2(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.z167125,exp));
+return cframe.addBinding(new Binding(xxxx.z167125,exp));
 }public Flowable FilterCase3Arg1(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -396,16 +396,16 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase3Arg1(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.m67124).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67124).cross(Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(MapLiterals.m67160.cross(Compound.consFunc, Compound.nil), null,
 		   globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase3Arg1(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.m67124,exp));
+return cframe.addBinding(new Binding(xxxx.m67124,exp));
 }public Flowable MatchCase3TargetHead(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
 // The target must be an m66778 form. Its parts are checked next.
-if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m66778))!=null)
+if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m66778))!=null)
    return BindCase3Target(((Compound)exp).cdr, cframe, env, globals);
 else return KStream.theEmptyStream;
 }
@@ -418,10 +418,10 @@ public Flowable BindCase3Target(Compound exp, Frame cframe,
 // Any length other than 2 fails. This includes an empty target.
 if (exp.Length()==2) {
  cframe =
-   cframe.addBinding(new Binding(MapSymbols.z166775,exp.car));
+   cframe.addBinding(new Binding(xxxx.z166775,exp.car));
      exp = exp.cdr;
    cframe =
-   cframe.addBinding(new Binding(MapSymbols.z166751,exp.car));
+   cframe.addBinding(new Binding(xxxx.z166751,exp.car));
      exp = exp.cdr; return cframe;}else return KStream.theEmptyStream;
 }
 /// <summary>
@@ -430,7 +430,7 @@ if (exp.Length()==2) {
 /// </summary>
 public Flowable MatchCase2(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.z166783))!=null)
+if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z166783))!=null)
    return MatchCase2Arg1(((Compound)exp).cdr, cframe, env, globals);
 else return KStream.theEmptyStream;
 }
@@ -485,12 +485,12 @@ else
 }public Flowable TestCase2Arg4(Environment env, Globals globals) {
 // Applies m66744 to the fourth argument and z167177() with no arguments. Cases 1 and 2 share this
 // test.
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.z167421).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z167177).apply(Compound.nil,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167421).cross(Compound.consFunc, env.lookupVariable(xxxx.z167177).apply(Compound.nil,
 		  null,globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase2Arg4(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.z167421,exp));
+return cframe.addBinding(new Binding(xxxx.z167421,exp));
 }public Flowable FilterCase2Arg3(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -507,12 +507,12 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase2Arg3(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.m67126).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z167177).apply(Compound.nil,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67126).cross(Compound.consFunc, env.lookupVariable(xxxx.z167177).apply(Compound.nil,
 		  null,globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase2Arg3(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.m67126,exp));
+return cframe.addBinding(new Binding(xxxx.m67126,exp));
 }public Flowable FilterCase2Arg2(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -529,12 +529,12 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase2Arg2(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.z167125).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z167177).apply(Compound.nil,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167125).cross(Compound.consFunc, env.lookupVariable(xxxx.z167177).apply(Compound.nil,
 		  null,globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase2Arg2(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.z167125,exp));
+return cframe.addBinding(new Binding(xxxx.z167125,exp));
 }public Flowable FilterCase2Arg1(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -551,42 +551,42 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase2Arg1(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.m67124).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z167177).apply(Compound.nil,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67124).cross(Compound.consFunc, env.lookupVariable(xxxx.z167177).apply(Compound.nil,
 		  null,globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase2Arg1(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.m67124,exp));
+return cframe.addBinding(new Binding(xxxx.m67124,exp));
 }public Flowable RewriteCase1(Environment env, Globals globals) {
-env.lookupVariable(MapSymbols.m66816).apply(env.lookupVariable(MapSymbols.z166817).cross(Compound.consFunc, Compound.nil),null
+env.lookupVariable(xxxx.m66816).apply(env.lookupVariable(xxxx.z166817).cross(Compound.consFunc, Compound.nil),null
 		 ,globals).forceAllSolutions();
-env.lookupVariable(MapSymbols.z171483).apply(env.lookupVariable(MapSymbols.z166775).cross(Compound.consFunc, Compound.nil),null
+env.lookupVariable(xxxx.z171483).apply(env.lookupVariable(xxxx.z166775).cross(Compound.consFunc, Compound.nil),null
 		 ,globals).forceAllSolutions();
 // Same construction as RewriteCase3, with literal m75498 at the third z166731 step. The four
 // arguments go into the m66768 list unchanged in order, each passed through z166795.
-return env.lookupVariable(MapSymbols.m66766).
-    apply(env.lookupVariable(MapSymbols.z166731).
-	  apply(env.lookupVariable(MapSymbols.z166731).
-		apply(env.lookupVariable(MapSymbols.z166731).
-		      apply(env.lookupVariable(MapSymbols.m66732).
-			    apply(env.lookupVariable(MapSymbols.z166821).
+return env.lookupVariable(xxxx.m66766).
+    apply(env.lookupVariable(xxxx.z166731).
+	  apply(env.lookupVariable(xxxx.z166731).
+		apply(env.lookupVariable(xxxx.z166731).
+		      apply(env.lookupVariable(xxxx.m66732).
+			    apply(env.lookupVariable(xxxx.z166821).
 				  apply(Compound.nil, null,
 		   globals).cross(Compound.consFunc, Compound.nil),
 			     null,globals).cross(Compound.consFunc, MapLiterals.m66822.cross(Compound.consFunc, Compound.nil)),
 		   null,globals).cross(Compound.consFunc, MapLiterals.z166823.cross(Compound.consFunc, Compound.nil)),
 	   null,globals).cross(Compound.consFunc, MapLiterals.m75498.cross(Compound.consFunc, Compound.nil)),
-     null,globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.m66768).
-	  apply(env.lookupVariable(MapSymbols.z166795).apply(env.lookupVariable(MapSymbols.m67124).cross(Compound.consFunc, Compound.nil),
-		   null,globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166795).apply(env.lookupVariable(MapSymbols.z167125).cross(Compound.consFunc, Compound.nil),
-		   null,globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166795).apply(env.lookupVariable(MapSymbols.m67126).cross(Compound.consFunc, Compound.nil),
-		   null,globals).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z166795).apply(env.lookupVariable(MapSymbols.z167421).cross(Compound.consFunc, Compound.nil),
+     null,globals).cross(Compound.consFunc, env.lookupVariable(xxxx.m66768).
+	  apply(env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.m67124).cross(Compound.consFunc, Compound.nil),
+		   null,globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.z167125).cross(Compound.consFunc, Compound.nil),
+		   null,globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.m67126).cross(Compound.consFunc, Compound.nil),
+		   null,globals).cross(Compound.consFunc, env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.z167421).cross(Compound.consFunc, Compound.nil),
 		   null,globals).cross(Compound.consFunc, Compound.nil)))),
 	   null,globals).cross(Compound.consFunc, Compound.nil)),
     null,globals);
 }public Flowable MatchCase1(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
 // Case 1 entry point. It is tried before all other cases.
-if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m66754))!=null)
+if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m66754))!=null)
    return MatchCase1Target(((Compound)exp).cdr, cframe, env, globals);
 else return KStream.theEmptyStream;
 }
@@ -648,12 +648,12 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase1Arg4(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.z167421).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z167177).apply(Compound.nil,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167421).cross(Compound.consFunc, env.lookupVariable(xxxx.z167177).apply(Compound.nil,
 		  null,globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase1Arg4(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.z167421,exp));
+return cframe.addBinding(new Binding(xxxx.z167421,exp));
 }public Flowable FilterCase1Arg3(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -670,12 +670,12 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase1Arg3(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.m67126).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z167177).apply(Compound.nil,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67126).cross(Compound.consFunc, env.lookupVariable(xxxx.z167177).apply(Compound.nil,
 		  null,globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase1Arg3(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.m67126,exp));
+return cframe.addBinding(new Binding(xxxx.m67126,exp));
 }public Flowable FilterCase1Arg2(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -692,12 +692,12 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase1Arg2(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.z167125).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z167177).apply(Compound.nil,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167125).cross(Compound.consFunc, env.lookupVariable(xxxx.z167177).apply(Compound.nil,
 		  null,globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase1Arg2(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.z167125,exp));
+return cframe.addBinding(new Binding(xxxx.z167125,exp));
 }public Flowable FilterCase1Arg1(Flowable matchresult, Environment env,
 			Globals globals) {
 if (matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
@@ -714,15 +714,15 @@ else
 		  new object[]{matchresult}));
  return test; }
 }public Flowable TestCase1Arg1(Environment env, Globals globals) {
-return env.lookupVariable(MapSymbols.m66744).apply(env.lookupVariable(MapSymbols.m67124).cross(Compound.consFunc, env.lookupVariable(MapSymbols.z167177).apply(Compound.nil,
+return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67124).cross(Compound.consFunc, env.lookupVariable(xxxx.z167177).apply(Compound.nil,
 		  null,globals).cross(Compound.consFunc, Compound.nil)),
 		   null, globals);
 }public Flowable BindCase1Arg1(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-return cframe.addBinding(new Binding(MapSymbols.m67124,exp));
+return cframe.addBinding(new Binding(xxxx.m67124,exp));
 }public Flowable MatchCase1TargetHead(Sexp exp, Frame cframe,
 			Environment env, Globals globals) {
-if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.m66778))!=null)
+if ((exp=WfeHelper.wfeFunctorCheckExpression(exp, xxxx.m66778))!=null)
    return BindCase1Target(((Compound)exp).cdr, cframe, env, globals);
 else return KStream.theEmptyStream;
 }
@@ -734,10 +734,10 @@ public Flowable BindCase1Target(Compound exp, Frame cframe,
 			Environment env, Globals globals) {
 if (exp.Length()==2) {
  cframe =
-   cframe.addBinding(new Binding(MapSymbols.z166775,exp.car));
+   cframe.addBinding(new Binding(xxxx.z166775,exp.car));
      exp = exp.cdr;
    cframe =
-   cframe.addBinding(new Binding(MapSymbols.z166751,exp.car));
+   cframe.addBinding(new Binding(xxxx.z166751,exp.car));
      exp = exp.cdr; return cframe;}else return KStream.theEmptyStream;
 }
 /// <summary>

@@ -5,7 +5,6 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using I = Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction;
-using E = Zenletia.Kablok.Runtime.evaluator.streams.Expressible;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 using Zenletia.Kablok.Runtime.parser.sexpressions;

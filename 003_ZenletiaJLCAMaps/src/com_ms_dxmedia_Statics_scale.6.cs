@@ -1,3 +1,5 @@
+using xxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxx;
+using xxxxx = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxxx;
 namespace Zenletia.JLCA.Maps
 {
     using Zenletia.Kablok.Runtime;
@@ -18,11 +20,11 @@ namespace Zenletia.JLCA.Maps
             // malformed expression matches nothing instead of binding only part of it.
             if ((exp.Length() == 2))
             {
-                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(MapSymbols.xxxx.z166775, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp.car))));
+                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(xxxx.z166775, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp.car))));
                 // Each cdr step moves exp forward, so the second binding takes the second element.
                 // The last step leaves exp unused.
                 exp = exp.cdr;
-                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(MapSymbols.xxxx.z166751, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp.car))));
+                cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(xxxx.z166751, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp.car))));
                 exp = exp.cdr;
                 return cframe;
             }
@@ -36,7 +38,7 @@ namespace Zenletia.JLCA.Maps
         {
             // wfeFunctorCheckExpression returns null when the head symbol is not z166783. Only
             // then is the cdr, the argument list, passed on for matching.
-            if (((exp = WfeHelper.wfeFunctorCheckExpression(exp, MapSymbols.xxxx.z166783)) != null))
+            if (((exp = WfeHelper.wfeFunctorCheckExpression(exp, xxxx.z166783)) != null))
             {
                 return this.m75608(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)(exp)).cdr, cframe, env, globals);
             }
@@ -142,14 +144,14 @@ namespace Zenletia.JLCA.Maps
             // This is the type test for the third argument. m66744 is applied to the m67126
             // binding and to the result of z166745 on m67160. Its single result is read as true or
             // false by z175607.
-            return env.lookupVariable(MapSymbols.xxxx.m66744).apply(env.lookupVariable(MapSymbols.xxxx.m67126).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z166745).apply(MapSymbols.xxxxx.m67160.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+            return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67126).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(xxxxx.m67160.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
         }
         
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable z175605(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
             // The frame returned here is a match result. Callers check it against the empty stream
             // and then adjoin it to env.
-            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(MapSymbols.xxxx.m67126, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp))));
+            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(xxxx.m67126, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp))));
             return cframe;
         }
         
@@ -192,12 +194,12 @@ namespace Zenletia.JLCA.Maps
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable m75600(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
             // This is the same test applied to the second argument's binding, z167125.
-            return env.lookupVariable(MapSymbols.xxxx.m66744).apply(env.lookupVariable(MapSymbols.xxxx.z167125).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z166745).apply(MapSymbols.xxxxx.m67160.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+            return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.z167125).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(xxxxx.m67160.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
         }
         
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable z175601(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(MapSymbols.xxxx.z167125, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp))));
+            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(xxxx.z167125, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp))));
             return cframe;
         }
         
@@ -239,12 +241,12 @@ namespace Zenletia.JLCA.Maps
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable z175595(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
             // This is the same test applied to the first argument's binding, m67124.
-            return env.lookupVariable(MapSymbols.xxxx.m66744).apply(env.lookupVariable(MapSymbols.xxxx.m67124).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z166745).apply(MapSymbols.xxxxx.m67160.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+            return env.lookupVariable(xxxx.m66744).apply(env.lookupVariable(xxxx.m67124).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(xxxx.z166745).apply(xxxxx.m67160.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
         }
         
         public Zenletia.Kablok.Runtime.evaluator.streams.Flowable m75596(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(MapSymbols.xxxx.m67124, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp))));
+            cframe = cframe.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(xxxx.m67124, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(exp))));
             return cframe;
         }
         
@@ -253,14 +255,14 @@ namespace Zenletia.JLCA.Maps
             // forceAllSolutions runs these two calls for their effect and discards their results.
             // Without it, a lazily evaluated stream might never run them, so the usages they
             // record would be lost.
-            env.lookupVariable(MapSymbols.xxxx.m66816).apply(env.lookupVariable(MapSymbols.xxxx.z166817).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).forceAllSolutions();
+            env.lookupVariable(xxxx.m66816).apply(env.lookupVariable(xxxx.z166817).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).forceAllSolutions();
             // This runs for its effect before the return value is built, so anything the rewrite
             // reads from it is already in place.
-            env.lookupVariable(MapSymbols.xxxx.z171483).apply(env.lookupVariable(MapSymbols.xxxx.z166775).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).forceAllSolutions();
+            env.lookupVariable(xxxx.z171483).apply(env.lookupVariable(xxxx.z166775).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).forceAllSolutions();
             // The result is built from the three bound arguments in the order m67124, z167125,
             // m67126, each passed through z166795, so that order has to match the order in which
             // m75608, m75594 and z175599 bind them.
-            return env.lookupVariable(MapSymbols.xxxx.m66766).apply(env.lookupVariable(MapSymbols.xxxx.z166731).apply(env.lookupVariable(MapSymbols.xxxx.z166731).apply(env.lookupVariable(MapSymbols.xxxx.z166731).apply(env.lookupVariable(MapSymbols.xxxx.m66732).apply(env.lookupVariable(MapSymbols.xxxx.z166821).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, MapSymbols.xxxxx.m66822.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, MapSymbols.xxxxx.z166823.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, MapSymbols.xxxxx.z175593.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.m66768).apply(env.lookupVariable(MapSymbols.xxxx.z166795).apply(env.lookupVariable(MapSymbols.xxxx.m67124).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z166795).apply(env.lookupVariable(MapSymbols.xxxx.z167125).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(MapSymbols.xxxx.z166795).apply(env.lookupVariable(MapSymbols.xxxx.m67126).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
+            return env.lookupVariable(xxxx.m66766).apply(env.lookupVariable(xxxx.z166731).apply(env.lookupVariable(xxxx.z166731).apply(env.lookupVariable(xxxx.z166731).apply(env.lookupVariable(xxxx.m66732).apply(env.lookupVariable(xxxx.z166821).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, xxxxx.m66822.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, xxxxx.z166823.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, xxxxx.z175593.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(xxxx.m66768).apply(env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.m67124).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.z167125).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(xxxx.z166795).apply(env.lookupVariable(xxxx.m67126).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals);
         }
     }
 }

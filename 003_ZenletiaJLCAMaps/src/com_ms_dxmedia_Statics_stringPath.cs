@@ -1,3 +1,4 @@
+using com_ms_dxmedia_Statics_stringPath_Specification = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq;
 namespace Zenletia.JLCA.Maps{using Zenletia.Kablok.Runtime.parser.sexpressions;using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;using Zenletia.Kablok.Runtime.evaluator.environments;using Zenletia.Kablok.Runtime.evaluator.streams;using Zenletia.Kablok.Runtime.evaluator;using Zenletia.Kablok.Runtime.matcher;
 /// <summary>
 /// Rewrite rule for one call form. Five clauses are tried in a fixed order, and the first clause

@@ -1,3 +1,4 @@
+using com_ms_dxmedia_c_dispose = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq;
 namespace Zenletia.JLCA.Maps
 {
     using Zenletia.Kablok.Runtime;

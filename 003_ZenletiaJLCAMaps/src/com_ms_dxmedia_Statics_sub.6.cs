@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.JLCA.Maps;
+using com_ms_dxmedia_Statics = Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq;
 namespace Zenletia.JLCA.Maps
 {
 	public partial class com_ms_dxmedia_Statics_sub

@@ -20,7 +20,7 @@ namespace Zenletia.JLCA.Maps
 		// adjoined and the guard is never evaluated.
 		if(matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
 		Flowable cResult=null;
-		Frame cframe=env.adjoin((Frame)matchresult);
+		Environment cframe=env.adjoin((Frame)matchresult);
 		 cResult= m76860(cframe, globals);
 		  // The guard result has three outcomes: empty rejects, a single non-FALSE value keeps the
 		  // original match frame, and a multi-valued stream is filtered element by element through
@@ -114,7 +114,7 @@ namespace Zenletia.JLCA.Maps
 		{
 		if(matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
 		Flowable cResult=null;
-		Frame cframe=env.adjoin((Frame)matchresult);
+		Environment cframe=env.adjoin((Frame)matchresult);
 		 cResult= z176851(cframe, globals);
 		  if(cResult==KStream.theEmptyStream) cResult= KStream.theEmptyStream;
 		  else if(cResult.isSingletonStream())
@@ -139,7 +139,7 @@ namespace Zenletia.JLCA.Maps
 		{
 		if(matchresult==KStream.theEmptyStream) return KStream.theEmptyStream;
 		Flowable cResult=null;
-		Frame cframe=env.adjoin((Frame)matchresult);
+		Environment cframe=env.adjoin((Frame)matchresult);
 		 cResult= z176847(cframe, globals);
 		  if(cResult==KStream.theEmptyStream) cResult= KStream.theEmptyStream;
 		  else if(cResult.isSingletonStream())

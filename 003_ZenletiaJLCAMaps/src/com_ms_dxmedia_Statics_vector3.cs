@@ -7,7 +7,6 @@ namespace Zenletia.JLCA.Maps
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
-	using Symbol = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.Symbol;
 	using MUtils = Zenletia.Kablok.Runtime.matcher.MUtils;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;

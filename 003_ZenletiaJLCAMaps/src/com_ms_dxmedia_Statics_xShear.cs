@@ -1,4 +1,4 @@
-using System.Collections.Generic;using System.Text;using System.Threading;using Zenletia.Kablok.Runtime.evaluator;using Zenletia.Kablok.Runtime.evaluator.environments;using Zenletia.Kablok.Runtime.evaluator.streams;using Zenletia.Kablok.Runtime.matcher;using Zenletia.Kablok.Runtime.parser.parsables;using Zenletia.Kablok.Runtime.utils;using Zenletia.Kablok.Runtime.parser.sexpressions;using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using System.Collections.Generic;using System.Text;using System.Threading;using Zenletia.Kablok.Runtime.evaluator;using Zenletia.Kablok.Runtime.evaluator.environments;using Zenletia.Kablok.Runtime.evaluator.streams;using Zenletia.Kablok.Runtime.matcher;using Zenletia.Kablok.Runtime.utils;using Zenletia.Kablok.Runtime.parser.sexpressions;using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.JLCA.Maps{
 

@@ -7,7 +7,7 @@ namespace Zenletia.JLCA.Maps.MapSymbols
 /// Interned symbols shared by the conversion rules; each field is resolved once through
 /// SymbolTable.getSymbol when the class is first used.
 /// </summary>
-public class Symbols
+public partial class Symbols
 {
     /// <summary>
     /// The prefixes follow the rule language's own spelling: "&gt;&gt;" names, "%" target forms,

@@ -12,7 +12,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_bx
     /// Holds the interned symbols one translation map matches and emits; the class has only static
     /// fields and an empty constructor, so it carries no state of its own.
     /// </summary>
-    public class xxxx
+    public partial class xxxx
     {
         
         /// <summary>

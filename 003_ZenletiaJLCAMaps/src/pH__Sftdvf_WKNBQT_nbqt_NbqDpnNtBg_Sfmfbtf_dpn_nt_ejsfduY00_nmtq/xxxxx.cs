@@ -1,6 +1,5 @@
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY00_nmtq
 {
-	using IVisitor = Zenletia.Kablok.Runtime.parser.sexpressions.IVisitor;
 	using StringAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom;
 	using IntegerAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntegerAtom;
 

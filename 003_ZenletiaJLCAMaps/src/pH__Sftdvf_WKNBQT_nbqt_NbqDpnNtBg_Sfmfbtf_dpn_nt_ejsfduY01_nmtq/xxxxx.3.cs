@@ -3,7 +3,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ej
     /// <summary>
     /// Declares no members; its public constructor does nothing.
     /// </summary>
-    public class xxxxx
+    public partial class xxxxx
     {
         public xxxxx()
         {

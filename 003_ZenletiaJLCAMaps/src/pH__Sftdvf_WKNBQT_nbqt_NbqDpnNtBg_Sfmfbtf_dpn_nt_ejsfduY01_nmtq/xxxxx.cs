@@ -6,7 +6,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ej
 	/// therefore null until some other code assigns it, and any read before then yields null.
 	/// Callers must ensure the fields are filled before use.
 	/// </summary>
-	public class xxxxx{
+	public partial class xxxxx{
 		/// <summary>
 		/// Integer-valued fields are mixed in among the text-valued ones. Declaration order has no
 		/// effect because nothing is initialized here, so fields may be reordered without changing

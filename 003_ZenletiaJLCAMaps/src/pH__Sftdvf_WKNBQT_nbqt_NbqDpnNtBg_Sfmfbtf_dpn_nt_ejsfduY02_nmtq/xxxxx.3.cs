@@ -2,7 +2,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ej
     /// <summary>
     /// Holds no members in the code shown; it only gives this namespace a type.
     /// </summary>
-    public class xxxxx {
+    public partial class xxxxx {
         public xxxxx() {
         }
     }

@@ -12,6 +12,6 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ej
     /// <summary>
     /// Declares no members, so it carries no rule data or behaviour of its own.
     /// </summary>
-    public class xxxxx {
+    public partial class xxxxx {
     }
 }

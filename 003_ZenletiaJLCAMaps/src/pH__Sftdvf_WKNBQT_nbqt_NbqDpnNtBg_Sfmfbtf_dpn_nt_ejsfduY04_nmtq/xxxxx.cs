@@ -3,12 +3,11 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY04_nmtq
 {
 	/// <summary>
-	/// Holds the named symbol atoms that the mapping runtime reads, as shared static state. Nothing
-	/// in this class assigns a value, so every field stays null until code outside the class sets
-	/// it. A reader that runs before that code will get null, and must check for it or be ordered
-	/// after the assignments.
+	/// Holds the named symbol atoms that the mapping runtime reads, as shared static state. These
+	/// declarations assign no value; the static constructor in xxxxx.3.cs gives the fields that the
+	/// rules read theirs, and every other field stays null.
 	/// </summary>
-	public class xxxxx
+	public partial class xxxxx
 	{
 		/// <summary>
 		/// Every field is public, static and writable, so there is only one value per field for the

@@ -2,13 +2,13 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
 namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY06_nmtq
 {
-    public partial class Symbols
+    public partial class xxxxx
     {
         /// <summary>
         /// Every field in this class is static and has no initializer, so each holds null until
         /// something assigns it. A rule that reads a field before then gets null, not an empty
         /// atom. Because the class is partial, these fields share one static slot with every other
-        /// part of Symbols in this namespace, and every rule in the process sees that same slot.
+        /// part of xxxxx in this namespace, and every rule in the process sees that same slot.
         /// </summary>
         public static StringAtom m38094;
         /// <summary>

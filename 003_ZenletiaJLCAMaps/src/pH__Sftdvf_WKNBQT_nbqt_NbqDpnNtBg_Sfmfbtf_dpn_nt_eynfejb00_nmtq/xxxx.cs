@@ -8,7 +8,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ey
     /// `SymbolTable.getSymbol` once, during static initialization. Rules compare symbols by these
     /// instances, so the string spelling must stay exact.
     /// </summary>
-    public class xxxx
+    public partial class xxxx
     {
         /// <summary>
         /// Only some of these symbols are used by the `zVector3` rule. The others are shared with

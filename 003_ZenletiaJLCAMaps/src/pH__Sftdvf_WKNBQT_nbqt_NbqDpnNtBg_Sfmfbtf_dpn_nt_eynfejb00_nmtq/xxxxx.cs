@@ -7,7 +7,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ey
     /// <summary>
     /// Declares only a parameterless constructor and holds no other members.
     /// </summary>
-    public class xxxxx
+    public partial class xxxxx
 	{
 		public xxxxx()
 		{

@@ -4,24 +4,23 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Reflection;
 
-using com.ms.af;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 
-namespace com.ms.af
+namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY00_nmtq
 {
-	public partial class utils
+	public partial class xxxxx
 	{
         /// <summary>
-        /// Runs once per application domain, before the first access to any static member of utils.
+        /// Runs once per application domain, before the first access to any static member of xxxxx.
         /// C# only lets a static constructor assign static fields without qualification, so every
         /// name assigned below is a static field of this partial class. Each assignment builds a
         /// single atom that the rest of the class then reuses, so each token exists as one shared
         /// instance rather than a fresh object per use. No assignment reads another field, so the
         /// order of the lines does not matter. Moving, adding or removing a line changes nothing
         /// else here. If an atom constructor throws, the type initializer fails, and every later
-        /// use of utils fails with TypeInitializationException.
+        /// use of xxxxx fails with TypeInitializationException.
         /// </summary>
-        static utils()
+        static xxxxx()
         {
             // String tokens hold the exact text given, so a renamed or respelled member must be
             // matched character for character here. Case matters, as with "isEqual" and "IsEqual",
