@@ -109,6 +109,8 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
 
         public Flowable lookupVariable(Zenletia.Kablok.Runtime.utils.Symbol name) { return lookupVariable((SymbolAtom)name); }
 
+        public Flowable lookupVariable(Flowable name) { return lookupVariable(name.getHead()); }
+
         public Flowable lookupVariable(string name) { return lookupVariable(SymbolTable.getSymbol(name)); }
 
         public Flowable lookupVariable(Sexp name) { return lookupVariable(((Variable)name).symbol()); }

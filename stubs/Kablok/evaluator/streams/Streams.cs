@@ -21,6 +21,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
         Flowable interleave(Zenletia.Kablok.Runtime.utils.DelayedCallInterface later);
         Flowable interleave(Zenletia.Kablok.Runtime.utils.GenericPromise later);
         Flowable apply(Flowable args, Flowable exp, Globals globals);
+        Flowable apply(Flowable args);
         Flowable applyCallXFunctor(Flowable args, Globals globals);
         Sexp forceAllSolutions();
         bool equalp(Sexp other);
@@ -106,6 +107,8 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
             Flowable fns = this;
             return args.flatmap(new LambdaFunction(a => Applier.applyAll(fns, (Compound)a, exp, globals)));
         }
+
+        public Flowable apply(Flowable args) { return apply(args, null, Globals.actualglobals); }
 
         public Flowable applyCallXFunctor(Flowable args, Globals globals)
         {

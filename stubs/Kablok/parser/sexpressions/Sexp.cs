@@ -24,6 +24,9 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions
 
         public virtual Sexp Convert() { return this; }
 
+        /// <summary>This expression as the type the caller names.</summary>
+        public TTo Convert<TFrom, TTo>() { return (TTo)(object)this; }
+
         public virtual Sexp firstValue() { return this; }
 
         public override int GetHashCode() { return base.GetHashCode(); }

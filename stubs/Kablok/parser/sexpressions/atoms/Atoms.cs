@@ -27,8 +27,9 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
     public abstract class KSymbol : Variable { protected KSymbol(string name) : base(name) { } }
     public abstract class Functor : KSymbol { protected Functor(string name) : base(name) { } }
     public abstract class BindingVariable : Functor { protected BindingVariable(string name) : base(name) { } }
+    public abstract class Pattern : BindingVariable { protected Pattern(string name) : base(name) { } }
 
-    public class SymbolAtom : BindingVariable, Zenletia.Kablok.Runtime.utils.Symbol
+    public class SymbolAtom : Pattern, Zenletia.Kablok.Runtime.utils.Symbol
     {
         public SymbolAtom(string name) : base(name) { }
         public override bool equalp(Sexp other) { return ReferenceEquals(this, other) || (other is Variable && !(other is SymbolAtom) && ((Variable)other).name == name); }

@@ -10,10 +10,12 @@ using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
 {
     /// <summary>A function value that takes an argument list.</summary>
-    public abstract class EvalAtom : InternalFunction
+    public abstract class Apply : InternalFunction
     {
         public abstract Flowable apply(Compound args, Flowable exp, Globals globals);
     }
+
+    public abstract class EvalAtom : Apply { }
 
     public abstract class ClosureAtom : EvalAtom, Ifable
     {
