@@ -34,56 +34,56 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 				// stream. The cast through object is needed because Sexp and Frame are not
 				// directly convertible.
 				case 0: 
-					tmpStream = z18245((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = BindEmptySegment((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 1: 
 					// In the two-list cases, state[0] is a Compound and only its cdr is passed on.
 					// Resuming this way moves one element further along the list, so each resume
 					// consumes one cell.
-					tmpStream = m8244(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
+					tmpStream = EvaluateInterleaved(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
 					break;
 				
 				case 2: 
-					tmpStream = z18263(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
+					tmpStream = EvaluateArgumentLoop(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
 					break;
 				
 				case 3: 
-					tmpStream = m8262((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = BeginFrameBinding((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 4: 
-					tmpStream = z18261(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
+					tmpStream = EvaluateArgumentSequence(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
 					break;
 				
 				case 5: 
-					tmpStream = z18243((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = BindFirstArgument((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 6: 
 					// In the value cases, state holds only the environment and the globals. The
 					// whole step input comes from arg.
-					tmpStream = z18239(arg, (Environment) state[0], (Globals) state[1]); 
+					tmpStream = ReduceCondition2(arg, (Environment) state[0], (Globals) state[1]); 
 					break;
 				
 				case 7: 
-					tmpStream = m8306((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = BeginEnvelopeBinding((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 8: 
-					tmpStream = z18305(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
+					tmpStream = EvaluateSequenceLoop(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
 					break;
 				
 				case 9: 
-					tmpStream = m8304((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = BeginSegmentBinding((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 10: 
-					tmpStream = z18331((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]); 
+					tmpStream = EvaluateDisjunction((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]); 
 					break;
 				
 				case 11: 
-					tmpStream = m8238(arg, (Environment) state[0], (Globals) state[1]); 
+					tmpStream = EvaluateNegation(arg, (Environment) state[0], (Globals) state[1]); 
 					break;
 				
 				case 12: 
@@ -317,41 +317,41 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 					break;
 				
 				case 64: 
-					tmpStream = z18759((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = BindRemainingS3((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 65: 
-					tmpStream = m8758(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
+					tmpStream = MatchS2SegmentFrom(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
 					break;
 				
 				case 66: 
-					tmpStream = z18755((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = MatchS2Segment((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 67: 
-					tmpStream = z18751((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = MatchArgsAtHead((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 68: 
-					tmpStream = m8750((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = BindRemainingDecls((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 69: 
-					tmpStream = z18749(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
+					tmpStream = MatchDecls1SegmentFrom(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
 					break;
 				
 				case 70: 
-					tmpStream = m8818((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]); 
+					tmpStream = MatchDoubleSlash((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]); 
 					break;
 				
 				case 71: 
 				{
 					// Cases 73, 72 and 71 form a chain, and each one defers to the label one below
-					// it. Resuming 73 merges z18815 with a promise for 72. That in turn merges
-					// m8816 with a promise for 71, which merges z18817 with a promise for 70. The
+					// it. Resuming 73 merges MatchBlankLine with a promise for 72. That in turn merges
+					// MatchUpgradeTodo with a promise for 71, which merges MatchTripleSlash with a promise for 70. The
 					// result is four interleaved streams over the same saved state, with each
 					// later stream built only when it is first needed.
-					Zenletia.Kablok.Runtime.evaluator.streams.Flowable s = z18817((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]);
+					Zenletia.Kablok.Runtime.evaluator.streams.Flowable s = MatchTripleSlash((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]);
 					QueryClosure dis = this;
 					int label2 = 70;
 					Object[] args = new Object[]{(Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]};
@@ -361,7 +361,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 				
 				case 72: 
 				{
-					Zenletia.Kablok.Runtime.evaluator.streams.Flowable s = m8816((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]);
+					Zenletia.Kablok.Runtime.evaluator.streams.Flowable s = MatchUpgradeTodo((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]);
 					QueryClosure dis = this;
 					int label2 = 71;
 					Object[] args = new Object[]{(Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]};
@@ -371,7 +371,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 				
 				case 73: 
 				{
-					Zenletia.Kablok.Runtime.evaluator.streams.Flowable s = z18815((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]);
+					Zenletia.Kablok.Runtime.evaluator.streams.Flowable s = MatchBlankLine((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]);
 					QueryClosure dis = this;
 					int label2 = 72;
 					Object[] args = new Object[]{(Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]};
@@ -382,11 +382,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 				case 74: 
 					// These cases read four state slots around arg: two Compounds, then the
 					// environment and the globals. The frame arrives as arg and is not saved.
-					tmpStream = z18823((Compound) state[0], (Compound) state[1], (Frame)(object) arg, (Environment) state[2], (Globals) state[3]); 
+					tmpStream = MatchAnyElementsFrom((Compound) state[0], (Compound) state[1], (Frame)(object) arg, (Environment) state[2], (Globals) state[3]); 
 					break;
 				
 				case 75: 
-					tmpStream = m8806((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = MatchAnyElements((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 76: 
@@ -548,27 +548,27 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 					break;
 				
 				case 109: 
-					tmpStream = z19211((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = MatchInnerDotName((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 110: 
-					tmpStream = m9210((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = MatchMiddleDotName((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 111: 
-					tmpStream = z19209((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = MatchOuterDotName((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 112: 
-					tmpStream = m9226((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]); 
+					tmpStream = MatchQualifiedInterfaceName((Sexp) state[0], (Frame) state[1], (Environment) state[2], (Globals) state[3]); 
 					break;
 				
 				case 113: 
-					tmpStream = z19205((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
+					tmpStream = MatchRemainingInterfaces((Compound) state[0], (Frame)(object) arg, (Environment) state[1], (Globals) state[2]); 
 					break;
 				
 				case 114: 
-					tmpStream = m9204(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
+					tmpStream = MatchImplementedSegments(((Compound) state[0]).cdr, (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]); 
 					break;
 				
 				case 115: 

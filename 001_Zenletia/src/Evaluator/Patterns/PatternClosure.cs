@@ -8,9 +8,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
-namespace Zenletia.Evaluator.Patterns
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
-	using AnalysisConstants = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex.AnalysisConstants;
 	using SymbolAtoms = Zenletia.Evaluator.UserControlRules.SymbolAtoms;
     public partial class PatternClosure : ClosureAtom
     {

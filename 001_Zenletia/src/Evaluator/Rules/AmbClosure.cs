@@ -177,11 +177,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                 // Labels 31 to 58 alternate. Odd "in frame" steps take the frame from arg. Even
                 // segment steps advance with the cdr of state[0].
                 case 35: returnval = EvaluateAmb((Compound)state[(0)], (Frame)arg, (Environment)state[(1)], (Globals)state[(2)]); break;
-                case 36: returnval = z144699(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
-                case 37: returnval = m44698((Compound)state[(0)], (Frame)arg, (Environment)state[(1)], (Globals)state[(2)]); break;
-                case 38: returnval = z144697(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
-                case 39: returnval = m44696((Compound)state[(0)], (Frame)arg, (Environment)state[(1)], (Globals)state[(2)]); break;
-                case 40: returnval = z144695(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
+                case 36: returnval = MatchClauseOneInnerPrefix(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
+                case 37: returnval = MatchClauseOneArgRest((Compound)state[(0)], (Frame)arg, (Environment)state[(1)], (Globals)state[(2)]); break;
+                case 38: returnval = MatchClauseOneArgPrefix(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
+                case 39: returnval = MatchClauseOneRest((Compound)state[(0)], (Frame)arg, (Environment)state[(1)], (Globals)state[(2)]); break;
+                case 40: returnval = MatchClauseOnePrefix(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
                 case 41:
                 {
                     // Same shared-field sequence as label 19. The write and the read must stay
@@ -190,7 +190,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     returnval = CombineAmbResults(InternalFunction.addjoinresult, (Globals)state[(0)]);
                     break;
                 }
-                case 42: returnval = z144777(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
+                case 42: returnval = MatchClauseTwoPrefix(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
                 case 43: returnval = EvaluateAlternativeHead((Compound)state[(0)], (Frame)arg, (Environment)state[(1)], (Globals)state[(2)]); break;
                 case 44: returnval = InterleaveTailAlternatives(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
                 case 45: returnval = EvaluateTailHead((Compound)state[(0)], (Frame)arg, (Environment)state[(1)], (Globals)state[(2)]); break;
@@ -201,7 +201,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                 {
                     // Same shared-field sequence as label 19.
                     InternalFunction.addjoinresult = env.adjoin((Frame)arg.getHead());
-                    returnval = m44774(InternalFunction.addjoinresult, (Globals)state[(0)]);
+                    returnval = EvaluateClauseTwo(InternalFunction.addjoinresult, (Globals)state[(0)]);
                     break;
                 }
                 case 50: returnval = InterleaveSegmentMatches(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;

@@ -9,6 +9,8 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.TypeDeclarations
 {
+    using RuleClosure = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot_norrerex.RuleClosure;
+
     public class TypeDeclarationConstructor : TypeConstructor
     {
         public static Flowable Define(SymbolAtom functor, Environment env, Globals globals)

@@ -56,7 +56,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     {
                         if ((exp != Symbols.AllSolutions))
                         {
-                            result = BuildClauseTwoResult(env.adjoin(((Zenletia.Kablok.Runtime.evaluator.environments.Frame)(iter.getHead()))), globals);
+                            result = EvaluateClauseTwo(env.adjoin(((Zenletia.Kablok.Runtime.evaluator.environments.Frame)(iter.getHead()))), globals);
                         }
                         else
                         {
@@ -65,7 +65,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     }
                     break;
                 case 1  :
-                    iter = MatchClauseOne(args, env, globals);
+                    iter = ResolveClauseOne(args, env, globals);
                     if ((iter != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream))
                     {
                         if ((exp != Symbols.AllSolutions))

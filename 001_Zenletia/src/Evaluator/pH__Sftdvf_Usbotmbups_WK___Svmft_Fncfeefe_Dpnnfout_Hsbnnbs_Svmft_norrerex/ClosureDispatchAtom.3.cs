@@ -289,39 +289,39 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				}
 				break;
 			case 35:
-				retVal = z144411((Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3]));
+				retVal = ExpandFirstAlternative((Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3]));
 				break;
 			case 36:
-				// Label 36 is the same alternation as label 17, with m44410 evaluated eagerly and
-				// z144411 deferred through label 35.
-				retVal = (m44410((Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3]))).interleave(new GenericPromise(this,35,new Object[]{(Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3])}));
+				// Label 36 is the same alternation as label 17, with ExpandSecondAlternative evaluated eagerly
+				// and ExpandFirstAlternative deferred through label 35.
+				retVal = (ExpandSecondAlternative((Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3]))).interleave(new GenericPromise(this,35,new Object[]{(Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3])}));
 				break;
 			case 37:
-				retVal = z144415((Sexp)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = BindStatement((Sexp)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 38:
-				retVal = z144397((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = BindStatementRemainder((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 39:
-				retVal = m44396((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = MatchStatementSegments((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 40:
-				retVal = z144395((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = BindBodyRemainder((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 41:
-				retVal = m44390((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = MatchArgumentSegments((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 42:
-				retVal = z144389((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = BindInnerRemainder((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 43:
-				retVal = m44388((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = MatchInnerSegments((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 44:
-				retVal = z144387((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = BindOuterRemainder((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 45:
-				retVal = m44386((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = MatchOuterSegments((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 46:
 				InternalFunction.addjoinresult=env.adjoin((Frame) arg.getHead());

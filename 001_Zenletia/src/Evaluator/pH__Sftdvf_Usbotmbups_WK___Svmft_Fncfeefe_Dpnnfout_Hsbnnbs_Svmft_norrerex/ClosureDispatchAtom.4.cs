@@ -72,7 +72,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				break;
 			
 			case 3:
-				stream2 = z144385(args, env, globals);
+				stream2 = Match(args, env, globals);
 				if (stream2 != KStream.theEmptyStream)
 				{
 					if (exp != Symbols.z143575)

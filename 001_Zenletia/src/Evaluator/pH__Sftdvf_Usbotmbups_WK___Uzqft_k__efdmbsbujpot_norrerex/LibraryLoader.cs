@@ -30,8 +30,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot_no
 			
 			env.defineVariable(SymbolNames.InitConstantTypeHandles, new EvaluationClosure(1, env, globals)).forceAllSolutions();
 			
-			// This global is declared as persistent, unlike the plain variables defined by
-			// defineVariable.
+			// The $unit type (the compilation unit) is declared and bound to its constructor.
 			Zenletia.Evaluator.TypeDeclarations.TypeDeclarationConstructor.Define(SymbolNames.DollarUnit, env, globals).forceAllSolutions();
 			
 			// Each definition is forced to completion at once, so it exists before the next step

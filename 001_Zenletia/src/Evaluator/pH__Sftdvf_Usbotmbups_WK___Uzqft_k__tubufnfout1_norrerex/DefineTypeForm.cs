@@ -28,7 +28,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 		}
 		public override void execbody(Environment env, Globals globals)
 		{
-			env.defineVariable(TransformSymbols.Trans, (Flowable) new ScopedBodyStream(0, env, globals));
+			env.defineVariable(TransformSymbols.Trans, (Flowable) new PropertyCommentClosure(0, env, globals));
 		}
 		public override Flowable match(Compound exp, Environment env, Globals globals)
 		{

@@ -27,8 +27,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
         {
             // Label 0 is the preprocessing step and label 1 the translation step; RuleClosure
             // dispatches on this number, so the two must not be swapped.
-            env.defineVariable(TransformSymbols.PreProcess, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.RuleClosure(0, env, globals));
-            env.defineVariable(TransformSymbols.Trans, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.RuleClosure(1, env, globals));
+            env.defineVariable(TransformSymbols.PreProcess, new Zenletia.Evaluator.Rules.RuleClosure(0, env, globals));
+            env.defineVariable(TransformSymbols.Trans, new Zenletia.Evaluator.Rules.RuleClosure(1, env, globals));
         }
 
         /// <summary>

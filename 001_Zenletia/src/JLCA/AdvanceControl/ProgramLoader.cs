@@ -13,7 +13,7 @@ namespace Zenletia.JLCA.AdvanceControl
 		/// </summary>
 		public override int initialize(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			Zenletia.JLCA.AdvanceControl.PrimitiveInit.initializeprimitives(env);
+			Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Bewbodf_Dpouspm_norrerex.PrimitiveInit.initializeprimitives(env);
 			// forceAllSolutions drains the whole result stream, so every solution of the rule runs
 			// here and not lazily later.
 			Zenletia.JLCA.AdvanceControl.SymbolEvaluator.EvaluateSymbol(Zenletia.JLCA.AdvanceControl.GrammarSymbols.AdvanceControlSymbol, env, globals).forceAllSolutions();

@@ -11,9 +11,9 @@ namespace Zenletia.JLCA.Bootstrap
 		{
 			PrimitiveSetup.initializeprimitives(env);
 			InitializeSection( env,globals).forceAllSolutions();
-			RuleLoader.LoadRules( Definitions.Rules,env,globals).forceAllSolutions();
+			PatternMatchForm.Install( Definitions.Rules,env,globals).forceAllSolutions();
 			TypeDeclarator.DeclareFunctor( Definitions.TypeDeclarations,env,globals).forceAllSolutions();
-			SupportLoader.LoadSupport( Definitions.Support,env,globals).forceAllSolutions();
+			PatternMatchForm2.Install( Definitions.Support,env,globals).forceAllSolutions();
 			return 1;
 		}
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable InitializeSection(Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals)

@@ -16,11 +16,11 @@ namespace Zenletia.JLCA.Bootstrap {
         }
         
         /// <summary>
-        /// Binds a new m13770, with 0 as its first argument, into whichever environment the body
+        /// Binds a new TranslationRuleClosure, with 0 as its first argument, into whichever environment the body
         /// runs in. It is separate from the instance that Install registers.
         /// </summary>
         public override void execbody(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-            env.defineVariable(Definitions.z113653, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(new m13770(0, env, globals))));
+            env.defineVariable(Definitions.z113653, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(new TranslationRuleClosure(0, env, globals))));
         }
         
         /// <summary>

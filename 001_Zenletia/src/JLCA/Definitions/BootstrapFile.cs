@@ -8,6 +8,7 @@ using IntegerAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntegerAto
 using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 using SymbolAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
 using SymbolTable = Zenletia.Kablok.Runtime.parser.SymbolTable;
+using InterleavedSpecialForm = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efgjojujpot_norrerex.InterleavedSpecialForm;
 
 namespace Zenletia.JLCA.Definitions
 {
@@ -24,7 +25,7 @@ namespace Zenletia.JLCA.Definitions
         public int initialize(Environment env, Globals globals)
         {
             // Runs before the keyword bindings so that any primitives they depend on are already
-            // defined. The PrimitiveBindings.initializeprimitives shown here has an empty body.
+            // defined. m15394.initializeprimitives has an empty body.
             m15394.initializeprimitives(env);
             ((Sexp)env.defineVariable(KeywordSymbols.AccessPrivateKeyword, (Flowable) IntegerConstants.IntegerZero)).forceAllSolutions();
             ((Sexp)env.defineVariable(KeywordSymbols.AccessDefaultKeyword, (Flowable) IntegerConstants.IntegerOne)).forceAllSolutions();
