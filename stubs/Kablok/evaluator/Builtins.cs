@@ -91,6 +91,8 @@ namespace Zenletia.Kablok.Runtime.evaluator
             def("list", (a, g) => a);
             def("segment", (a, g) => segment(Compound.append(a, Compound.nil)));
             def("string-append", (a, g) => { var sb = new System.Text.StringBuilder(); foreach (var x in each(a)) sb.Append(text(unquote(x))); return new StringAtom(sb.ToString()); });
+            def2("char=?", (x, y) => Globals.of(((CharacterAtom)x).value == ((CharacterAtom)y).value));
+            def2("char>?", (x, y) => Globals.of(((CharacterAtom)x).value > ((CharacterAtom)y).value));
             def("throw", (a, g) => { throw new UserThrownKablokException(a.car); });
             def("error", (a, g) =>
             {

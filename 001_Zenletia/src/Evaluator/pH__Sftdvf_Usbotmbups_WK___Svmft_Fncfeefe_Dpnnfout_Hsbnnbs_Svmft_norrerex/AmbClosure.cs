@@ -263,7 +263,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 		}
 		public Flowable EvaluateAlternativeFunctorArguments(Compound exp, Frame cframe, Environment env, Globals globals)
 		{
-			return this.InterleaveAlternativeMatches(exp, exp, cframe, env, globals);
+			return this.BindClauseTwoTail(exp, exp, cframe, env, globals);
 		}
 	}
 }

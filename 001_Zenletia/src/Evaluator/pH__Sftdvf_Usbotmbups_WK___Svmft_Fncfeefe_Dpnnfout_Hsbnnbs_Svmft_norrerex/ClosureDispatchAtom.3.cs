@@ -45,15 +45,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				// list is passed together with the whole pattern in state[1], and the frame,
 				// environment and globals in state[2] through state[4]. The cast fails if state[0]
 				// is not a Compound.
-				retVal = m44090((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = EvaluateGenerativePatternListFrom((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 1:
 				// Labels that cast arg to Frame are continuations fed one matched frame at a time.
 				// The pattern, environment and globals come from state[0] through state[2].
-				retVal = m44086((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = EvaluateGenerativePatternList((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 2:
-				retVal = z144085((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = EvaluateConjunctListFrom((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 3:
 				// Label 3 receives a stream element whose head is the matched frame. That frame is
@@ -63,17 +63,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				retVal = ComposeResultStream(InternalFunction.addjoinresult,(Globals)(((Object[])state)[0]));
 				break;
             case 4:
-				retVal = m44120((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = EvaluatePatternListArguments((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 5:
-				retVal = z144119((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = EvaluateMatchListFrom((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 6:
 				InternalFunction.addjoinresult=env.adjoin((Frame) arg.getHead());
-				retVal = m44112(InternalFunction.addjoinresult,(Globals)(((Object[])state)[0]));
+				retVal = ReturnFunction(InternalFunction.addjoinresult,(Globals)(((Object[])state)[0]));
 				break;
 			case 7:
-				retVal = m44140((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = MatchSegmentListFrom((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 8:
 				// Label 8 continues a multi-valued condition. A FALSE element maps to the empty
@@ -168,25 +168,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				}
 				break;
 			case 16:
-				retVal = z144257((Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3]));
+				retVal = ExpandFirstAlternative((Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3]));
 				break;
 			case 17:
-				// Label 17 evaluates m44256 first and interleaves it with a promise for label 16,
-				// which runs z144257 on the same four captured values. Interleaving lets results
+				// Label 17 evaluates ExpandSecondAlternative first and interleaves it with a promise for label 16,
+				// which runs ExpandFirstAlternative on the same four captured values. Interleaving lets results
 				// from both branches appear even if one branch produces an unbounded stream.
-				retVal = (m44256((Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3]))).interleave(new GenericPromise(this,16,new Object[]{(Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3])}));
+				retVal = (ExpandSecondAlternative((Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3]))).interleave(new GenericPromise(this,16,new Object[]{(Sexp)(((Object[])state)[0]),(Frame)(((Object[])state)[1]),(Environment)(((Object[])state)[2]),(Globals)(((Object[])state)[3])}));
 				break;
 			case 18:
-				retVal = z144261((Sexp)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = BindStatement((Sexp)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 19:
-				retVal = m44242((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = BindStatementRemainder((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 20:
-				retVal = z144241((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
+				retVal = MatchStatementSegments((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));
 				break;
 			case 21:
-				retVal = m44240((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
+				retVal = BindBodyRemainder((Compound)(((Object[])state)[0]),(Frame)(arg),(Environment)(((Object[])state)[1]),(Globals)(((Object[])state)[2]));
 				break;
 			case 22:
 				retVal = z144235((((Compound)(((Object[])state)[0]))).cdr,(Compound)(((Object[])state)[1]),(Frame)(((Object[])state)[2]),(Environment)(((Object[])state)[3]),(Globals)(((Object[])state)[4]));

@@ -20,7 +20,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 		switch (closureid)
 		{
 			case 0:
-				stream2 = m44084(args, env, globals);
+				stream2 = EvaluateConjunctList(args, env, globals);
 				if (stream2 != KStream.theEmptyStream)
 				{
 					// Any exp other than z143575 builds a result from the first match frame only;
@@ -40,12 +40,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				break;
 			
 			case 1:
-				stream2 = m44118(args, env, globals);
+				stream2 = EvaluateMatchList(args, env, globals);
 				if (stream2 != KStream.theEmptyStream)
 				{
 					if (exp != Symbols.z143575)
 					{
-						stream4 = m44112(env.adjoin((Frame)stream2.getHead()), globals);
+						stream4 = ReturnFunction(env.adjoin((Frame)stream2.getHead()), globals);
 					}
 					else
 					{

@@ -52,9 +52,9 @@ namespace Zenletia.JLCA.Closures4
 			env.defineVariable(SymbolNames.ParametersList, env.lookupVariable(SymbolNames.Segment).apply(Compound.nil, null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolNames.GetHandle, new SequenceClosure(1, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolNames.GetCompleteName, new SequenceClosure(3, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolNames.GetParent, new ListClosure(0, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolNames.GetPath, new ListClosure(2, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolNames.IsFromUser, new ListClosure(4, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolNames.GetParent, new SymbolLocationClosure(0, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolNames.GetPath, new SymbolLocationClosure(2, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolNames.IsFromUser, new SymbolLocationClosure(4, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolNames.SetContextClassification, new LocalClosure(0, env, globals)).forceAllSolutions();
 			return env.defineVariable(SymbolNames.SetParametersList, new LocalClosure(1, env, globals));
 		}
