@@ -11,6 +11,9 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 
 using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfout_norrerex;
+using BackwardConstructor = Zenletia.Evaluator.Operators.BackwardConstructor;
+using ForwardConstructor = Zenletia.Evaluator.Operators.ForwardConstructor;
+using RelationDeclaration = Zenletia.Evaluator.Constructors.RelationConstructor;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex {
 	public class ScriptModule : FileBase {

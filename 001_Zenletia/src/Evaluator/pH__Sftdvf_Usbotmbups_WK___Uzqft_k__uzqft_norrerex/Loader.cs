@@ -35,7 +35,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			DoForm.z124867(Keywords.z124911, env, globals).forceAllSolutions();
 			LetStarForm.m24918(Keywords.m24962, env, globals).forceAllSolutions();
 			NamedLetForm.z124969(Keywords.m25012, env, globals).forceAllSolutions();
-			PairTypeConstructor.z125019(Keywords.m25066, env, globals).forceAllSolutions();
+			PairTypeConstructor.Register(Keywords.m25066, env, globals).forceAllSolutions();
 			ImportForm.z125073(Keywords.m25078, env, globals).forceAllSolutions();
 			// Always returns 1; failures surface as exceptions from the calls above.
 			return 1;

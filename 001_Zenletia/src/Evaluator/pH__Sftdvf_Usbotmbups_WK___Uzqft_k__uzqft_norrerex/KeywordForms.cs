@@ -1,0 +1,240 @@
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+using SingleArgumentClosure = Zenletia.Evaluator.Closures.SingleArgumentClosure;
+
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
+{
+	/// <summary>
+	/// Primitives of this module: none, like the other modules' initializers.
+	/// </summary>
+	public class Builtins
+	{
+		public static void initializeprimitives(Environment env)
+		{
+		}
+	}
+
+	/// <summary>
+	/// Shape shared by the keyword forms the Loader registers, taken from PairTypeConstructor: the
+	/// form is declared under type m25080, registered under its keyword, and defines its three
+	/// one-argument closures as m24474 (0: ignore), z124479 (1: store into z124437) and z124489
+	/// (2: call), next to the z124437 store they write. A form whose closure is not in the sources
+	/// defines only the store. Any argument list matches, with no bindings.
+	/// </summary>
+	public abstract class KeywordForm : TypeConstructor
+	{
+		protected KeywordForm(SymbolAtom functor, Environment e, Globals g) : base(functor)
+		{
+			env = e;
+			globals = g;
+			type = Keywords.m25080;
+			e.defineVariable(Keywords.m25080, this);
+		}
+
+		protected static Flowable Register(SymbolAtom functor, KeywordForm form, Environment env)
+		{
+			return env.defineVariable(functor, form);
+		}
+
+		/// <summary>
+		/// The closure of the given id, or null when the form has none.
+		/// </summary>
+		protected virtual ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return null;
+		}
+
+		public override void execbody(Environment env, Globals globals)
+		{
+			((Sexp)env.defineVariable(Keywords.z124437, Compound.nil)).forceAllSolutions();
+			ClosureAtom c0 = MakeClosure(0, env, globals);
+			if (c0 == null)
+				return;
+			((Sexp)env.defineVariable(Keywords.m24474, c0)).forceAllSolutions();
+			((Sexp)env.defineVariable(Keywords.z124479, MakeClosure(1, env, globals))).forceAllSolutions();
+			env.defineVariable(Keywords.z124489, MakeClosure(2, env, globals));
+		}
+
+		public override Flowable match(Compound exp, Environment env, Globals globals)
+		{
+			return PairFrame.nil;
+		}
+	}
+
+	public class QuoteForm : KeywordForm
+	{
+		public QuoteForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable z124419(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new QuoteForm(functor, env, globals), env);
+		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new SingleArgumentClosure(cid, env, globals);
+		}
+	}
+
+	public class WhenForm : KeywordForm
+	{
+		public WhenForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable m24714(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new WhenForm(functor, env, globals), env);
+		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new SingleArgumentClosure(cid, env, globals);
+		}
+	}
+
+	public class CondForm : KeywordForm
+	{
+		public CondForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable m24552(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new CondForm(functor, env, globals), env);
+		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new SymbolFormClosure(cid, env, globals);
+		}
+	}
+
+	public class DoForm : KeywordForm
+	{
+		public DoForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable z124867(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new DoForm(functor, env, globals), env);
+		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new BindingClosure2(cid, env, globals);
+		}
+	}
+
+	public class SetForm : KeywordForm
+	{
+		public SetForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable m24502(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new SetForm(functor, env, globals), env);
+		}
+	}
+
+	public class AndForm : KeywordForm
+	{
+		public AndForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable m24612(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new AndForm(functor, env, globals), env);
+		}
+	}
+
+	public class OrForm : KeywordForm
+	{
+		public OrForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable z124663(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new OrForm(functor, env, globals), env);
+		}
+	}
+
+	public class UnlessForm : KeywordForm
+	{
+		public UnlessForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable z124765(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new UnlessForm(functor, env, globals), env);
+		}
+	}
+
+	public class CaseForm : KeywordForm
+	{
+		public CaseForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable m24816(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new CaseForm(functor, env, globals), env);
+		}
+	}
+
+	public class LetStarForm : KeywordForm
+	{
+		public LetStarForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable m24918(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new LetStarForm(functor, env, globals), env);
+		}
+	}
+
+	public class NamedLetForm : KeywordForm
+	{
+		public NamedLetForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable z124969(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new NamedLetForm(functor, env, globals), env);
+		}
+	}
+
+	public class ImportForm : KeywordForm
+	{
+		public ImportForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		public static Flowable z125073(SymbolAtom functor, Environment env, Globals globals)
+		{
+			env.declareType(Keywords.m25080);
+			return Register(functor, new ImportForm(functor, env, globals), env);
+		}
+	}
+
+	/// <summary>
+	/// Special forms registered by plain construction, like SequenceForm under m24400; their rules
+	/// are not in the sources, so they match nothing and the next rule is tried.
+	/// </summary>
+	public class LetForm : Property
+	{
+		public LetForm(Environment e, Globals g)
+		{
+			this.env = e;
+			this.globals = g;
+			this.type = Keywords.m24400;
+			this.env.defineVariable(Keywords.m24400, this);
+		}
+
+		public override Flowable smatch(Sexp exp, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+	}
+
+	public class BeginForm : Property
+	{
+		public BeginForm(Environment e, Globals g)
+		{
+			this.env = e;
+			this.globals = g;
+			this.type = Keywords.m24400;
+			this.env.defineVariable(Keywords.m24400, this);
+		}
+
+		public override Flowable smatch(Sexp exp, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+	}
+}
