@@ -5,6 +5,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
+using Zenletia.JLCA.Maps.AwtColor;
 //Klass atom
 namespace Zenletia.JLCA.Maps
 {

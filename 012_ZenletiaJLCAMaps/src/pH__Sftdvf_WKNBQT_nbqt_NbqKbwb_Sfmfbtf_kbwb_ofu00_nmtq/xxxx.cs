@@ -48,5 +48,15 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_ofu00_n
 		public static SymbolAtom KExp167183 = SymbolTable.getSymbol(">>old-params");
 		public static SymbolAtom KExpLit167075 = SymbolTable.getSymbol("b");
 		public static SymbolAtom KExpLit167155 = SymbolTable.getSymbol("a");
+		public static SymbolAtom m69072 = SymbolTable.getSymbol("m69072");
+		public static SymbolAtom z169073 = SymbolTable.getSymbol("z169073");
+		public static SymbolAtom m69064 = SymbolTable.getSymbol("m69064");
+		public static SymbolAtom z169065 = SymbolTable.getSymbol("z169065");
+		public static SymbolAtom m67318 = SymbolTable.getSymbol("m67318");
+		public static SymbolAtom z167319 = SymbolTable.getSymbol("z167319");
+		public static SymbolAtom m67320 = SymbolTable.getSymbol("m67320");
+		public static SymbolAtom z169067 = SymbolTable.getSymbol("z169067");
+		public static SymbolAtom z167245 = SymbolTable.getSymbol("z167245");
+		public static SymbolAtom z169071 = SymbolTable.getSymbol("z169071");
 	}
 }

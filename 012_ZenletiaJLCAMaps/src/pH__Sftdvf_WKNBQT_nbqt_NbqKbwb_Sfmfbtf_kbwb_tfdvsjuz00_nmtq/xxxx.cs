@@ -22,5 +22,10 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_tfdvsju
 		public static SymbolAtom var_xluinterps_4 = SymbolTable.getSymbol("%call");
 		public static SymbolAtom var_xluinterps_5 = SymbolTable.getSymbol("%param");
 		public static SymbolAtom var_xluinterps_6 = SymbolTable.getSymbol("->");
+		public static SymbolAtom var_nafd = SymbolTable.getSymbol("var_nafd");
+		public static SymbolAtom var_xluinterps_7 = SymbolTable.getSymbol("var_xluinterps_7");
+		public static SymbolAtom var_snfd = SymbolTable.getSymbol("var_snfd");
+		public static SymbolAtom var_maaocmsog = SymbolTable.getSymbol("var_maaocmsog");
+		public static SymbolAtom var_xluinterps_8 = SymbolTable.getSymbol("var_xluinterps_8");
 	}
 }

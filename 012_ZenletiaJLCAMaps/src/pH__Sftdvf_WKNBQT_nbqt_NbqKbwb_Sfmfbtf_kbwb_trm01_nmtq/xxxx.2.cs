@@ -52,5 +52,6 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_n
 		public static SymbolAtom z179717 = SymbolTable.getSymbol("$double");
 		public static SymbolAtom m79774 = SymbolTable.getSymbol("$float");
 		public static SymbolAtom z179887 = SymbolTable.getSymbol("$long");
+		public static SymbolAtom z177399 = SymbolTable.getSymbol("z177399");
 	}
 }

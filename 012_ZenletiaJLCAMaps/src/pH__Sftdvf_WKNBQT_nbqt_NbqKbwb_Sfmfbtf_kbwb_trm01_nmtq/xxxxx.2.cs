@@ -37,5 +37,16 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_n
 		/// its guard tests.
 		/// </summary>
 		public static StringAtom m80288 = new StringAtom("java.sql.Timestamp");
+		public static StringAtom m61252 = new StringAtom("data");
+		public static StringAtom m77400 = new StringAtom("m77400");
+		public static StringAtom z177401 = new StringAtom("z177401");
+		public static StringAtom z142441 = new StringAtom("Data");
+		public static StringAtom m77404 = new StringAtom("m77404");
+		public static StringAtom z177405 = new StringAtom("z177405");
+		public static StringAtom z177665 = new StringAtom("z177665");
+		public static StringAtom m29468 = new StringAtom("Convert");
+		public static StringAtom m1690 = new StringAtom("ToInt32");
+		public static StringAtom z177677 = new StringAtom("z177677");
+		public static StringAtom z181119 = new StringAtom("z181119");
 	}
 }

@@ -29,5 +29,20 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_vujm01_
 		/// equalssupport; one other holder gives this id the same text.
 		/// </summary>
 		public static StringAtom m57130 = new StringAtom("EqualsSupport");
+		public static StringAtom z164447 = new StringAtom("data");
+		public static StringAtom z164497 = new StringAtom("state");
+		public static StringAtom z152427 = new StringAtom("GetObject");
+		public static StringAtom z166787 = new StringAtom("icmp");
+		public static StringAtom m66788 = new StringAtom("data");
+		public static StringAtom m66786 = new StringAtom("data");
+		public static StringAtom m66550 = new StringAtom("content");
+		public static StringAtom m59646 = new StringAtom("data");
+		public static StringAtom m66286 = new StringAtom("Unknown symbol \"");
+		public static StringAtom z160133 = new StringAtom("data");
+		public static StringAtom z165557 = new StringAtom("data");
+		public static StringAtom m47802 = new StringAtom("java.util.Date");
+		public static StringAtom m64384 = new StringAtom("state");
+		public static StringAtom m65770 = new StringAtom("data");
+		public static StringAtom z160683 = new StringAtom("data");
 	}
 }

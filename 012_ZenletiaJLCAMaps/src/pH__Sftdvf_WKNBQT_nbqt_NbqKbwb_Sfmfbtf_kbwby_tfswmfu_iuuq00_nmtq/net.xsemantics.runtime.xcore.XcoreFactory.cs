@@ -10,5 +10,6 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwby_tfswmf
 {
 	public partial class xxxxx
 	{
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom m73592 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("data");
 	}
 }

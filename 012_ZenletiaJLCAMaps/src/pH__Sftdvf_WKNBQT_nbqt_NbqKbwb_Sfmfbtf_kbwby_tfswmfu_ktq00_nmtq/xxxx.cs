@@ -23,5 +23,17 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwby_tfswmf
 		public static SymbolAtom z176303 = SymbolTable.getSymbol("p");
 		public static SymbolAtom m76306 = SymbolTable.getSymbol("$=");
 		public static SymbolAtom z176307 = SymbolTable.getSymbol("%=");
+		public static SymbolAtom m76334 = SymbolTable.getSymbol("m76334");
+		public static SymbolAtom z176335 = SymbolTable.getSymbol("z176335");
+		public static SymbolAtom m76956 = SymbolTable.getSymbol("m76956");
+		public static SymbolAtom m76952 = SymbolTable.getSymbol("m76952");
+		public static SymbolAtom z176953 = SymbolTable.getSymbol("z176953");
+		public static SymbolAtom m76954 = SymbolTable.getSymbol("m76954");
+		public static SymbolAtom m76432 = SymbolTable.getSymbol("m76432");
+		public static SymbolAtom m76340 = SymbolTable.getSymbol("m76340");
+		public static SymbolAtom z176341 = SymbolTable.getSymbol("z176341");
+		public static SymbolAtom m76338 = SymbolTable.getSymbol("m76338");
+		public static SymbolAtom z176951 = SymbolTable.getSymbol("z176951");
+		public static SymbolAtom z176331 = SymbolTable.getSymbol("z176331");
 	}
 }
