@@ -5,6 +5,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
+using LogicClosure = Zenletia.Evaluator.Generated.LogicClosure;
+using PatternTypeConstructor = Zenletia.Evaluator.DocCommentTransform.PatternTypeConstructor;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex
 {
@@ -31,14 +33,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 			// their order, since each adds a definition to the same symbol.
 			SegmentPatternConstructor2.DefineSegmentPattern(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarCommentOpen,env,globals).forceAllSolutions();
 			SequencePatternConstructor.DefineSequencePattern(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarCommentOpen,env,globals).forceAllSolutions();
-			CommentOpenConstructor.DefineCommentOpen(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarCommentOpen,env,globals).forceAllSolutions();
-			ElementConstructorDefiner.DefineElementConstructorVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarConstantExpression,env,globals).forceAllSolutions();
-			PrintWarningConstructor.DefinePrintWarning(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarPrintWarning,env,globals).forceAllSolutions();
+			DefineTypeForm.Install(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarCommentOpen,env,globals).forceAllSolutions();
+			ConstantExpressionConstructor.DefineElementConstructorVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarConstantExpression,env,globals).forceAllSolutions();
+			PrintWarningConstructor.DefineWarningConstructorVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarPrintWarning,env,globals).forceAllSolutions();
 			SegmentPatternConstructor.CreateSegmentRule(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarError,env,globals).forceAllSolutions();
 			// These matcher and property forms take no symbol; creating each one and forcing it is
 			// enough to install it in env.
 			new SequenceMatcher(env,globals).forceAllSolutions();
-			new SegmentSequenceMatcher(env,globals).forceAllSolutions();
+			new PatternMatcher2(env,globals).forceAllSolutions();
 			new SpecialFormMatcher(env,globals).forceAllSolutions();
 			new SegmentMatcher(env,globals).forceAllSolutions();
 			new InterleaveProperty(env,globals).forceAllSolutions();

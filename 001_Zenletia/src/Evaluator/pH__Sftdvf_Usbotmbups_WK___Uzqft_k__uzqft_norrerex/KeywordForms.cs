@@ -76,7 +76,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		}
 		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
 		{
-			return new SingleArgumentClosure(cid, env, globals);
+			return new BindingClosure(cid, env, globals);
 		}
 	}
 
@@ -189,6 +189,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		{
 			env.declareType(Keywords.m25080);
 			return Register(functor, new NamedLetForm(functor, env, globals), env);
+		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new BindingClosure3(cid, env, globals);
 		}
 	}
 

@@ -1,0 +1,107 @@
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.exceptions;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
+{
+	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
+	/// <summary>
+	/// Names under which the other pieces call AmbClosureAtom's methods; the first group points
+	/// at the pieces' own methods, the rest answer in the plainest form of their siblings.
+	/// </summary>
+	public partial class AmbClosureAtom : ClosureAtom
+	{
+		// Closure 0 (set-modifiers) and closure 1 (set-field-decls): stage the arguments, then
+		// publish them.
+		public Flowable m11106(Compound exp, Environment env, Globals globals) => Apply(exp, env, globals);
+		public Flowable z111103(Environment env, Globals globals) => CopyRestToEnvironment(env, globals);
+		public Flowable z111113(Compound exp, Compound iseg, Frame cframe, Environment env, Globals globals) => ExtendFrameWithArgs(exp, iseg, cframe, env, globals);
+		public Flowable z111109(Environment env, Globals globals) => CopyArgsToEnvironment(env, globals);
+
+		// Closures 9 and 8, the name formatters of the two declaration warnings; closure 13,
+		// mapped over the field declarations.
+		public Flowable m11556(Compound exp, Environment env, Globals globals) => BindFieldArgumentA(exp, env, globals);
+		public Flowable m11554(Environment env, Globals globals) => FormatFieldNameA(env, globals);
+		public Flowable m11550(Compound exp, Environment env, Globals globals) => BindFieldArgumentB(exp, env, globals);
+		public Flowable m11548(Environment env, Globals globals) => FormatFieldNameB(env, globals);
+		public Flowable BuildSingletonFrame(Compound exp, Environment env, Globals globals) => MatchFieldDeclOperands(exp, env, globals);
+		public Flowable BuildPairList(Environment env, Globals globals) => BuildFieldDecl(env, globals);
+
+		// The alternatives for one modifier of the list: the access and array modifier forms.
+		public Flowable m11244(Sexp exp, Frame cframe, Environment env, Globals globals) => MatchProtectedPattern(exp, cframe, env, globals);
+		public Flowable m11246(Sexp exp, Frame cframe, Environment env, Globals globals) => MatchArrayModifierPattern(exp, cframe, env, globals);
+		public Flowable m11248(Sexp exp, Frame cframe, Environment env, Globals globals) => MatchPrivatePattern(exp, cframe, env, globals);
+		public Flowable m11250(Sexp exp, Frame cframe, Environment env, Globals globals) => MatchPublicPattern(exp, cframe, env, globals);
+		public Flowable m11252(Sexp exp, Frame cframe, Environment env, Globals globals) => MatchDefaultAccessPattern(exp, cframe, env, globals);
+
+		// Test 758: whether NewModifiers holds an access modifier.
+		public Flowable TestAccessModifier(Environment env, Globals globals) => EvaluateNewModifiers(env, globals);
+		// The argument of the (new X) initializer.
+		public Flowable EvaluateBody(Sexp exp, Frame cframe, Environment env, Globals globals) => MatchCheckedExpression(exp, cframe, env, globals);
+
+		// Terminal reduction of continuation 72.
+		public Flowable ReduceCondition4(Sexp arg, Environment env, Globals globals)
+		{
+			if (arg.symbolicP())
+				throw new UnknownErrorException("Condition not reducible to constant");
+			return arg;
+		}
+
+		// Closures 5 and 12 are created nowhere: one-argument binders; closure 5 gives the argument
+		// back.
+		public Flowable m11196(Compound exp, Environment env, Globals globals) => BindFieldArgumentA(exp, env, globals);
+		public Flowable MatchSingleSegment(Compound exp, Environment env, Globals globals) => BindFieldArgumentA(exp, env, globals);
+		public Flowable m11192(Environment env, Globals globals)
+		{
+			return env.lookupVariable(SymbolRegistry.XSymbol);
+		}
+
+		// Bodies and tests whose rules are not known, answering like their sibling labels.
+		public Flowable DefineAndApplyFrames(Environment env, Globals globals)
+		{
+			return Compound.nil;
+		}
+		public Flowable InitializeBuiltins(Environment env, Globals globals)
+		{
+			return env.lookupVariable(SymbolRegistry.TempSymbol);
+		}
+		public Flowable EvaluateFirstAlternative(Environment env, Globals globals)
+		{
+			return Compound.nil;
+		}
+		public Flowable EvaluateSecondAlternative(Environment env, Globals globals)
+		{
+			return Compound.nil;
+		}
+		// Second clause of EvalQuery: fails so the next clause is tried.
+		public Flowable MatchAlternative(Sexp exp, Frame cframe, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+		public Flowable EvaluateAlternative(Environment env, Globals globals)
+		{
+			return Globals.FALSE;
+		}
+
+		// Continuations 38, 39, 61 to 64, 68 and 69, which nothing creates: a tail must be
+		// empty, a resumed split offers nothing more.
+		public Flowable m11532(Sexp exp, Frame cframe, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+		public Flowable z111517(Compound exp, Compound iseg, Frame cframe, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+		public Flowable BindSingleVariable(Compound exp, Frame cframe, Environment env, Globals globals) => EndOfList(exp, cframe);
+		public Flowable ContinueMatching(Compound exp, Frame cframe, Environment env, Globals globals) => EndOfList(exp, cframe);
+		Flowable EndOfList(Compound exp, Frame cframe)
+		{
+			return exp == Compound.nil ? (Flowable)cframe : KStream.theEmptyStream;
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
+{
+	/// <summary>
+	/// Names under which the other pieces call AssertSpecialForm's own methods.
+	/// </summary>
+	public partial class AssertSpecialForm : ClosureAtom
+	{
+		// Closure 1 (Trans) and closure 3 (initializer element converter).
+		public Flowable m12100(Compound exp, Environment env, Globals globals) => BindTlAndType(exp, env, globals);
+		public Flowable m11868(Environment env, Globals globals) => TranslateFieldDeclaration(env, globals);
+		public Flowable m12086(Compound exp, Environment env, Globals globals) => BindSingleX(exp, env, globals);
+		public Flowable m12060(Environment env, Globals globals) => ConvertX(env, globals);
+
+		// Condition chain of continuations 3 -> 2 -> 0, and 1.
+		public Flowable m11920(Sexp arg, Environment env, Globals globals) => CheckStaticFinalCondition(arg, env, globals);
+		public Flowable z111921(Sexp arg, Environment env, Globals globals) => CheckServletCondition(arg, env, globals);
+		public Flowable m11918(Sexp arg, Environment env, Globals globals) => ReduceOtherCondition(arg, env, globals);
+		public Flowable z111917(Sexp arg, Environment env, Globals globals) => ReduceCondition(arg, env, globals);
+
+		// Tests on the initializer and the current class feeding the if-pairs 872/871, 870/869,
+		// 844/843 and 866/865.
+		public Flowable CollectCallbacks(Environment env, Globals globals) => MatchInitializerNewArray(env, globals);
+		public Flowable IsSegmentInitializer(Environment env, Globals globals) => MatchInitializerDollarBrace(env, globals);
+		public Flowable TestInitializerForm(Environment env, Globals globals) => MatchInitializerCall(env, globals);
+		public Flowable ComputeTempInsideVisualClass(Environment env, Globals globals) => MatchCurrentClassDecl(env, globals);
+
+		/// <summary>
+		/// Then-branch 860 of the static-final test, a condition for continuation 2; its test is
+		/// not known, so it answers FALSE like its else-branch 859.
+		/// </summary>
+		public Flowable EvaluateJspDeclaration(Environment env, Globals globals)
+		{
+			return Globals.FALSE;
+		}
+	}
+}

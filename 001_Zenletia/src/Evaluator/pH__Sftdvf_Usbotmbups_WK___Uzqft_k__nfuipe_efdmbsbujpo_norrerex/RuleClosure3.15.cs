@@ -1,0 +1,61 @@
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
+using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
+{
+	/// <summary>
+	/// Methods of RuleClosure3 that the other pieces call and no piece declares; written in the
+	/// plainest form of their siblings.
+	/// </summary>
+	public partial class RuleClosure3 : ClosureAtom
+	{
+		// Closure 1 (Trans): one argument, bound to Params as BindSingleArgument binds it.
+		public Flowable MatchArguments(Compound exp, Environment env, Globals globals) => BindSingleArgument(exp, env, globals);
+
+		// The translated body of the declaration; its rule is not known.
+		public Flowable EvaluateResult(Environment env, Globals globals)
+		{
+			return Compound.nil;
+		}
+		// Branches 1148/1147 of the InsideInterface test.
+		public Flowable EvaluateThenBranch(Environment env, Globals globals)
+		{
+			return Compound.nil;
+		}
+		public Flowable EvaluateElseBranch(Environment env, Globals globals)
+		{
+			return Compound.nil;
+		}
+		// First clause of EvaluateClauses: fails so the next clause is tried.
+		public Flowable CheckPrimaryFunctor(Sexp exp, Frame cframe, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+		public Flowable ApplyPrimaryRule(Environment env, Globals globals)
+		{
+			return Globals.FALSE;
+		}
+		// Continuations 0 to 3 of call, which no piece creates.
+		public Flowable ExpandAlternativeHead(Sexp exp, Frame cframe, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+		public Flowable ExpandAlternativeTail(Sexp exp, Frame cframe, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+		public Flowable BindSegmentElement(Compound exp, Frame cframe, Environment env, Globals globals)
+		{
+			return exp == Compound.nil ? (Flowable)cframe : KStream.theEmptyStream;
+		}
+		public Flowable MatchSegmentList(Compound exp, Compound iseg, Frame cframe, Environment env, Globals globals)
+		{
+			return KStream.theEmptyStream;
+		}
+	}
+}
