@@ -28,7 +28,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                 case 0:
                     // This is the base of the form chain. The four slots are cast in the fixed
                     // order sexp, frame, environment, globals.
-                    returnOut = MatchFirstForm((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
+                    returnOut = MatchTypedSymbolA((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Frame)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[2], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[3]);
@@ -40,7 +40,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                     // instead of appending keeps an endless stream from one form from starving the
                     // other forms. The same four state values are copied into the promise so the
                     // resumed step sees the same form, frame, environment and globals.
-                    returnOut = MatchSecondForm((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
+                    returnOut = MatchTypedSymbolB((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Frame)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[2], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[3]).interleave(new GenericPromise(this, 0, new object[]{((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0]), 
@@ -52,7 +52,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                     // Each form label N interleaves its own results with a promise for label N-1.
                     // Calling label 4 therefore tries the fifth form down to the first form, with
                     // the most recent form's results leading each round.
-                    returnOut = MatchThirdForm((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
+                    returnOut = MatchTypedSymbolC((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Frame)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[2], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[3]).interleave(new GenericPromise(this, 1, new object[]{((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0]), 
@@ -62,7 +62,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                     break;
                 case 3:
                     // This continues the chain by deferring to label 2.
-                    returnOut = MatchFourthForm((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
+                    returnOut = MatchTypedSymbolD((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Frame)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[2], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[3]).interleave(new GenericPromise(this, 2, new object[]{((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0]), 
@@ -73,7 +73,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                 case 4:
                     // This is the top of the form chain. Entering at label 4 covers all five
                     // forms.
-                    returnOut = MatchFifthForm((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
+                    returnOut = MatchTypedSymbolE((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Frame)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[2], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[3]).interleave(new GenericPromise(this, 3, new object[]{((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0]), 
@@ -86,19 +86,19 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                     // by the previous step, and not from state. state[0] is a compound, and the
                     // environment and globals move to slots 1 and 2. A flatmap over a stream of
                     // frames therefore runs this step once per frame.
-                    returnOut = BindPatternItems((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
+                    returnOut = BindExpressionList((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
                                      ((Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg), 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);
                     break;
                 case 6:
-                    returnOut = BindTailBinding((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
+                    returnOut = MatchPairSequence((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
                                      ((Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg), 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);
                     break;
                 case 7:
-                    returnOut = BindSegmentBinding((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
+                    returnOut = MatchWholeSegment((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
                                      ((Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg), 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);
@@ -184,13 +184,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[4]);
                     break;
                 case 19:
-                    returnOut = EvaluateAssertedGoal((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
+                    returnOut = MatchDoTail((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
                                      ((Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg), 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);
                     break;
                 case 20:
-                    returnOut = EvaluateSequence1((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
+                    returnOut = MatchComments((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
                                      ((Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg), 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);
@@ -244,7 +244,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[4]);
                     break;
                 case 28:
-                    returnOut = BindClausesTail((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
+                    returnOut = EvaluateQuotedConjunction((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
                                      ((Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg), 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);
@@ -257,20 +257,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[4]);
                     break;
                 case 30:
-                    returnOut = BindFormsSegment((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
+                    returnOut = EvaluateQuotedConjunction((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
                                      ((Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg), 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);
                     break;
                 case 31:
-                    returnOut = InterleaveBodyForms(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0]).cdr, 
+                    returnOut = EvaluateConjunctionFrom(((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0]).cdr, 
                                      (Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Frame)state[2], 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[3], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[4]);
                     break;
                 case 32:
-                    returnOut = BindFirstAndRest((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
+                    returnOut = BindFirstAssertedGoal((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], 
                                      ((Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg), 
                                      (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], 
                                      (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);

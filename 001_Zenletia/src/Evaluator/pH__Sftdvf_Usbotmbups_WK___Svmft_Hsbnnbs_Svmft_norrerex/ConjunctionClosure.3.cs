@@ -92,7 +92,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 			((Sexp)env.defineVariable(SymbolCatalog.NewLabelName, env.lookupVariable(SymbolCatalog.GetNewLabel).apply(Compound.nil, null, globals))).forceAllSolutions();
 			// forceAllSolutions makes any side effects of the precondition branch happen before
 			// the query starts.
-			CheckPreconditions(env, globals).flatmap(new ifinternalfunction(3636, 3635, this, env, globals)).forceAllSolutions();
+			MatchDefinedPattern(env, globals).flatmap(new ifinternalfunction(3636, 3635, this, env, globals)).forceAllSolutions();
 			return RunQuery(env, globals);
 		}
 		
@@ -103,19 +103,19 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 			Flowable s142566 = null;
 			// The patterns are tried in order and the first non-empty match wins; if none match,
 			// the result is FALSE.
-			if ((s142566 = MatchFirstPattern(toApp142565, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
+			if ((s142566 = MatchLiteralOne(toApp142565, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{
 				env = env.adjoin((Frame)(object)s142566.getHead());
 				// This emits the label statement, then the rewritten code with the label renamed,
 				// a warning, the new label, a null statement and one blank line.
 				return env.lookupVariable(SymbolCatalog.LabelStatement).apply(env.lookupVariable(SymbolCatalog.L1).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.L2).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.TempBlock).apply(env.lookupVariable(SymbolCatalog.Slot0).cross(Compound.appendFunc, MUtils.theexecuting(new Compound(SymbolCatalog.ChangeLabelName, Compound.nil), env.lookupVariable(SymbolCatalog.SearchOfLabelReferences)).apply(env.lookupVariable(SymbolCatalog.Label).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewLabelName).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.Code).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.PrintWarning).apply(env.lookupVariable(SymbolCatalog.LogNewCodeGenerated).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.IdsLabelToken).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.StringAppend).apply(env.lookupVariable(SymbolCatalog.Label).cross(Compound.consFunc, ReservedAtoms.BreakVarAtom.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.LabelKeyword).apply(env.lookupVariable(SymbolCatalog.StringAppend).apply(env.lookupVariable(SymbolCatalog.Label).cross(Compound.consFunc, ReservedAtoms.BreakVarAtom.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.EmbeddedComments).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NullStatement).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.BlankLine).apply(ReservedAtoms.OneAtom.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)))))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.EmbeddedComments).cross(Compound.consFunc, Compound.nil)))), null, globals);
 			}
-			else if ((s142566 = MatchSecondPattern(toApp142565, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
+			else if ((s142566 = MatchLiteralTwo(toApp142565, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{
 				env = env.adjoin((Frame)(object)s142566.getHead());
 				return env.lookupVariable(SymbolCatalog.IsEqualPredicate).apply(env.lookupVariable(SymbolCatalog.TargetLanguage).cross(Compound.consFunc, SymbolCatalog.Vb7.cross(Compound.consFunc, Compound.nil)), null, globals).flatmap(new ifinternalfunction(3638, 3637, this, env, globals));
 			}
-			else if ((s142566 = MatchThirdPattern(toApp142565, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
+			else if ((s142566 = MatchThree(toApp142565, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{
 				return RunAssertion(env.adjoin((Frame)(object)s142566.getHead()), globals);
 			}

@@ -200,7 +200,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 	null,globals);
 }
             
-            else if( (frames=BindExpression(psexp, PairFrame.nil, env, globals)) != KStream.theEmptyStream )
+            else if( (frames=BindResult(psexp, PairFrame.nil, env, globals)) != KStream.theEmptyStream )
 {
 							// Fallback for anything that is not one of the loop shapes. It starts
 							// from PairFrame.nil as the others do.

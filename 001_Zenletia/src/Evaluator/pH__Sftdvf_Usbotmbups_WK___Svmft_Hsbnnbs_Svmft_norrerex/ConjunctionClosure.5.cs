@@ -110,14 +110,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 			Sexp exp=(Sexp)env.lookupVariable(SymbolCatalog.Result).getHead();
 			Flowable result=null;
 			Frame cframe=PairFrame.nil;
-			if((result=m42614(exp, cframe, env, globals)) != KStream.theEmptyStream)
+			if((result=MatchDo(exp, cframe, env, globals)) != KStream.theEmptyStream)
 			{
 				env=env.adjoin((Frame)result.getHead());
 				// Do case: the body becomes Rest followed by TempLabelWithEwi and a trailing null
 				// statement, and Expression comes after the body.
 				return env.lookupVariable(SymbolCatalog.DoKeyword).apply(env.lookupVariable(SymbolCatalog.SeqKeyword).apply(env.lookupVariable(SymbolCatalog.Rest).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.TempLabelWithEwi).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.NullStatement).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.Expression).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.EmbComments).cross(Compound.appendFunc, Compound.nil))), null, globals);
 			}
-			else if((result=z142621(exp, cframe, env, globals)) != KStream.theEmptyStream)
+			else if((result=MatchWhile(exp, cframe, env, globals)) != KStream.theEmptyStream)
 			{
 				env=env.adjoin((Frame)result.getHead());
 				// While case: Expression goes first, then the same extended body.
@@ -167,14 +167,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		public Flowable EvaluateAssertionStep(Compound exp, Frame cframe, Environment env, Globals globals)
 		{
 			if(exp != Compound.nil)
-				return m42626(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 21, new object[]{exp.cdr, env, globals}));
+				return MatchSeq(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 21, new object[]{exp.cdr, env, globals}));
 			else return KStream.theEmptyStream;
         }
 
 
         public Flowable EvaluateSequence2(Compound exp, Frame cframe, Environment env, Globals globals)
 		{
-			return z142627(exp, exp, cframe, env, globals);
+			return BindComments(exp, exp, cframe, env, globals);
         }
 	}
 }

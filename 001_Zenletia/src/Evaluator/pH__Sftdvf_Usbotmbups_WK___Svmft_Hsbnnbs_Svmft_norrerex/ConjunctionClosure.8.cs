@@ -18,14 +18,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
             Frame frame = PairFrame.nil;
             // Patterns are tried in this order and the first one that yields any frame wins, so
             // reordering the branches changes which rewrite a loop gets.
-            if ((match = z142493(term, frame, env, globals)) != KStream.theEmptyStream)
+            if ((match = MatchPlusFunctor(term, frame, env, globals)) != KStream.theEmptyStream)
             {
                 // Only the first frame of the match stream is used. Any other ways the pattern
                 // could match are dropped here.
                 env = env.adjoin((Frame)match.getHead());
                 return env.lookupVariable(SymbolCatalog.DoKeyword).apply(env.lookupVariable(SymbolCatalog.SeqKeyword).apply(env.lookupVariable(SymbolCatalog.Rest).cross((InternalFunction)Compound.appendFunc, env.lookupVariable(SymbolCatalog.TempLabelWithEwi).cross((InternalFunction)Compound.appendFunc, env.lookupVariable(SymbolCatalog.NullStatement).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil))), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, env.lookupVariable(SymbolCatalog.Expression).cross((InternalFunction)Compound.consFunc, env.lookupVariable(SymbolCatalog.EmbComments).cross((InternalFunction)Compound.appendFunc, (Flowable)Compound.nil))), (Flowable)null, globals);
             }
-            else if ((match = m42496(term, frame, env, globals)) != KStream.theEmptyStream)
+            else if ((match = MatchStarFunctor(term, frame, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin((Frame)match.getHead());
                 return env.lookupVariable(SymbolCatalog.DoKeyword).apply(env.lookupVariable(SymbolCatalog.SeqKeyword).apply(env.lookupVariable(SymbolCatalog.Rest).cross((InternalFunction)Compound.consFunc, env.lookupVariable(SymbolCatalog.TempLabelWithEwi).cross((InternalFunction)Compound.appendFunc, env.lookupVariable(SymbolCatalog.NullStatement).apply((Compound)Compound.nil, (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil))), (Flowable)null, globals).cross((InternalFunction)Compound.consFunc, env.lookupVariable(SymbolCatalog.Expression).cross((InternalFunction)Compound.appendFunc, (Flowable)Compound.nil)), (Flowable)null, globals);
@@ -235,7 +235,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
         public Flowable MatchTripleAlt(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
             if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, (Sexp)SymbolCatalog.WhileKeyword)) != null)
-                return m42502(((Compound)exp).cdr, cframe, env, globals);
+                return MatchSequence(((Compound)exp).cdr, cframe, env, globals);
             else return KStream.theEmptyStream;
         }
     }

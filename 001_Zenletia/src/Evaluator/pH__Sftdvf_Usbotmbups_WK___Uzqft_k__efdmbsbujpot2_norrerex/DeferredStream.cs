@@ -25,7 +25,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 		public DeferredStream(int cid, Environment env, Globals globals) : base(env)
 		{
 			closureid = cid;
-			this.globals = globals;
 		}
 
 		public Flowable MatchTransArgs(Compound exp, Environment env, Globals globals)

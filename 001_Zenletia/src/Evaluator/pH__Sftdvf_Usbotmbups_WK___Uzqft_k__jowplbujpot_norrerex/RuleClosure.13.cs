@@ -2,6 +2,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
@@ -76,13 +77,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 		}
 
 		/// <summary>
-		/// Goal of ContinueQuery: the Result2 test holds when it is TRUE.
+		/// Goal of ContinueQuery: the call form Result2, (%call Name (%param ...) Rest...), which
+		/// ContinueQuery rebuilds from Name and Rest with the modified parameters.
 		/// </summary>
 		public Flowable EvaluateAnd(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
-			if ((object)exp == (object)Globals.TRUE)
-				return cframe;
-			return KStream.theEmptyStream;
+			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, SymbolNames.PercentCall)) == null)
+				return KStream.theEmptyStream;
+			Compound args = ((Compound)exp).cdr;
+			if (args == Compound.nil || args.cdr == Compound.nil || WfeHelper.wfeFunctorCheckExpression(args.cdr.car, SymbolNames.PercentParam) == null)
+				return KStream.theEmptyStream;
+			cframe = cframe.addBinding(new Binding(SymbolNames.Name, (Flowable)args.car));
+			return cframe.addBinding(new Binding(SymbolNames.Rest, new SegmentAtom(args.cdr.cdr, Compound.nil)));
 		}
 
 		// Else-branch 2206 of the property rename: MethodRef as it stands.
