@@ -40,8 +40,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 					ret1_0 = ret2_0==KStream.theEmptyStream?null:RunQuery(env.adjoin((Frame) ret2_0.getHead()),globals);
 					break;
 				case 2:
-					ret2_0 = BindArgumentFrame(args,env,globals);
-					ret1_0 = ret2_0==KStream.theEmptyStream?null:EvaluateClause(env.adjoin((Frame) ret2_0.getHead()),globals);
+					ret2_0 = BuildArgumentFrame(args,env,globals);
+					ret1_0 = ret2_0==KStream.theEmptyStream?null:DefineAndLookupForcedVariable(env.adjoin((Frame) ret2_0.getHead()),globals);
 					break;
 			case 1:
 					ret2_0 = BindSingleArgument(args,env,globals);

@@ -419,7 +419,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 			{
 				// The or level delegates its head to EvaluateOrOperand rather than to another
 				// Evaluate*Form, so its accepted shape is decided there.
-				return EvaluateOrOperand(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 98, new object[]{exp.cdr, env, globals}));
+				return MatchJavaId(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 98, new object[]{exp.cdr, env, globals}));
 			}
 			else
 			{

@@ -216,7 +216,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
         }
         public Flowable MatchKeyAwtPackageArgs(Compound exp, Frame cframe, Environment env, Globals globals) {
             if (exp != Compound.nil) {
-                Flowable candidateCalls = MatchKeyJavaId(exp.car, cframe, env, globals);
+                Flowable candidateCalls = MatchJavaIdentifier(exp.car, cframe, env, globals);
                 // Index 89 continues with the AWT segment of the key chain.
                 return candidateCalls.flatmap(new GenericInternalFunction(this, 89, new object[]{
                     exp.cdr,

@@ -348,7 +348,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 		public Flowable ChainRestForms(Compound exp, Frame cframe, Environment env, Globals globals)
 		{
 			if (exp != Compound.nil)
-				return ResolveInnerForm(exp.car, cframe, env, globals).flatmap(
+				return MatchLeadingJavaId(exp.car, cframe, env, globals).flatmap(
 				new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 71, new object[]{exp.cdr, env, globals}));
 			else
 				return KStream.theEmptyStream;

@@ -157,32 +157,32 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchRepeatForm ( Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return DispatchRepeatForm(exp,cframe,env,globals);
+			return MatchContainerListenerPath(exp,cframe,env,globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchPlusAlias ( Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return DispatchPlusAlias(exp,cframe,env,globals);
+			return MatchFocusListenerPath(exp,cframe,env,globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchPlusForm ( Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return DispatchPlusForm(exp,cframe,env,globals);
+			return MatchItemListenerPath(exp,cframe,env,globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchStarAlias ( Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return DispatchStarAlias(exp,cframe,env,globals);
+			return MatchKeyListenerType(exp,cframe,env,globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchStarForm ( Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return DispatchStarForm(exp,cframe,env,globals);
+			return MatchMouseListenerType(exp,cframe,env,globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleAlias ( Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return DispatchSingleAlias(exp,cframe,env,globals);
+			return MatchMouseMotionListenerType(exp,cframe,env,globals);
 		}
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleForm ( Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)

@@ -90,7 +90,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
           Frame bindings = PairFrame.nil;
           // The first matching pattern wins; only its first binding frame (the head of the stream)
           // is adjoined, and later frames are ignored.
-          if ((res = MatchQueryPattern(arg2, bindings, env,globals)) != KStream.theEmptyStream)
+          if ((res = EvaluateSixteenthForm(arg2, bindings, env,globals)) != KStream.theEmptyStream)
             return BuildResultStream(env.adjoin((Frame) res.getHead()),globals);
           else { if ((res = ReturnFrame2(arg2, PairFrame.nil, env,globals)) != KStream.theEmptyStream) {
             env = env.adjoin((Frame) res.getHead());
@@ -203,32 +203,32 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 
         public Flowable TryCutGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateCutForm(exp,cframe,env,globals);
+          return EvaluateFirstForm(exp,cframe,env,globals);
         }
 
         public Flowable TryUnifyGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateUnifyForm(exp,cframe,env,globals);
+          return EvaluateSecondForm(exp,cframe,env,globals);
         }
 
         public Flowable TryAssertGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateAssertForm(exp,cframe,env,globals);
+          return EvaluateThirdForm(exp,cframe,env,globals);
         }
 
         public Flowable TryRetractGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateRetractForm(exp,cframe,env,globals);
+          return EvaluateFourthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryBindGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateBindForm(exp,cframe,env,globals);
+          return EvaluateFifthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryApplyGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateApplicationForm(exp,cframe,env,globals);
+          return EvaluateSixthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryEvalGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
@@ -268,47 +268,47 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 
         public Flowable TryCaseGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateCaseForm(exp,cframe,env,globals);
+          return EvaluateSeventhForm(exp,cframe,env,globals);
         }
 
         public Flowable TryWhenGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateWhenForm(exp,cframe,env,globals);
+          return EvaluateEighthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryUnlessGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateUnlessForm(exp,cframe,env,globals);
+          return EvaluateNinthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryLoopGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateLoopForm(exp,cframe,env,globals);
+          return EvaluateTenthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryRecurGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateRecurForm(exp,cframe,env,globals);
+          return EvaluateEleventhForm(exp,cframe,env,globals);
         }
 
         public Flowable TryFoldGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateFoldForm(exp,cframe,env,globals);
+          return EvaluateTwelfthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryMapGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateMapForm(exp,cframe,env,globals);
+          return EvaluateThirteenthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryFilterGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateFilterForm(exp,cframe,env,globals);
+          return EvaluateFourteenthForm(exp,cframe,env,globals);
         }
 
         public Flowable TryReduceGoal (Sexp exp,Frame cframe,Environment env,Globals globals)
         {
-          return EvaluateReduceForm(exp,cframe,env,globals);
+          return EvaluateFifteenthForm(exp,cframe,env,globals);
         }
 
         public Flowable CheckFunctorCall (Sexp exp,Frame cframe,Environment env,Globals globals)

@@ -108,7 +108,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 
 				case 27:  return MatchKeyword6((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 28:  return YieldFrameForFirstTag((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 28:  return MatchContainerAwtName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
 				case 29:  return YieldFrameForSecondTag((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
@@ -227,39 +227,39 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 
 				case 80:  return MatchGuardMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 81:  return MatchCaptureMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 81:  return MatchContainerEventName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 82:  return MatchNestMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 82:  return MatchContainerListenerName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 83:  return MatchListMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 83:  return MatchFocusAwtName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 84:  return MatchVectorMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 84:  return MatchFocusEventName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 85:  return MatchAnyMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 85:  return MatchFocusListenerName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 86:  return MatchLiteralMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 86:  return MatchItemAwtName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 87:  return MatchSymbolMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 87:  return MatchItemEventName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 88:  return MatchNumberMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 88:  return MatchItemListenerName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 89:  return MatchStringMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 89:  return MatchKeyAwtName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 90:  return MatchQuoteMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 90:  return MatchKeyEventName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 91:  return MatchSpliceMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 91:  return MatchKeyListenerSimpleName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 92:  return MatchGroupMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 92:  return MatchMouseAwtName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 93:  return MatchEndMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 93:  return MatchMouseEventName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 94:  return MatchStartMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 94:  return MatchMouseListenerSimpleName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 95:  return MatchPairMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 95:  return MatchMouseMotionAwtName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 96:  return MatchNilMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 96:  return MatchMouseMotionEventName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
-				case 97:  return MatchDotMarker((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
+				case 97:  return MatchMouseMotionListenerSimpleName((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 
 				case 98:  return ReturnFrameIfOrTag((Compound)state[0], (Frame)(object)arg, (Environment)state[1], (Globals)state[2]);
 

@@ -234,7 +234,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
             Frame cframe = PairFrame.nil;
             // Try the class-info form first. If it fails, fall through to the identity frame,
             // which always matches.
-            if ((matchresult = MatchClassInfoForm(head, cframe, env, globals)) != KStream.theEmptyStream)
+            if ((matchresult = MatchTriple(head, cframe, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin((Frame)matchresult.getHead());
                 return Evaluate2(env, globals);

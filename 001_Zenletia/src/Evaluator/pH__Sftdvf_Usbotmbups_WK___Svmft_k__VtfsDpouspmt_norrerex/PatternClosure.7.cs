@@ -122,7 +122,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 		/// per result frame.
 		/// </summary>
 		public Flowable MatchTailFunctor(Compound exp, Frame cframe, Environment env, Globals globals)
-	   	{if(exp != Compound.nil) {Zenletia.Kablok.Runtime.evaluator.streams.Flowable local_ret = z147949(exp.car,
+	   	{if(exp != Compound.nil) {Zenletia.Kablok.Runtime.evaluator.streams.Flowable local_ret = MatchSingleArgumentForm(exp.car,
 			cframe, env, globals); return local_ret.flatmap(new GenericInternalFunction(this, 
 			73, 
 			new object[]{exp.cdr, env, globals

@@ -353,7 +353,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 			}
 			if (exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
 			{
-				return MatchPrefixedForm(exp.car, cframe, env, globals).flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 34, new object[] {exp.cdr, env, globals}));
+				return MatchSegmentForm(exp.car, cframe, env, globals).flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 34, new object[] {exp.cdr, env, globals}));
 			}
 			return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 		}
@@ -390,7 +390,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleTailForms(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			return BindBlockSegment(exp, exp, cframe, env, globals);
+			return BindSegmentStart(exp, exp, cframe, env, globals);
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
             switch (this.closureid)
             {
                 case 3:
-                    bindings = BindQueryArguments(args, this.env, globals);
+                    bindings = MatchActionArguments(args, this.env, globals);
                     // Reference comparison: only the shared empty-stream instance counts as a
                     // failed bind.
                     if (bindings != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
@@ -28,13 +28,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
                         // Without the call operator only the head frame is used; other bindings in
                         // the stream are ignored.
                         if (exp != SymbolAtoms.CallXOperatorSymbol)
-                            result = EvaluateQuery(this.env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)(object)bindings.getHead()), globals);
+                            result = Evaluate(this.env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)(object)bindings.getHead()), globals);
                         else
                             result = bindings.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 46, new object[] { globals }));
                     }
                     break;
                 case 2:
-                    bindings = BindArguments(args, this.env, globals);
+                    bindings = MatchSequenceArguments(args, this.env, globals);
                     if (bindings != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
                     {
                         if (exp != SymbolAtoms.CallXOperatorSymbol)

@@ -82,7 +82,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
         }
 
         /// <summary>
-        /// Only the first property declaration is examined. When m46906 matches, the decision moves
+        /// Only the first property declaration is examined. When MatchSegmentAtom2 matches, the decision moves
         /// on to the get accessor; otherwise the reset method is emitted directly with an
         /// m-prefixed field.
         /// </summary>
@@ -92,8 +92,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
                 Flowable res = null;
                 Frame frame = PairFrame.nil;
                 // Only the first frame of the match is adjoined, so any further solutions from
-                // m46906 are dropped.
-                if ((res = m46906(drv, frame, env, globals)) != KStream.theEmptyStream) {
+                // MatchSegmentAtom2 are dropped.
+                if ((res = MatchSegmentAtom2(drv, frame, env, globals)) != KStream.theEmptyStream) {
                     env = env.adjoin((Frame) res.getHead());
 
                         return EvaluateBodyRule(env, globals);
@@ -118,8 +118,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
  }
 
         /// <summary>
-        /// Inspects the first property get accessor. When m46930 matches, the field it bound is
-        /// reset; when m46932 matches instead, the work goes to EvaluateRule; otherwise the result
+        /// Inspects the first property get accessor. When MatchSequenceRule matches, the field it bound is
+        /// reset; when KeepFrame matches instead, the work goes to EvaluateRule; otherwise the result
         /// is FALSE.
         /// </summary>
         public Flowable EvaluateBodyRule(Environment env, Globals globals) {
@@ -127,14 +127,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
                 Sexp drv = env.lookupVariable(SymbolAtoms.PropertyGetSymbol).getHead();
                 Flowable res = null;
                 Frame frame = PairFrame.nil;
-                if ((res = m46930(drv, frame, env, globals)) != KStream.theEmptyStream) {
+                if ((res = MatchSequenceRule(drv, frame, env, globals)) != KStream.theEmptyStream) {
                     env = env.adjoin((Frame) res.getHead());
 
                         // This is the same method shape as in EvaluateRuleForm, but the assigned
                         // field comes from the FieldName binding found in the getter and not from
                         // the m-prefixed property name.
                         return MUtils.theexecuting(new Compound(SymbolAtoms.SetClassExtraDeclarationsSymbol, Compound.nil), env.lookupVariable(SymbolAtoms.CurrentClassSymbol)).apply(env.lookupVariable(SymbolAtoms.MethodMarkerSymbol).apply(env.lookupVariable(SymbolAtoms.StringAppendSymbol).apply(AnalysisConstants.ResetName.cross(Compound.consFunc, env.lookupVariable(SymbolAtoms.CurrentPropertyNameSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolAtoms.VoidMarkerSymbol).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolAtoms.ArgsSymbol).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolAtoms.SeqSymbol).apply(env.lookupVariable(SymbolAtoms.AssignPercentSymbol).apply(env.lookupVariable(SymbolAtoms.IdMarkerSymbol).apply(env.lookupVariable(SymbolAtoms.FieldNameSymbol).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolAtoms.DotMarkerSymbol).apply(env.lookupVariable(SymbolAtoms.DotMarkerSymbol).apply(env.lookupVariable(SymbolAtoms.DotMarkerSymbol).apply(env.lookupVariable(SymbolAtoms.IdMarkerSymbol).apply(AnalysisConstants.SystemName.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, AnalysisConstants.DrawingName.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, AnalysisConstants.SystemColorsName.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, AnalysisConstants.ControlName.cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolAtoms.PublicMarkerSymbol).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolAtoms.VirtualSymbol).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolAtoms.EmbeddedCommentsMarkerSymbol).apply(env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))))))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals);
-                } else if ((res = m46932(drv, PairFrame.nil, env, globals)) != KStream.theEmptyStream) {
+                } else if ((res = KeepFrame(drv, PairFrame.nil, env, globals)) != KStream.theEmptyStream) {
                     env = env.adjoin((Frame) res.getHead());
                     return EvaluateRule(env, globals);
                 }

@@ -137,7 +137,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 		/// </summary>
 		public Flowable MatchList( Compound  exp,  Frame  cframe,  Environment  env,  Globals  globals ) {
 			if ( exp != Compound.nil ){
-				return  MatchAssignTarget(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 37, new System.Object[]{exp.cdr, env, globals})) ;
+				return  MatchSingleVariable(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 37, new System.Object[]{exp.cdr, env, globals})) ;
 			}
 			else
 				return  KStream.theEmptyStream ;

@@ -303,7 +303,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 		{
 			if (exp != Compound.nil)
 			{
-				return ApplyMatchResult(BindExpression2(exp.car, cframe, env, globals), env, globals).flatmap(new GenericInternalFunction(this, 30, new object[] { exp.cdr, env, globals }));
+				return ApplyMatchResult(BindExpression(exp.car, cframe, env, globals), env, globals).flatmap(new GenericInternalFunction(this, 30, new object[] { exp.cdr, env, globals }));
 			}
 			else
 			{

@@ -176,28 +176,28 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 					return KStream.theEmptyStream;
 				break;
 			case 15:
-				returnValue = ContinueSegmentScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchPropertyImpsSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 16:
-				returnValue = BindSegmentStart((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = MatchPropertyDeclaration((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 17:
-				returnValue = ContinueOperandScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchPropertyModsSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 18:
-				returnValue = BindOperandSegment((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = BindRemainingDeclarations((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 19:
-				returnValue = ContinueArgumentScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchPropertyDeclSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 20:
-				returnValue = BindArgumentSegment((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = BindTrailingStatements((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 21:
-				returnValue = ContinueKeywordScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchSeqSegment(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 22:
-				returnValue = BindKeywordSegment((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = BindEmbeddedComments((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 23:
 				returnValue = ParseMatchArgument((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
@@ -222,28 +222,28 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 					return KStream.theEmptyStream;
 				break;
 			case 29:
-				returnValue = ContinueRestScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchPairSequence(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 30:
-				returnValue = BindRestSegment((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = MatchPairRule((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 31:
-				returnValue = ContinueItemScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchAtomSequence(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 32:
-				returnValue = BindItemSegment((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = BindAtomSegmentEntry((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 33:
-				returnValue = ContinuePairScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchSegmentSequence(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 34:
-				returnValue = MatchItemPair((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = BindNestedSegmentEntry((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 35:
-				returnValue = ContinueFormScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchNestedSegments(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 36:
-				returnValue = BindFormSegment((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = BindSegmentEntry((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 37:
 				returnValue = MatchSingleItem((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
@@ -255,27 +255,27 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 				returnValue = MatchKeywordForm((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 40:
-				returnValue = MatchKeywordArgument((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = MatchSequenceRest((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 41:
 				InternalFunction.addjoinresult = env.adjoin((Frame)arg.getHead());
 				returnValue = RunAllSolutions(InternalFunction.addjoinresult, (Globals)state[0]);
 				break;
 			case 42:
-				returnValue = BindSolutionPattern((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = MatchStatementRest((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 43:
-				returnValue = ContinueSolutionScan(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+				returnValue = MatchStatementSlots(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 				break;
 			case 44:
-				returnValue = MatchSolutionItem((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = MatchActionName((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 45:
-				returnValue = BindSolutionRest((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+				returnValue = MatchActionRest((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 				break;
 			case 46:
 				InternalFunction.addjoinresult = env.adjoin((Frame)arg.getHead());
-				returnValue = CollectSolutions(InternalFunction.addjoinresult, (Globals)state[0]);
+				returnValue = Evaluate(InternalFunction.addjoinresult, (Globals)state[0]);
 				break;
 			}
 			return returnValue;
