@@ -37,10 +37,10 @@ namespace Zenletia.Kablok.Runtime.evaluator
                     env.defineVariable(sig.car, new LambdaClosure(sig.cdr, c.cdr.cdr, env));
                     return sig.car;
                 }
-                env.defineVariable(target, c.cdr.cdr == Compound.nil ? (Flowable)Compound.nil : force(eval(third(c), env, globals)));
+                env.defineVariable(target, c.cdr.cdr == Compound.nil ? (Flowable)Compound.nil : KStream.Force(eval(third(c), env, globals)));
                 return target;
             }
-            if (head == Set) { env.setVariable(second(c), force(eval(third(c), env, globals))); return second(c); }
+            if (head == Set) { env.setVariable(second(c), KStream.Force(eval(third(c), env, globals))); return second(c); }
             if (head == Lambda) return new LambdaClosure(second(c) as Compound ?? new Compound(Dot, new Compound(second(c), Compound.nil)), c.cdr.cdr, env);
             if (head == If)
             {
@@ -56,7 +56,7 @@ namespace Zenletia.Kablok.Runtime.evaluator
                 for (Compound b = (Compound)second(c); b != Compound.nil; b = b.cdr)
                 {
                     Compound pair = (Compound)b.car;
-                    f = f.addBinding(new Binding(pair.car, force(eval(pair.cdr.car, env, globals))));
+                    f = f.addBinding(new Binding(pair.car, KStream.Force(eval(pair.cdr.car, env, globals))));
                 }
                 return body(c.cdr.cdr, env.adjoin(f), globals);
             }
@@ -65,7 +65,7 @@ namespace Zenletia.Kablok.Runtime.evaluator
                 Flowable v = Globals.TRUE;
                 for (Compound a = c.cdr; a != Compound.nil; a = a.cdr)
                 {
-                    v = force(eval(a.car, env, globals));
+                    v = KStream.Force(eval(a.car, env, globals));
                     if (v.getHead() == Globals.FALSE) return Globals.FALSE;
                 }
                 return v;
@@ -74,7 +74,7 @@ namespace Zenletia.Kablok.Runtime.evaluator
             {
                 for (Compound a = c.cdr; a != Compound.nil; a = a.cdr)
                 {
-                    Flowable v = force(eval(a.car, env, globals));
+                    Flowable v = KStream.Force(eval(a.car, env, globals));
                     if (v != KStream.theEmptyStream && v.getHead() != Globals.FALSE) return v;
                 }
                 return Globals.FALSE;
@@ -84,7 +84,7 @@ namespace Zenletia.Kablok.Runtime.evaluator
                 for (Compound a = c.cdr; a != Compound.nil; a = a.cdr)
                 {
                     Compound clause = (Compound)a.car;
-                    if (clause.car == Else || force(eval(clause.car, env, globals)).getHead() != Globals.FALSE)
+                    if (clause.car == Else || KStream.Force(eval(clause.car, env, globals)).getHead() != Globals.FALSE)
                         return clause.cdr == Compound.nil ? Globals.TRUE : body(clause.cdr, env, globals);
                 }
                 return Globals.FALSE;
@@ -108,12 +108,6 @@ namespace Zenletia.Kablok.Runtime.evaluator
                 else v = eval(b.car, env, globals);
             }
             return v;
-        }
-
-        private static Flowable force(Flowable f)
-        {
-            f = KStream.Force(f);
-            return f;
         }
 
         private static Sexp second(Compound c) { return c.cdr.car; }

@@ -60,9 +60,7 @@ namespace Zenletia.Kablok.Runtime.evaluator
                 Flowable r = applyOne(s.getHead(), args, SymbolTable.CallXOperator, globals);
                 if (r != KStream.theEmptyStream) return r;
             }
-            if (exp == SymbolTable.CallXOperator) return KStream.theEmptyStream;
-            if (exp is SymbolAtom) return exp;
-            throw new UnknownErrorException(exp == null ? "Out of the language" : exp.ToString());
+            return ClosureAtom.Fail(exp);
         }
 
         public static Flowable applyOne(Sexp f, Compound args, Flowable exp, Globals globals)

@@ -39,7 +39,7 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
         public virtual void execbody(Environment env, Globals globals) { }
 
         /// <summary>What a closure answers when its arguments do not match.</summary>
-        protected static Flowable Fail(Flowable exp)
+        public static Flowable Fail(Flowable exp)
         {
             if (exp == parser.SymbolTable.CallXOperator) return KStream.theEmptyStream;
             if (exp is SymbolAtom) return exp;
