@@ -31,7 +31,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
 		case 0:
 			// Most labels share one layout: state[0] is a Compound, state[1] the Environment,
 			// state[2] the Globals, and arg is the Frame produced by the previous step.
-			retval = MatchFirstPattern((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			// Created by MatchDeclarationSequence after the (IdDecl UserControl) head; the rest must be
+			// the lone ClassInfo name.
+			retval = MatchClassInfoTail((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 1:
 			retval = MatchUnaryExpression((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
@@ -120,19 +122,23 @@ else return KStream.theEmptyStream;
 			retval = InterleaveBoundSegments(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 			break;
 		case 26:
-			retval = MatchNestedHead((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			// Nothing creates labels 24-33 today. They belong to the second GetProperties rule,
+			// whose parameter loop and block body are missing (see PatternClosure.missing.cs).
+			// 26, 27, 28 and 30 resume at the identical matchers of the first GetProperties rule
+			// (the targets of labels 6, 7, 8 and 13).
+			retval = MatchLoneKeyword((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 27:
-			retval = MatchNestedPair((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			retval = MatchSingleArgument((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 28:
-			retval = MatchNestedElement((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			retval = MatchMarkerLiteral((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 29:
 			retval = MatchNestedTail((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 30:
-			retval = BindNestedSegment((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			retval = MatchSegmentsFromHead((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 31:
 			retval = InterleaveNestedSegments(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
@@ -196,13 +202,13 @@ else return KStream.theEmptyStream;
 else return KStream.theEmptyStream;
 			break;
 		case 50:
-			retval = InterleaveRuleSegments(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+			retval = MatchSegmentTail(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 			break;
 		case 51:
-			retval = MatchRuleBody((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			retval = MatchTwoBindings((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 52:
-			retval = InterleaveRuleMatches(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
+			retval = MatchSegmentSequence(((Compound)state[0]).cdr, (Compound)state[1], (Frame)state[2], (Environment)state[3], (Globals)state[4]);
 			break;
 		case 53:
 			// Extends the closure's captured env, not a value from state, with a new frame taken
@@ -215,13 +221,13 @@ else return KStream.theEmptyStream;
 			retval = Evaluate(InternalFunction.addjoinresult, (Globals)state[0]);
 			break;
 		case 54:
-			retval = BindRuleArguments((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			retval = MatchNilLiteral((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 55:
-			retval = MatchRuleHead((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			retval = MatchSingleArgument2((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 56:
-			retval = ApplyRuleFrame((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
+			retval = MatchSequenceHead((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);
 			break;
 		case 57:
 			retval = MatchSingleBoundItem((Compound)state[0], (Frame)arg, (Environment)state[1], (Globals)state[2]);

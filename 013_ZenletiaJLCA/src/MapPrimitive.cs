@@ -16,7 +16,7 @@ namespace Zenletia.JLCA
 		/// Returns the mapping object for the class name passed as the single string argument, or
 		/// the NOMAP atom when no mapping type matches.
 		/// </summary>
-		public virtual Flowable apply(Compound arguments, Flowable expression)
+		public override Flowable apply(Compound arguments, Flowable expression)
 		{
 			return MapManager.GetMap(((StringAtom)arguments.getCar()).toUnquotedString());
 		}

@@ -10,11 +10,12 @@ namespace Zenletia.Evaluator
   public class PrimitivesInitializer
   {
     /// <summary>
-    /// Registers nothing, so the environment passed in comes back exactly as it was given;
-    /// primitives must be bound elsewhere for scripts to see them.
+    /// Binds the map lookup primitive under the name it gives itself, so scripts see it.
     /// </summary>
     public static void initializeprimitives(Zenletia.Kablok.Runtime.evaluator.environments.Environment env)
     {
+      Zenletia.JLCA.MapPrimitive mapPrimitive = new Zenletia.JLCA.MapPrimitive();
+      env.defineVariable(Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol(mapPrimitive.ToString()), mapPrimitive).forceAllSolutions();
     }
   }
 }

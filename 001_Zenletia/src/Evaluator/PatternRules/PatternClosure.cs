@@ -6,7 +6,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
-namespace Zenletia.Evaluator.PatternRules
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_norrerex
 {
     public partial class PatternClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
     {
@@ -81,7 +81,7 @@ namespace Zenletia.Evaluator.PatternRules
                 // The extends clause is matched first; each frame it yields is continued on the
                 // rest of the list through callId 56.
                 Zenletia.Kablok.Runtime.evaluator.streams.Flowable matches = MatchHeadExpression(exp.car, cframe, env, globals);
-                Zenletia.Evaluator.PatternRules.PatternClosure target = this;
+                PatternClosure target = this;
                 int callId = 56;
                 object[] args = new object[3];
                 args[0] = exp.cdr;
@@ -100,7 +100,7 @@ namespace Zenletia.Evaluator.PatternRules
             if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
                 Zenletia.Kablok.Runtime.evaluator.streams.Flowable matches = MatchSegmentFunctor2(exp.car, cframe, env, globals);
-                Zenletia.Evaluator.PatternRules.PatternClosure target = this;
+                PatternClosure target = this;
                 int callId = 55;
                 object[] args = new object[3];
                 args[0] = exp.cdr;
@@ -194,7 +194,7 @@ namespace Zenletia.Evaluator.PatternRules
             if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
                 Zenletia.Kablok.Runtime.evaluator.streams.Flowable matches = MatchTargetFunctor(exp.car, cframe, env, globals);
-                Zenletia.Evaluator.PatternRules.PatternClosure target = this;
+                PatternClosure target = this;
                 int callId = 54;
                 object[] args = new object[3];
                 args[0] = exp.cdr;
@@ -285,7 +285,7 @@ namespace Zenletia.Evaluator.PatternRules
                 if ((object)(results = MatchExpressionSequence(exp, cframe, env, globals)) != (object)Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
                 {
                     Zenletia.Kablok.Runtime.evaluator.streams.Flowable first = results;
-                    Zenletia.Evaluator.PatternRules.PatternClosure target = this;
+                    PatternClosure target = this;
                     int callId = 52;
                     object[] args = new object[5];
                     args[0] = exp;
@@ -313,7 +313,7 @@ namespace Zenletia.Evaluator.PatternRules
                 // The name binding is checked by the predicate first; only frames that pass
                 // continue to the rest of the list through callId 51.
                 Zenletia.Kablok.Runtime.evaluator.streams.Flowable matches = ApplyMatchResult3(BindExpression2(exp.car, cframe, env, globals), env, globals);
-                Zenletia.Evaluator.PatternRules.PatternClosure target = this;
+                PatternClosure target = this;
                 int callId = 51;
                 object[] args = new object[3];
                 args[0] = exp.cdr;
@@ -359,7 +359,7 @@ namespace Zenletia.Evaluator.PatternRules
                 if ((object)(results = MatchLengthTwo(exp, cframe, env, globals)) != (object)Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
                 {
                     Zenletia.Kablok.Runtime.evaluator.streams.Flowable first = results;
-                    Zenletia.Evaluator.PatternRules.PatternClosure target = this;
+                    PatternClosure target = this;
                     int callId = 50;
                     object[] args = new object[5];
                     args[0] = exp;
@@ -416,7 +416,7 @@ namespace Zenletia.Evaluator.PatternRules
                     // with the match frame, so each result decides separately whether the frame is
                     // kept.
                     Zenletia.Kablok.Runtime.evaluator.streams.Flowable source = result;
-                    Zenletia.Evaluator.PatternRules.PatternClosure target = this;
+                    PatternClosure target = this;
                     int callId = 49;
                     object[] args = new object[1];
                     args[0] = matchresult;

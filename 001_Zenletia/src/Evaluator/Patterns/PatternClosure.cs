@@ -361,7 +361,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_k__VtfsDpouspmt_no
         public Flowable EvaluateUnaryHead(Sexp exp, Frame cframe, Environment env, Globals globals)
         {
             if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, SymbolAtoms.DotSymbol)) != null)
-                return z147587(((Compound)exp).cdr, cframe, env, globals);
+                return MatchRestSequence2(((Compound)exp).cdr, cframe, env, globals);
             else
                 return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
         }

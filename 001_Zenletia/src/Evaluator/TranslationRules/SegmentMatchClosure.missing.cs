@@ -5,8 +5,9 @@ using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
-namespace Zenletia.Evaluator.TranslationRules
+namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2_norrerex
 {
+	using TranslatorSymbols = Zenletia.Evaluator.TranslationRules.TranslatorSymbols;
     public partial class SegmentMatchClosure : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
     {
         // The two branches of MatchStarRest, the same steps as MatchBoundSegment3 and

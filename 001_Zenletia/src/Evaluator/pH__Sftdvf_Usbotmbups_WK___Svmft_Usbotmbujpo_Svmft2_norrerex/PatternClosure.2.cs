@@ -426,7 +426,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 			// getValue returning null is taken to mean that Dim is not yet bound in this frame.
 			if (cframe.getValue(TranslatorSymbols.Dim) != null)
 			{
-				return this.MatchBoundCountedSegment(exp, cframe, env, globals);
+				return this.matchDimSegment(exp, cframe, env, globals);
 			}
 			else
 			{
@@ -435,7 +435,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 		}
 		/// <summary>
 		/// Same shortest-first enumeration, binding Dim and passing each remainder to
-		/// MatchAfterCountedSegment.
+		/// callActioncsv15.
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchCountedSegments(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound iseg, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
@@ -445,7 +445,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 			cframe = cframe.addBinding(new Binding(TranslatorSymbols.Dim,matchedSegVar));
 			while((exp != Compound.nil))
 			{
-				if ((res = this.MatchAfterCountedSegment(exp, cframe, env, globals)) != KStream.theEmptyStream)
+				if ((res = this.callActioncsv15(exp, cframe, env, globals)) != KStream.theEmptyStream)
 				{
 					
 					// The promise gets the frame from before Dim was bound, so later alternatives
@@ -455,7 +455,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 				exp = exp.cdr;
 				matchedSegVar.setEnd(exp);
 			}
-			return this.MatchAfterCountedSegment(exp, cframe, env, globals);
+			return this.callActioncsv15(exp, cframe, env, globals);
 		}
 	}
 }

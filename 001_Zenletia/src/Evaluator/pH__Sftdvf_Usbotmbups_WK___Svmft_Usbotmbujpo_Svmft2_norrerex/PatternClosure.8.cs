@@ -99,9 +99,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 				
 				case 31: return EvaluateSegments((Compound) state[0], (Compound) state[1], ((Frame) arg), (Environment) state[2], (Globals) state[3]);
 				
-				case 32: return MatchGroupStep((Compound) state[0], ((Frame) arg), (Environment) state[1], (Globals) state[2]);
+				case 32: return evaluateSegmentsStart((Compound) state[0], ((Frame) arg), (Environment) state[1], (Globals) state[2]);
 				
-				case 33: return MatchGroupRest(((Compound)(((Compound) state[0]).cdr)), (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]);
+				case 33: return callActioncsv1(((Compound)(((Compound) state[0]).cdr)), (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]);
 				
 				// Same adjoin-then-continue pattern as label 17, but the extended environment goes
 				// to ComposeMatcher instead of Evaluate; state again holds only the Globals.
@@ -110,11 +110,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 					return ComposeMatcher(InternalFunction.addjoinresult, (Globals) state[0]);
 				}
 				
-				case 35: return MatchCountedStep((Compound) state[0], ((Frame) arg), (Environment) state[1], (Globals) state[2]);
+				case 35: return matchS3((Compound) state[0], ((Frame) arg), (Environment) state[1], (Globals) state[2]);
 				
-				case 36: return MatchCountedRest(((Compound)(((Compound) state[0]).cdr)), (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]);
+				case 36: return matchCode1Segment(((Compound)(((Compound) state[0]).cdr)), (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]);
 				
-				case 37: return MatchCountedFrom((Compound) state[0], ((Frame) arg), (Environment) state[1], (Globals) state[2]);
+				case 37: return matchEmbeddedComments1((Compound) state[0], ((Frame) arg), (Environment) state[1], (Globals) state[2]);
 				
 				case 38: return MatchCountedSegments(((Compound)(((Compound) state[0]).cdr)), (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]);
 				
@@ -147,10 +147,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 				case 52: return MatchCountedTail(((Compound)(((Compound) state[0]).cdr)), (Compound) state[1], (Frame) state[2], (Environment) state[3], (Globals) state[4]);
 				
 				// Adjoin-then-continue step that passes the extended environment to
-				// ComposeCountedMatcher; state[0] must be the Globals.
+				// transformRange0; state[0] must be the Globals.
 				case 53:  {
 					InternalFunction.addjoinresult = env.adjoin((Frame) ((Frame) arg).getHead());
-					return ComposeCountedMatcher(InternalFunction.addjoinresult, (Globals) state[0]);
+					return transformRange0(InternalFunction.addjoinresult, (Globals) state[0]);
 				}
 				
 				case 54: return MatchRepeatedStep((Compound) state[0], ((Frame) arg), (Environment) state[1], (Globals) state[2]);

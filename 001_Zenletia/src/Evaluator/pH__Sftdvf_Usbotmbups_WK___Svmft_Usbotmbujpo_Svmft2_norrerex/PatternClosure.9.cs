@@ -17,17 +17,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 					// Outside streaming mode only the first matching frame is used: the body is
 					// evaluated once in the environment extended by that frame.
 					if (temp1 != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
-						if (exp != TranslatorSymbols.CallXOperator) temp = EvaluateSingleElement(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)temp1.getHead()), globals);
+						if (exp != TranslatorSymbols.CallXOperator) temp = ComposeRepeatedMatcher(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)temp1.getHead()), globals);
 						else temp = temp1.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 64, new System.Object[]{globals}));
 					break;
 				
 				case 2: temp1 = MatchPattern(args, env, globals);
 					if (temp1 != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
-						if (exp != TranslatorSymbols.CallXOperator) temp = EvaluatePattern(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)temp1.getHead()), globals);
+						if (exp != TranslatorSymbols.CallXOperator) temp = transformRange0(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)temp1.getHead()), globals);
 						else temp = temp1.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 53, new System.Object[]{globals}));
 					break;
 				
-				case 1: temp1 = MatchComposition(args, env, globals);
+				case 1: temp1 = actionrule(args, env, globals);
 					if (temp1 != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
 						if (exp != TranslatorSymbols.CallXOperator) temp = ComposeMatcher(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)temp1.getHead()), globals);
 						else temp = temp1.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 34, new System.Object[]{globals}));

@@ -74,7 +74,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 			{
 				// Each frame from the head element is flatmapped into the match of the tail, so
 				// every combination of bindings is produced.
-				Flowable stream = m39884(exp.car,cframe,env,globals);
+				Flowable stream = MatchLeadingDefault(exp.car,cframe,env,globals);
 				PatternClosure closure = this;
 				int callId = 62;
 				object[] args = new object[3];
@@ -345,7 +345,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 			// Dim already bound means a second occurrence of the segment, handled separately from
 			// a first binding.
 			if (!object.ReferenceEquals(cframe.getValue(TranslatorSymbols.Dim), null)) 
-				return m39888(exp,cframe,env,globals);
+				return MatchBoundCallSegment(exp,cframe,env,globals);
 			else 
 				return MatchCallSegment(exp,exp,cframe,env,globals);
         }
@@ -358,7 +358,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 			// immediately, with longer ones deferred.
 			cframe = cframe.addBinding(new Binding(TranslatorSymbols.Dim, segment));
 			for (; !object.ReferenceEquals(exp, Compound.nil); exp = exp.cdr, segment.setEnd(exp)) 
-				if (!object.ReferenceEquals(result = m39890(exp,cframe,env,globals), KStream.theEmptyStream)) 
+				if (!object.ReferenceEquals(result = CheckCallSegmentEnd(exp,cframe,env,globals), KStream.theEmptyStream)) 
 				{
 					Flowable stream = result;
 					PatternClosure closure = this;
@@ -371,7 +371,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 					args[4] = globals;
 					return stream.interleave((Forzable) new GenericPromise(closure,callId,args));
 				}
-			return m39890(exp,cframe,env,globals);
+			return CheckCallSegmentEnd(exp,cframe,env,globals);
         }
     }
 }

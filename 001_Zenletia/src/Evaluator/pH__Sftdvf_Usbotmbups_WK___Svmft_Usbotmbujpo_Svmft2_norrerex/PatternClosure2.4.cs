@@ -274,15 +274,15 @@ res = null;
 SegmentAtom seg;
 seg = new SegmentAtom( iseg, exp);
 cframe = cframe.addBinding(new Binding(TranslatorSymbols.Val1, (Flowable) seg));
-// Same scheme as MatchSegmentSequence: Val1 grows from empty, one item per pass, until m40282
+// Same scheme as MatchSegmentSequence: Val1 grows from empty, one item per pass, until MatchTransitionItem
 // accepts the rest of the operands.
 for( ; exp !=  Compound.nil; exp = exp.cdr, seg.setEnd( exp)) {
-if( ( ( res = m40282( exp, cframe, env, globals ) ) !=  KStream.theEmptyStream ) ) {
+if( ( ( res = MatchTransitionItem( exp, cframe, env, globals ) ) !=  KStream.theEmptyStream ) ) {
 return 
 			res.interleave(new GenericPromise(this, (int)13, new Object[] {exp, iseg, cseg, env, globals} ));}
 }
 return 
-			m40282( exp, cframe, env, globals );
+			MatchTransitionItem( exp, cframe, env, globals );
 }
 }
 }

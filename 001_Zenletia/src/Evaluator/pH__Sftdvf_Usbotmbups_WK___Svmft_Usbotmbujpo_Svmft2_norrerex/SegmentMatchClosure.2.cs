@@ -20,7 +20,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 				// An empty sequence yields no frames, not a frame with no bindings.
 				if (!(exp == Compound.nil))
 				{
-					return MatchSequenceElement(exp.car,cframe,env,globals).flatmap((InternalFunction)(new GenericInternalFunction(this,51,new System.Object[]{exp.cdr,env,globals})));
+					return MatchCaseNegation(exp.car,cframe,env,globals).flatmap((InternalFunction)(new GenericInternalFunction(this,51,new System.Object[]{exp.cdr,env,globals})));
 				}
 				else
 				{
@@ -77,7 +77,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 		}
 		public Flowable MatchSexpression(Sexp exp, Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Globals globals)
 		{
-				return MatchSexpressionBody(exp,cframe,env,globals);
+				return MatchBlankLine(exp,cframe,env,globals);
 		}
 		public Flowable MatchSequenceTail(Compound exp, Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Globals globals)
 		{
@@ -86,7 +86,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 				{
 					// Each item's frames are fed one by one into the continuation for the
 					// remaining items. If any item yields none, the whole sequence yields none.
-					return MatchTailItem(exp.car, cframe, env, globals).flatmap((InternalFunction)(new GenericInternalFunction((DelayedCallInterface)this, 49, new System.Object[]{exp.cdr, env, globals})));
+					return MatchCaseValue(exp.car, cframe, env, globals).flatmap((InternalFunction)(new GenericInternalFunction((DelayedCallInterface)this, 49, new System.Object[]{exp.cdr, env, globals})));
 				}
 				else
 				{
@@ -437,7 +437,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 		}
 		public Flowable MatchPatternSexpression(Sexp exp, Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Globals globals)
 		{
-				return MatchPatternBody(exp,cframe,env,globals);
+				return MatchGotoNext(exp,cframe,env,globals);
 		}
 		public Flowable MatchPatternEnd(Compound exp, Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Globals globals)
 		{

@@ -118,7 +118,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 					// InternalFunction.addjoinresult before use, so it is overwritten by the next
 					// such resume and must not be relied on after this call returns.
 					InternalFunction.addjoinresult = env.adjoin(((Frame) (arg.getHead()))); 
-					return z138959(InternalFunction.addjoinresult, ((Globals) (state[0])));
+					return BuildCaseGotoSegment(InternalFunction.addjoinresult, ((Globals) (state[0])));
 				}
 				
 				case 12: 
@@ -226,47 +226,47 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 				
 				case 32: 
 				{
-					return z139213((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
+					return MatchS3Rest((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
 				}
 				
 				case 33: 
 				{
-					return m39212(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return MatchCode1Segment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 34: 
 				{
-					return z139211((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
+					return MatchEmbeddedComments1Rest((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
 				}
 				
 				case 35: 
 				{
-					return m39210(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return MatchCase2Segment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 36: 
 				{
-					return z139207((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
+					return MatchCase2Rest((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
 				}
 				
 				case 37: 
 				{
-					return m39206(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return MatchCase1Segment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 38: 
 				{
-					return z139253(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return BindDimSegment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 39: 
 				{
-					return m39268((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
+					return MatchTransitionRest((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
 				}
 				
 				case 40: 
 				{
-					return z139267(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return MatchRestValSegment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 41: 
@@ -364,52 +364,52 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 				
 				case 59: 
 				{
-					return m39424((Compound) (state[0]), ((Compound) (state[1])), ((Frame) (arg)), ((Environment) (state[2])), ((Globals) (state[3])));
+					return MatchGotoNSegment((Compound) (state[0]), ((Compound) (state[1])), ((Frame) (arg)), ((Environment) (state[2])), ((Globals) (state[3])));
 				}
 				
 				case 60: 
 				{
-					return z139417(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return MatchCode2Segment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 61: 
 				{
-					return m39416((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
+					return MatchEmbeddedComments2Start((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
 				}
 				
 				case 62: 
 				{
-					return z139415(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return MatchVal2Segment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 63: 
 				{
-					return m39452(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return BindDim2Segment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 64: 
 				{
-					return m39466((Compound) (state[0]), ((Compound) (state[1])), ((Frame) (arg)), ((Environment) (state[2])), ((Globals) (state[3])));
+					return MatchBlank2Segment((Compound) (state[0]), ((Compound) (state[1])), ((Frame) (arg)), ((Environment) (state[2])), ((Globals) (state[3])));
 				}
 				
 				case 65: 
 				{
-					return m39414((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
+					return MatchBlank2Start((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
 				}
 				
 				case 66: 
 				{
-					return m39468((Compound) (state[0]), ((Compound) (state[1])), ((Frame) (arg)), ((Environment) (state[2])), ((Globals) (state[3])));
+					return MatchBlankSegment((Compound) (state[0]), ((Compound) (state[1])), ((Frame) (arg)), ((Environment) (state[2])), ((Globals) (state[3])));
 				}
 				
 				case 67: 
 				{
-					return m39366((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
+					return MatchBlankStart((Compound) (state[0]), ((Frame) (arg)), ((Environment) (state[1])), ((Globals) (state[2])));
 				}
 				
 				case 68: 
 				{
-					return z139365(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
+					return MatchS1Segment(((Compound) (state[0])).cdr, ((Compound) (state[1])), ((Frame) (state[2])), ((Environment) (state[3])), ((Globals) (state[4])));
 				}
 				
 				case 69: 

@@ -27,7 +27,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 			Flowable op = null;
 			switch (this.closureid)
 			{
-				case 3:  op = MatchPatternArguments(args, this.env, globals);
+				case 3:  op = Match(args, this.env, globals);
 					if (op != KStream.theEmptyStream)
 					{
 						// Direct evaluation uses only the first matched frame; CallXOperator
@@ -64,7 +64,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 					if (op != KStream.theEmptyStream)
 					{
 						if (exp != TranslatorSymbols.CallXOperator)
-							ret = BuildMatchResult(this.env.adjoin((Frame)op.getHead()), globals);
+							ret = BuildCaseGotoSegment(this.env.adjoin((Frame)op.getHead()), globals);
 						else
 							ret = op.flatmap(new GenericInternalFunction(this, 11, new System.Object[]{globals}));
 					}
