@@ -68,6 +68,9 @@ namespace Zenletia.Kablok.Runtime.evaluator
             Flowable r;
             if (f is ClosureAtom) r = ((ClosureAtom)f).apply(args, exp, globals);
             else if (f is Primitive) r = ((Primitive)f).apply(args, exp);
+            // A symbol applied builds the node it heads: rules bind a tag to itself beneath its
+            // rewriting clause, so a node that the clause does not rewrite is built again as it was.
+            else if (f is SymbolAtom) r = new Compound(f, args);
             else throw new Zenletia.Kablok.Runtime.utils.SystemRuntimeException("Not a function: " + f);
             return r == null ? KStream.theEmptyStream : KStream.Force(r);
         }

@@ -26,7 +26,12 @@ namespace Zenletia.JLCA.Closures2
 		/// Functions the closures look up and call but that this module does not define.
 		/// </summary>
 		public static SymbolAtom m1970 = SymbolTable.getSymbol("m1970");
-		public static SymbolAtom z12235 = SymbolTable.getSymbol("z12235");
+		/// <summary>
+		/// The constructor DefineRules applies to a (name, function) pair: spelled as the rules'
+		/// two-element record, epair, which is what the pair is (thin evidence: nothing reads the
+		/// rules it builds).
+		/// </summary>
+		public static SymbolAtom z12235 = SymbolTable.getSymbol("epair");
 		public static SymbolAtom CalleeSymbol = SymbolTable.getSymbol("CalleeSymbol");
 		public static SymbolAtom error = SymbolTable.getSymbol("error");
 		public static SymbolAtom proc_apply = SymbolTable.getSymbol("proc_apply");

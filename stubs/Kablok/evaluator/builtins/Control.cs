@@ -1,6 +1,6 @@
 // A replacement, written for this project, for the Kablok runtime's built-in functions: the entry
 // that installs the library of the files beside this one, the helpers they share, and the
-// constructors of the rules' small records (epair, bag, threesome, cuarteto).
+// constructors of the rules' small records (epair, bag, threesome, cuarteto, elems).
 using System;
 using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.parser;
@@ -57,10 +57,11 @@ namespace Zenletia.Kablok.Runtime.evaluator
         }
 
         /// <summary>The records the rules build and match by their head: (epair a b ...) gives the
-        /// list (epair a b ...) itself.</summary>
+        /// list (epair a b ...) itself; (elems name type ...) is the method record that the
+        /// applet prelude lists.</summary>
         static void defineRecords()
         {
-            foreach (string name in new[] { "epair", "bag", "threesome", "cuarteto" })
+            foreach (string name in new[] { "epair", "bag", "threesome", "cuarteto", "elems" })
             {
                 SymbolAtom head = SymbolTable.getSymbol(name);
                 lib(name, (a, g) => new Compound(head, a));

@@ -99,10 +99,19 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             return new Environment(this, null);
         }
 
+        /// <summary>A tag of the parse trees ($class-decl, %if, ...): the rules build nodes by
+        /// applying it and match them by it. It stands for itself, after the clauses that rewrite
+        /// its nodes, so a node that no clause rewrites is built as it is.</summary>
+        public static bool isTag(SymbolAtom name)
+        {
+            return name != null && name.name.Length > 1 && (name.name[0] == '$' || name.name[0] == '%');
+        }
+
         /// <summary>Every value of the variable, newest definition first.</summary>
         public Flowable lookupVariable(SymbolAtom name)
         {
             Flowable v = find(name);
+            if (isTag(name)) return v == null ? name : KStream.Append(v, () => name);
             if (v == null) throw new UndefinedVariableException(name == null ? "null" : name.name);
             return v;
         }
