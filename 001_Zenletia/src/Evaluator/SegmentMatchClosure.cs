@@ -42,16 +42,17 @@ namespace Zenletia.Evaluator
 		}
 
 		/// <summary>
-		/// One argument, a segment whose first element is (epair first second); first and second
-		/// are bound to the two given symbols and the remaining elements to Rest as a segment. An
-		/// empty segment or any other first element fails.
+		/// One argument, a segment (or the list () that pre-process-files resets the lists to)
+		/// whose first element is (epair first second); first and second are bound to the two given
+		/// symbols and the remaining elements to Rest as a segment. An empty segment or any other
+		/// first element fails.
 		/// </summary>
 		public Flowable MatchConflictSegment(Compound exp, SymbolAtom first, SymbolAtom second, Environment env, Globals globals)
 		{
 			Frame cframe = PairFrame.nil;
-			if (exp != Compound.nil && exp.cdr == Compound.nil && exp.car is SegmentAtom)
+			if (exp != Compound.nil && exp.cdr == Compound.nil && (exp.car is SegmentAtom || exp.car is Compound))
 			{
-				Compound seg = ((SegmentAtom) exp.car).segmentValue();
+				Compound seg = exp.car is SegmentAtom ? ((SegmentAtom) exp.car).segmentValue() : (Compound) exp.car;
 				if (seg == Compound.nil)
 					return KStream.theEmptyStream;
 				Sexp pair = seg.car;
@@ -67,7 +68,7 @@ namespace Zenletia.Evaluator
 
 		public Flowable MatchEmptySegment(Compound exp, Environment env, Globals globals)
 		{
-			if (exp != Compound.nil && exp.cdr == Compound.nil && exp.car is SegmentAtom && ((SegmentAtom) exp.car).isEmpty())
+			if (exp != Compound.nil && exp.cdr == Compound.nil && (exp.car == Compound.nil || exp.car is SegmentAtom && ((SegmentAtom) exp.car).isEmpty()))
 				return PairFrame.nil;
 			return KStream.theEmptyStream;
 		}

@@ -102,10 +102,15 @@ namespace Zenletia.Kablok.Runtime.evaluator
             });
             def("eval", (a, g) => Evaluator.eval(unquote(a.car), a.cdr != Compound.nil && a.cdr.car is Environment ? (Environment)a.cdr.car : g.THE_USER_ENVIRONMENT, g));
             def("read-from-string", (a, g) => Reader.readOne(text(unquote(a.car))));
+            // (load file): evaluates the file's forms and answers the last value. A parse tree is
+            // such a file: its tags build its nodes, so the rules get the tree as the objects that
+            // its tags' rules make, and send them their messages.
             def("load", (a, g) =>
             {
-                var all = Reader.readAll(System.IO.File.ReadAllText(text(a.car)));
-                return all.Count == 1 ? all[0] : list(all);
+                Flowable last = Compound.nil;
+                foreach (Sexp form in Reader.readAll(System.IO.File.ReadAllText(text(a.car))))
+                    last = KStream.Force(Evaluator.eval(form, g.THE_USER_ENVIRONMENT, g));
+                return last;
             });
         }
     }

@@ -94,13 +94,12 @@ namespace Zenletia.Kablok.Runtime.matcher
             return c.car.equalp(functor) ? c : null;
         }
 
-        /// <summary>The expression when it is well formed (a typed expression gives its expression),
-        /// else null.</summary>
+        /// <summary>The expression when it is well formed, a list (a typed expression gives its
+        /// expression), else null: the callers take what it answers as a compound.</summary>
         public static Sexp wfeCheckExpression(Sexp exp)
         {
-            if (exp == null) return null;
-            if (exp is TypedExpression) return exp.getExpression();
-            return exp;
+            if (exp is TypedExpression) exp = exp.getExpression();
+            return exp as Compound;
         }
     }
 

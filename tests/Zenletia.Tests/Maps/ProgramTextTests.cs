@@ -38,7 +38,9 @@ namespace Zenletia.Tests.Maps
         [Fact]
         public void AParseTreeLoadsAndPrintsBackUnchanged()
         {
-            string tree = "($class-decl (modifiers public) \"Sample\" [($field-decl int \"count\" 0) ($method-decl void \"run\" () ($block (%if (%< count 10) (%call \"print\" \"a\\\"b\" #\\x 2.5))))])";
+            // Every symbol of a parse tree is a tag; 008's program has no rule for these, so each
+            // node is built as it is written.
+            string tree = "($class-decl ($$modifiers %public) \"Sample\" () ($$implements) ($block ($field-decl %int \"count\" 0) ($method-decl %void \"run\" () ($block (%if (%< ($id \"count\") 10) (%call \"print\" \"a\\\"b\" #\\x 2.5))))))";
             string path = Path.Combine(Path.GetTempPath(), "Sample" + Guid.NewGuid().ToString("N") + ".ast");
             File.WriteAllText(path, tree);
             try

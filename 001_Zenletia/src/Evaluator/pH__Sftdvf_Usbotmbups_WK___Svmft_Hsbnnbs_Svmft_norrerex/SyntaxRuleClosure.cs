@@ -261,7 +261,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		/// </summary>
 		public Flowable  EvalParenRuleCondition(Environment env, Globals globals)
 		{
-			return ((ClosureAtom) env.lookupVariable(SymbolCatalog.IsEqualPredicate)).apply(((ClosureAtom) env.lookupVariable(SymbolCatalog.TargetLanguage)).cross((InternalFunction) Compound.consFunc, ((ClosureAtom) env.lookupVariable(SymbolCatalog.Vb7)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(SymbolCatalog.IsEqualPredicate)).apply(((Flowable) env.lookupVariable(SymbolCatalog.TargetLanguage)).cross((InternalFunction) Compound.consFunc, ((Flowable) env.lookupVariable(SymbolCatalog.Vb7)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
 		}
 		
 		public Flowable  BindParenRuleX(Sexp exp, Frame cframe, Environment env, Globals globals)
@@ -275,7 +275,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		/// </summary>
 		public Flowable  BuildParenRuleResult(Environment env, Globals globals)
 		{
-			return ((ClosureAtom) env.lookupVariable(SymbolCatalog.AssignOperator)).apply(((ClosureAtom) env.lookupVariable(SymbolCatalog.X)).cross((InternalFunction) Compound.consFunc, ((ClosureAtom) env.lookupVariable(SymbolCatalog.RemoveParen)).apply(((ClosureAtom) env.lookupVariable(SymbolCatalog.Y)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), null, globals).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(SymbolCatalog.AssignOperator)).apply(((Flowable) env.lookupVariable(SymbolCatalog.X)).cross((InternalFunction) Compound.consFunc, ((Flowable) env.lookupVariable(SymbolCatalog.RemoveParen)).apply(((Flowable) env.lookupVariable(SymbolCatalog.Y)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), null, globals).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
 		}
 		
 		/// <summary>
@@ -324,7 +324,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		
 		public Flowable  EvalAppendRuleCondition(Environment env, Globals globals)
 		{
-			return ((ClosureAtom) env.lookupVariable(SymbolCatalog.IsEqualPredicate)).apply(((ClosureAtom) env.lookupVariable(SymbolCatalog.TargetLanguage)).cross((InternalFunction) Compound.consFunc, ((ClosureAtom) env.lookupVariable(SymbolCatalog.Vb7)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(SymbolCatalog.IsEqualPredicate)).apply(((Flowable) env.lookupVariable(SymbolCatalog.TargetLanguage)).cross((InternalFunction) Compound.consFunc, ((Flowable) env.lookupVariable(SymbolCatalog.Vb7)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
 		}
 		
 		public Flowable  BindAppendRuleX(Sexp exp, Frame cframe, Environment env, Globals globals)
@@ -361,7 +361,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		/// </summary>
 		public Flowable  BuildAppendRuleResult(Environment env, Globals globals)
 		{
-			return ((ClosureAtom) env.lookupVariable(SymbolCatalog.AssignOperator)).apply(((ClosureAtom) env.lookupVariable(SymbolCatalog.Slot1)).cross((InternalFunction) Compound.appendFunc, ((ClosureAtom) env.lookupVariable(SymbolCatalog.X)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(SymbolCatalog.AssignOperator)).apply(((Flowable) env.lookupVariable(SymbolCatalog.Slot1)).cross((InternalFunction) Compound.appendFunc, ((Flowable) env.lookupVariable(SymbolCatalog.X)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
 		}
 		
 		/// <summary>
@@ -480,7 +480,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		
 		public Flowable  EvalTempBlockRuleCondition(Environment env, Globals globals)
 		{
-			return ((ClosureAtom) env.lookupVariable(SymbolCatalog.IsEqualPredicate)).apply(((ClosureAtom) env.lookupVariable(SymbolCatalog.TargetLanguage)).cross((InternalFunction) Compound.consFunc, ((ClosureAtom) env.lookupVariable(SymbolCatalog.Vb7)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(SymbolCatalog.IsEqualPredicate)).apply(((Flowable) env.lookupVariable(SymbolCatalog.TargetLanguage)).cross((InternalFunction) Compound.consFunc, ((Flowable) env.lookupVariable(SymbolCatalog.Vb7)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
 		}
 		
 		public Flowable  BindTempBlockRuleX(Sexp exp, Frame cframe, Environment env, Globals globals)
@@ -494,7 +494,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		/// </summary>
 		public Flowable  BuildTempBlockRuleResult(Environment env, Globals globals)
 		{
-			return ((ClosureAtom) env.lookupVariable(SymbolCatalog.TempBlock)).apply(Compound.nil, null, globals);
+			return ((Flowable) env.lookupVariable(SymbolCatalog.TempBlock)).apply(Compound.nil, null, globals);
 		}
 		
 		/// <summary>
@@ -618,7 +618,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		
 		public Flowable  EvalFieldRuleCondition(Environment env, Globals globals)
 		{
-			return ((ClosureAtom) env.lookupVariable(SymbolCatalog.IsEqualPredicate)).apply(((ClosureAtom) env.lookupVariable(SymbolCatalog.TargetLanguage)).cross((InternalFunction) Compound.consFunc, ((ClosureAtom) env.lookupVariable(SymbolCatalog.Vb7)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
+			return ((Flowable) env.lookupVariable(SymbolCatalog.IsEqualPredicate)).apply(((Flowable) env.lookupVariable(SymbolCatalog.TargetLanguage)).cross((InternalFunction) Compound.consFunc, ((Flowable) env.lookupVariable(SymbolCatalog.Vb7)).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), null, globals);
 		}
 		
 		public Flowable  BindFieldRuleName(Sexp exp, Frame cframe, Environment env, Globals globals)
@@ -632,7 +632,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 		/// </summary>
 		public Flowable  BuildFieldRuleResult(Environment env, Globals globals)
 		{
-			return ((ClosureAtom) env.lookupVariable(SymbolCatalog.FieldDecl)).apply(((ClosureAtom) env.lookupVariable(SymbolCatalog.Name)).cross((InternalFunction) Compound.consFunc, Compound.nil), null, globals);
+			return ((Flowable) env.lookupVariable(SymbolCatalog.FieldDecl)).apply(((Flowable) env.lookupVariable(SymbolCatalog.Name)).cross((InternalFunction) Compound.consFunc, Compound.nil), null, globals);
 		}
 	}
 }

@@ -54,9 +54,12 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
     public class TypeConstructor : ClosureAtom
     {
         public SymbolAtom type;
+        /// <summary>The tag the constructor is given: the objects it makes are written, and matched,
+        /// as nodes of that tag, whatever type a subclass then sets.</summary>
+        private readonly SymbolAtom tag;
 
         public TypeConstructor() { }
-        public TypeConstructor(SymbolAtom type) { this.type = type; }
+        public TypeConstructor(SymbolAtom type) { this.type = type; this.tag = type; }
 
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
@@ -64,7 +67,7 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
             Environment home = env ?? (globals ?? Globals.actualglobals).THE_USER_ENVIRONMENT;
             Flowable frames = match(args, home, globals);
             if (frames == KStream.theEmptyStream || frames == null) return Fail(exp);
-            Sexp functor = type ?? (Sexp)SymbolTable.getSymbol(GetType().Name);
+            Sexp functor = tag ?? type ?? (Sexp)SymbolTable.getSymbol(GetType().Name);
             return frames.flatmap(new GenericInternalFunction(new Builder(this, functor, args, home, globals), 0));
         }
 
@@ -76,9 +79,12 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
             { this.ctor = ctor; this.functor = functor; this.args = args; this.home = home; this.globals = globals; }
             public Flowable call(int id, object[] state, Sexp frame)
             {
+                // The methods see the object they belong to as self.
                 Environment methods = home.adjoin((Frame)frame);
+                TypedExpression made = new TypedExpression(ctor, new Compound(functor, args), methods);
+                methods.defineVariable(SymbolTable.getSymbol("self"), made);
                 ctor.execbody(methods, globals);
-                return new TypedExpression(ctor, new Compound(functor, args), methods);
+                return made;
             }
         }
     }
