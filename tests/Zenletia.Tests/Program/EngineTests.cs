@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using Xunit;
+using Zenletia.JLCA;
+
+namespace Zenletia.Tests.Program
+{
+    /// <summary>The Engine as the front end drives it: program text through Eval.</summary>
+    public class EngineTests
+    {
+        /// <summary>A file of examples/, the front end's stand-in and its inputs.</summary>
+        public static string Example(string name)
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(EngineTests).Assembly.CodeBase).LocalPath);
+            return Path.GetFullPath(Path.Combine(dir, "..", "..", "..", "..", "examples", name));
+        }
+
+        [Fact]
+        public void AMigrationOfAnEmptyProjectWritesTheLogStatisticsListAndMapsCounter()
+        {
+            string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(target);
+            try
+            {
+                Engine engine = new Engine();
+                engine.Eval(File.ReadAllText(Example("host.kbl")));
+                engine.Eval("(entry-point vb7 \"" + target + "/\" \"" + target + "\" \"Sample\" \"out/\" (list))");
+                Assert.Equal("maps linker mode: \n0\nInit Finalized\nPre-process Finalized\n[]\nTranslate Finalized\n", File.ReadAllText(Path.Combine(target, "kablok.txt")).Replace("\r", ""));
+                Assert.True(File.Exists(Path.Combine(target, "stats.txt")));
+                Assert.Equal("", File.ReadAllText(Path.Combine(target, "list.pls")));
+                Assert.True(File.Exists(Path.Combine(target, "maps counter.txt")));
+                Assert.Null(engine.GetFatalErrorString());
+            }
+            finally { Directory.Delete(target, true); }
+        }
+
+        [Fact]
+        public void AnEvalThatFailsKeepsItsErrorForGetFatalErrorString()
+        {
+            Engine engine = new Engine();
+            Assert.ThrowsAny<Exception>(() => engine.Eval("(no-such-function 1)"));
+            Assert.StartsWith("Undefined variable: no-such-function", engine.GetFatalErrorString());
+            engine.Eval("(list 1)");
+            Assert.StartsWith("Undefined variable: no-such-function", engine.GetFatalErrorString());
+        }
+    }
+}

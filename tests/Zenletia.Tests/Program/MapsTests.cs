@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using Xunit;
+using Zenletia.Evaluator;
+using Zenletia.JLCA;
+
+namespace Zenletia.Tests.Program
+{
+    /// <summary>The rules' get-map and the utils-get-map primitive, in the program as the Engine
+    /// joins it to the Maps/ assemblies.</summary>
+    public class MapsTests
+    {
+        [Fact]
+        public void GetMapFindsMapsOfTwoAssembliesAndNilForAnUnknownClass()
+        {
+            mainclass program = new mainclass();
+            program.initialize();
+            MapManager.LoadVJMapsAssembly();
+            MapManager.SetMain(program);
+            string target = Path.Combine(Path.GetTempPath(), "maps-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(target);
+            try
+            {
+                program.evaluate(File.ReadAllText(EngineTests.Example("host.kbl")));
+                program.evaluate("(init-migration \"" + target + "\")");
+                // 012: FieldPosition.getField() is the field's slot of an array; 003: a Variant's
+                // getObject() is the value itself.
+                Assert.Equal("(%array-access \"f\" 2)", program.evaluate("((get-map \"java.text.FieldPosition.getField\") ($call ($dot \"f\" \"getField\")))").ToString());
+                Assert.Equal("\"v\"", program.evaluate("((get-map \"com.ms.com.Variant.getObject\") ($call ($dot \"v\" \"getObject\")))").ToString());
+                Assert.Equal("(%array-access \"f\" 2)", program.evaluate("((utils-get-map \"java.text.FieldPosition.getField\") ($call ($dot \"f\" \"getField\")))").ToString());
+                Assert.Equal("()", program.evaluate("(get-map \"no.such.Class\")").ToString());
+                Assert.Equal("\"NOMAP\"", program.evaluate("(utils-get-map \"no.such.Class\")").ToString());
+            }
+            finally { Directory.Delete(target, true); }
+        }
+    }
+}
