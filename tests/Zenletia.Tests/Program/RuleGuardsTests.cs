@@ -1,0 +1,46 @@
+using Xunit;
+using Zenletia.Evaluator;
+using Zenletia.Kablok.Runtime.matcher;
+using Zenletia.Kablok.Runtime.parser;
+using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+
+namespace Zenletia.Tests.Program
+{
+    /// <summary>The guards the program's rules put on their arguments: a pattern matcher list, a
+    /// type test, and a message sent to an object that a type constructor made.</summary>
+    public class RuleGuardsTests
+    {
+        static mainclass Started()
+        {
+            mainclass program = new mainclass();
+            program.initialize();
+            return program;
+        }
+
+        [Fact]
+        public void FindThreadPriorityAnswersTrueOnlyForTheAssignmentItsMatcherDescribes()
+        {
+            mainclass program = Started();
+            string assignment = "(%= (%dot (%id \"c1\") \"Priority\") (%cast (%id \"System.Threading.ThreadPriority\") (%dot (%dot (%dot (%id \"System\") \"{0}\") \"ThreadPriority\") \"Highest\")))";
+            Assert.Equal("#t", program.evaluate("(find-threadpriority (quote " + string.Format(assignment, "Threading") + "))").ToString());
+            Assert.Equal("#f", program.evaluate("(find-threadpriority (quote " + string.Format(assignment, "Threads") + "))").ToString());
+            Assert.Equal("#f", program.evaluate("(find-threadpriority 5)").ToString());
+        }
+
+        [Fact]
+        public void ADotWhoseLeftSideIsAReferenceReclassifiesItsName()
+        {
+            mainclass program = Started();
+            Sexp reference = program.evaluate("(define r ($id \"System\")) r");
+            Compound classification = new Compound(SymbolTable.getSymbol("context-classification"), Compound.nil);
+            Assert.Equal("expression-name", MUtils.theexecuting(classification, reference).getHead().ToString());
+            // A string on the left is no reference: the dot is built and nothing is classified.
+            Assert.Equal("($dot \"System\" \"Threading\")", program.evaluate("($dot \"System\" \"Threading\")").ToString());
+            Assert.Equal("expression-name", MUtils.theexecuting(classification, reference).getHead().ToString());
+            // On the left of a dot the expression name may also name a type.
+            program.evaluate("($dot r \"Threading\")");
+            Assert.Equal("ambiguous-name", MUtils.theexecuting(classification, reference).getHead().ToString());
+        }
+    }
+}
