@@ -16,7 +16,7 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
-        public void AMigrationOfAnEmptyProjectWritesTheLogStatisticsListAndMapsCounter()
+        public void AMigrationWritesTheTranslatedFileTheListTheLogStatisticsAndMapsCounter()
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(target);
@@ -24,10 +24,12 @@ namespace Zenletia.Tests.Program
             {
                 Engine engine = new Engine();
                 engine.Eval(File.ReadAllText(Example("host.kbl")));
-                engine.Eval("(entry-point vb7 \"" + target + "/\" \"" + target + "\" \"Sample\" \"out/\" (list))");
+                engine.Eval("(entry-point vb7 \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Notes\"))");
+                // The source comments become the target's comments.
+                Assert.Equal("[(%/* \" Notes on the sample project. \") (%// \" Nothing to run yet. \")]", File.ReadAllText(Path.Combine(target, "Notes.pl")));
+                Assert.Equal("\"" + target + "\\Notes.pl\" \"\"", File.ReadAllText(Path.Combine(target, "list.pls")).Trim());
                 Assert.Equal("maps linker mode: \n0\nInit Finalized\nPre-process Finalized\n[]\nTranslate Finalized\n", File.ReadAllText(Path.Combine(target, "kablok.txt")).Replace("\r", ""));
                 Assert.True(File.Exists(Path.Combine(target, "stats.txt")));
-                Assert.Equal("", File.ReadAllText(Path.Combine(target, "list.pls")));
                 Assert.True(File.Exists(Path.Combine(target, "maps counter.txt")));
                 Assert.Null(engine.GetFatalErrorString());
             }

@@ -60,7 +60,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 		public static SymbolAtom m43750 = SymbolTable.getSymbol("m43750");
 		public static SymbolAtom m43786 = SymbolTable.getSymbol("m43786");
 		public static SymbolAtom m43806 = SymbolTable.getSymbol("m43806");
-		public static SymbolAtom m43812 = SymbolTable.getSymbol("m43812");
+		/// <summary>
+		/// The environment BuildGlobalFrame makes, the only one this module defines: translate-files
+		/// evaluates each translated tree in *embedded-comments-environment*, which nothing else binds.
+		/// </summary>
+		public static SymbolAtom m43812 = SymbolTable.getSymbol("*embedded-comments-environment*");
 		public static SymbolAtom m43814 = SymbolTable.getSymbol("m43814");
 		public static SymbolAtom m43816 = SymbolTable.getSymbol("m43816");
 		public static SymbolAtom m43818 = SymbolTable.getSymbol("m43818");
