@@ -101,7 +101,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
 
         /// <summary>A tag of the parse trees ($class-decl, %if, ...): the rules build nodes by
         /// applying it and match them by it. It stands for itself, after the clauses that rewrite
-        /// its nodes, so a node that no clause rewrites is built as it is.</summary>
+        /// its nodes (one value: TagClauses), so a node that no clause rewrites is built as it is.</summary>
         public static bool isTag(SymbolAtom name)
         {
             return name != null && name.name.Length > 1 && (name.name[0] == '$' || name.name[0] == '%');
@@ -111,7 +111,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public Flowable lookupVariable(SymbolAtom name)
         {
             Flowable v = find(name);
-            if (isTag(name)) return v == null ? name : KStream.Append(v, () => name);
+            if (isTag(name)) return v == null ? name : (Flowable)new TagClauses(name, v);
             if (v == null) throw new UndefinedVariableException(name == null ? "null" : name.name);
             return v;
         }
@@ -211,5 +211,27 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public Sexp optimize() { return this; }
 
         public override string ToString() { return "#<environment>"; }
+    }
+
+    /// <summary>A tag's definitions as one function: each clause is tried with the call operator,
+    /// the first that answers wins, and a node that none answers is built as it is.</summary>
+    public sealed class TagClauses : ClosureAtom
+    {
+        private readonly SymbolAtom tag;
+        private readonly Flowable clauses;
+
+        public TagClauses(SymbolAtom tag, Flowable clauses) { this.tag = tag; this.clauses = clauses; }
+
+        public override Flowable apply(Compound args, Flowable exp, Globals globals)
+        {
+            for (Flowable s = KStream.Force(clauses); s != KStream.theEmptyStream; s = s.getTail())
+            {
+                Flowable r = Applier.applyOne(s.getHead(), args, SymbolTable.CallXOperator, globals);
+                if (r != KStream.theEmptyStream) return r;
+            }
+            return new Compound(tag, args);
+        }
+
+        public override string ToString() { return tag.ToString(); }
     }
 }
