@@ -213,8 +213,8 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public override string ToString() { return "#<environment>"; }
     }
 
-    /// <summary>A tag's definitions as one function: each clause is tried with the call operator,
-    /// the first that answers wins, and a node that none answers is built as it is.</summary>
+    /// <summary>A tag's definitions as one function: its clauses and then the tag itself, applied
+    /// as the clauses of any name are, so a node that no clause answers is built as it is.</summary>
     public sealed class TagClauses : ClosureAtom
     {
         private readonly SymbolAtom tag;
@@ -224,12 +224,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
 
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
-            for (Flowable s = KStream.Force(clauses); s != KStream.theEmptyStream; s = s.getTail())
-            {
-                Flowable r = Applier.applyOne(s.getHead(), args, SymbolTable.CallXOperator, globals);
-                if (r != KStream.theEmptyStream) return r;
-            }
-            return new Compound(tag, args);
+            return Applier.applyAll(KStream.Append(clauses, () => tag), args, exp, globals);
         }
 
         public override string ToString() { return tag.ToString(); }
