@@ -15,11 +15,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
     {
         /// <summary>
         /// Module loader, as the other loaders: each step is forced before the next and 1 is
-        /// returned. BuildArgumentList2 heads the type-name list (it ends in BuildArgumentList,
+        /// returned. DefineGlobalVars defines the module's globals first. BuildArgumentList2 heads the type-name list (it ends in BuildArgumentList,
         /// BuildArgumentList3, BuildSexpList and BuildList); DefineAndSolve then defines Result.
         /// </summary>
         public override int initialize(Environment env, Globals globals)
         {
+            DefineGlobalVars(env, globals);
             BuildArgumentList2(env, globals).forceAllSolutions();
             DefineAndSolve(env, globals).forceAllSolutions();
             return 1;

@@ -276,5 +276,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
         public static p51.SymbolAtom LabelIndex = p57.SymbolTable.getSymbol("*label-index*");
         public static p51.SymbolAtom OuterLocalVars = p57.SymbolTable.getSymbol("*outer-local-vars*");
         public static p51.SymbolAtom ForCsharp = p57.SymbolTable.getSymbol("for-csharp");
+        public static p51.SymbolAtom InitStatistics = p57.SymbolTable.getSymbol("init-statistics");
+        public static p51.SymbolAtom WriteFile = p57.SymbolTable.getSymbol("write-file");
     }
 }
