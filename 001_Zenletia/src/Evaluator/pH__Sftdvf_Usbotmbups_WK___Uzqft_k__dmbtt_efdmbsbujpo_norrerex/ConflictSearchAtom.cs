@@ -7,7 +7,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
     /// forces each call and drops its value) and the rules beside them, in the plainest way those
     /// allow, and change no state:
     /// - the conflict searches use the symbol table's conflict query the way the method-declaration
-    ///   rules do (st+add-conflic-scope, st+has-conflicts?, st+close-conflic-scope, as Closures5
+    ///   rules do (st+add-conflict-scope, st+has-conflicts?, st+close-conflict-scope, as Closures5
     ///   defines them) and answer its flag; the conflict lists (*properties-conflicts*,
     ///   *method-modifiers-conflicts*) that resolve-conflicts works through are filled by the
     ///   method-declaration rules during pre-process-object, so these searches push nothing on them.

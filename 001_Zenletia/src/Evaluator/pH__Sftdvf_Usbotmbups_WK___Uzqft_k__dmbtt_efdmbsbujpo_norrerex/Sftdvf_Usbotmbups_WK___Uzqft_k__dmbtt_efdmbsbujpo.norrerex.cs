@@ -171,9 +171,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
         public static SymbolAtom GetCompleteNameSymbol = SymbolTable.getSymbol("get-complete-name");
         public static SymbolAtom ServletFindTokenSymbol = SymbolTable.getSymbol("servlet-find-token");
         public static SymbolAtom SearchConflictNamesSymbol = SymbolTable.getSymbol("search-conflict-names");
-        public static SymbolAtom AddConflictScopeSymbol = SymbolTable.getSymbol("st+add-conflic-scope");
+        public static SymbolAtom AddConflictScopeSymbol = SymbolTable.getSymbol("st+add-conflict-scope");
         public static SymbolAtom HasConflictsSymbol = SymbolTable.getSymbol("st+has-conflicts?");
-        public static SymbolAtom CloseConflictScopeSymbol = SymbolTable.getSymbol("st+close-conflic-scope");
+        public static SymbolAtom CloseConflictScopeSymbol = SymbolTable.getSymbol("st+close-conflict-scope");
         public static SymbolAtom PreProcessObjectSymbol = SymbolTable.getSymbol("pre-process-object");
         public static SymbolAtom InsertParamSymbol = SymbolTable.getSymbol("insert-param");
         public static SymbolAtom ByValSymbol = SymbolTable.getSymbol("byval");

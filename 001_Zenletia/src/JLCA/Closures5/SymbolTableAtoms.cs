@@ -60,12 +60,7 @@ namespace Zenletia.JLCA.Closures5
 		/// </summary>
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom GetTypeSymbol= SymbolTable.getSymbol("cabstract-gettype");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom GetClassTypeSymbol= SymbolTable.getSymbol("cabstract-getclasstype");
-		/// <summary>
-		/// Spelled "conflic" with no final "t", as in AddConflicScopeSymbol.
-		/// CloseConflictScopeManagerSymbol uses "closeconflictscope" with the "t". Each field is
-		/// bound to its own spelling.
-		/// </summary>
-		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom CloseConflictScopeSymbol= SymbolTable.getSymbol("st+close-conflic-scope");
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom CloseConflictScopeSymbol= SymbolTable.getSymbol("st+close-conflict-scope");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom IsJspSymbol= SymbolTable.getSymbol("cabstract-isjsp");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom IsFinalSymbol= SymbolTable.getSymbol("cabstract-isfinal");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom IsInInterfaceSymbol= SymbolTable.getSymbol("cabstract-isininterface");
@@ -290,11 +285,7 @@ namespace Zenletia.JLCA.Closures5
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom GetEventOfClassSymbol= SymbolTable.getSymbol("st+get-event-of-class");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom EventNameSymbol= SymbolTable.getSymbol("event-name");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom FindParentMethodStSymbol= SymbolTable.getSymbol("st+find-parent-method");
-		/// <summary>
-		/// Holds "add-conflic-scope" with the "st+" prefix and no final "t". AddConflictScopeSymbol
-		/// holds the manager form, spelled with the "t".
-		/// </summary>
-		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom AddConflicScopeSymbol= SymbolTable.getSymbol("st+add-conflic-scope");
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom AddConflicScopeSymbol= SymbolTable.getSymbol("st+add-conflict-scope");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom LastPrimitiveSymbol= SymbolTable.getSymbol("last-primitive");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom ConvertHtmlReferencesSymbol= SymbolTable.getSymbol("st+convert-html-references");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom NameSymbol= SymbolTable.getSymbol("name");
