@@ -471,7 +471,7 @@ namespace Zenletia.JLCA
 		"System.Management",
 		"System.Windows.Forms",
 		"System.Design",
-		"System.XML",
+		"System.Xml",
         "ADODB"};
 
 		public SymbolTableDotNet()

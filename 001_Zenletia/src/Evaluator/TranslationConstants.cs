@@ -75,25 +75,25 @@ public static StringAtom BeginPreprocessingLabel = new StringAtom("Begin Preproc
 public static StringAtom DoubleQuote = new StringAtom("\"");
 public static StringAtom InitFinalizedMessage = new StringAtom("Init Finalized");
 public static SymbolAtom MarkerAtom = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("MarkerAtom");
-public static SymbolAtom m142 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m142");
-public static SymbolAtom m162 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m162");
-public static SymbolAtom m172 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m172");
-public static SymbolAtom m262 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m262");
+public static IntegerAtom m142 = new IntegerAtom(0);
+public static StringAtom m162 = new StringAtom(" ms\n");
+public static CharacterAtom m172 = new CharacterAtom(':');
+public static StringAtom m262 = new StringAtom("profiler block: ");
 public static SymbolAtom m29288 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29288");
 public static SymbolAtom m29316 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29316");
 public static SymbolAtom m29364 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29364");
 public static SymbolAtom m29366 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29366");
 public static SymbolAtom m29368 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m29368");
-public static SymbolAtom m302 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m302");
-public static SymbolAtom m312 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("m312");
-public static SymbolAtom z1141 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1141");
-public static SymbolAtom z1157 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1157");
-public static SymbolAtom z1161 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1161");
-public static SymbolAtom z1287 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1287");
+public static StringAtom m302 = new StringAtom("finish-block with no open block");
+public static StringAtom m312 = new StringAtom("");
+public static IntegerAtom z1141 = new IntegerAtom(1);
+public static StringAtom z1157 = new StringAtom("Total time: ");
+public static IntegerAtom z1161 = new IntegerAtom(10);
+public static StringAtom z1287 = new StringAtom("profiler charge: ");
 public static SymbolAtom z129329 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z129329");
 public static SymbolAtom z129371 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z129371");
-public static SymbolAtom z1313 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1313");
-public static SymbolAtom z1389 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z1389");
+public static StringAtom z1313 = new StringAtom("");
+public static StringAtom z1389 = new StringAtom("~A");
 } //End of class
 
 } // End of namespace

@@ -175,6 +175,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z151023 = SymbolTable.getSymbol("z151023");
 		public static SymbolAtom z151035 = SymbolTable.getSymbol("z151035");
 		public static SymbolAtom z151043 = SymbolTable.getSymbol("z151043");
-		public static SymbolAtom z151079 = SymbolTable.getSymbol("z151079");
+		public static SymbolAtom z151079 = SymbolTable.getSymbol("*dotnet-symbol-table*");
 	}
 }
