@@ -7,7 +7,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 {
 	/// <summary>
 	/// Clauses 0 and 1 (InsertDisposeMethodForUserControls) and 2 (AxProcess) hand their argument
-	/// back unchanged; clause 4 (NeedsBaseCall) gives no solution, so the other clause answers.
+	/// back unchanged; clause 4 (NeedsBaseCall) answers false: it is tried after the other clause
+	/// (PatternClosure 0, a class that extends one parent), so it answers for a class without one.
 	/// </summary>
 	public class PredicateFlowable : ClosureAtom
 	{
@@ -18,7 +19,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 		}
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
-			if (closureid != 4 && args != Compound.nil)
+			if (closureid == 4)
+				return Globals.FALSE;
+			if (args != Compound.nil)
 				return args.car;
 			return KStream.theEmptyStream;
 		}

@@ -15,7 +15,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 		public static SymbolAtom AttributeName = SymbolTable.getSymbol("AttributeName");
 		public static StringAtom BooleanTypeName = new StringAtom("System.Boolean");
 		public static StringAtom CallbackMethodName = ClassDeclaration.Keywords.Callback;
-		public static SymbolAtom ClassNameSeparator = SymbolTable.getSymbol("ClassNameSeparator");
+		public static StringAtom ClassNameSeparator = new StringAtom(".");
 		public static SymbolAtom CommentText = SymbolTable.getSymbol("CommentText");
 		public static SymbolAtom ConstantExpressionText = SymbolTable.getSymbol("ConstantExpressionText");
 		public static SymbolAtom CurrentFieldName = SymbolTable.getSymbol("CurrentFieldName");
@@ -55,10 +55,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 		public static SymbolAtom MethodNameKeyword = SymbolTable.getSymbol("MethodNameKeyword");
 		public static StringAtom MoveNextMethodName = ClassDeclaration.Keywords.MoveNext;
 		/// <summary>
-		/// The constructor name is CurrentClassName, a separator, MethodName and a suffix joined: the
-		/// pieces spell the suffix NameSuffix or m7970, one atom.
+		/// Appended to the name of a class renamed for its callback parent: the suffix that
+		/// rename-extends-callback-class appends to the parent's name.
 		/// </summary>
-		public static SymbolAtom NameSuffix => m7970;
+		public static StringAtom NameSuffix = ClassDeclaration.Keywords.ClassSuffix;
 		public static SymbolAtom NegatedKeyword = SymbolTable.getSymbol("NegatedKeyword");
 		public static SymbolAtom NestingLimit = SymbolTable.getSymbol("NestingLimit");
 		public static SymbolAtom NewVarPrefix = SymbolTable.getSymbol("NewVarPrefix");
@@ -77,25 +77,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 		public static SymbolAtom QualifierThirdName = SymbolTable.getSymbol("QualifierThirdName");
 		public static SymbolAtom QueryPrefix = SymbolTable.getSymbol("QueryPrefix");
 		public static SymbolAtom RedefineTypeKeyword = SymbolTable.getSymbol("RedefineTypeKeyword");
-		public static SymbolAtom RenameKind = SymbolTable.getSymbol("RenameKind");
+		public static IntegerAtom RenameKind = new IntegerAtom(0L);
 		public static StringAtom ResetMethodName = ClassDeclaration.Keywords.Reset;
 		public static SymbolAtom ResolvedIdKeyword = SymbolTable.getSymbol("ResolvedIdKeyword");
 		public static SymbolAtom ResolvedSuffixKeyword = SymbolTable.getSymbol("ResolvedSuffixKeyword");
-		public static SymbolAtom RightTerm = SymbolTable.getSymbol("RightTerm");
+		public static StringAtom RightTerm = new StringAtom(".");
 		public static SymbolAtom SecondBaseTypeName = SymbolTable.getSymbol("SecondBaseTypeName");
 		public static SymbolAtom SimpleInterfaceName = SymbolTable.getSymbol("SimpleInterfaceName");
 		public static StringAtom StaticBlockSectionName = ClassDeclaration.Keywords.StaticBlock;
 		public static SymbolAtom StaticFieldName = SymbolTable.getSymbol("StaticFieldName");
-		public static SymbolAtom TailTerm = SymbolTable.getSymbol("TailTerm");
+		public static IntegerAtom TailTerm = new IntegerAtom(0L);
 		public static SymbolAtom ThirdBaseTypeName = SymbolTable.getSymbol("ThirdBaseTypeName");
 		public static SymbolAtom ThreadRunnableKeyword = SymbolTable.getSymbol("ThreadRunnableKeyword");
 		public static SymbolAtom TrueLiteral = SymbolTable.getSymbol("%true");
 		public static SymbolAtom TypeHandleName = SymbolTable.getSymbol("TypeHandleName");
-		public static SymbolAtom m7694 = SymbolTable.getSymbol("m7694");
-		public static SymbolAtom m7696 = SymbolTable.getSymbol("m7696");
+		public static StringAtom m7694 = new StringAtom(".");
+		public static StringAtom m7696 = new StringAtom("");
 		public static SymbolAtom m7954 = SymbolTable.getSymbol("m7954");
 		public static SymbolAtom m7958 = SymbolTable.getSymbol("m7958");
-		public static SymbolAtom m7970 = SymbolTable.getSymbol("m7970");
+		public static IntegerAtom m7970 = new IntegerAtom(0L);
 		public static SymbolAtom m7974 = SymbolTable.getSymbol("m7974");
 		public static SymbolAtom m7976 = SymbolTable.getSymbol("m7976");
 		public static SymbolAtom m7988 = SymbolTable.getSymbol("m7988");
