@@ -6,6 +6,8 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using SingleArgumentClosure = Zenletia.Evaluator.Closures.SingleArgumentClosure;
+using TypeNames = Zenletia.Evaluator.Types.Keywords;
+using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorException;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 {
@@ -23,7 +25,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	/// Shape shared by the keyword forms the Loader registers, taken from PairTypeConstructor: the
 	/// form is declared under type m25080, registered under its keyword, and defines its three
 	/// one-argument closures as m24474 (0: ignore), z124479 (1: store into z124437) and z124489
-	/// (2: call), next to the z124437 store they write. A form whose closure is not in the sources
+	/// (2: call), next to the z124437 store they write. A primitive type form whose closure class
+	/// is not in the sources uses PrimitiveTypeClosure with its own %-tag; a form with neither
 	/// defines only the store. Any argument list matches, with no bindings.
 	/// </summary>
 	public abstract class KeywordForm : TypeConstructor
@@ -49,6 +52,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			return null;
 		}
 
+		/// <summary>
+		/// How many closures the form's closure class has.
+		/// </summary>
+		protected virtual int ClosureCount { get { return 3; } }
+
 		public override void execbody(Environment env, Globals globals)
 		{
 			((Sexp)env.defineVariable(Keywords.z124437, Compound.nil)).forceAllSolutions();
@@ -58,6 +66,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			((Sexp)env.defineVariable(Keywords.m24474, c0)).forceAllSolutions();
 			((Sexp)env.defineVariable(Keywords.z124479, MakeClosure(1, env, globals))).forceAllSolutions();
 			env.defineVariable(Keywords.z124489, MakeClosure(2, env, globals));
+			// A fourth closure is a second trans clause (SymbolFormClosure: one per language).
+			if (ClosureCount > 3)
+				env.defineVariable(Keywords.z124489, MakeClosure(3, env, globals));
 		}
 
 		public override Flowable match(Compound exp, Environment env, Globals globals)
@@ -106,6 +117,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		{
 			return new SymbolFormClosure(cid, env, globals);
 		}
+		protected override int ClosureCount { get { return 4; } }
 	}
 
 	public class DoForm : KeywordForm
@@ -130,6 +142,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			env.declareType(Keywords.m25080);
 			return Register(functor, new SetForm(functor, env, globals), env);
 		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new PrimitiveTypeClosure(cid, TypeNames.PERCENTvoid, env, globals);
+		}
 	}
 
 	public class AndForm : KeywordForm
@@ -139,6 +155,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		{
 			env.declareType(Keywords.m25080);
 			return Register(functor, new AndForm(functor, env, globals), env);
+		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new PrimitiveTypeClosure(cid, TypeNames.PERCENTchar, env, globals);
 		}
 	}
 
@@ -150,6 +170,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			env.declareType(Keywords.m25080);
 			return Register(functor, new OrForm(functor, env, globals), env);
 		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new PrimitiveTypeClosure(cid, TypeNames.PERCENTshort, env, globals);
+		}
 	}
 
 	public class UnlessForm : KeywordForm
@@ -159,6 +183,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		{
 			env.declareType(Keywords.m25080);
 			return Register(functor, new UnlessForm(functor, env, globals), env);
+		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new PrimitiveTypeClosure(cid, TypeNames.PERCENTlong, env, globals);
 		}
 	}
 
@@ -170,6 +198,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			env.declareType(Keywords.m25080);
 			return Register(functor, new CaseForm(functor, env, globals), env);
 		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new PrimitiveTypeClosure(cid, TypeNames.PERCENTfloat, env, globals);
+		}
 	}
 
 	public class LetStarForm : KeywordForm
@@ -179,6 +211,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		{
 			env.declareType(Keywords.m25080);
 			return Register(functor, new LetStarForm(functor, env, globals), env);
+		}
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new PrimitiveTypeClosure(cid, TypeNames.PERCENTnull_DASHtype, env, globals);
 		}
 	}
 
@@ -239,6 +275,51 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public override Flowable smatch(Sexp exp, Environment env, Globals globals)
 		{
 			return KStream.theEmptyStream;
+		}
+	}
+
+	/// <summary>
+	/// The three closures of a primitive type form whose own closure class is not in the sources,
+	/// written like BindingClosure with the trans target given: 0 (set-context-classification)
+	/// takes one argument and gives nil, 1 (set-parameters-list) stores its argument into
+	/// parameters-list, 2 (trans) takes the target language and gives the form's %-tag node.
+	/// </summary>
+	public class PrimitiveTypeClosure : ClosureAtom
+	{
+		private int closureid = 0;
+		private SymbolAtom target;
+		public PrimitiveTypeClosure(int cid, SymbolAtom target, Environment env, Globals globals) : base(env)
+		{
+			this.closureid = cid;
+			this.target = target;
+		}
+		public override Flowable apply(Compound args, Flowable exp, Globals globals)
+		{
+			Flowable result = null;
+			Flowable solref = KStream.theEmptyStream;
+			if (args != Compound.nil && args.cdr == Compound.nil)
+			{
+				switch (this.closureid)
+				{
+					case 2:
+						solref = PairFrame.nil;
+						result = this.env.lookupVariable(this.target).apply(Compound.nil, null, globals);
+						break;
+					case 1:
+						solref = PairFrame.nil;
+						result = this.env.setVariable(Keywords.z124437, args.car);
+						break;
+					case 0:
+						solref = PairFrame.nil;
+						result = Compound.nil;
+						break;
+				}
+			}
+			if (solref == KStream.theEmptyStream)
+				if (exp == Keywords.z125079) result = KStream.theEmptyStream;
+				else if (exp is SymbolAtom) result = exp;
+				else throw new UnknownErrorException(exp == null ? "Out of the language" : exp.ToString());
+			return result;
 		}
 	}
 }

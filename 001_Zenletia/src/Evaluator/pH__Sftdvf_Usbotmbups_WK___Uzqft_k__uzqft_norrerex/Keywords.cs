@@ -5,11 +5,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 {
 	/// <summary>
 	/// Symbols of this module that no other holder declares. A field's meaning is its string.
+	/// Spelled from the module's own name list (Evaluator/Types' Keywords holder) and the roles the
+	/// closures give them: the lone message argument of the ignore/store/trans closures (ids 0, 1,
+	/// 2) is what the rules send a type (set-context-classification with type-name, as the field
+	/// declarations do; trans with the target language, as -> does); the store's list starts as
+	/// (segment); the one form whose trans looks at the language is $byte (%byte or %sbyte, the one
+	/// primitive target that differs by language); trans answers the %-tag of the form's own type.
+	/// The other forms follow the order boolean, void, byte, char, short, int, long, float, double,
+	/// null-type, unresolved, which the code does not show. The two-element form (m25066, $array by
+	/// its shape) and the fields still named by their own number are not yet on a job's path.
 	/// </summary>
 	public partial class Keywords
 	{
-		public static SymbolAtom m24276 = SymbolTable.getSymbol("m24276");
-		public static SymbolAtom m24282 = SymbolTable.getSymbol("m24282");
+		public static SymbolAtom m24276 = SymbolTable.getSymbol("x");
+		public static SymbolAtom m24282 = SymbolTable.getSymbol("string?");
 		public static SymbolAtom m24296 = SymbolTable.getSymbol("m24296");
 		public static SymbolAtom m24300 = SymbolTable.getSymbol("m24300");
 		public static SymbolAtom m24304 = SymbolTable.getSymbol("m24304");
@@ -17,7 +26,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom m24312 = SymbolTable.getSymbol("m24312");
 		public static SymbolAtom m24316 = SymbolTable.getSymbol("m24316");
 		public static SymbolAtom m24320 = SymbolTable.getSymbol("m24320");
-		public static SymbolAtom m24340 = SymbolTable.getSymbol("m24340");
+		public static SymbolAtom m24340 = SymbolTable.getSymbol("vj-constant");
 		public static SymbolAtom m24346 = SymbolTable.getSymbol("m24346");
 		public static SymbolAtom m24348 = SymbolTable.getSymbol("m24348");
 		public static SymbolAtom m24350 = SymbolTable.getSymbol("m24350");
@@ -30,40 +39,40 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom m24364 = SymbolTable.getSymbol("m24364");
 		public static SymbolAtom m24366 = SymbolTable.getSymbol("m24366");
 		public static SymbolAtom m24368 = SymbolTable.getSymbol("m24368");
-		public static SymbolAtom m24400 = SymbolTable.getSymbol("m24400");
+		public static SymbolAtom m24400 = SymbolTable.getSymbol("vj-constant-expression");
 		public static SymbolAtom m24424 = SymbolTable.getSymbol("m24424");
 		public static SymbolAtom m24428 = SymbolTable.getSymbol("m24428");
 		public static SymbolAtom m24430 = SymbolTable.getSymbol("m24430");
 		public static SymbolAtom m24432 = SymbolTable.getSymbol("m24432");
 		public static SymbolAtom m24434 = SymbolTable.getSymbol("m24434");
 		public static SymbolAtom m24436 = SymbolTable.getSymbol("m24436");
-		public static SymbolAtom m24438 = SymbolTable.getSymbol("m24438");
+		public static SymbolAtom m24438 = SymbolTable.getSymbol("segment");
 		public static SymbolAtom m24442 = SymbolTable.getSymbol("m24442");
 		public static SymbolAtom m24446 = SymbolTable.getSymbol("m24446");
 		public static SymbolAtom m24454 = SymbolTable.getSymbol("m24454");
 		public static SymbolAtom m24460 = SymbolTable.getSymbol("m24460");
 		public static SymbolAtom m24466 = SymbolTable.getSymbol("m24466");
-		public static SymbolAtom m24474 = SymbolTable.getSymbol("m24474");
+		public static SymbolAtom m24474 = SymbolTable.getSymbol("set-context-classification");
 		public static SymbolAtom m24478 = SymbolTable.getSymbol("m24478");
 		public static SymbolAtom m24484 = SymbolTable.getSymbol("m24484");
 		public static SymbolAtom m24494 = SymbolTable.getSymbol("m24494");
-		public static SymbolAtom m24594 = SymbolTable.getSymbol("m24594");
-		public static SymbolAtom m24604 = SymbolTable.getSymbol("m24604");
-		public static SymbolAtom m24656 = SymbolTable.getSymbol("m24656");
-		public static SymbolAtom m24758 = SymbolTable.getSymbol("m24758");
-		public static SymbolAtom m24860 = SymbolTable.getSymbol("m24860");
-		public static SymbolAtom m24908 = SymbolTable.getSymbol("m24908");
-		public static SymbolAtom m24962 = SymbolTable.getSymbol("m24962");
-		public static SymbolAtom m25012 = SymbolTable.getSymbol("m25012");
+		public static SymbolAtom m24594 = SymbolTable.getSymbol("%byte");
+		public static SymbolAtom m24604 = SymbolTable.getSymbol("csharp");
+		public static SymbolAtom m24656 = SymbolTable.getSymbol("$char");
+		public static SymbolAtom m24758 = SymbolTable.getSymbol("$integer");
+		public static SymbolAtom m24860 = SymbolTable.getSymbol("$float");
+		public static SymbolAtom m24908 = SymbolTable.getSymbol("%double");
+		public static SymbolAtom m24962 = SymbolTable.getSymbol("$null-type");
+		public static SymbolAtom m25012 = SymbolTable.getSymbol("$unresolved");
 		public static SymbolAtom m25020 = SymbolTable.getSymbol("m25020");
 		public static SymbolAtom m25022 = SymbolTable.getSymbol("m25022");
 		public static SymbolAtom m25066 = SymbolTable.getSymbol("m25066");
 		public static SymbolAtom m25078 = SymbolTable.getSymbol("m25078");
-		public static SymbolAtom m25080 = SymbolTable.getSymbol("m25080");
-		public static SymbolAtom z124277 = SymbolTable.getSymbol("z124277");
-		public static SymbolAtom z124287 = SymbolTable.getSymbol("z124287");
+		public static SymbolAtom m25080 = SymbolTable.getSymbol("vj-type");
+		public static SymbolAtom z124277 = SymbolTable.getSymbol("number?");
+		public static SymbolAtom z124287 = SymbolTable.getSymbol("boolean?");
 		public static SymbolAtom z124293 = SymbolTable.getSymbol("z124293");
-		public static SymbolAtom z124323 = SymbolTable.getSymbol("z124323");
+		public static SymbolAtom z124323 = SymbolTable.getSymbol("$null");
 		public static SymbolAtom z124345 = SymbolTable.getSymbol("z124345");
 		public static SymbolAtom z124347 = SymbolTable.getSymbol("z124347");
 		public static SymbolAtom z124349 = SymbolTable.getSymbol("z124349");
@@ -82,26 +91,26 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom z124431 = SymbolTable.getSymbol("z124431");
 		public static SymbolAtom z124433 = SymbolTable.getSymbol("z124433");
 		public static SymbolAtom z124435 = SymbolTable.getSymbol("z124435");
-		public static SymbolAtom z124437 = SymbolTable.getSymbol("z124437");
+		public static SymbolAtom z124437 = SymbolTable.getSymbol("parameters-list");
 		public static SymbolAtom z124439 = SymbolTable.getSymbol("z124439");
 		public static SymbolAtom z124443 = SymbolTable.getSymbol("z124443");
 		public static SymbolAtom z124451 = SymbolTable.getSymbol("z124451");
 		public static SymbolAtom z124457 = SymbolTable.getSymbol("z124457");
 		public static SymbolAtom z124463 = SymbolTable.getSymbol("z124463");
 		public static SymbolAtom z124471 = SymbolTable.getSymbol("z124471");
-		public static SymbolAtom z124479 = SymbolTable.getSymbol("z124479");
+		public static SymbolAtom z124479 = SymbolTable.getSymbol("set-parameters-list");
 		public static SymbolAtom z124481 = SymbolTable.getSymbol("z124481");
-		public static SymbolAtom z124489 = SymbolTable.getSymbol("z124489");
-		public static SymbolAtom z124491 = SymbolTable.getSymbol("z124491");
-		public static SymbolAtom z124495 = SymbolTable.getSymbol("z124495");
-		public static SymbolAtom z124545 = SymbolTable.getSymbol("z124545");
-		public static SymbolAtom z124597 = SymbolTable.getSymbol("z124597");
-		public static SymbolAtom z124601 = SymbolTable.getSymbol("z124601");
-		public static SymbolAtom z124605 = SymbolTable.getSymbol("z124605");
-		public static SymbolAtom z124707 = SymbolTable.getSymbol("z124707");
-		public static SymbolAtom z124809 = SymbolTable.getSymbol("z124809");
-		public static SymbolAtom z124911 = SymbolTable.getSymbol("z124911");
-		public static SymbolAtom z125009 = SymbolTable.getSymbol("z125009");
+		public static SymbolAtom z124489 = SymbolTable.getSymbol("trans");
+		public static SymbolAtom z124491 = SymbolTable.getSymbol("%boolean");
+		public static SymbolAtom z124495 = SymbolTable.getSymbol("$boolean");
+		public static SymbolAtom z124545 = SymbolTable.getSymbol("$void");
+		public static SymbolAtom z124597 = SymbolTable.getSymbol("vb7");
+		public static SymbolAtom z124601 = SymbolTable.getSymbol("%sbyte");
+		public static SymbolAtom z124605 = SymbolTable.getSymbol("$byte");
+		public static SymbolAtom z124707 = SymbolTable.getSymbol("$short");
+		public static SymbolAtom z124809 = SymbolTable.getSymbol("$long");
+		public static SymbolAtom z124911 = SymbolTable.getSymbol("$double");
+		public static SymbolAtom z125009 = SymbolTable.getSymbol("%unresolved");
 		public static SymbolAtom z125021 = SymbolTable.getSymbol("z125021");
 		public static SymbolAtom z125079 = SymbolTable.getSymbol("callxoperator");
 	}
