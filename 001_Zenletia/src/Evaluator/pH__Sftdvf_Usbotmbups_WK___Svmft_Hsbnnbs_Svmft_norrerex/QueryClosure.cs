@@ -152,8 +152,9 @@ public class QueryClosure : ClosureAtom
 		// forceAllSolutions makes these side effects happen now rather than when a stream is read.
 		env.lookupVariable(SymbolCatalog.IsProfilingFlag).flatmap(new ifmethod_ (3628,3627,this,env, globals)).flatmap(new ifmethod_ (3630,3629,this,env, globals)).forceAllSolutions();
 		// The old and new names are recorded through SetInfo and evaluated in RenameVarEnv before
-		// Code runs, so the code sees the renaming.
-		env.lookupVariable(SymbolCatalog.Eval).apply(env.lookupVariable(SymbolCatalog.SetInfo).apply(env.lookupVariable(SymbolCatalog.OldName).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc,Compound.nil)),null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.RenameVarEnv).cross(Compound.consFunc,Compound.nil)),null, globals).forceAllSolutions();
+		// Code runs, so the code sees the renaming. set-info is defined only in RenameVarEnv: the
+		// symbol applied builds the (set-info ...) node that eval runs there.
+		env.lookupVariable(SymbolCatalog.Eval).apply(SymbolCatalog.SetInfo.apply(env.lookupVariable(SymbolCatalog.OldName).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc,Compound.nil)),null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.RenameVarEnv).cross(Compound.consFunc,Compound.nil)),null, globals).forceAllSolutions();
 		((Sexp)env.defineVariable(SymbolCatalog.Result, env.lookupVariable(SymbolCatalog.Eval).apply(env.lookupVariable(SymbolCatalog.Code).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.RenameVarEnv).cross(Compound.consFunc,Compound.nil)),null, globals))).forceAllSolutions();
 		env.lookupVariable(SymbolCatalog.IsProfilingFlag).flatmap(new ifmethod_ (3632,3631,this,env, globals)).flatmap(new ifmethod_ (3634,3633,this,env, globals)).forceAllSolutions();
 		return env.lookupVariable(SymbolCatalog.Result);

@@ -117,7 +117,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_bxu_dpogmjdut_norr
         public Flowable EvaluateBody(Environment env, Globals globals)
         {
             env.lookupVariable(KnownSymbols.IsProfilingSymbol).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(3506,3505,this,env,globals)).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(3508,3507,this,env,globals)).forceAllSolutions();
-            env.lookupVariable(KnownSymbols.EvalSymbol).apply(env.lookupVariable(KnownSymbols.SetInfoSymbol).apply(env.lookupVariable(KnownSymbols.HashTableSymbol).cross(Compound.consFunc, env.lookupVariable(KnownSymbols.GlobalSenderSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(KnownSymbols.ChangeUnitEnvSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).forceAllSolutions();
+            env.lookupVariable(KnownSymbols.EvalSymbol).apply(KnownSymbols.SetInfoSymbol.apply(env.lookupVariable(KnownSymbols.HashTableSymbol).cross(Compound.consFunc, env.lookupVariable(KnownSymbols.GlobalSenderSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(KnownSymbols.ChangeUnitEnvSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).forceAllSolutions();
             // Kept in ResultSymbol so the value survives the profiling step that follows and can
             // be returned afterwards.
             env.defineVariable(KnownSymbols.ResultSymbol, env.lookupVariable(KnownSymbols.EvalSymbol).apply(env.lookupVariable(KnownSymbols.UnitCodeSymbol).cross(Compound.consFunc, env.lookupVariable(KnownSymbols.ChangeUnitEnvSymbol).cross(Compound.consFunc, Compound.nil)), null, globals)).forceAllSolutions();

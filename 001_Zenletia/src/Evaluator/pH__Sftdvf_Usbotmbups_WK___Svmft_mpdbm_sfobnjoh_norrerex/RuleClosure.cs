@@ -56,8 +56,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_nor
 		}
 
 		public Flowable DefineRule(Environment env, Globals globals) {
-			env.lookupVariable(SpecialFormSymbols.EvalSymbol).apply(env.lookupVariable(SpecialFormSymbols.InitSymbol).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.SearchDeclAndRefEnv).cross(Compound.consFunc, Compound.nil)), null, globals).forceAllSolutions();
-			env.lookupVariable(SpecialFormSymbols.EvalSymbol).apply(env.lookupVariable(SpecialFormSymbols.SetInfoSymbol).apply(env.lookupVariable(SpecialFormSymbols.S1Symbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.IsUsedSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.SearchDeclAndRefEnv).cross(Compound.consFunc, Compound.nil)), null, globals).forceAllSolutions();
+			env.lookupVariable(SpecialFormSymbols.EvalSymbol).apply(SpecialFormSymbols.InitSymbol.apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.SearchDeclAndRefEnv).cross(Compound.consFunc, Compound.nil)), null, globals).forceAllSolutions();
+			env.lookupVariable(SpecialFormSymbols.EvalSymbol).apply(SpecialFormSymbols.SetInfoSymbol.apply(env.lookupVariable(SpecialFormSymbols.S1Symbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.IsUsedSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.SearchDeclAndRefEnv).cross(Compound.consFunc, Compound.nil)), null, globals).forceAllSolutions();
 			env.lookupVariable(SpecialFormSymbols.EvalSymbol).apply(env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.SearchDeclAndRefEnv).cross(Compound.consFunc, Compound.nil)), null, globals).forceAllSolutions();
 			return env.lookupVariable(SpecialFormSymbols.EvalSymbol).apply((new QuotedAtom(SpecialFormSymbols.FoundSymbol)).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.SearchDeclAndRefEnv).cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
