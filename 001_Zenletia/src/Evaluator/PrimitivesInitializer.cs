@@ -12,7 +12,8 @@ namespace Zenletia.Evaluator
     /// <summary>
     /// Binds the map lookup primitive under the name it gives itself, so scripts see it, and the
     /// constants that the rules compare with (the target languages vb7 and csharp, the context
-    /// classifications of a name, the maps' not-map answers), each to itself as the modules bind
+    /// classifications of a name, the maps' not-map answers, and the marker @, which rule bodies
+    /// force and drop), each to itself as the modules bind
     /// their own modes: no module that is loaded binds them, and the loaders read some of them.
     /// Each is bound once: other modules' loaders run this setup again on the same environment,
     /// and a second definition would be a second value of the name.
@@ -23,7 +24,7 @@ namespace Zenletia.Evaluator
       Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom mapName = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol(mapPrimitive.ToString());
       if (!env.isDefined(mapName))
         env.defineVariable(mapName, mapPrimitive).forceAllSolutions();
-      foreach (string constant in new string[] { "vb7", "csharp", "expression-name", "type-name", "constructor-name", "ambiguous-name", "method-name", "package-name", "not-map", "internal-not-map" })
+      foreach (string constant in new string[] { "vb7", "csharp", "expression-name", "type-name", "constructor-name", "ambiguous-name", "method-name", "package-name", "not-map", "internal-not-map", "@" })
       {
         Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom symbol = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol(constant);
         if (!env.isDefined(symbol))
