@@ -95,10 +95,12 @@ namespace Zenletia.Kablok.Runtime.matcher
         }
 
         /// <summary>The expression when it is well formed, a list (a typed expression gives its
-        /// expression), else null: the callers take what it answers as a compound.</summary>
+        /// expression, a segment value the list (segment elements...) that the rules match it as),
+        /// else null: the callers take what it answers as a compound.</summary>
         public static Sexp wfeCheckExpression(Sexp exp)
         {
             if (exp is TypedExpression) exp = exp.getExpression();
+            if (exp is SegmentAtom) exp = new Compound(SymbolTable.getSymbol("segment"), exp.segmentValue());
             return exp as Compound;
         }
     }
