@@ -19,6 +19,8 @@ namespace Zenletia.Kablok.Runtime.matcher
         {
             Frame frame = PairFrame.nil;
             if (args == null) args = Compound.nil;
+            // A match that starts from no environment (env null) starts from the program's.
+            if (env == null) env = Globals.actualglobals.THE_USER_ENVIRONMENT;
             if (pattern is SymbolAtom)
                 frame = frame.addBinding(new Binding((SymbolAtom)pattern, KStream.FromList(args)));
             else if (pattern is Compound)

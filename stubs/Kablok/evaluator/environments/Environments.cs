@@ -107,11 +107,20 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             return name != null && name.name.Length > 1 && (name.name[0] == '$' || name.name[0] == '%');
         }
 
+        /// <summary>A support or log entry (supp-…, logm-…): the maps hand it to add-support and the
+        /// log functions, whose last clause takes any value, and the front end's support manager and
+        /// migration log resolve it; one that no module defines stands for itself, as a tag does.</summary>
+        public static bool isEntry(SymbolAtom name)
+        {
+            return name != null && (name.name.StartsWith("supp-") || name.name.StartsWith("logm-"));
+        }
+
         /// <summary>Every value of the variable, newest definition first.</summary>
         public Flowable lookupVariable(SymbolAtom name)
         {
             Flowable v = find(name);
             if (isTag(name)) return v == null ? name : (Flowable)new TagClauses(name, v);
+            if (v == null && isEntry(name)) return name;
             if (v == null) throw new UndefinedVariableException(name == null ? "null" : name.name);
             return v;
         }
@@ -140,7 +149,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
                         Flowable d = defs[i];
                         s = KStream.Append(d, () => rest);
                     }
-                    return s;
+                    return new Clauses(s);
                 }
                 if (e.frame != null)
                 {
@@ -211,6 +220,21 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public Sexp optimize() { return this; }
 
         public override string ToString() { return "#<environment>"; }
+    }
+
+    /// <summary>The definitions of a name defined more than once as one function, so that a caller
+    /// that casts the looked-up value to a function gets one: its clauses, newest first, applied as
+    /// the clauses of any name are.</summary>
+    public sealed class Clauses : ClosureAtom
+    {
+        private readonly Flowable clauses;
+
+        public Clauses(Flowable clauses) { this.clauses = clauses; }
+
+        public override Flowable apply(Compound args, Flowable exp, Globals globals)
+        {
+            return Applier.applyAll(clauses, args, exp, globals);
+        }
     }
 
     /// <summary>A tag's definitions as one function: its clauses and then the tag itself, applied
