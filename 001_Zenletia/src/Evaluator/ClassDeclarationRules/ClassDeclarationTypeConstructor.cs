@@ -139,6 +139,9 @@ result = ((ClassDeclarationTypeConstructor)this).BindPatternVariables((Zenletia.
 			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.PatternClosure(1, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.PatternClosure(2, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.InsertParamSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.PatternClosure(3, env, globals)).forceAllSolutions();
+			// The statements AddVisualInitializationsSymbol appends to (ConditionalClosure 0 rebuilds
+			// the segment with the new ones at its end); each class starts with none.
+			env.defineVariable(SymbolCatalog.VisualInitializationsSymbol, env.lookupVariable(SymbolCatalog.SegmentSymbol).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.AddVisualInitializationsSymbol, new Zenletia.Evaluator.ConditionalClosure(0, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ConditionalClosure(1, env, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.ModifyConstructorsSymbol, new Zenletia.Evaluator.ConditionalClosure(2, env, globals)).forceAllSolutions();

@@ -494,6 +494,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_
             }
 
             {
+                // The flag that callers pass as RenameIfNeeded's optional last argument (bound to
+                // NoWarning as a segment), bound to itself as a marker value.
+                env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.NoWarning, Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.NoWarning).forceAllSolutions();
+                env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.TargetTypeToCastFunction, new Zenletia.Evaluator.TranslationRules.CastFunctionRules(env)).forceAllSolutions();
+            }
+
+            {
                 Zenletia.Kablok.Runtime.evaluator.streams.Flowable strm___83 = env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft_norrerex.SymbolCatalog.Wd, new Zenletia.Evaluator.TranslationRules.LogicClosure(3, env, globals));
                 strm___83.forceAllSolutions();
             }

@@ -35,6 +35,9 @@ namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_n
 			// forceAllSolutions makes the install run through every solution now, instead of
 			// leaving it to run lazily later.
 			RelationType.Install(TranslationSymbols.MethodDeclKeyword, env, globals).forceAllSolutions();
+			// The rules apply NotMapArrow to no arguments and match the node it heads
+			// (RuleClosure3.9); bound to itself, applied it builds that node, as a tag does.
+			env.defineVariable(TranslationSymbols.NotMapArrow, TranslationSymbols.NotMapArrow).forceAllSolutions();
 			return 1;
 		}
 		
