@@ -25,9 +25,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
             DefineAndSolve(env, globals).forceAllSolutions();
             // The statement-control object that the statement rules send their requests to
             // (add-pre-stats, add-log-instruction, apply-changes), made by its constructor
-            // StatementsControlRedirect; and the statement being translated, none before the first.
+            // StatementsControlRedirect.
             env.defineVariable(SymbolConstants.StatementsControl, env.lookupVariable(SymbolConstants.StatementsControlRedirect).apply(Compound.nil, null, globals)).forceAllSolutions();
-            env.defineVariable(SymbolConstants.CurrentStatement, Compound.nil).forceAllSolutions();
             return 1;
         }
 
