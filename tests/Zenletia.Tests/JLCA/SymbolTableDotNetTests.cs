@@ -18,6 +18,7 @@ namespace Zenletia.Tests.JLCA
             Assert.True(table.ImplementThis("System.Collections.ArrayList", "System.Collections.IList"));
             Assert.False(table.IsComClass("System.Data.DataSet"));
             Assert.Equal(1, table.IsInterface("System.Collections.IEnumerable"));
+            Assert.Equal("System.Xml.XmlDocument", table.GetClass("System.Xml.XmlDocument").GetCompleteName());
         }
 
         [Fact]

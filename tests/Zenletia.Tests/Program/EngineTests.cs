@@ -37,6 +37,24 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void AMigrationWithProfilingOnWritesTheProfilersResults()
+        {
+            string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(target);
+            string results = Path.Combine(System.Environment.CurrentDirectory, "profiling.txt");
+            File.Delete(results);
+            try
+            {
+                Engine engine = new Engine();
+                engine.Eval(File.ReadAllText(Example("host.kbl")));
+                engine.Eval("(set! *is-profiling?* #t)");
+                engine.Eval("(entry-point vb7 \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Notes\"))");
+                Assert.StartsWith("Total time: ", File.ReadAllText(results));
+            }
+            finally { Directory.Delete(target, true); File.Delete(results); }
+        }
+
+        [Fact]
         public void AnEvalThatFailsKeepsItsErrorForGetFatalErrorString()
         {
             Engine engine = new Engine();
