@@ -16,7 +16,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
         /// <summary>
         /// Module loader, as the other loaders: each step is forced before the next and 1 is
         /// returned. DefineGlobalVars defines the module's globals first. BuildArgumentList2 heads the type-name list (it ends in BuildArgumentList,
-        /// BuildArgumentList3, BuildSexpList and BuildList); DefineAndSolve then defines Result.
+        /// BuildArgumentList3, BuildSexpList and BuildList); DefineAndSolve then defines *string-type*.
         /// </summary>
         public override int initialize(Environment env, Globals globals)
         {
@@ -32,16 +32,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 
         /// <summary>
         /// Evaluates eagerly: each step calls forceAllSolutions, so its effects on env happen
-        /// before the next step reads from it. The value returned is whatever Result holds once
-        /// classification has run.
+        /// before the next step reads from it. Defines *string-type*, the java.lang.String type
+        /// that get-exp-type of a string literal reads (JLCA/Closures5 QueryClosure), and gives it
+        /// back once classification has run.
         /// </summary>
         public streams.Flowable DefineAndSolve(Environment env, Globals globals)
         {
-            ((Sexp)env.defineVariable(SymbolConstants.Result, (env.lookupVariable(SymbolConstants.IdMarker)).apply((((Sexp)MappingTable.JavaStringTypeName)).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null ,globals))).forceAllSolutions ();
-            // Must follow the definition of Result, because it looks Result up in env and passes
+            ((Sexp)env.defineVariable(SymbolConstants.StringType, (env.lookupVariable(SymbolConstants.IdMarker)).apply((((Sexp)MappingTable.JavaStringTypeName)).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null ,globals))).forceAllSolutions ();
+            // Must follow the definition of *string-type*, because it looks it up in env and passes
             // it as the executing context for classifying TypeName.
-            MUtils.theexecuting (new Compound ((Sexp)SymbolConstants.SetContextClassification, (Compound)Compound.nil), env.lookupVariable (SymbolConstants.Result)).apply ((env.lookupVariable (SymbolConstants.TypeName)).cross ((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).forceAllSolutions ();
-            return env.lookupVariable(SymbolConstants.Result);
+            MUtils.theexecuting (new Compound ((Sexp)SymbolConstants.SetContextClassification, (Compound)Compound.nil), env.lookupVariable (SymbolConstants.StringType)).apply ((env.lookupVariable (SymbolConstants.TypeName)).cross ((InternalFunction)Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).forceAllSolutions ();
+            return env.lookupVariable(SymbolConstants.StringType);
         }
 
     }

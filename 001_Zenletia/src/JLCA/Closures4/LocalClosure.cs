@@ -77,8 +77,9 @@ namespace Zenletia.JLCA.Closures4
 	}
 
 	/// <summary>
-	/// Trans of a $parenthesis expression (RecordTypeConstructor binds id 0). Its rules are not
-	/// known, so it has no clause: every call takes the no-match answer of the module's closures.
+	/// Trans of a $parenthesis expression (RecordTypeConstructor binds id 0): the enclosed
+	/// expression translated by -> inside the target's %paren node, the one name of the module's
+	/// holder that no rule reads (the precedence rules build and read %paren the same way).
 	/// </summary>
 	public class StreamClosure : ClosureAtom
 	{
@@ -91,6 +92,9 @@ namespace Zenletia.JLCA.Closures4
 
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
+			// 0 (trans): one argument, the target language; gives (%paren (-> expression)).
+			if (closureid == 0 && args != Compound.nil && args.cdr == Compound.nil)
+				return env.lookupVariable(SymbolNames.PercentParen).apply(env.lookupVariable(SymbolNames.Arrow).apply(env.lookupVariable(SymbolNames.Expression).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil), null, globals);
 			if (exp == SymbolNames.CallXOperator)
 				return KStream.theEmptyStream;
 			else if (exp is SymbolAtom)
