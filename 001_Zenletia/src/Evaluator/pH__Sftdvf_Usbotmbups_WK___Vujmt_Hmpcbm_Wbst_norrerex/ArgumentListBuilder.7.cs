@@ -13,14 +13,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// The module's globals, which no file of the first commit defines: the names SymbolConstants
 	/// holds that the rules read before any rule sets them. Each starts with the plainest value its
 	/// readers take: the class state and flags as the class-declaration rules reset them per class
-	/// (QueryClosure.2.cs); *current-method* and *current-statement* as the () the rules test with
+	/// (QueryClosure.2.cs); *current-package-name* as the "" a unit with no package sets (declarations
+	/// module RuleClosure.cs, case 616); *current-source-mapping-complete-name*,
+	/// *current-source-mapping-context-classification* and *current-map-complete-name-with-all-info*
+	/// as the "" outside any mapping (the map rule, JLCA/Evaluation/RuleClosure2.cs, saves them, sets
+	/// a complete name, a context token and a name string, and restores them); *current-method* and *current-statement* as the () the rules test with
 	/// null? and save and restore around a method or statement; the lists as segments (map-segment
 	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, which
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
 	/// *renaming-table* with (epair complete-name context) keys); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
-	/// sets; the type handles as the integer 0 that the symbol-table rules take for "no handle"
-	/// (they are set to st+get-type-handle-complete's answers when a migration starts).
+	/// sets; the type handles as -1, the rules' mark for a value not yet computed (MinusOne in
+	/// TypeDeclarer), until a compilation unit sets them to st+get-type-handle-complete's answers:
+	/// not the 0 the front end answers for a type it does not know, which the class rules would
+	/// take for java.applet.Applet when they compare a parent's handle with equal? (QueryClosure.13.cs).
 	/// </summary>
 	public partial class ArgumentListBuilder : FileBase
 	{
@@ -29,6 +35,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 		/// (AwtEventHandling/RuleClosure2.cs) and the class rules declare (QueryClosure.cs case 522).
 		/// </summary>
 		public static StringAtom GetModifiersVarName = new StringAtom("getModifiersVar");
+
+		/// <summary>A type handle not yet resolved.</summary>
+		public static IntegerAtom UnresolvedHandle = new IntegerAtom(-1L);
 
 		private static Flowable EmptySegment(Environment env, Globals globals) =>
 			env.lookupVariable(SymbolConstants.Segment).apply(Compound.nil, null, globals);
@@ -53,6 +62,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.CurrentClass, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentClassRef, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentClassName, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentPackageName, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentSourceMappingCompleteName, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentSourceMappingContextClassification, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentMapCompleteNameWithAllInfo, MappingTable.EmptyString)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MigratedClassName, MappingTable.EmptyString)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentSection, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentMethod, Compound.nil)).forceAllSolutions();
@@ -70,43 +83,43 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.AnonymousParam, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtGlobalGetModifierVar, GetModifiersVarName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtIncludeGetModifier, env.lookupVariable(SymbolConstants.Epair).apply(((Sexp)Globals.FALSE).cross(Compound.consFunc, ((Sexp)Globals.FALSE).cross(Compound.consFunc, Compound.nil)), null, globals))).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFrameHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFileDialogHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtContainerHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtComponentHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtButtonHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtMenuItemHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtTextFieldHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtListHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtCheckboxHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtCheckboxMenuItemHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtChoiceHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtTextComponentHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtTextAreaHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtWindowHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtAwtEventHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcCoreEnumHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsDxmediaBehaviorHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcUiAxhostHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcCoreEventHandlerHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcCoreEventHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsLangMulticastDelegateHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsDllCallbackHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextBodyTagSupportHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextTagSupportHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAppletAppletHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcUiFormHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcUiUsercontrolHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextBodyContentHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextBodyTagHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextIterationTagHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextTagHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaUtilIteratorHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaUtilEnumerationHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcCoreComponentHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaLangThreadHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaLangRunnableHandle, MappingTable.ZeroAtom)).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.JavaAwtScrollbarHandle, MappingTable.ZeroAtom)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFrameHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFileDialogHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtContainerHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtComponentHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtButtonHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtMenuItemHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtTextFieldHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtListHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtCheckboxHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtCheckboxMenuItemHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtChoiceHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtTextComponentHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtTextAreaHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtWindowHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtAwtEventHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcCoreEnumHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsDxmediaBehaviorHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcUiAxhostHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcCoreEventHandlerHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcCoreEventHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsLangMulticastDelegateHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsDllCallbackHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextBodyTagSupportHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextTagSupportHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAppletAppletHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcUiFormHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcUiUsercontrolHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextBodyContentHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextBodyTagHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextIterationTagHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaxServletJspTagextTagHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaUtilIteratorHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaUtilEnumerationHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComMsWfcCoreComponentHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaLangThreadHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaLangRunnableHandle, UnresolvedHandle)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.JavaAwtScrollbarHandle, UnresolvedHandle)).forceAllSolutions();
 		}
 	}
 }
