@@ -94,9 +94,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
     }
 
     /// <summary>
-    /// Holds closure 0 of RefCompleteNameInfo and closures 2 and 3 of ReplaceBaseFinalizeCall, as LibraryInitializer binds them. Their patterns are not known, so each id
-    /// answers like a sibling rule whose pattern did not match: no solution under CallXOperator,
-    /// so the other clauses of the same name are tried.
+    /// Holds closure 0 of RefCompleteNameInfo and closures 2 and 3 of ReplaceBaseFinalizeCall, as LibraryInitializer binds them. The patterns of ids 2 and 3 are not known, so they
+    /// answer like a sibling rule whose pattern did not match: no solution under CallXOperator,
+    /// so the other clauses of the same name are tried. Id 0, the only clause of
+    /// ref->complete-name-string-info, takes (complete-name ref) and answers the complete name:
+    /// the map rule (JLCA/Evaluation/RuleClosure2.cs) stores it as
+    /// *current-map-complete-name-with-all-info*, which the other map rule (RuleClosure.cs) sets to
+    /// a complete name string too.
     /// </summary>
     public class DefineStreamL : ClosureAtom
     {
@@ -107,6 +111,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
         }
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
+            if (closureid == 0 && args != Compound.nil && args.cdr != Compound.nil && ((Compound)args.cdr).cdr == Compound.nil)
+                return args.car;
             if (exp == LispSymbols.CallXOperator)
                 return KStream.theEmptyStream;
             if (exp is SymbolAtom)
