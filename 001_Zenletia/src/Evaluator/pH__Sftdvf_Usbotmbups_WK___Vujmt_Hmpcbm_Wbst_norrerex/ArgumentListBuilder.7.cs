@@ -56,6 +56,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.DontChangeToPropertyTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsCounter, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.RenamingTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.MapsUserTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsJspClass, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsServlet, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.ServletClass, MappingTable.EmptyString)).forceAllSolutions();
