@@ -12,7 +12,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom m50650 = SymbolTable.getSymbol("m50650");
 		public static SymbolAtom m50666 = SymbolTable.getSymbol("m50666");
 		public static SymbolAtom m50756 = SymbolTable.getSymbol("m50756");
-		public static SymbolAtom m50758 = SymbolTable.getSymbol("m50758");
+		/// <summary>
+		/// The .NET table's "not virtual" answer (IsVirtualMethod/IsVirtualProperty answer 1, 0 or -1); the
+		/// rule answers true, and its caller records the method as non-virtual, when the answer equals it.
+		/// </summary>
+		public static IntegerAtom m50758 = new IntegerAtom(0);
 		public static SymbolAtom m50784 = SymbolTable.getSymbol("m50784");
 		public static SymbolAtom m50808 = SymbolTable.getSymbol("m50808");
 		public static SymbolAtom m50854 = SymbolTable.getSymbol("m50854");
@@ -27,12 +31,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom m50950 = SymbolTable.getSymbol("m50950");
 		public static SymbolAtom m50958 = SymbolTable.getSymbol("m50958");
 		public static SymbolAtom m50996 = SymbolTable.getSymbol("m50996");
-		public static SymbolAtom m51038 = SymbolTable.getSymbol("m51038");
+		/// <summary>
+		/// Put before a class-typed parameter's name; the primitive type names below carry the same leading
+		/// space, so the parameters read " Type Type" after the method name.
+		/// </summary>
+		public static StringAtom m51038 = new StringAtom(" ");
 		public static SymbolAtom z150631 = SymbolTable.getSymbol("z150631");
 		public static SymbolAtom z150643 = SymbolTable.getSymbol("z150643");
 		public static SymbolAtom z150651 = SymbolTable.getSymbol("z150651");
 		public static SymbolAtom z150677 = SymbolTable.getSymbol("z150677");
-		public static SymbolAtom z150691 = SymbolTable.getSymbol("z150691");
+		/// <summary>
+		/// Joins class and member in the names this module builds: (string-append class "." name ...), as
+		/// IsVirtualMethod reads "Class.Method ParamType ...".
+		/// </summary>
+		public static StringAtom z150691 = new StringAtom(".");
 		public static SymbolAtom z150757 = SymbolTable.getSymbol("z150757");
 		public static SymbolAtom z150759 = SymbolTable.getSymbol("z150759");
 		public static SymbolAtom z150809 = SymbolTable.getSymbol("z150809");
@@ -43,16 +55,25 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z150901 = SymbolTable.getSymbol("z150901");
 		public static SymbolAtom z150905 = SymbolTable.getSymbol("z150905");
 		public static SymbolAtom z150949 = SymbolTable.getSymbol("z150949");
-		public static SymbolAtom z151055 = SymbolTable.getSymbol("z151055");
-		public static SymbolAtom z151057 = SymbolTable.getSymbol("z151057");
-		public static SymbolAtom z151059 = SymbolTable.getSymbol("z151059");
-		public static SymbolAtom z151061 = SymbolTable.getSymbol("z151061");
-		public static SymbolAtom z151063 = SymbolTable.getSymbol("z151063");
-		public static SymbolAtom z151065 = SymbolTable.getSymbol("z151065");
-		public static SymbolAtom z151067 = SymbolTable.getSymbol("z151067");
-		public static SymbolAtom z151069 = SymbolTable.getSymbol("z151069");
-		public static SymbolAtom z151071 = SymbolTable.getSymbol("z151071");
-		public static SymbolAtom z151073 = SymbolTable.getSymbol("z151073");
-		public static SymbolAtom z151083 = SymbolTable.getSymbol("z151083");
+		/// <summary>
+		/// A primitive parameter's .NET type name, with its leading space, answered for the primitive node
+		/// tested just before it (SymbolCatalog m51074 ... m51056); the same strings as the module's
+		/// System* constants.
+		/// </summary>
+		public static StringAtom z151055 = new StringAtom(" System.Void");	// %void
+		public static StringAtom z151057 = new StringAtom(" System.Single");	// %float
+		public static StringAtom z151059 = new StringAtom(" System.Double");	// %double
+		public static StringAtom z151061 = new StringAtom(" System.Char");	// %char
+		public static StringAtom z151063 = new StringAtom(" System.Boolean");	// %boolean
+		public static StringAtom z151065 = new StringAtom(" System.SByte");	// %sbyte
+		public static StringAtom z151067 = new StringAtom(" System.Byte");	// %byte
+		public static StringAtom z151069 = new StringAtom(" System.Int16");	// %short
+		public static StringAtom z151071 = new StringAtom(" System.Int64");	// %long
+		public static StringAtom z151073 = new StringAtom(" System.Int32");	// %integer
+		/// <summary>
+		/// The property marker the method-declaration rules pass (SharedAtoms.PropertyKeyword, "property");
+		/// the other marker, "method", asks IsVirtualMethod.
+		/// </summary>
+		public static StringAtom z151083 = new StringAtom("property");
 	}
 }

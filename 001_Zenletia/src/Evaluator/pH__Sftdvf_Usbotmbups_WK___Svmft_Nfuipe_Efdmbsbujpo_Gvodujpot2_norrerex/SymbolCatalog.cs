@@ -4,7 +4,10 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo_Gvodujpot2_norrerex
 {
 	/// <summary>
-	/// Symbols of this module. A field's meaning is its string.
+	/// Symbols of this module. A field's meaning is its string. The spelled ones on the path of
+	/// is-dotnet-non-virtual-method (TemplateClosure) are names that Evaluator/Symbols/SymbolCatalog.cs,
+	/// a spelled list of this module's names (with is-dotnet-non-virtual-method, *dotnet-symbol-table*,
+	/// get-left-side, %variable, ...), holds; the comment on each gives the role that picks it.
 	/// </summary>
 	public class SymbolCatalog
 	{
@@ -31,7 +34,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom m50720 = SymbolTable.getSymbol("m50720");
 		public static SymbolAtom m50722 = SymbolTable.getSymbol("m50722");
 		public static SymbolAtom m50724 = SymbolTable.getSymbol("m50724");
-		public static SymbolAtom m50730 = SymbolTable.getSymbol("m50730");
+		// closure 0 compares the table's 1/0/-1 answer with 0, closure 1 a parameter's type with a primitive node, ClosureDispatchAtom.2 a handle with 0.
+		public static SymbolAtom m50730 = SymbolTable.getSymbol("equal?");
 		public static SymbolAtom m50736 = SymbolTable.getSymbol("m50736");
 		public static SymbolAtom m50746 = SymbolTable.getSymbol("m50746");
 		public static SymbolAtom m50752 = SymbolTable.getSymbol("m50752");
@@ -48,7 +52,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom m50788 = SymbolTable.getSymbol("m50788");
 		public static SymbolAtom m50790 = SymbolTable.getSymbol("m50790");
 		public static SymbolAtom m50794 = SymbolTable.getSymbol("m50794");
-		public static SymbolAtom m50798 = SymbolTable.getSymbol("m50798");
+		// closure 1 matches a mapped parameter; the maps write new parameters as (%variable (%byval) (%var name) type).
+		public static SymbolAtom m50798 = SymbolTable.getSymbol("%variable");
 		public static SymbolAtom m50800 = SymbolTable.getSymbol("m50800");
 		public static SymbolAtom m50804 = SymbolTable.getSymbol("m50804");
 		public static SymbolAtom m50806 = SymbolTable.getSymbol("m50806");
@@ -77,21 +82,28 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom m50998 = SymbolTable.getSymbol("m50998");
 		public static SymbolAtom m51000 = SymbolTable.getSymbol("m51000");
 		public static SymbolAtom m51006 = SymbolTable.getSymbol("m51006");
-		public static SymbolAtom m51012 = SymbolTable.getSymbol("m51012");
-		public static SymbolAtom m51014 = SymbolTable.getSymbol("m51014");
+		// turns the left side (the source class name) into the migrated class name the .NET table knows (class-declaration functions, SpecialFormClosure 4).
+		public static SymbolAtom m51012 = SymbolTable.getSymbol("get-migrated-class-name");
+		// closure 0's second argument, the caller's NewMapName.
+		public static SymbolAtom m51014 = SymbolTable.getSymbol("dotnet-method-name");
 		public static SymbolAtom m51018 = SymbolTable.getSymbol("m51018");
-		public static SymbolAtom m51056 = SymbolTable.getSymbol("m51056");
-		public static SymbolAtom m51058 = SymbolTable.getSymbol("m51058");
-		public static SymbolAtom m51060 = SymbolTable.getSymbol("m51060");
-		public static SymbolAtom m51062 = SymbolTable.getSymbol("m51062");
-		public static SymbolAtom m51064 = SymbolTable.getSymbol("m51064");
-		public static SymbolAtom m51066 = SymbolTable.getSymbol("m51066");
-		public static SymbolAtom m51068 = SymbolTable.getSymbol("m51068");
-		public static SymbolAtom m51070 = SymbolTable.getSymbol("m51070");
-		public static SymbolAtom m51072 = SymbolTable.getSymbol("m51072");
-		public static SymbolAtom m51074 = SymbolTable.getSymbol("m51074");
-		public static SymbolAtom m51078 = SymbolTable.getSymbol("m51078");
-		public static SymbolAtom m51082 = SymbolTable.getSymbol("m51082");
+		// closure 1 compares a parameter's type with these ten nullary nodes (m51074 down to m51056) and
+		// answers the .NET name beside each in Builtins (z151073 down to z151055): the ten primitive tags
+		// of that list, each paired with the module's type-name constant of the same type.
+		public static SymbolAtom m51056 = SymbolTable.getSymbol("%void");
+		public static SymbolAtom m51058 = SymbolTable.getSymbol("%float");
+		public static SymbolAtom m51060 = SymbolTable.getSymbol("%double");
+		public static SymbolAtom m51062 = SymbolTable.getSymbol("%char");
+		public static SymbolAtom m51064 = SymbolTable.getSymbol("%boolean");
+		public static SymbolAtom m51066 = SymbolTable.getSymbol("%sbyte");
+		public static SymbolAtom m51068 = SymbolTable.getSymbol("%byte");
+		public static SymbolAtom m51070 = SymbolTable.getSymbol("%short");
+		public static SymbolAtom m51072 = SymbolTable.getSymbol("%long");
+		public static SymbolAtom m51074 = SymbolTable.getSymbol("%integer");
+		// closure 0's third argument, the caller's NewMapParams or an empty segment.
+		public static SymbolAtom m51078 = SymbolTable.getSymbol("dotnet-method-params");
+		// closure 0's fourth argument, the caller's "property"/"method" marker.
+		public static SymbolAtom m51082 = SymbolTable.getSymbol("property-or-method?");
 		public static SymbolAtom m51086 = SymbolTable.getSymbol("callxoperator");
 		public static SymbolAtom z150623 = SymbolTable.getSymbol("z150623");
 		public static SymbolAtom z150627 = SymbolTable.getSymbol("z150627");
@@ -104,7 +116,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z150683 = SymbolTable.getSymbol("z150683");
 		public static SymbolAtom z150685 = SymbolTable.getSymbol("z150685");
 		public static SymbolAtom z150687 = SymbolTable.getSymbol("z150687");
-		public static SymbolAtom z150689 = SymbolTable.getSymbol("z150689");
+		// closure 0 joins class, ".", method name and parameter texts into one name string (IsVirtualMethod reads "Class.Method ParamType ..."); the same call with "." in ClosureDispatchAtom.5/.8.
+		public static SymbolAtom z150689 = SymbolTable.getSymbol("string-append");
 		public static SymbolAtom z150693 = SymbolTable.getSymbol("z150693");
 		public static SymbolAtom z150697 = SymbolTable.getSymbol("z150697");
 		public static SymbolAtom z150701 = SymbolTable.getSymbol("z150701");
@@ -145,7 +158,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z150863 = SymbolTable.getSymbol("z150863");
 		public static SymbolAtom z150865 = SymbolTable.getSymbol("z150865");
 		public static SymbolAtom z150873 = SymbolTable.getSymbol("z150873");
-		public static SymbolAtom z150883 = SymbolTable.getSymbol("z150883");
+		// applied to (closure 1, the parameters); its result is appended, as the method-declaration rules' (map-segment closure Params) is.
+		public static SymbolAtom z150883 = SymbolTable.getSymbol("map-segment");
 		public static SymbolAtom z150885 = SymbolTable.getSymbol("z150885");
 		public static SymbolAtom z150889 = SymbolTable.getSymbol("z150889");
 		public static SymbolAtom z150891 = SymbolTable.getSymbol("z150891");
@@ -153,7 +167,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z150897 = SymbolTable.getSymbol("z150897");
 		public static SymbolAtom z150899 = SymbolTable.getSymbol("z150899");
 		public static SymbolAtom z150903 = SymbolTable.getSymbol("z150903");
-		public static SymbolAtom z150907 = SymbolTable.getSymbol("z150907");
+		// a class type in a mapped parameter, e.g. (%id "System.Object") in 003's maps; ClosureDispatchAtom.5 and .cs build (%id <string>) with it.
+		public static SymbolAtom z150907 = SymbolTable.getSymbol("%id");
 		public static SymbolAtom z150909 = SymbolTable.getSymbol("z150909");
 		public static SymbolAtom z150911 = SymbolTable.getSymbol("z150911");
 		public static SymbolAtom z150913 = SymbolTable.getSymbol("z150913");
@@ -166,15 +181,21 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z150993 = SymbolTable.getSymbol("z150993");
 		public static SymbolAtom z150995 = SymbolTable.getSymbol("z150995");
 		public static SymbolAtom z150997 = SymbolTable.getSymbol("z150997");
-		public static SymbolAtom z150999 = SymbolTable.getSymbol("z150999");
+		// applied to the method's complete name before "." and the method name, as RuleClosure2's (get-left-side (st+get-complete-name handle)) "." name.
+		public static SymbolAtom z150999 = SymbolTable.getSymbol("get-left-side");
 		public static SymbolAtom z151001 = SymbolTable.getSymbol("z151001");
 		public static SymbolAtom z151005 = SymbolTable.getSymbol("z151005");
-		public static SymbolAtom z151009 = SymbolTable.getSymbol("z151009");
-		public static SymbolAtom z151011 = SymbolTable.getSymbol("z151011");
-		public static SymbolAtom z151013 = SymbolTable.getSymbol("z151013");
-		public static SymbolAtom z151023 = SymbolTable.getSymbol("z151023");
+		// its one caller (method declaration RuleClosure2.ProcessSequence) passes four arguments as this closure binds them and records the method as non-virtual when it answers true.
+		public static SymbolAtom z151009 = SymbolTable.getSymbol("is-dotnet-non-virtual-method");
+		// the name string closure 0 builds and hands to IsVirtualMethod/IsVirtualProperty.
+		public static SymbolAtom z151011 = SymbolTable.getSymbol("dotnet-complete-method-name");
+		// closure 0's first argument, the caller's CompleteName (st+get-complete-name of the method handle).
+		public static SymbolAtom z151013 = SymbolTable.getSymbol("java-method-name");
+		// the parameter's name part in (%variable mods (%var name) type).
+		public static SymbolAtom z151023 = SymbolTable.getSymbol("%var");
 		public static SymbolAtom z151035 = SymbolTable.getSymbol("z151035");
-		public static SymbolAtom z151043 = SymbolTable.getSymbol("z151043");
+		// closure 1 binds a parameter's type to it and compares it with the primitive type nodes.
+		public static SymbolAtom z151043 = SymbolTable.getSymbol("dotnet-primitive");
 		public static SymbolAtom z151079 = SymbolTable.getSymbol("*dotnet-symbol-table*");
 	}
 }
