@@ -5,6 +5,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 {
 	/// <summary>
 	/// Symbols of this module that no other holder declares. A field's meaning is its string.
+	/// The module's own name list is TypeOperators/m18558.cs. z118615..z118641 are the literals,
+	/// in order, of ConditionClosure's operator-head test: the %-operators of the precedence
+	/// rules' JoinClosure2 list with %+ (z118615, also the $+ trans head) first. A type
+	/// constructor's tag is the $-form of the %-tag its trans builds: SingletonRelation m19148
+	/// $> (%>), ReversePairRelation m19164 $== (%==), PairRelation z119187 $!= (%!=), each with
+	/// the calc-type store ($boolean); their trans takes the one language of the name list,
+	/// csharp (m18678), and sends -> (m18586, z119161) to both operands.
 	/// </summary>
 	public partial class Symbols
 	{
@@ -45,7 +52,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom NewListSymbol = SymbolTable.getSymbol("NewListSymbol");
 		public static SymbolAtom ObjectSymbol = SymbolTable.getSymbol("ObjectSymbol");
 		public static SymbolAtom OuterSymbol = SymbolTable.getSymbol("OuterSymbol");
-		public static SymbolAtom PairRelationSymbol = SymbolTable.getSymbol("PairRelationSymbol");
+		public static SymbolAtom PairRelationSymbol = SymbolTable.getSymbol("$!=");
 		public static SymbolAtom PairSymbol = SymbolTable.getSymbol("type-exp?");
 		public static SymbolAtom PairTypeSymbol = SymbolTable.getSymbol("PairTypeSymbol");
 		public static SymbolAtom ProductSymbol = SymbolTable.getSymbol("self");
@@ -56,12 +63,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom ResolveSymbol = SymbolTable.getSymbol("ResolveSymbol");
 		public static SymbolAtom RestSymbol = SymbolTable.getSymbol("$bit-or");
 		public static SymbolAtom ResultSymbol = SymbolTable.getSymbol("result");
-		public static SymbolAtom ReversePairSymbol = SymbolTable.getSymbol("ReversePairSymbol");
+		public static SymbolAtom ReversePairSymbol = SymbolTable.getSymbol("$==");
 		public static SymbolAtom RuleSymbol = SymbolTable.getSymbol("RuleSymbol");
 		public static SymbolAtom SelectSymbol = SymbolTable.getSymbol("SelectSymbol");
 		public static SymbolAtom SingleFunctorSymbol = SymbolTable.getSymbol("SingleFunctorSymbol");
 		public static SymbolAtom SingleTypeSymbol = SymbolTable.getSymbol("SingleTypeSymbol");
-		public static SymbolAtom SingletonSymbol = SymbolTable.getSymbol("SingletonSymbol");
+		public static SymbolAtom SingletonSymbol = SymbolTable.getSymbol("$>");
 		public static SymbolAtom TailSymbol = SymbolTable.getSymbol("right-side");
 		public static SymbolAtom TargetSymbol = SymbolTable.getSymbol("target");
 		public static SymbolAtom TypeIdSymbol = SymbolTable.getSymbol("TypeIdSymbol");
@@ -83,7 +90,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom m18574 = SymbolTable.getSymbol("m18574");
 		public static SymbolAtom m18578 = SymbolTable.getSymbol("m18578");
 		public static SymbolAtom m18584 = SymbolTable.getSymbol("m18584");
-		public static SymbolAtom m18586 = SymbolTable.getSymbol("m18586");
+		public static SymbolAtom m18586 = SymbolTable.getSymbol("->");
 		public static SymbolAtom m18588 = SymbolTable.getSymbol("m18588");
 		public static SymbolAtom m18590 = SymbolTable.getSymbol("m18590");
 		public static SymbolAtom m18592 = SymbolTable.getSymbol("m18592");
@@ -91,21 +98,21 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom m18600 = SymbolTable.getSymbol("m18600");
 		public static SymbolAtom m18602 = SymbolTable.getSymbol("m18602");
 		public static SymbolAtom m18604 = SymbolTable.getSymbol("m18604");
-		public static SymbolAtom m18616 = SymbolTable.getSymbol("m18616");
-		public static SymbolAtom m18618 = SymbolTable.getSymbol("m18618");
-		public static SymbolAtom m18620 = SymbolTable.getSymbol("m18620");
-		public static SymbolAtom m18622 = SymbolTable.getSymbol("m18622");
-		public static SymbolAtom m18624 = SymbolTable.getSymbol("m18624");
-		public static SymbolAtom m18626 = SymbolTable.getSymbol("m18626");
-		public static SymbolAtom m18628 = SymbolTable.getSymbol("m18628");
-		public static SymbolAtom m18630 = SymbolTable.getSymbol("m18630");
-		public static SymbolAtom m18632 = SymbolTable.getSymbol("m18632");
-		public static SymbolAtom m18634 = SymbolTable.getSymbol("m18634");
-		public static SymbolAtom m18636 = SymbolTable.getSymbol("m18636");
-		public static SymbolAtom m18638 = SymbolTable.getSymbol("m18638");
-		public static SymbolAtom m18640 = SymbolTable.getSymbol("m18640");
+		public static SymbolAtom m18616 = SymbolTable.getSymbol("%-");
+		public static SymbolAtom m18618 = SymbolTable.getSymbol("%<<");
+		public static SymbolAtom m18620 = SymbolTable.getSymbol("%>=");
+		public static SymbolAtom m18622 = SymbolTable.getSymbol("%>");
+		public static SymbolAtom m18624 = SymbolTable.getSymbol("%!=");
+		public static SymbolAtom m18626 = SymbolTable.getSymbol("%bit-and");
+		public static SymbolAtom m18628 = SymbolTable.getSymbol("%bit-or");
+		public static SymbolAtom m18630 = SymbolTable.getSymbol("%or");
+		public static SymbolAtom m18632 = SymbolTable.getSymbol("%bit-or=");
+		public static SymbolAtom m18634 = SymbolTable.getSymbol("%bit-and=");
+		public static SymbolAtom m18636 = SymbolTable.getSymbol("%<<=");
+		public static SymbolAtom m18638 = SymbolTable.getSymbol("%+=");
+		public static SymbolAtom m18640 = SymbolTable.getSymbol("%*=");
 		public static SymbolAtom m18672 = SymbolTable.getSymbol("m18672");
-		public static SymbolAtom m18678 = SymbolTable.getSymbol("m18678");
+		public static SymbolAtom m18678 = SymbolTable.getSymbol("csharp");
 		public static SymbolAtom m18698 = SymbolTable.getSymbol("m18698");
 		public static SymbolAtom m18760 = SymbolTable.getSymbol("m18760");
 		public static SymbolAtom m18778 = SymbolTable.getSymbol("m18778");
@@ -117,9 +124,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom m18840 = SymbolTable.getSymbol("m18840");
 		public static SymbolAtom m18856 = SymbolTable.getSymbol("m18856");
 		public static SymbolAtom m18860 = SymbolTable.getSymbol("m18860");
-		public static SymbolAtom m18872 = SymbolTable.getSymbol("m18872");
-		public static SymbolAtom m19148 = SymbolTable.getSymbol("m19148");
-		public static SymbolAtom m19164 = SymbolTable.getSymbol("m19164");
+		public static SymbolAtom m18872 = SymbolTable.getSymbol("$boolean");
+		public static SymbolAtom m19148 = SymbolTable.getSymbol("$>");
+		public static SymbolAtom m19164 = SymbolTable.getSymbol("$==");
 		public static SymbolAtom z118571 = SymbolTable.getSymbol("z118571");
 		public static SymbolAtom z118577 = SymbolTable.getSymbol("z118577");
 		public static SymbolAtom z118583 = SymbolTable.getSymbol("z118583");
@@ -132,20 +139,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom z118603 = SymbolTable.getSymbol("z118603");
 		public static SymbolAtom z118607 = SymbolTable.getSymbol("z118607");
 		public static SymbolAtom z118611 = SymbolTable.getSymbol("z118611");
-		public static SymbolAtom z118615 = SymbolTable.getSymbol("z118615");
-		public static SymbolAtom z118617 = SymbolTable.getSymbol("z118617");
-		public static SymbolAtom z118619 = SymbolTable.getSymbol("z118619");
-		public static SymbolAtom z118621 = SymbolTable.getSymbol("z118621");
-		public static SymbolAtom z118623 = SymbolTable.getSymbol("z118623");
-		public static SymbolAtom z118625 = SymbolTable.getSymbol("z118625");
-		public static SymbolAtom z118627 = SymbolTable.getSymbol("z118627");
-		public static SymbolAtom z118629 = SymbolTable.getSymbol("z118629");
-		public static SymbolAtom z118631 = SymbolTable.getSymbol("z118631");
-		public static SymbolAtom z118633 = SymbolTable.getSymbol("z118633");
-		public static SymbolAtom z118635 = SymbolTable.getSymbol("z118635");
-		public static SymbolAtom z118637 = SymbolTable.getSymbol("z118637");
-		public static SymbolAtom z118639 = SymbolTable.getSymbol("z118639");
-		public static SymbolAtom z118641 = SymbolTable.getSymbol("z118641");
+		public static SymbolAtom z118615 = SymbolTable.getSymbol("%+");
+		public static SymbolAtom z118617 = SymbolTable.getSymbol("%>>");
+		public static SymbolAtom z118619 = SymbolTable.getSymbol("%is");
+		public static SymbolAtom z118621 = SymbolTable.getSymbol("%<=");
+		public static SymbolAtom z118623 = SymbolTable.getSymbol("%<");
+		public static SymbolAtom z118625 = SymbolTable.getSymbol("%==");
+		public static SymbolAtom z118627 = SymbolTable.getSymbol("%bit-xor");
+		public static SymbolAtom z118629 = SymbolTable.getSymbol("%and");
+		public static SymbolAtom z118631 = SymbolTable.getSymbol("%?");
+		public static SymbolAtom z118633 = SymbolTable.getSymbol("%bit-xor=");
+		public static SymbolAtom z118635 = SymbolTable.getSymbol("%>>=");
+		public static SymbolAtom z118637 = SymbolTable.getSymbol("%-=");
+		public static SymbolAtom z118639 = SymbolTable.getSymbol("%/=");
+		public static SymbolAtom z118641 = SymbolTable.getSymbol("%=");
 		public static SymbolAtom z118763 = SymbolTable.getSymbol("z118763");
 		public static SymbolAtom z118781 = SymbolTable.getSymbol("z118781");
 		public static SymbolAtom z118799 = SymbolTable.getSymbol("z118799");
@@ -154,8 +161,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom z118819 = SymbolTable.getSymbol("z118819");
 		public static SymbolAtom z118837 = SymbolTable.getSymbol("z118837");
 		public static SymbolAtom z118855 = SymbolTable.getSymbol("z118855");
-		public static SymbolAtom z119161 = SymbolTable.getSymbol("z119161");
-		public static SymbolAtom z119187 = SymbolTable.getSymbol("z119187");
+		public static SymbolAtom z119161 = SymbolTable.getSymbol("->");
+		public static SymbolAtom z119187 = SymbolTable.getSymbol("$!=");
 		public static SymbolAtom KindSymbol = SymbolTable.getSymbol("KindSymbol");
 	}
 }
