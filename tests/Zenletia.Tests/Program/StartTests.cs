@@ -16,7 +16,7 @@ namespace Zenletia.Tests.Program
             "awt-scrollbar-like-class-field", "clean-current-class-global-vars", "$instance-block", "group-decls",
             "$method-decl", "Rules", "$com-struct", "access-private", "${}", "numeric-string-ci-compare-aux",
             "base-type", "$catch", "try-to-contract-op", "$call", "$new", "$null-statement", "$switch", "vj-constant",
-            ">>advance-control", "get-type", "-type-of?", ">>statements-control", "QueryRule0", "result",
+            ">>advance-control", "get-type", "-type-of?", ">>statements-control", "QueryRule0", "*string-type*",
             "find-default-values", "maps-add-pre-stats", "%pos++", "*rename-var-env*", "*awt-change-unit-env*",
             "double-last-name", "use-gotos-for-cases-vb", "*new-var-counters-local*", "$array-access", "m43552",
             "*find-volatiles-env*", "listeners-table", "process-listeners", "add-attribute-to-properties",

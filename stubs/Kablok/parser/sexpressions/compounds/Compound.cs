@@ -106,13 +106,16 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
         /// <summary>The function of consFunc.</summary>
         public sealed class LOACons : ConsFunction { }
 
-        /// <summary>The function of appendFunc.</summary>
+        /// <summary>The function of appendFunc: a segment or a list is spliced in; a node (a list
+        /// headed by a tag, as (%implements ...), which the class rules append where an empty
+        /// segment stands for none) and any other value are one element.</summary>
         public sealed class LOAppend : InternalFunction
         {
             public override Flowable combine(Sexp x, Sexp y)
             {
                 Compound rest = y as Compound ?? nil;
                 if (x == nil || x == null) return rest;
+                if (x is Compound && ((Compound)x).car is SymbolAtom && Zenletia.Kablok.Runtime.evaluator.environments.Environment.isTag((SymbolAtom)((Compound)x).car)) return new Compound(x, rest);
                 if (x is Compound || x is SegmentAtom) return append(x.segmentValue(), rest);
                 return new Compound(x, rest);
             }
