@@ -19,7 +19,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
 	/// *renaming-table* with (epair complete-name context) keys); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
-	/// sets; the type handles as the integer 0 that the symbol-table rules take for "no handle"
+	/// sets; *inside-flow-control-statement* as the #f outside any if or loop, and
+	/// *current-iterative-structure* as the () outside any loop, which the flow-control rules save,
+	/// set (#t, the loop itself) and restore (…gmpx_dpouspm…/ProgramClosure.cs, SolverClosure.cs),
+	/// and *flow-control-stats-stack* as the segment a loop pushes on (cons-segment) and pops
+	/// (segment-rest);
+	/// the type handles as the integer 0 that the symbol-table rules take for "no handle"
 	/// (they are set to st+get-type-handle-complete's answers when a migration starts).
 	/// </summary>
 	public partial class ArgumentListBuilder : FileBase
@@ -59,6 +64,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.CurrentStatement, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InsideFunction, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InsideInterface, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.InsideFlowControlStatement, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentIterativeStructure, Compound.nil)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.FlowControlStatsStack, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InnerClassStack, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InnerClassStackComplete, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InstanceBlocks, EmptySegment(env, globals))).forceAllSolutions();

@@ -106,14 +106,16 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
         /// <summary>The function of consFunc.</summary>
         public sealed class LOACons : ConsFunction { }
 
-        /// <summary>The function of appendFunc.</summary>
+        /// <summary>The function of appendFunc: a segment's elements are spliced, any other value
+        /// (a node such as (%return), which a rule's branch gives where the other gives a segment)
+        /// is one element.</summary>
         public sealed class LOAppend : InternalFunction
         {
             public override Flowable combine(Sexp x, Sexp y)
             {
                 Compound rest = y as Compound ?? nil;
                 if (x == nil || x == null) return rest;
-                if (x is Compound || x is SegmentAtom) return append(x.segmentValue(), rest);
+                if (x is SegmentAtom) return append(x.segmentValue(), rest);
                 return new Compound(x, rest);
             }
         }
