@@ -24,7 +24,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// *renaming-table* with (epair complete-name context) keys, as on *maps-user-table*; gethash on
 	/// *sealed-classes* with a .NET class name: none listed); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
-	/// sets; the type handles as -1, the rules' mark for a value not yet computed (MinusOne in
+	/// sets; *inside-flow-control-statement* as the #f outside any if or loop, and
+	/// *current-iterative-structure* as the () outside any loop, which the flow-control rules save,
+	/// set (#t, the loop itself) and restore (…gmpx_dpouspm…/ProgramClosure.cs, SolverClosure.cs),
+	/// and *flow-control-stats-stack* as the segment a loop pushes on (cons-segment) and pops
+	/// (segment-rest);
+	/// the type handles as -1, the rules' mark for a value not yet computed (MinusOne in
 	/// TypeDeclarer), until a compilation unit sets them to st+get-type-handle-complete's answers:
 	/// not the 0 the front end answers for a type it does not know, which the class rules would
 	/// take for java.applet.Applet when they compare a parent's handle with equal? (QueryClosure.13.cs).
@@ -75,6 +80,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.CurrentStatement, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InsideFunction, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InsideInterface, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.InsideFlowControlStatement, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentIterativeStructure, Compound.nil)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.FlowControlStatsStack, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InnerClassStack, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InnerClassStackComplete, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InstanceBlocks, EmptySegment(env, globals))).forceAllSolutions();
