@@ -13,6 +13,7 @@ namespace Zenletia.Evaluator.Grammar
 {
 	using Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex;
 	using SymbolCatalog = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex.SymbolCatalog;
+	using ConditionalClosure = Zenletia.Evaluator.Rewriting.ConditionalClosure;
 /// <summary>
 /// Sets up a fresh environment for the grammar. It pairs each grammar symbol with either the symbol
 /// itself, a handler built from an index and the shared env and globals, or, for ConstantArray,

@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_qsfdfefodf_svmft_norrerex
 {
 	using OperatorSymbols = Zenletia.Evaluator.OperatorRules.OperatorSymbols;
+	using RuleClosure2 = Zenletia.Evaluator.Rules.RuleClosure2;
 	/// <summary>
 	/// Loads the operator library into an evaluation environment. Every operator symbol is first
 	/// bound to itself. Then fourteen precedence levels bind rule closures to those symbols, and a
