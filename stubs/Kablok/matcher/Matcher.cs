@@ -21,8 +21,10 @@ namespace Zenletia.Kablok.Runtime.matcher
             if (args == null) args = Compound.nil;
             // A match that starts from no environment (env null) starts from the program's.
             if (env == null) env = Globals.actualglobals.THE_USER_ENVIRONMENT;
+            // One argument is bound as itself (a value is a stream of one), as the maps that cast
+            // the pattern variable to Sexp take it.
             if (pattern is SymbolAtom)
-                frame = frame.addBinding(new Binding((SymbolAtom)pattern, KStream.FromList(args)));
+                frame = frame.addBinding(new Binding((SymbolAtom)pattern, args != Compound.nil && args.cdr == Compound.nil ? (Flowable)args.car : KStream.FromList(args)));
             else if (pattern is Compound)
             {
                 Compound p = (Compound)pattern, a = args;
