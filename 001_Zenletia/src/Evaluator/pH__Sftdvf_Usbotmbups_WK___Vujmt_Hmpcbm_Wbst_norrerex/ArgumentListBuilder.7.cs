@@ -13,11 +13,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// The module's globals, which no file of the first commit defines: the names SymbolConstants
 	/// holds that the rules read before any rule sets them. Each starts with the plainest value its
 	/// readers take: the class state and flags as the class-declaration rules reset them per class
-	/// (QueryClosure.2.cs); *current-method* and *current-statement* as the () the rules test with
+	/// (QueryClosure.2.cs), *current-source-mapping-complete-name*, -context-classification and
+	/// *current-map-complete-name-with-all-info* as the "", () and "" the map rules save and restore
+	/// around a mapping (JLCA/Evaluation/RuleClosure2.cs);
+	/// *current-method* and *current-statement* as the () the rules test with
 	/// null? and save and restore around a method or statement; the lists as segments (map-segment
 	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, which
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
-	/// *renaming-table* with (epair complete-name context) keys); *awt-include-getmodifier* as the
+	/// *renaming-table* with (epair complete-name context) keys, on *references-spec* with complete names); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
 	/// sets; the type handles as the integer 0 that the symbol-table rules take for "no handle"
 	/// (they are set to st+get-type-handle-complete's answers when a migration starts).
@@ -46,6 +49,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.PropertiesConflicts, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.DontChangeToPropertyTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsCounter, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ReferencesSpec, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.RenamingTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsJspClass, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsServlet, Globals.FALSE)).forceAllSolutions();
@@ -54,6 +58,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.CurrentClassRef, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentClassName, MappingTable.EmptyString)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MigratedClassName, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentSourceMappingCompleteName, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentSourceMappingContextClassification, Compound.nil)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentMapCompleteNameWithAllInfo, MappingTable.EmptyString)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentSection, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentMethod, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentStatement, Compound.nil)).forceAllSolutions();
