@@ -94,9 +94,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
     }
 
     /// <summary>
-    /// Holds closure 0 of RefCompleteNameInfo and closures 2 and 3 of ReplaceBaseFinalizeCall, as LibraryInitializer binds them. Their patterns are not known, so each id
-    /// answers like a sibling rule whose pattern did not match: no solution under CallXOperator,
-    /// so the other clauses of the same name are tried.
+    /// Holds closure 0 of RefCompleteNameInfo and closures 2 and 3 of ReplaceBaseFinalizeCall, as LibraryInitializer binds them. Their patterns are not known, so ids 2 and 3
+    /// answer like a sibling rule whose pattern did not match: no solution under CallXOperator,
+    /// so the other clauses of the same name are tried. Id 0, (ref->complete-name-string-info
+    /// complete-name ref), answers the complete name: its one caller (JLCA/Evaluation/RuleClosure2.cs)
+    /// only sets *current-map-complete-name-with-all-info* with it for the warnings printed while
+    /// a map runs, as the AWT event rules set the same context to a name text.
     /// </summary>
     public class DefineStreamL : ClosureAtom
     {
@@ -107,6 +110,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
         }
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
+            if (closureid == 0 && args != Compound.nil && args.cdr != Compound.nil && args.cdr.cdr == Compound.nil)
+                return args.car;
             if (exp == LispSymbols.CallXOperator)
                 return KStream.theEmptyStream;
             if (exp is SymbolAtom)

@@ -20,7 +20,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// null? and save and restore around a method or statement; the lists as segments (map-segment
 	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, which
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
-	/// *renaming-table* with (epair complete-name context) keys, on *references-spec* with complete names); *awt-include-getmodifier* as the
+	/// *renaming-table* with (epair complete-name context) keys, on *references-spec* with complete names, on
+	/// *maps-user-table* with the same keys as *renaming-table*); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
 	/// sets; the type handles as the integer 0 that the symbol-table rules take for "no handle"
 	/// (they are set to st+get-type-handle-complete's answers when a migration starts).
@@ -50,6 +51,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.DontChangeToPropertyTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsCounter, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.ReferencesSpec, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.MapsUserTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.RenamingTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsJspClass, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsServlet, Globals.FALSE)).forceAllSolutions();

@@ -824,13 +824,14 @@ namespace Zenletia.JLCA.Evaluation
 		}
 		
 		/// <summary>
-		/// Looks up the member's classified name in MapsUserTable. A miss (nil) yields nil without
+		/// Looks up the (epair complete-name classification) key in MapsUserTable, as the translation
+		/// rules key *renaming-table* (TranslationRules/LogicClosure.cs). A miss (nil) yields nil without
 		/// any warning. A hit binds MapFunction, applies it to Expression and returns whatever
 		/// WriteDebug passes on.
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable ResolveOperator(Environment env, Globals globals)
 		{
-			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp y = env.lookupVariable(Symbols.Gethash).apply(env.lookupVariable(Symbols.CompleteName).apply(MUtils.theexecuting(new Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound(Symbols.ContextClassification, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), env.lookupVariable(Symbols.Ref)).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Symbols.MapsUserTable).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).getHead();
+			Zenletia.Kablok.Runtime.parser.sexpressions.Sexp y = env.lookupVariable(Symbols.Gethash).apply(env.lookupVariable(Symbols.Epair).apply(env.lookupVariable(Symbols.CompleteName).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, MUtils.theexecuting(new Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound(Symbols.ContextClassification, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), env.lookupVariable(Symbols.Ref)).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(Symbols.MapsUserTable).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).getHead();
 
 			Flowable method_Result__Returned = null;
 			Frame newFrame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
