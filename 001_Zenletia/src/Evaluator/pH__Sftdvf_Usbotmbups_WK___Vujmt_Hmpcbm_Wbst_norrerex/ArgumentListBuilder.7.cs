@@ -21,7 +21,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// null? and save and restore around a method or statement; the lists as segments (map-segment
 	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, which
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
-	/// *renaming-table* with (epair complete-name context) keys, as on *maps-user-table*; gethash on
+	/// *renaming-table* with (epair complete-name context) keys, as on *maps-user-table*, on *references-spec* with complete names; gethash on
 	/// *sealed-classes* with a .NET class name: none listed); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
 	/// sets; *inside-flow-control-statement* as the #f outside any if or loop, and
@@ -61,8 +61,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.PropertiesConflicts, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.DontChangeToPropertyTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsCounter, EmptyTable(env, globals))).forceAllSolutions();
-			((Sexp)env.defineVariable(SymbolConstants.RenamingTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ReferencesSpec, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsUserTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.RenamingTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.SealedClasses, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsJspClass, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsServlet, Globals.FALSE)).forceAllSolutions();
