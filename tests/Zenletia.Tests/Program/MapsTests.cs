@@ -11,7 +11,7 @@ namespace Zenletia.Tests.Program
     public class MapsTests
     {
         [Fact]
-        public void GetMapFindsMapsOfTwoAssembliesAndNilForAnUnknownClass()
+        public void GetMapFindsMapsOfThreeAssembliesAndNilForAnUnknownClass()
         {
             mainclass program = new mainclass();
             program.initialize();
@@ -28,6 +28,8 @@ namespace Zenletia.Tests.Program
                 Assert.Equal("(%array-access \"f\" 2)", program.evaluate("((get-map \"java.text.FieldPosition.getField\") ($call ($dot \"f\" \"getField\")))").ToString());
                 Assert.Equal("\"v\"", program.evaluate("((get-map \"com.ms.com.Variant.getObject\") ($call ($dot \"v\" \"getObject\")))").ToString());
                 Assert.Equal("(%array-access \"f\" 2)", program.evaluate("((utils-get-map \"java.text.FieldPosition.getField\") ($call ($dot \"f\" \"getField\")))").ToString());
+                // 008: a Win32 structure's constructor becomes a new of the support class's twin.
+                Assert.Equal("(%new (%call (%dot (%id \"Support\") \"GENERIC_MAPPING\") (%param)))", program.evaluate("((utils-get-map \"com_ms_win32_GENERIC_MAPPING_GENERIC_MAPPING\") ($call ($dot \"x\" \"GENERIC_MAPPING\")))").ToString());
                 Assert.Equal("()", program.evaluate("(get-map \"no.such.Class\")").ToString());
                 Assert.Equal("\"NOMAP\"", program.evaluate("(utils-get-map \"no.such.Class\")").ToString());
             }
