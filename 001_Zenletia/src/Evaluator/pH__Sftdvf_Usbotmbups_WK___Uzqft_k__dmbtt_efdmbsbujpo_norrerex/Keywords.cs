@@ -59,14 +59,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 		/// rename-extends-callback-class appends to the parent's name.
 		/// </summary>
 		public static StringAtom NameSuffix = ClassDeclaration.Keywords.ClassSuffix;
-		public static SymbolAtom NegatedKeyword = SymbolTable.getSymbol("NegatedKeyword");
+		/// <summary>
+		/// TypeHandleName, OtherKeyword and NegatedKeyword: the three classes whose subclasses the
+		/// class rules take for servlets (QueryClosure.6 ExecuteQueryChain, in this order), as the
+		/// field declarations ask the same inherits? chain of javax.servlet.Servlet, GenericServlet
+		/// and HttpDummyBase (…gjfme_efdmbsbujpot… AmbClosureAtom.cs, AmbClosureAtom.3.cs).
+		/// </summary>
+		public static StringAtom NegatedKeyword = new StringAtom("javax.servlet.HttpDummyBase");
 		public static SymbolAtom NestingLimit = SymbolTable.getSymbol("NestingLimit");
 		public static SymbolAtom NewVarPrefix = SymbolTable.getSymbol("NewVarPrefix");
 		public static StringAtom NextMethodName = ClassDeclaration.Keywords.NextElement;
 		public static SymbolAtom NotUnitKeyword = SymbolTable.getSymbol("NotUnitKeyword");
 		public static StringAtom ObjectTypeName = new StringAtom("System.Object");
 		public static SymbolAtom OrUnitKeyword = SymbolTable.getSymbol("OrUnitKeyword");
-		public static SymbolAtom OtherKeyword = SymbolTable.getSymbol("OtherKeyword");
+		public static StringAtom OtherKeyword = ClassDeclaration.Keywords.JavaxServletGenericServlet;
 		public static SymbolAtom PackageNameToMatch = SymbolTable.getSymbol("PackageNameToMatch");
 		public static SymbolAtom PatternKeyword = SymbolTable.getSymbol("PatternKeyword");
 		public static SymbolAtom ProfilerBlockName = SymbolTable.getSymbol("ProfilerBlockName");
@@ -90,7 +96,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 		public static SymbolAtom ThirdBaseTypeName = SymbolTable.getSymbol("ThirdBaseTypeName");
 		public static SymbolAtom ThreadRunnableKeyword = SymbolTable.getSymbol("ThreadRunnableKeyword");
 		public static SymbolAtom TrueLiteral = SymbolTable.getSymbol("%true");
-		public static SymbolAtom TypeHandleName = SymbolTable.getSymbol("TypeHandleName");
+		public static StringAtom TypeHandleName = ClassDeclaration.Keywords.JavaxServletServlet;
 		public static StringAtom m7694 = new StringAtom(".");
 		public static StringAtom m7696 = new StringAtom("");
 		public static SymbolAtom m7954 = SymbolTable.getSymbol("m7954");
