@@ -36,6 +36,29 @@ namespace Zenletia.Tests.Program
             finally { Directory.Delete(target, true); }
         }
 
+        /// <summary>Runs entry-point on one file of examples/src/ and answers its translation.</summary>
+        static string Migrate(string name, Engine engine)
+        {
+            string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(target);
+            try
+            {
+                engine.Eval(File.ReadAllText(Example("host.kbl")));
+                engine.Eval("(entry-point vb7 \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"" + name + "\"))");
+                Assert.Null(engine.GetFatalErrorString());
+                return File.ReadAllText(Path.Combine(target, name + ".pl"));
+            }
+            finally { Directory.Delete(target, true); }
+        }
+
+        [Fact]
+        public void AClassTranslatesWithItsModifiersParentAndInterface()
+        {
+            // public final class Counter extends Base implements Shape
+            Assert.Equal("[(%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\")) (%embedded-comments []))]",
+                Migrate("Counter", new Engine()));
+        }
+
         [Fact]
         public void AMigrationWithProfilingOnWritesTheProfilersResults()
         {
