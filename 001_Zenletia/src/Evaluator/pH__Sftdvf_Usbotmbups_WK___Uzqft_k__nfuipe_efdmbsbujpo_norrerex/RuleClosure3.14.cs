@@ -297,7 +297,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
                 case 1:
                     matches = MatchArguments(args, env, globals);
                     if (!ReferenceEquals(matches, KStream.theEmptyStream))
-                        result = EvaluateBody(env.adjoin((Frame)(object)matches.getHead()), globals);
+                        result = TranslateMethodDeclaration(env.adjoin((Frame)(object)matches.getHead()), globals);
                     break;
                 case 0:
                     matches = MatchAllElements(args, env, globals);

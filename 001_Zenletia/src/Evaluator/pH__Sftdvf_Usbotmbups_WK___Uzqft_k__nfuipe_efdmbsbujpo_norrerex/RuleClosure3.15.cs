@@ -8,19 +8,21 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex
 {
+	using TranslationSymbols = Zenletia.Evaluator.MethodDeclaration.TranslationSymbols;
+
 	/// <summary>
 	/// Methods of RuleClosure3 that the other pieces call and no piece declares; written in the
 	/// plainest form of their siblings.
 	/// </summary>
 	public partial class RuleClosure3 : ClosureAtom
 	{
-		// Closure 1 (Trans): one argument, bound to Params as BindSingleArgument binds it.
-		public Flowable MatchArguments(Compound exp, Environment env, Globals globals) => BindSingleArgument(exp, env, globals);
-
-		// The translated body of the declaration; its rule is not known.
-		public Flowable EvaluateResult(Environment env, Globals globals)
+		// Closure 1 (Trans): its one argument, the target language, bound to Tl as the class
+		// declaration's trans binds it (the generic trans rule applies it to the target language).
+		public Flowable MatchArguments(Compound exp, Environment env, Globals globals)
 		{
-			return Compound.nil;
+			if (exp != Compound.nil && exp.cdr == Compound.nil)
+				return PairFrame.nil.addBinding(new Binding(TranslationSymbols.Tl, (Flowable)exp.car));
+			return KStream.theEmptyStream;
 		}
 		// Branches 1148/1147 of the InsideInterface test.
 		public Flowable EvaluateThenBranch(Environment env, Globals globals)

@@ -81,7 +81,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 			env.lookupVariable(TranslationSymbols.IsNullSymbol).apply(env.lookupVariable(TranslationSymbols.TheMapFunc).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(1214, 1213, this, env, globals)).forceAllSolutions();
 			((Sexp)env.defineVariable(TranslationSymbols.CurrentClassHandle, MUtils.theexecuting(new Compound((Sexp)TranslationSymbols.GetHandle, (Compound)Compound.nil), env.lookupVariable(TranslationSymbols.CurrentClassRef)).apply((Compound)Compound.nil, null, globals))).forceAllSolutions();
 			((Sexp)new RuleClosure3(6, env, globals)).apply((Compound)Compound.nil, null, globals).forceAllSolutions();
-			((Sexp)env.defineVariable(TranslationSymbols.Result, EvaluateResult(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(TranslationSymbols.Result, EvaluateQuery2(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(TranslationSymbols.MarkedResult, env.lookupVariable(TranslationSymbols.AwtMethodInside).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(1270, 1269, this, env, globals)))).forceAllSolutions();
 			// The flag is reset only after MarkedResult has read it, so the next declaration
 			// starts with the flag false. Moving this line above the MarkedResult definition would

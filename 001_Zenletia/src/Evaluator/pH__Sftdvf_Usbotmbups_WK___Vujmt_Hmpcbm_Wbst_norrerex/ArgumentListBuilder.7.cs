@@ -15,11 +15,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// readers take: the class state and flags as the class-declaration rules reset them per class
 	/// (QueryClosure.2.cs); *current-method* and *current-statement* as the () the rules test with
 	/// null? and save and restore around a method or statement; the lists as segments (map-segment
-	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, which
+	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, *com-parameters* that the COM rules set to (segment) or
+	/// a method's params, which
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
-	/// *renaming-table* with (epair complete-name context) keys); *awt-include-getmodifier* as the
+	/// *renaming-table* with (epair complete-name context) keys; puthash on *method-modifiers-table*,
+	/// *property-table* and *map-to-non-virtual-methods* in the method-declaration rules); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
-	/// sets; the type handles as the integer 0 that the symbol-table rules take for "no handle"
+	/// sets; *awt-method-inside* as the #f the method translation resets it to; the type handles as the integer 0 that the symbol-table rules take for "no handle"
 	/// (they are set to st+get-type-handle-complete's answers when a migration starts).
 	/// </summary>
 	public partial class ArgumentListBuilder : FileBase
@@ -45,6 +47,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.MethodModifiersConflicts, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.PropertiesConflicts, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.DontChangeToPropertyTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.MethodModifiersTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.PropertyTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.MapToNonVirtualMethods, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsCounter, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.RenamingTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsJspClass, Globals.FALSE)).forceAllSolutions();
@@ -67,7 +72,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.PropertyDeclarations, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.StaticFieldContainer, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.VolatileVars, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComParameters, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AnonymousParam, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.AwtMethodInside, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtGlobalGetModifierVar, GetModifiersVarName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtIncludeGetModifier, env.lookupVariable(SymbolConstants.Epair).apply(((Sexp)Globals.FALSE).cross(Compound.consFunc, ((Sexp)Globals.FALSE).cross(Compound.consFunc, Compound.nil)), null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFrameHandle, MappingTable.ZeroAtom)).forceAllSolutions();

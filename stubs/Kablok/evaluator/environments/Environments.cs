@@ -174,7 +174,8 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
 
         public Flowable defineVariable(Sexp name, Flowable value) { return defineVariable(((Variable)name).symbol(), value); }
 
-        /// <summary>Gives the variable a new value where it is bound, or defines it at the top when it is bound nowhere.</summary>
+        /// <summary>Gives the variable a new value where it is bound, or defines it at the top when it is bound nowhere;
+        /// answers the value (the rules' cached slots answer their getter with it, e.g. get-handle's (set! handle (calc-handle))).</summary>
         public Flowable setVariable(SymbolAtom name, Flowable value)
         {
             value = value ?? Compound.nil;
@@ -185,16 +186,16 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
                 {
                     defs.Clear();
                     defs.Add(value);
-                    return name;
+                    return value;
                 }
                 if (e.frame != null)
                 {
                     Binding b = e.frame.getBinding(name);
-                    if (b != null) { b.value = value; return name; }
+                    if (b != null) { b.value = value; return value; }
                 }
-                if (e.parent == null) return e.defineVariable(name, value);
+                if (e.parent == null) { e.defineVariable(name, value); return value; }
             }
-            return name;
+            return value;
         }
 
         public Flowable setVariable(string name, Flowable value) { return setVariable(SymbolTable.getSymbol(name), value); }
