@@ -33,6 +33,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 	/// event counterpart (RuleClosure 1014, for methods without the delegate modifier): a method
 	/// caught as an event's add or remove method gives an empty temp block (1020); for the same
 	/// reason it answers #f.
+	/// 4 is-property-candidate? (name-char-codes flag), asked by the method pre-process of a name
+	/// longer than three characters (RuleClosure2 1098) before the property records are made
+	/// (1104): as no accessor is caught as a property (2), no name is a candidate: it answers #f.
 	/// Thin evidence: nothing in the repository shows these functions' own rules.
 	/// </summary>
 	public class MethodRulesClosure : ClosureAtom
@@ -65,7 +68,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 
 		/// <summary>
 		/// 0 binds the parent class handle, name and params (four arguments, the first not
-		/// bound); 1 to 3 take any arguments. A failed match ends as in the module's other closures.
+		/// bound); 1 to 4 take any arguments. A failed match ends as in the module's other closures.
 		/// </summary>
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
@@ -86,6 +89,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 					break;
 				case 2:
 				case 3:
+				case 4:
 					frames = PairFrame.nil;
 					result = Globals.FALSE;
 					break;

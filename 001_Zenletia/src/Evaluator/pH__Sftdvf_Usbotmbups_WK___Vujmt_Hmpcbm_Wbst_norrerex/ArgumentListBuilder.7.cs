@@ -19,7 +19,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// a method's params, which
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
 	/// *renaming-table* with (epair complete-name context) keys; puthash on *method-modifiers-table*,
-	/// *property-table* and *map-to-non-virtual-methods* in the method-declaration rules); *awt-include-getmodifier* as the
+	/// *property-table* and *map-to-non-virtual-methods* in the method-declaration rules, on
+	/// *awt-special-methods* in the invocation rules); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
 	/// sets; *awt-method-inside* as the #f the method translation resets it to; the type handles as the integer 0 that the symbol-table rules take for "no handle"
 	/// (they are set to st+get-type-handle-complete's answers when a migration starts).
@@ -31,6 +32,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 		/// (AwtEventHandling/RuleClosure2.cs) and the class rules declare (QueryClosure.cs case 522).
 		/// </summary>
 		public static StringAtom GetModifiersVarName = new StringAtom("getModifiersVar");
+
+		/// <summary>
+		/// Name of the sender parameter that the AWT event methods pass on (*global-sender*, as the
+		/// %id of a %param in the invocation rules), the "sender" of the code-behind and applet
+		/// rules' event handlers.
+		/// </summary>
+		public static StringAtom GlobalSenderName = new StringAtom("sender");
 
 		private static Flowable EmptySegment(Environment env, Globals globals) =>
 			env.lookupVariable(SymbolConstants.Segment).apply(Compound.nil, null, globals);
@@ -50,6 +58,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.MethodModifiersTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.PropertyTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapToNonVirtualMethods, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.AwtSpecialMethods, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsCounter, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.RenamingTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsJspClass, Globals.FALSE)).forceAllSolutions();
@@ -75,6 +84,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.ComParameters, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AnonymousParam, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtMethodInside, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.GlobalSender, GlobalSenderName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtGlobalGetModifierVar, GetModifiersVarName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtIncludeGetModifier, env.lookupVariable(SymbolConstants.Epair).apply(((Sexp)Globals.FALSE).cross(Compound.consFunc, ((Sexp)Globals.FALSE).cross(Compound.consFunc, Compound.nil)), null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFrameHandle, MappingTable.ZeroAtom)).forceAllSolutions();

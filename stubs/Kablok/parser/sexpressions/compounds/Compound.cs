@@ -106,14 +106,15 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
         /// <summary>The function of consFunc.</summary>
         public sealed class LOACons : ConsFunction { }
 
-        /// <summary>The function of appendFunc.</summary>
+        /// <summary>The function of appendFunc: splices a segment; any other value is added as one
+        /// element (the statement rules append "the statement or nothing", a node or an empty segment).</summary>
         public sealed class LOAppend : InternalFunction
         {
             public override Flowable combine(Sexp x, Sexp y)
             {
                 Compound rest = y as Compound ?? nil;
                 if (x == nil || x == null) return rest;
-                if (x is Compound || x is SegmentAtom) return append(x.segmentValue(), rest);
+                if (x is SegmentAtom) return append(x.segmentValue(), rest);
                 return new Compound(x, rest);
             }
         }
