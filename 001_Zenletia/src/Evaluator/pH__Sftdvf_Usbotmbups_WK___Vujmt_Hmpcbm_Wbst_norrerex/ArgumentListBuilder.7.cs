@@ -19,12 +19,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// as the "" outside any mapping (the map rule, JLCA/Evaluation/RuleClosure2.cs, saves them, sets
 	/// a complete name, a context token and a name string, and restores them); *current-method* and *current-statement* as the () the rules test with
 	/// null? and save and restore around a method or statement; the lists as segments (map-segment
-	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, which
+	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, *com-parameters* that the COM rules set to (segment) or
+	/// a method's params, which
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
 	/// *renaming-table* with (epair complete-name context) keys, as on *maps-user-table*, on *references-spec* with complete names; gethash on
-	/// *sealed-classes* with a .NET class name: none listed); *awt-include-getmodifier* as the
+	/// *sealed-classes* with a .NET class name: none listed; puthash on *method-modifiers-table*,
+	/// *property-table* and *map-to-non-virtual-methods* in the method-declaration rules, on
+	/// *awt-special-methods* in the invocation rules); *awt-include-getmodifier* as the
 	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
-	/// sets; *inside-flow-control-statement* as the #f outside any if or loop, and
+	/// sets; *awt-method-inside* as the #f the method translation resets it to;
+	/// *inside-flow-control-statement* as the #f outside any if or loop, and
 	/// *current-iterative-structure* as the () outside any loop, which the flow-control rules save,
 	/// set (#t, the loop itself) and restore (…gmpx_dpouspm…/ProgramClosure.cs, SolverClosure.cs),
 	/// and *flow-control-stats-stack* as the segment a loop pushes on (cons-segment) and pops
@@ -44,6 +48,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 
 		/// <summary>A type handle not yet resolved.</summary>
 		public static IntegerAtom UnresolvedHandle = new IntegerAtom(-1L);
+		/// <summary>
+		/// Name of the sender parameter that the AWT event methods pass on (*global-sender*, as the
+		/// %id of a %param in the invocation rules), the "sender" of the code-behind and applet
+		/// rules' event handlers.
+		/// </summary>
+		public static StringAtom GlobalSenderName = new StringAtom("sender");
 
 		private static Flowable EmptySegment(Environment env, Globals globals) =>
 			env.lookupVariable(SymbolConstants.Segment).apply(Compound.nil, null, globals);
@@ -60,6 +70,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.MethodModifiersConflicts, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.PropertiesConflicts, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.DontChangeToPropertyTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.MethodModifiersTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.PropertyTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.MapToNonVirtualMethods, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.AwtSpecialMethods, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsCounter, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.ReferencesSpec, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MapsUserTable, EmptyTable(env, globals))).forceAllSolutions();
@@ -92,7 +106,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.PropertyDeclarations, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.StaticFieldContainer, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.VolatileVars, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ComParameters, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AnonymousParam, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.AwtMethodInside, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.GlobalSender, GlobalSenderName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtGlobalGetModifierVar, GetModifiersVarName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtIncludeGetModifier, env.lookupVariable(SymbolConstants.Epair).apply(((Sexp)Globals.FALSE).cross(Compound.consFunc, ((Sexp)Globals.FALSE).cross(Compound.consFunc, Compound.nil)), null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFrameHandle, UnresolvedHandle)).forceAllSolutions();
