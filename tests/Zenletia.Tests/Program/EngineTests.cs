@@ -52,10 +52,12 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
-        public void AClassTranslatesWithItsModifiersParentAndInterface()
+        public void AClassTranslatesWithItsModifiersParentInterfaceAndMethod()
         {
-            // public final class Counter extends Base implements Shape
-            Assert.Equal("[(%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\")) (%embedded-comments []))]",
+            // public final class Counter extends Base implements Shape { public int size() { if (true) return 1; else return 0; } }
+            Assert.Equal("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\"))"
+                + " (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return 1)) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments []))"
+                + " (%embedded-comments [])))]",
                 Migrate("Counter", new Engine()));
         }
 
