@@ -1,0 +1,58 @@
+using System.IO;
+using Xunit;
+using Zenletia.Evaluator;
+
+namespace Zenletia.Tests.Program
+{
+    /// <summary>The translation operator -> on the nodes of a parse tree, in the started program with
+    /// the front end's stand-in, for the target language vb7 and for csharp.</summary>
+    public class TranslationTests
+    {
+        static mainclass Started()
+        {
+            mainclass program = new mainclass();
+            program.initialize();
+            program.evaluate(File.ReadAllText(EngineTests.Example("host.kbl")));
+            program.evaluate("(define *st+manager* (csymboltablemanager-instance 1))");
+            return program;
+        }
+
+        static string Translate(mainclass program, string text)
+        {
+            return program.evaluate(text).ToString();
+        }
+
+        [Fact]
+        public void AModifierTranslatesByItsContextAndTheTargetLanguage()
+        {
+            mainclass program = Started();
+            Assert.Equal("(%notinheritable)", Translate(program, "(-> ($final) 'class)"));
+            Assert.Equal("(%notoverridable)", Translate(program, "(-> ($final) 'method)"));
+            Assert.Equal("(%readonly)", Translate(program, "(-> ($final) 'field)"));
+            Assert.Equal("(%mustinherit)", Translate(program, "(-> ($abstract) 'class)"));
+            program.evaluate("(set! *target-language* 'csharp)");
+            Assert.Equal("(%sealed)", Translate(program, "(-> ($final) 'class)"));
+        }
+
+        [Fact]
+        public void LiteralsTranslateByTheTargetLanguage()
+        {
+            mainclass program = Started();
+            Assert.Equal("(%nothing)", Translate(program, "(-> ($null))"));
+            Assert.Equal("(%char-literal #\\a)", Translate(program, "(-> ($char-value #\\a))"));
+            Assert.Equal("(%paren (%true))", Translate(program, "(-> ($parenthesis #t))"));
+            program.evaluate("(set! *target-language* 'csharp)");
+            Assert.Equal("(%null)", Translate(program, "(-> ($null))"));
+        }
+
+        [Fact]
+        public void StatementsOfABlockTranslateWithTheirBranchesAndBodies()
+        {
+            mainclass program = Started();
+            Assert.Equal("(%seq (%if (%true) (%seq (%return)) (%seq (%return 1)) (%embedded-comments [] [] [])))",
+                Translate(program, "(-> ($block ($if #t ($block ($return)) ($block ($return 1)))))"));
+            Assert.Equal("(%seq (%while (%false) (%seq (%return 0)) (%embedded-comments [] [])))",
+                Translate(program, "(-> ($block ($while #f ($block ($return 0)))))"));
+        }
+    }
+}
