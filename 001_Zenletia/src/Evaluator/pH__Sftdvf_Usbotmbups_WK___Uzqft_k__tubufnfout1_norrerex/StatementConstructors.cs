@@ -52,7 +52,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 	}
 
 	/// <summary>
-	/// Closure of StatementFormConstructor: id 0 is PreProcess, id 1 is Trans.
+	/// Closure of StatementFormConstructor: id 0 is PreProcess, id 1 is Trans, id 2 the Trans of a
+	/// form whose arguments are expressions (each translated with -> first).
 	/// </summary>
 	public class StatementFormClosure : ClosureAtom
 	{
@@ -76,6 +77,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 					{
 						test_exp = PairFrame.nil;
 						result = env.lookupVariable(marker).apply(env.lookupVariable(TransformSymbols.Rest).cross(Compound.appendFunc, Compound.nil), null, globals);
+					}
+					else test_exp = KStream.theEmptyStream;
+					break;
+				case 2:
+					if (args != Compound.nil && args.cdr == Compound.nil)
+					{
+						test_exp = PairFrame.nil;
+						result = env.lookupVariable(marker).apply(env.lookupVariable(TransformSymbols.MapSegment).apply(env.lookupVariable(TransformSymbols.Arrow).cross(Compound.consFunc, env.lookupVariable(TransformSymbols.Rest).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.appendFunc, Compound.nil), null, globals);
 					}
 					else test_exp = KStream.theEmptyStream;
 					break;
@@ -192,9 +201,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 		}
 	}
 
+	/// <summary>
+	/// ($return) or ($return value): the value is an expression, so Trans translates it (closure 2),
+	/// as the class-declaration rules build (%return (%id ...)) and $pos++ translates its operand.
+	/// </summary>
 	public class ReturnConstructor : StatementFormConstructor
 	{
 		public ReturnConstructor(SymbolAtom f, Environment e, Globals g) : base(f, TransformSymbols.VjControlStatement, TransformSymbols.PercentReturn, -1, e, g) { }
+		public override void execbody(Environment env, Globals globals)
+		{
+			env.defineVariable(TransformSymbols.PreProcess, new StatementFormClosure(0, TransformSymbols.PercentReturn, env, globals));
+			env.defineVariable(TransformSymbols.Trans, new StatementFormClosure(2, TransformSymbols.PercentReturn, env, globals));
+		}
 		public static Flowable DefineReturn(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(TransformSymbols.VjControlStatement);

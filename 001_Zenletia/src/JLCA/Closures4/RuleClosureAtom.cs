@@ -139,6 +139,24 @@ namespace Zenletia.JLCA.Closures4 {
 			} else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 		}
 		/// <summary>
+		/// MatchSingleElement for Vb7: the trans of $generated-cast under vb7 (closure 4). No file
+		/// defined it; force-type, the one maker of $generated-cast (used by the assignment rule
+		/// for any language), reached it under vb7 and stopped. Written from the C# trans beside it,
+		/// whose casts come out as %cast or %generated-cast-cs (a C#-only form).
+		/// </summary>
+		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleVb7Element(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
+			if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && (object)exp.cdr == (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) {
+				if (!exp.car.equalp(SymbolNames.Vb7)) if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(SymbolNames.Vb7)) return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
+				return Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
+			} else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
+		}
+		/// <summary>
+		/// The vb7 trans of $generated-cast: the expression translated, with no cast around it.
+		/// </summary>
+		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable TranslateExpressionOnly(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
+			return env.lookupVariable(SymbolNames.Arrow).apply(env.lookupVariable(SymbolNames.Expression).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, globals);
+		}
+		/// <summary>
 		/// Runs the CheckEwi1173 rule on AType and Expression first and forces every solution, so
 		/// its side effects take place before the query runs. The solutions themselves are thrown
 		/// away, and only the stream from EvaluateQuery is returned.
