@@ -282,7 +282,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame) tmp.getHead());
 				return env.lookupVariable(SymbolRegistry.InsideInterfaceSymbol).flatmap((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction) new Zenletia.Kablok.Runtime.utils.ifinternalfunction(792, 791, this, env, globals)).flatmap((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction) new Zenletia.Kablok.Runtime.utils.ifinternalfunction(794, 793, this, env, globals));
 			}
-			if ((System.Object) (tmp = this.BindExpression(args, Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil, env, globals)) != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
+			if ((System.Object) (tmp = this.BindElseExpression(args, Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil, env, globals)) != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
 			{
 				env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame) tmp.getHead());
 				return env.lookupVariable(SymbolRegistry.ElseSymbol);

@@ -70,6 +70,11 @@ namespace Zenletia.Evaluator.FieldDeclarations
             // segment constructor is defined.
             RecordTypeConstructor.DeclareTypeConstructor(SymbolRegistry.FieldsDeclSymbol, env, globals).forceAllSolutions();
             SegmentConstructor.DefineSegmentConstructor(SymbolRegistry.FieldDeclSymbol, env, globals).forceAllSolutions();
+            // items, which no file defines: the entry of *temp-jspfields-container* for one field,
+            // applied to its type, name and dimensions and then spliced into the container
+            // (TranslateFieldDeclaration) or sought in it with segment-includes? (the JLCA rules'
+            // SchemeClosure case 128); the plainest such entry is the list of the three.
+            (env.defineVariable(SymbolRegistry.ItemsSymbol, env.lookupVariable(SymbolRegistry.ListSymbol))).forceAllSolutions();
             return 1;
         }
         

@@ -25,6 +25,7 @@ namespace Zenletia.Evaluator.FieldDeclarations {
         public static Symbol ModifiersSymbol = SymbolTable.getSymbol("modifiers");
         public static Symbol AxHostHandleSymbol = SymbolTable.getSymbol("com-ms-wfc-ui-axhost-handle");
         public static Symbol ItemsSymbol = SymbolTable.getSymbol("items");
+        public static Symbol ListSymbol = SymbolTable.getSymbol("list");
         /// <summary>
         /// Names wrapped in asterisks are separate symbols from the same words without them.
         /// "*temp-jspfields-container*" never matches a bare "temp-jspfields-container".

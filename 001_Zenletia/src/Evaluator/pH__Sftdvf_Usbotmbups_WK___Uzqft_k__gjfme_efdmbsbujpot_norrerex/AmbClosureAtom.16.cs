@@ -6,8 +6,10 @@ using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbujpot_norrerex
 {
+	using JavaTypeNames = Zenletia.Evaluator.FieldDeclarations.JavaTypeNames;
 	using SymbolRegistry = Zenletia.Evaluator.FieldDeclarations.SymbolRegistry;
 	/// <summary>
 	/// Names under which the other pieces call AmbClosureAtom's methods; the first group points
@@ -51,20 +53,56 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			return arg;
 		}
 
-		// Closures 5 and 12 are created nowhere: one-argument binders; closure 5 gives the argument
-		// back.
+		// Closure 5 is created nowhere: a one-argument binder that gives the argument back.
 		public Flowable m11196(Compound exp, Environment env, Globals globals) => BindFieldArgumentA(exp, env, globals);
-		public Flowable MatchSingleSegment(Compound exp, Environment env, Globals globals) => BindFieldArgumentA(exp, env, globals);
+		// Closure 12, mapped by closure 4 over the groups that group-decls makes, each the segment
+		// [shadows? dimensions decl...] (GoalClosure's RecordTrueBranch/RecordFalseBranch); its
+		// body, RunAppendQuery, reads shadows?, dimensions and decls.
+		public Flowable MatchSingleSegment(Compound exp, Environment env, Globals globals)
+		{
+			Frame cframe = PairFrame.nil;
+			if (exp == Compound.nil || exp.cdr != Compound.nil || !(exp.car is SegmentAtom))
+				return KStream.theEmptyStream;
+			Compound group = ((SegmentAtom)exp.car).segmentValue();
+			if (group == Compound.nil || group.cdr == Compound.nil)
+				return KStream.theEmptyStream;
+			cframe = cframe.addBinding(new Binding(SymbolRegistry.ShadowsPredicateSymbol, group.car));
+			cframe = cframe.addBinding(new Binding(SymbolRegistry.DimensionsSymbol, group.cdr.car));
+			return cframe.addBinding(new Binding(SymbolRegistry.DeclsSymbol, new SegmentAtom(group.cdr.cdr, Compound.nil)));
+		}
 		public Flowable m11192(Environment env, Globals globals)
 		{
 			return env.lookupVariable(SymbolRegistry.XSymbol);
 		}
 
-		// Bodies and tests whose rules are not known, answering like their sibling labels.
+		// Closure 4, trans of a declaration that closure 3 does not split: the body the ifmethod
+		// labels and the methods no other piece calls point to. The modifiers, declarations and
+		// type are copied to the names those methods read and set (new-modifiers,
+		// new-field-decls, basic-type, type-dims); EvaluateTypeOperands splits an array type;
+		// the static scope is saved in old-static-scope while RunSecondaryRule's answer holds;
+		// labels 759-764 put the default access in front when no access modifier is given
+		// outside a function (the module's (not *inside-function*) test) and interface;
+		// ResolveQueryGoal applies the static/final rules; closure 12 builds each group of
+		// group-decls. Not placed, for want of their place in the order: EvaluateRuleQuery,
+		// EvaluateLookup, EvaluateAndSetVariable and the final-modifier warnings of
+		// AmbClosureAtom.6.cs; labels 809/810, whose test is nowhere, give temp either way.
 		public Flowable DefineAndApplyFrames(Environment env, Globals globals)
 		{
-			return Compound.nil;
+			InternalFunction cons = (InternalFunction)Compound.consFunc;
+			env.defineVariable(SymbolRegistry.NewModifiersSymbol, env.lookupVariable(SymbolRegistry.ModifiersSymbol)).forceAllSolutions();
+			env.defineVariable(SymbolRegistry.NewFieldDeclsSymbol, env.lookupVariable(SymbolRegistry.FieldDeclsSymbol)).forceAllSolutions();
+			env.defineVariable(SymbolRegistry.BasicTypeSymbol, env.lookupVariable(SymbolRegistry.TypeSymbol)).forceAllSolutions();
+			env.defineVariable(SymbolRegistry.TypeDimsSymbol, JavaTypeNames.Zero).forceAllSolutions();
+			EvaluateTypeOperands(env, globals).forceAllSolutions();
+			env.defineVariable(SymbolRegistry.OldStaticScopeSymbol, env.lookupVariable(SymbolRegistry.InsideStaticScopeSymbol)).forceAllSolutions();
+			env.setVariable(SymbolRegistry.InsideStaticScopeSymbol, RunSecondaryRule(env, globals)).forceAllSolutions();
+			env.lookupVariable(SymbolRegistry.InsideFunctionSymbol).flatmap(new ifinternalfunction(760, 759, this, env, globals)).flatmap(new ifinternalfunction(762, 761, this, env, globals)).flatmap(new ifinternalfunction(764, 763, this, env, globals)).forceAllSolutions();
+			ResolveQueryGoal(env, globals).forceAllSolutions();
+			env.defineVariable(SymbolRegistry.TempSymbol, env.lookupVariable(SymbolRegistry.MapSegmentSymbol).apply(new AmbClosureAtom(12, env, globals).cross(cons, env.lookupVariable(SymbolRegistry.GroupDeclsSymbol).apply(env.lookupVariable(SymbolRegistry.NewFieldDeclsSymbol).cross(cons, Compound.nil), null, globals).cross(cons, Compound.nil)), null, globals)).forceAllSolutions();
+			env.setVariable(SymbolRegistry.InsideStaticScopeSymbol, env.lookupVariable(SymbolRegistry.OldStaticScopeSymbol)).forceAllSolutions();
+			return env.lookupVariable(SymbolRegistry.TempSymbol);
 		}
+		// Bodies and tests whose rules are not known, answering like their sibling labels.
 		public Flowable InitializeBuiltins(Environment env, Globals globals)
 		{
 			return env.lookupVariable(SymbolRegistry.TempSymbol);

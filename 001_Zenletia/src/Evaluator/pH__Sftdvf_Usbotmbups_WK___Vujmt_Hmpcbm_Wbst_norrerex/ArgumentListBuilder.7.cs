@@ -13,7 +13,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// The module's globals, which no file of the first commit defines: the names SymbolConstants
 	/// holds that the rules read before any rule sets them. Each starts with the plainest value its
 	/// readers take: the class state and flags as the class-declaration rules reset them per class
-	/// (QueryClosure.2.cs); *current-method* and *current-statement* as the () the rules test with
+	/// (QueryClosure.2.cs), and the field rules' static scope and modifier flags as the #f they set
+	/// and restore (the field-declaration module); *current-method* and *current-statement* as the () the rules test with
 	/// null? and save and restore around a method or statement; the lists as segments (map-segment
 	/// over *staticfield-container*, fix-volatile-decls over *volatile-vars*, which
 	/// TypeDeclarationConstructor resets to (segment)); the tables as hash tables (gethash on
@@ -59,6 +60,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.CurrentStatement, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InsideFunction, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InsideInterface, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.InsideStaticScope, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.HasFinalModifier, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.HasStaticModifier, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.HasStaticFinalModifier, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InnerClassStack, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InnerClassStackComplete, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InstanceBlocks, EmptySegment(env, globals))).forceAllSolutions();
