@@ -109,8 +109,9 @@ namespace Zenletia.Kablok.Runtime.matcher
 
     public class AMHelper
     {
-        /// <summary>Whether exp is of the type: made by that type's constructor, or a list headed by
-        /// the type whose arguments that constructor accepts.</summary>
+        /// <summary>Whether exp is of the type: made by that type's constructor, a list headed by
+        /// the type whose arguments that constructor accepts, or an atom that a property bound
+        /// under the type accepts (vj-constant takes a plain number or string).</summary>
         public static bool isType(Sexp type, Sexp exp, Environment env, Globals globals)
         {
             return isType((SymbolAtom)type, exp, env, globals);
@@ -121,6 +122,16 @@ namespace Zenletia.Kablok.Runtime.matcher
             if (exp == null) return false;
             TypedExpression t = exp as TypedExpression;
             if (t != null && (t.constructor.type == type || t.getExpression() is Compound && ((Compound)t.getExpression()).car == type)) return true;
+            if (t == null && !(exp is Compound))
+            {
+                Flowable defs = env.find(type) ?? KStream.theEmptyStream;
+                if (defs is Clauses) defs = ((Clauses)defs).Definitions;
+                for (Flowable s = defs; s != KStream.theEmptyStream; s = s.getTail())
+                {
+                    Property p = s.getHead() as Property;
+                    if (p != null && p.smatch(exp, p.env ?? env, globals) != KStream.theEmptyStream) return true;
+                }
+            }
             Compound c = exp as Compound;
             if (c == null || c == Compound.nil || c.car != type) return false;
             Flowable ctor = env.find(type);

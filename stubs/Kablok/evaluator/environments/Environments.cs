@@ -231,6 +231,9 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
 
         public Clauses(Flowable clauses) { this.clauses = clauses; }
 
+        /// <summary>The definitions, newest first.</summary>
+        public Flowable Definitions { get { return clauses; } }
+
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             return Applier.applyAll(clauses, args, exp, globals);
