@@ -13,7 +13,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// The module's globals, which no file of the first commit defines: the names SymbolConstants
 	/// holds that the rules read before any rule sets them. Each starts with the plainest value its
 	/// readers take: the class state and flags as the class-declaration rules reset them per class
-	/// (QueryClosure.2.cs); *current-package-name* as the "" a unit with no package sets (declarations
+	/// (QueryClosure.2.cs), and the field rules' static scope and modifier flags as the #f they set
+	/// and restore (the field-declaration module); *current-package-name* as the "" a unit with no package sets (declarations
 	/// module RuleClosure.cs, case 616); *current-source-mapping-complete-name*,
 	/// *current-source-mapping-context-classification* and *current-map-complete-name-with-all-info*
 	/// as the "" outside any mapping (the map rule, JLCA/Evaluation/RuleClosure2.cs, saves them, sets
@@ -98,6 +99,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.InsideFlowControlStatement, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentIterativeStructure, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.FlowControlStatsStack, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.InsideStaticScope, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.HasFinalModifier, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.HasStaticModifier, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.HasStaticFinalModifier, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InnerClassStack, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InnerClassStackComplete, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InstanceBlocks, EmptySegment(env, globals))).forceAllSolutions();
