@@ -8,6 +8,7 @@ namespace Zenletia.Evaluator.InvocationFunctions
 	using StringAtom = Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom;
 	using SymbolTable = Zenletia.Kablok.Runtime.parser.SymbolTable;
 	using FileBase = Zenletia.Kablok.Runtime.utils.FileBase;
+	using QueryClosure = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_jowplbujpo_gvodujpot_norrerex.QueryClosure;
 	
 	/// <summary>
 	/// Hook for registering primitive procedures in an environment before the startup rules are

@@ -11,7 +11,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 namespace Zenletia.JLCA.Evaluation
 {
 	/// <summary>
-	/// The clauses of apply-param-casts-to-byte (exp result), which MtMapClosure.CallBody applies to
+	/// The clauses of apply-param-casts-to-byte (exp result complete-name), which MtMapClosure.CallBody applies to
 	/// the mapped call before the other steps. Their casting rules are not known: clauses 0, 1 and 2
 	/// never match, so a call is answered by clause 4, which gives back the result unchanged.
 	/// </summary>
@@ -46,11 +46,12 @@ namespace Zenletia.JLCA.Evaluation
 			return result;
 		}
 
-		/// <summary>Binds the two arguments (exp result) the callers pass; any other count fails.</summary>
+		/// <summary>Binds exp and result of the three arguments (exp result complete-name) CallBody
+		/// passes; any other count fails.</summary>
 		public Flowable MatchArguments(Compound exp, Environment env, Globals globals)
 		{
 			Frame frame = PairFrame.nil;
-			if (exp.Length() != 2)
+			if (exp.Length() != 3)
 				return KStream.theEmptyStream;
 			frame = frame.addBinding(new Binding(Symbols.Exp, exp.car));
 			exp = exp.cdr;
