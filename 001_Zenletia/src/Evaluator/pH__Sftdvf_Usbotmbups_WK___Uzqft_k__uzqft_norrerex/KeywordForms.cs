@@ -7,6 +7,7 @@ using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using SingleArgumentClosure = Zenletia.Evaluator.Closures.SingleArgumentClosure;
 using TypeNames = Zenletia.Evaluator.Types.Keywords;
+using TypeStrings = Zenletia.Evaluator.Types.Primitives;
 using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorException;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
@@ -57,6 +58,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		/// </summary>
 		protected virtual int ClosureCount { get { return 3; } }
 
+		/// <summary>
+		/// The type's complete name: its Java name, one of the module's own type strings ("int",
+		/// "boolean", ...), or null when the form has none.
+		/// </summary>
+		protected virtual StringAtom CompleteName { get { return null; } }
+
 		public override void execbody(Environment env, Globals globals)
 		{
 			((Sexp)env.defineVariable(Keywords.z124437, Compound.nil)).forceAllSolutions();
@@ -69,6 +76,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			// A fourth closure is a second trans clause (SymbolFormClosure: one per language).
 			if (ClosureCount > 3)
 				env.defineVariable(Keywords.z124489, MakeClosure(3, env, globals));
+			// A primitive type is its own type (get-type-of asks it), knows its complete name (the
+			// method rules' get-type-info asks it) and has handle 0, no symbol-table entry (the
+			// parameter-name rules' " 0" for a type with none); the state and getters are
+			// PairTypeConstructor.DefineStateVariables' ones, its type set as DefineCoreFunctions does.
+			if (CompleteName == null)
+				return;
+			((Sexp)env.defineVariable(Keywords.z124423, env.lookupVariable(Keywords.m24484))).forceAllSolutions();
+			((Sexp)env.defineVariable(Keywords.m24424, new ListStreamClosure(0, env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(Keywords.m24430, TypeStrings.INT_ZERO)).forceAllSolutions();
+			((Sexp)env.defineVariable(Keywords.z124431, CompleteName)).forceAllSolutions();
+			((Sexp)env.defineVariable(Keywords.z124439, new ListStreamClosure(1, env, globals))).forceAllSolutions();
+			env.defineVariable(Keywords.m24446, new ListStreamClosure(3, env, globals));
 		}
 
 		public override Flowable match(Compound exp, Environment env, Globals globals)
@@ -80,6 +99,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class QuoteForm : KeywordForm
 	{
 		public QuoteForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.booleanString_DASHtype; } }
 		public static Flowable z124419(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -94,6 +114,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class WhenForm : KeywordForm
 	{
 		public WhenForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.intString_DASHtype; } }
 		public static Flowable m24714(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -108,6 +129,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class CondForm : KeywordForm
 	{
 		public CondForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.byteString_DASHtype; } }
 		public static Flowable m24552(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -123,6 +145,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class DoForm : KeywordForm
 	{
 		public DoForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.doubleString_DASHtype; } }
 		public static Flowable z124867(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -137,6 +160,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class SetForm : KeywordForm
 	{
 		public SetForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.voidString_DASHtype; } }
 		public static Flowable m24502(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -151,6 +175,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class AndForm : KeywordForm
 	{
 		public AndForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.charString_DASHtype; } }
 		public static Flowable m24612(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -165,6 +190,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class OrForm : KeywordForm
 	{
 		public OrForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.shortString_DASHtype; } }
 		public static Flowable z124663(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -179,6 +205,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class UnlessForm : KeywordForm
 	{
 		public UnlessForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.longString_DASHtype; } }
 		public static Flowable z124765(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -193,6 +220,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class CaseForm : KeywordForm
 	{
 		public CaseForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.floatString_DASHtype; } }
 		public static Flowable m24816(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -207,6 +235,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class LetStarForm : KeywordForm
 	{
 		public LetStarForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.nullString_DASHtype__DASHid; } }
 		public static Flowable m24918(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
@@ -221,6 +250,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	public class NamedLetForm : KeywordForm
 	{
 		public NamedLetForm(SymbolAtom f, Environment e, Globals g) : base(f, e, g) { }
+		protected override StringAtom CompleteName { get { return TypeStrings.VAR_DASHunresolved; } }
 		public static Flowable z124969(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(Keywords.m25080);
