@@ -270,6 +270,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			env.declareType(Keywords.m25080);
 			return Register(functor, new ImportForm(functor, env, globals), env);
 		}
+		/// <summary>
+		/// The method type sends a constructor's return type set-context-classification; the
+		/// method rules write %constructor themselves, so trans (answering the form) is not reached.
+		/// </summary>
+		protected override ClosureAtom MakeClosure(int cid, Environment env, Globals globals)
+		{
+			return new PrimitiveTypeClosure(cid, Keywords.m25078, env, globals);
+		}
 	}
 
 	/// <summary>
