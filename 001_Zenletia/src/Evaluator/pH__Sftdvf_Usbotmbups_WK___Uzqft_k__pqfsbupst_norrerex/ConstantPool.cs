@@ -12,7 +12,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom m18598 = SymbolTable.getSymbol("m18598");
 		public static SymbolAtom m18606 = SymbolTable.getSymbol("m18606");
 		public static SymbolAtom m18608 = SymbolTable.getSymbol("m18608");
-		public static SymbolAtom z118579 = SymbolTable.getSymbol("z118579");
+		public static StringAtom z118579 = new StringAtom("java.lang.String");
 		public static SymbolAtom z118595 = SymbolTable.getSymbol("z118595");
 		public static SymbolAtom z118605 = SymbolTable.getSymbol("z118605");
 		public static SymbolAtom z118857 = SymbolTable.getSymbol("z118857");

@@ -109,6 +109,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable tmp26 = PairRelation.DefineRelation(Symbols.PairRelationSymbol, env, globals);
 			
 			tmp26.forceAllSolutions(); // consumirlo!
+			// $+ (ExpressionTypeConstructor, trans = ConditionClosure): its Declare had no caller.
+			Flowable tmp27 = Zenletia.Evaluator.TypeOperators.ExpressionTypeConstructor.Declare(Zenletia.Evaluator.TypeOperators.Symbols.TargetPlusSymbol, env, globals);
+			
+			tmp27.forceAllSolutions(); // consumirlo!
 			// Returns 1 only after every registration has been forced; any exception from a
 			// registration leaves the environment partly set up.
 			return 1;

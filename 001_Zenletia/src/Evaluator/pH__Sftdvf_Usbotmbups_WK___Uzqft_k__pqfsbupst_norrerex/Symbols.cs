@@ -12,6 +12,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 	/// $> (%>), ReversePairRelation m19164 $== (%==), PairRelation z119187 $!= (%!=), each with
 	/// the calc-type store ($boolean); their trans takes the one language of the name list,
 	/// csharp (m18678), and sends -> (m18586, z119161) to both operands.
+	/// $+ (ConditionClosure): z118571 get-type (each operand's type, as the other modules call
+	/// (get-type x); -> of it translates a type in ResolveClosure), z118577 equal? (a two-argument
+	/// test feeding the if-labels), z118587 force-type (given a type and an operand, as the
+	/// translation rules' force-type binds x and expression). m18588, applied to "java.lang.String",
+	/// is still unknown: no global of the name list takes a complete name.
 	/// </summary>
 	public partial class Symbols
 	{
@@ -127,11 +132,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom m18872 = SymbolTable.getSymbol("$boolean");
 		public static SymbolAtom m19148 = SymbolTable.getSymbol("$>");
 		public static SymbolAtom m19164 = SymbolTable.getSymbol("$==");
-		public static SymbolAtom z118571 = SymbolTable.getSymbol("z118571");
-		public static SymbolAtom z118577 = SymbolTable.getSymbol("z118577");
+		public static SymbolAtom z118571 = SymbolTable.getSymbol("get-type");
+		public static SymbolAtom z118577 = SymbolTable.getSymbol("equal?");
 		public static SymbolAtom z118583 = SymbolTable.getSymbol("z118583");
 		public static SymbolAtom z118585 = SymbolTable.getSymbol("z118585");
-		public static SymbolAtom z118587 = SymbolTable.getSymbol("z118587");
+		public static SymbolAtom z118587 = SymbolTable.getSymbol("force-type");
 		public static SymbolAtom z118589 = SymbolTable.getSymbol("z118589");
 		public static SymbolAtom z118591 = SymbolTable.getSymbol("z118591");
 		public static SymbolAtom z118593 = SymbolTable.getSymbol("z118593");
