@@ -15,8 +15,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 	/// $+ (ConditionClosure): z118571 get-type (each operand's type, as the other modules call
 	/// (get-type x); -> of it translates a type in ResolveClosure), z118577 equal? (a two-argument
 	/// test feeding the if-labels), z118587 force-type (given a type and an operand, as the
-	/// translation rules' force-type binds x and expression). m18588, applied to "java.lang.String",
-	/// is still unknown: no global of the name list takes a complete name.
+	/// translation rules' force-type binds x and expression), m18588 $id (applied to
+	/// "java.lang.String" it builds ($id "java.lang.String"), what get-type gives a string and
+	/// *string-type* holds), m18578 get-complete-name (the message sent to a type, its answer
+	/// compared with "java.lang.String" in calc-type, as the class rules send it to a parent) and
+	/// m18574 *string-type* (calc-type's answer when an operand is a string).
 	/// </summary>
 	public partial class Symbols
 	{
@@ -92,11 +95,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom ZipSymbol = SymbolTable.getSymbol("$=");
 		public static SymbolAtom m18570 = SymbolTable.getSymbol("m18570");
 		public static SymbolAtom m18572 = SymbolTable.getSymbol("m18572");
-		public static SymbolAtom m18574 = SymbolTable.getSymbol("m18574");
-		public static SymbolAtom m18578 = SymbolTable.getSymbol("m18578");
+		public static SymbolAtom m18574 = SymbolTable.getSymbol("*string-type*");
+		public static SymbolAtom m18578 = SymbolTable.getSymbol("get-complete-name");
 		public static SymbolAtom m18584 = SymbolTable.getSymbol("m18584");
 		public static SymbolAtom m18586 = SymbolTable.getSymbol("->");
-		public static SymbolAtom m18588 = SymbolTable.getSymbol("m18588");
+		public static SymbolAtom m18588 = SymbolTable.getSymbol("$id");
 		public static SymbolAtom m18590 = SymbolTable.getSymbol("m18590");
 		public static SymbolAtom m18592 = SymbolTable.getSymbol("m18592");
 		public static SymbolAtom m18594 = SymbolTable.getSymbol("m18594");
