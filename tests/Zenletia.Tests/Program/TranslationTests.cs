@@ -14,6 +14,9 @@ namespace Zenletia.Tests.Program
             program.initialize();
             program.evaluate(File.ReadAllText(EngineTests.Example("host.kbl")));
             program.evaluate("(define *st+manager* (csymboltablemanager-instance 1))");
+            // The rules write to the debug log; a test of its own keeps it from a folder another
+            // test has removed.
+            program.evaluate("(init-debug \"" + Path.GetTempFileName() + "\")");
             return program;
         }
 
