@@ -23,8 +23,14 @@ public RuleAtom(int cid, Environment env, Globals globals):
 public override Flowable apply(Compound args, Flowable exp, Globals globals) {
 Flowable ret = null, o = null;
 	// closureid picks the query: 0 runs ExecuteFlatQuery, 1 runs ExecuteQuery, 2 matches one
-	// argument and runs RunQuery; any other id leaves o null, so ret, still null, is returned.
+	// argument and runs RunQuery, 3 (vb7) matches one argument and runs TranslateCastVb7; any
+	// other id leaves o null, so ret, still null, is returned.
 	switch (closureid) {
+		case 3:
+			o = MatchUnaryVb7Frame(args, env, globals);
+			if (o != KStream.theEmptyStream)
+				ret = TranslateCastVb7(env.adjoin((Frame)o.getHead()), globals);
+			break;
 		case 2:
 			o = MatchUnaryFrame(args, env, globals);
 			if (o != KStream.theEmptyStream)
@@ -89,6 +95,8 @@ public override void execbody(Environment env, Globals globals) {
 		.forceAllSolutions();
 	env.defineVariable(SymbolNames.Trans,
 		new RuleAtom(2,env,globals));
+	env.defineVariable(SymbolNames.Trans,
+		new RuleAtom(3,env,globals));
 }
 
 public Flowable DefineHeadStream(Environment env, Globals globals) {

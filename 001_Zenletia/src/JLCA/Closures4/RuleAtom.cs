@@ -137,6 +137,37 @@ namespace Zenletia.JLCA.Closures4
 			}
 		}
 		
+		/// <summary>
+		/// MatchUnaryFrame for Vb7: the trans of $cast under vb7 (closure 3). No file defined it; a
+		/// $cast in a vb7 method body stopped with no clause. The Visual Basic translation rules
+		/// take %cast forms in their input, so the cast stays a %cast.
+		/// </summary>
+		public Flowable MatchUnaryVb7Frame(Compound exp, Environment env, Globals globals)
+		{
+			if ((exp != Compound.nil) && (exp.cdr == Compound.nil))
+			{
+				if (!exp.car.equalp(SymbolNames.Vb7))
+				{
+					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(SymbolNames.Vb7))
+						return KStream.theEmptyStream;
+				}
+				return PairFrame.nil;
+			}
+			else
+			{
+				return KStream.theEmptyStream;
+			}
+		}
+		
+		/// <summary>
+		/// The vb7 trans of $cast: the plain cast of the C# trans beside it (label 1889), the type
+		/// and the expression translated.
+		/// </summary>
+		public Flowable TranslateCastVb7(Environment env, Globals globals)
+		{
+			return ifmethod(1889, env, globals);
+		}
+		
 		public Flowable RunQuery(Environment env, Globals globals)
 		{
 			// The EWI check runs for its side effects only, and all of its solutions are forced
