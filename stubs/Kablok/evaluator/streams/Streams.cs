@@ -48,7 +48,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
 
         public Flowable flatmap(InternalFunction f)
         {
-            if (this is Sexp)
+            if (this is Sexp && this != theEmptyStream)
             {
                 Flowable one = f.applyTo((Sexp)this);
                 return one == null ? theEmptyStream : Force(one);
@@ -165,7 +165,9 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
         }
     }
 
-    internal sealed class EmptyStream : KStream
+    /// <summary>The one "no solution". It is an expression too, as the rules cast a match result
+    /// to Sexp before comparing it with theEmptyStream.</summary>
+    internal sealed class EmptyStream : Sexp
     {
         public override Sexp getHead() { return null; }
         public override Flowable getTail() { return this; }
