@@ -56,14 +56,15 @@ namespace Zenletia.Tests.Program
         {
             // examples/src/Counter.ast: public final class Counter extends Base implements Shape, with
             // three fields (an instance field, a static one with an initializer, a constant), a
-            // constructor and two methods whose bodies assign, call, loop, branch and return.
+            // constructor and two methods whose bodies create, cast, assign, call, loop, branch and return.
             string translated = Migrate("Counter", new Engine());
             Assert.StartsWith("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\"))", translated);
             Assert.Contains(" (%fields-decl (%private) (%integer) (%field-decl \"count\"))"
                 + " (%fields-decl (%private) (%shared) (%integer) (%field-decl \"total\" 5))"
                 + " (%fields-decl (%public) (%const) (%integer) (%field-decl \"MAX\" 10))", translated);
             Assert.Contains(" (%method \"Counter\" (%constructor) (%args) (%seq (%= (%id \"count\") 0)) (%public)", translated);
-            Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%call (%dot (%id \"list\") \"clear\") (%param))"
+            Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%= (%id \"list\") (%new (%call (%id \"ArrayList\") (%param))))"
+                + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param))"
                 + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] [])) (%return)) (%public) (%overridable)", translated);
             Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%id \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable)", translated);
         }
