@@ -71,6 +71,9 @@ namespace Zenletia.Kablok.Runtime.evaluator
             // A symbol applied builds the node it heads: rules bind a tag to itself beneath its
             // rewriting clause, so a node that the clause does not rewrite is built again as it was.
             else if (f is SymbolAtom) r = new Compound(f, args);
+            // A value (a typed expression's slot sent as a message, e.g. a primitive type's
+            // complete-name) applied to no arguments answers itself.
+            else if (args == Compound.nil && f is Atom && !(f is TypedExpression)) r = f;
             else throw new Zenletia.Kablok.Runtime.utils.SystemRuntimeException("Not a function: " + f);
             return r == null ? KStream.theEmptyStream : KStream.Force(r);
         }

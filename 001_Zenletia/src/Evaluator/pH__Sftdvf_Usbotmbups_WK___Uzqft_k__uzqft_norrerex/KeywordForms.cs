@@ -37,8 +37,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			env = e;
 			globals = g;
 			type = Keywords.m25080;
+			this.functor = functor;
 			e.defineVariable(Keywords.m25080, this);
 		}
+
+		/// <summary>The Java primitive type forms' keywords: boolean, int, byte, double, char, short,
+		/// long, float.</summary>
+		private static readonly SymbolAtom[] PrimitiveForms = { Keywords.z124495, Keywords.m24758, Keywords.z124605, Keywords.z124911, Keywords.m24656, Keywords.z124707, Keywords.z124809, Keywords.m24860 };
+
+		private readonly SymbolAtom functor;
 
 		protected static Flowable Register(SymbolAtom functor, KeywordForm form, Environment env)
 		{
@@ -82,6 +89,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			// PairTypeConstructor.DefineStateVariables' ones, its type set as DefineCoreFunctions does.
 			if (CompleteName == null)
 				return;
+			// A Java primitive type form is also vj-primitive-type: the symbol-table rules
+			// (JLCA/Closures5/RelationClosure2.AddTypeForVar) read the handle slot of a variable's
+			// type of that type and send append-names (which only reference types answer) to any other,
+			// while the method rules test the same type object for vj-type.
+			if (System.Array.IndexOf(PrimitiveForms, functor) >= 0)
+				env.declareType(Keywords.VjPrimitiveType);
 			((Sexp)env.defineVariable(Keywords.z124423, env.lookupVariable(Keywords.m24484))).forceAllSolutions();
 			((Sexp)env.defineVariable(Keywords.m24424, new ListStreamClosure(0, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(Keywords.m24430, TypeStrings.INT_ZERO)).forceAllSolutions();

@@ -113,5 +113,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom z125009 = SymbolTable.getSymbol("%unresolved");
 		public static SymbolAtom z125021 = SymbolTable.getSymbol("z125021");
 		public static SymbolAtom z125079 = SymbolTable.getSymbol("callxoperator");
+		public static SymbolAtom VjPrimitiveType = SymbolTable.getSymbol("vj-primitive-type");
 	}
 }

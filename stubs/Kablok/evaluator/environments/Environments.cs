@@ -212,6 +212,10 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
             types.Add(type);
         }
 
+        /// <summary>Whether this environment itself, not a parent, declares the type: a typed
+        /// expression's own environment names the further types it is of.</summary>
+        public bool declaresType(SymbolAtom type) { return types != null && types.Contains(type); }
+
         public bool isDeclaredType(SymbolAtom type)
         {
             for (Environment e = this; e != null; e = e.parent)
