@@ -61,21 +61,21 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
         }
         
         /// <summary>
-        /// Succeeds only for a one-element list whose element is the Csharp symbol, either bare or
-        /// as the expression of a typed expression. The result is the empty frame; anything else,
-        /// including nil or a longer list, gives the empty stream.
+        /// Succeeds only for a one-element list whose element is the language symbol (Csharp, or Vb7
+        /// for the vb7 clause), either bare or as the expression of a typed expression. The result
+        /// is the empty frame; anything else, including nil or a longer list, gives the empty stream.
         /// </summary>
-        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleArg(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals)
+        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleArg(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom language,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
             Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe = PairFrame.nil;
             if (exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && exp.cdr == Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
-                if (exp.car.equalp(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.Csharp))
+                if (exp.car.equalp(language))
                 {
                 }
                 else
                 {
-                    if (exp.car.typedExpressionp() && exp.car.getExpression().equalp(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.Csharp))
+                    if (exp.car.typedExpressionp() && exp.car.getExpression().equalp(language))
                     {
                     }
                     else
@@ -150,7 +150,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
         
         /// <summary>
         /// Dispatches on closureid. A failed match sets cframe to the empty stream, which is then
-        /// resolved by the checks below. Ids other than 0–2 leave both values null, so the result
+        /// resolved by the checks below. Ids other than 0–3 leave both values null, so the result
         /// depends only on exp.
         /// </summary>
         public override Zenletia.Kablok.Runtime.evaluator.streams.Flowable apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound args, Zenletia.Kablok.Runtime.evaluator.streams.Flowable exp,Zenletia.Kablok.Runtime.evaluator.Globals globals)
@@ -162,10 +162,21 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
             case 2:
                 // The match result is either the empty stream or a single frame, so getHead is
                 // applied only after the empty case is excluded.
-                cframe = MatchSingleArg(args,env,globals);
+                cframe = MatchSingleArg(args,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.Csharp,env,globals);
                 if (cframe != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
                 {
                     result_ = DefineScope(env.adjoin( (Frame)cframe.getHead()), globals);
+                }break;
+            case 3:
+                // The vb7 trans: the same declaration, its %variable given the bare %byval marker
+                // after its head, the form the rules that build or match translated parameters
+                // use (JLCA/Closures6/ExpansionClosure, JLCA/AwtEventHandling/RuleClosure2; the
+                // maps in 003 build (%variable (%byval) (%var name) type) as well).
+                cframe = MatchSingleArg(args,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.Vb7,env,globals);
+                if (cframe != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
+                {
+                    Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound variable = (Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)DefineScope(env.adjoin( (Frame)cframe.getHead()), globals).getHead();
+                    result_ = env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.VariableMarker).apply(env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.ByvalMarker).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null,globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, variable.cdr), null,globals);
                 }break;
             case 1:
                 // Closures 1 and 0 take no arguments; any non-nil argument list counts as a failed

@@ -207,6 +207,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom StaticBlocks = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("*static-blocks*");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom IsNativeMethod = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("is-native-method?");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom Csharp = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("csharp");
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom Vb7 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("vb7");
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom ByvalMarker = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("%byval");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom TypeName = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("type-name");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom VjBodyDecl = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("vj-body-decl");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom VjLiteralArray = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("vj-literal-array");
