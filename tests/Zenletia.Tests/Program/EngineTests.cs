@@ -56,7 +56,8 @@ namespace Zenletia.Tests.Program
         {
             // examples/src/Counter.ast: public final class Counter extends Base implements Shape, with
             // three fields (an instance field, a static one with an initializer, a constant), a
-            // constructor and two methods whose bodies create, cast, assign, call, loop, branch and return.
+            // constructor and three methods, one with a parameter and a local variable, whose bodies create, cast,
+            // assign, call, loop, branch and return.
             string translated = Migrate("Counter", new Engine());
             Assert.StartsWith("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\"))", translated);
             Assert.Contains(" (%fields-decl (%private) (%integer) (%field-decl \"count\"))"
@@ -66,6 +67,8 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%= (%id \"list\") (%new (%call (%id \"ArrayList\") (%param))))"
                 + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param))"
                 + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] [])) (%return)) (%public) (%overridable)", translated);
+            Assert.Contains(" (%method \"add\" (%integer) (%args (%variable (%byval) (%var \"step\") (%integer)))"
+                + " (%seq (%fields-decl (%integer) (%field-decl \"previous\" 1)) (%= (%id \"count\") (%id \"step\")) (%return (%id \"previous\"))) (%public) (%overridable)", translated);
             Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%id \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable)", translated);
         }
 
