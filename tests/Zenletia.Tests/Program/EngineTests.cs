@@ -37,14 +37,14 @@ namespace Zenletia.Tests.Program
         }
 
         /// <summary>Runs entry-point on one file of examples/src/ and answers its translation.</summary>
-        static string Migrate(string name, Engine engine)
+        static string Migrate(string name, Engine engine, string language = "vb7")
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(target);
             try
             {
                 engine.Eval(File.ReadAllText(Example("host.kbl")));
-                engine.Eval("(entry-point vb7 \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"" + name + "\"))");
+                engine.Eval("(entry-point " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"" + name + "\"))");
                 Assert.Null(engine.GetFatalErrorString());
                 return File.ReadAllText(Path.Combine(target, name + ".pl"));
             }
@@ -70,6 +70,17 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%method \"add\" (%integer) (%args (%variable (%byval) (%var \"step\") (%integer)))"
                 + " (%seq (%fields-decl (%integer) (%field-decl \"previous\" 1)) (%= (%id \"count\") (%id \"step\")) (%return (%id \"previous\"))) (%public) (%overridable)", translated);
             Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%id \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable)", translated);
+        }
+
+        [Fact]
+        public void AStaticMethodWithOperatorsTranslatesForCsharp()
+        {
+            // examples/src/Calc.ast: public static int add(int a, int b) { if (a > 0) return a + b; else return (b + 1); }
+            Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Calc\" (%public) (%extends)"
+                + " (%method \"add\" (%integer) (%args (%variable (%var \"a\") (%integer)) (%variable (%var \"b\") (%integer)))"
+                + " (%seq (%if (%> (%id \"a\") 0) (%seq (%return (%+ (%id \"a\") (%id \"b\")))) (%seq (%return (%paren (%+ (%id \"b\") 1)))) (%embedded-comments [] [] [])))"
+                + " (%public) (%static) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                Migrate("Calc", new Engine(), "csharp"));
         }
 
         [Fact]

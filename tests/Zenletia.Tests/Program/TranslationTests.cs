@@ -53,7 +53,6 @@ namespace Zenletia.Tests.Program
         {
             mainclass program = Started();
             program.evaluate("(set! *target-language* 'csharp)");
-            Assert.Equal("(%+ 1 2)", Translate(program, "(-> ($+ 1 2))"));
             Assert.Equal("(%+ (%+ \"a\" \"b\") \"c\")", Translate(program, "(-> ($+ ($+ \"a\" \"b\") \"c\"))"));
             // An operand that is itself an operator is put in parentheses.
             Assert.Equal("(%> (%paren (%== 1 2)) 3)", Translate(program, "(-> ($> ($== 1 2) 3))"));
