@@ -2,12 +2,16 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xg
     public partial class xxxxx {
         /// <summary>
         /// Gives the fields that the maps read their values; each text is what the same field holds
-        /// in the other holders of this folder. No file assigns the other fields.
+        /// in the other holders of this folder. z158209, the support method close calls after
+        /// add-support supp-streamwriterclose, is spelled as the other maps spell a support call
+        /// (supp-regionmanager "RegionManager.GetXOR"), with the member's name this map's own override
+        /// gives ("Close"). No file assigns the other fields.
         /// </summary>
         static xxxxx()
         {
             z11323 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("Close");
             m320 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("System.Void");
+            z158209 = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("StreamWriterClose.Close");
         }
         /// <summary>
         /// Empty parameterless constructor; creating an instance sets no state.
