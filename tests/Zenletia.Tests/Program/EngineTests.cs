@@ -55,12 +55,13 @@ namespace Zenletia.Tests.Program
         public void AClassTranslatesWithItsModifiersParentInterfaceFieldsConstructorAndMethods()
         {
             // examples/src/Counter.ast: public final class Counter extends Base implements Shape, with
-            // three fields (an instance field, a static one with an initializer, a constant), a
+            // four fields (of a primitive and of a class type, a static one with an initializer, a constant), a
             // constructor and three methods, one with a parameter and a local variable, whose bodies create, cast,
             // assign, call, loop, branch and return.
             string translated = Migrate("Counter", new Engine());
             Assert.StartsWith("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\"))", translated);
             Assert.Contains(" (%fields-decl (%private) (%integer) (%field-decl \"count\"))"
+                + " (%fields-decl (%private) (%id \"ArrayList\") (%field-decl \"list\"))"
                 + " (%fields-decl (%private) (%shared) (%integer) (%field-decl \"total\" 5))"
                 + " (%fields-decl (%public) (%const) (%integer) (%field-decl \"MAX\" 10))", translated);
             Assert.Contains(" (%method \"Counter\" (%constructor) (%args) (%seq (%= (%id \"count\") 0)) (%public)", translated);
