@@ -67,7 +67,8 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%method \"Counter\" (%constructor) (%args) (%seq (%= (%id \"count\") 0)) (%public)", translated);
             Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%= (%id \"list\") (%new (%call (%id \"ArrayList\") (%param))))"
                 + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param))"
-                + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] [])) (%return)) (%public) (%overridable)", translated);
+                + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] []))"
+                + " (%for (%= (%id \"i\") 0) (%true) (%pos++ (%id \"i\")) (%seq (%return)) (%embedded-comments [] [])) (%return)) (%public) (%overridable)", translated);
             Assert.Contains(" (%method \"add\" (%integer) (%args (%variable (%byval) (%var \"step\") (%integer)))"
                 + " (%seq (%fields-decl (%integer) (%field-decl \"previous\" 1)) (%= (%id \"count\") (%id \"step\")) (%= (%id \"total\") (%dot (%id \"list\") \"length\")) (%return (%id \"previous\"))) (%public) (%overridable)", translated);
             Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%id \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable)", translated);
