@@ -119,7 +119,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public Flowable lookupVariable(SymbolAtom name)
         {
             Flowable v = find(name);
-            if (isTag(name)) return v == null ? name : (Flowable)new TagClauses(name, v);
+            if (isTag(name)) return new TagClauses(name, v ?? KStream.theEmptyStream);
             if (v == null && isEntry(name)) return name;
             if (v == null) throw new UndefinedVariableException(name == null ? "null" : name.name);
             return v;
@@ -259,6 +259,14 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             return Applier.applyAll(KStream.Append(clauses, () => tag), args, exp, globals);
+        }
+
+        /// <summary>An element put into a list (cons, append): a tag that no module binds is the
+        /// tag itself there, as the lists and matchers hold it.</summary>
+        public static Sexp Element(Sexp x)
+        {
+            TagClauses t = x as TagClauses;
+            return t != null && t.clauses == KStream.theEmptyStream ? t.tag : x;
         }
 
         public override string ToString() { return tag.ToString(); }

@@ -114,6 +114,7 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
             public override Flowable combine(Sexp x, Sexp y)
             {
                 Compound rest = y as Compound ?? nil;
+                x = Zenletia.Kablok.Runtime.evaluator.environments.TagClauses.Element(x);
                 if (x == nil || x == null) return rest;
                 if (x is Compound && ((Compound)x).car is SymbolAtom && Zenletia.Kablok.Runtime.evaluator.environments.Environment.isTag((SymbolAtom)((Compound)x).car)) return new Compound(x, rest);
                 if (x is Compound || x is SegmentAtom) return append(x.segmentValue(), rest);
@@ -125,6 +126,6 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.compounds
     /// <summary>Prepends one element to a list: the kind of Compound.consFunc.</summary>
     public class ConsFunction : InternalFunction
     {
-        public override Flowable combine(Sexp x, Sexp y) { return new Compound(x, y as Compound ?? Compound.nil); }
+        public override Flowable combine(Sexp x, Sexp y) { return new Compound(Zenletia.Kablok.Runtime.evaluator.environments.TagClauses.Element(x), y as Compound ?? Compound.nil); }
     }
 }
