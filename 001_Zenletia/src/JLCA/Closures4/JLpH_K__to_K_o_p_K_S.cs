@@ -27,12 +27,12 @@ Flowable ret = null, o = null;
 	// other id leaves o null, so ret, still null, is returned.
 	switch (closureid) {
 		case 3:
-			o = MatchUnaryVb7Frame(args, env, globals);
+			o = MatchUnaryFrame(args, SymbolNames.Vb7, env, globals);
 			if (o != KStream.theEmptyStream)
 				ret = TranslateCastVb7(env.adjoin((Frame)o.getHead()), globals);
 			break;
 		case 2:
-			o = MatchUnaryFrame(args, env, globals);
+			o = MatchUnaryFrame(args, SymbolNames.Csharp, env, globals);
 			if (o != KStream.theEmptyStream)
 				ret = RunQuery(env.adjoin((Frame)o.getHead()), globals);
 			break;

@@ -115,17 +115,18 @@ namespace Zenletia.JLCA.Closures4
 		}
 		
 		/// <summary>
-		/// Matches only a one-element list whose item is the Csharp symbol, or a typed expression
-		/// wrapping it. Nil, longer lists or any other item yield the empty stream.
+		/// Matches only a one-element list whose item is the language symbol (Csharp for closure 2,
+		/// Vb7 for closure 3), or a typed expression wrapping it. Nil, longer lists or any other
+		/// item yield the empty stream.
 		/// </summary>
-		public Flowable MatchUnaryFrame(Compound exp, Environment env, Globals globals)
+		public Flowable MatchUnaryFrame(Compound exp, SymbolAtom language, Environment env, Globals globals)
 		{
 			Frame cframe = PairFrame.nil;
 			if ((exp != Compound.nil) && (exp.cdr == Compound.nil))
 			{
-				if (!exp.car.equalp(SymbolNames.Csharp))
+				if (!exp.car.equalp(language))
 				{
-					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(SymbolNames.Csharp))
+					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
 						return KStream.theEmptyStream;
 				}
 				// The match binds nothing, so an empty frame signals success.
@@ -138,30 +139,10 @@ namespace Zenletia.JLCA.Closures4
 		}
 		
 		/// <summary>
-		/// MatchUnaryFrame for Vb7: the trans of $cast under vb7 (closure 3). No file defined it; a
-		/// $cast in a vb7 method body stopped with no clause. The Visual Basic translation rules
-		/// take %cast forms in their input, so the cast stays a %cast.
-		/// </summary>
-		public Flowable MatchUnaryVb7Frame(Compound exp, Environment env, Globals globals)
-		{
-			if ((exp != Compound.nil) && (exp.cdr == Compound.nil))
-			{
-				if (!exp.car.equalp(SymbolNames.Vb7))
-				{
-					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(SymbolNames.Vb7))
-						return KStream.theEmptyStream;
-				}
-				return PairFrame.nil;
-			}
-			else
-			{
-				return KStream.theEmptyStream;
-			}
-		}
-		
-		/// <summary>
-		/// The vb7 trans of $cast: the plain cast of the C# trans beside it (label 1889), the type
-		/// and the expression translated.
+		/// The vb7 trans of $cast (closure 3), which no file defined: a $cast in a vb7 method body
+		/// stopped with no clause. The Visual Basic translation rules take %cast forms in their
+		/// input, so it is the plain cast of the C# trans beside it (label 1889), the type and the
+		/// expression translated.
 		/// </summary>
 		public Flowable TranslateCastVb7(Environment env, Globals globals)
 		{

@@ -122,36 +122,28 @@ namespace Zenletia.JLCA.Closures4 {
 			return result;
 		}
 		/// <summary>
-		/// Pattern matcher for a one-element list holding Csharp, plain or typed. It returns either
-		/// one empty binding frame or no solutions at all, never several.
+		/// Pattern matcher for a one-element list holding the language (Csharp for closure 1, Vb7
+		/// for closure 4), plain or typed. It returns either one empty binding frame or no
+		/// solutions at all, never several.
 		/// </summary>
-		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleElement(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
+		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleElement(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom language, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
 			Zenletia.Kablok.Runtime.evaluator.environments.Frame frame = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
 			// Matches only a list of exactly one element. Nil fails at once, and any list whose
 			// tail is not nil also fails, so a second element never reaches the symbol check.
 			if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && (object)exp.cdr == (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) {
-				// Accepts the element if it is the symbol Csharp itself, or if it is a typed
-				// expression whose inner expression is Csharp. Anything else yields the empty
+				// Accepts the element if it is the language symbol itself, or if it is a typed
+				// expression whose inner expression is it. Anything else yields the empty
 				// stream, meaning no match.
-				if (!exp.car.equalp(SymbolNames.Csharp)) if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(SymbolNames.Csharp)) return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
+				if (!exp.car.equalp(language)) if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language)) return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 				// A match binds nothing, so the empty frame stands as the single solution.
 				return frame;
 			} else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 		}
 		/// <summary>
-		/// MatchSingleElement for Vb7: the trans of $generated-cast under vb7 (closure 4). No file
-		/// defined it; force-type, the one maker of $generated-cast (used by the assignment rule
-		/// for any language), reached it under vb7 and stopped. Written from the C# trans beside it,
-		/// whose casts come out as %cast or %generated-cast-cs (a C#-only form).
-		/// </summary>
-		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleVb7Element(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
-			if ((object)exp != (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && (object)exp.cdr == (object)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) {
-				if (!exp.car.equalp(SymbolNames.Vb7)) if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(SymbolNames.Vb7)) return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
-				return Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
-			} else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
-		}
-		/// <summary>
-		/// The vb7 trans of $generated-cast: the expression translated, with no cast around it.
+		/// The vb7 trans of $generated-cast (closure 4), which no file defined: force-type, the one
+		/// maker of $generated-cast (used by the assignment rule for any language), reached it
+		/// under vb7 and stopped. Written from the C# trans beside it, whose casts come out as
+		/// %cast or %generated-cast-cs (a C#-only form): the expression translated, with no cast.
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable TranslateExpressionOnly(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
 			return env.lookupVariable(SymbolNames.Arrow).apply(env.lookupVariable(SymbolNames.Expression).cross((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)null, globals);
