@@ -42,8 +42,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		}
 
 		/// <summary>The Java primitive type forms' keywords: boolean, int, byte, double, char, short,
-		/// long, float.</summary>
-		private static readonly SymbolAtom[] PrimitiveForms = { Keywords.z124495, Keywords.m24758, Keywords.z124605, Keywords.z124911, Keywords.m24656, Keywords.z124707, Keywords.z124809, Keywords.m24860 };
+		/// long, float, and void, which the module's name list (Types/Support_Methods-en-script.cs)
+		/// names among them and a temporary of a void call's type is declared as.</summary>
+		private static readonly SymbolAtom[] PrimitiveForms = { Keywords.z124495, Keywords.z124545, Keywords.m24758, Keywords.z124605, Keywords.z124911, Keywords.m24656, Keywords.z124707, Keywords.z124809, Keywords.m24860 };
 
 		private readonly SymbolAtom functor;
 
