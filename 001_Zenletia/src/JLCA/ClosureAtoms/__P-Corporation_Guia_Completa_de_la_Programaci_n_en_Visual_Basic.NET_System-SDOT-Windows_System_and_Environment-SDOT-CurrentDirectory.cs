@@ -145,6 +145,13 @@ namespace Zenletia.JLCA.ClosureAtoms
         public static SymbolAtom z15975 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z15975");
         public static SymbolAtom z15995 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z15995");
         public static SymbolAtom z16017 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z16017");
-        public static SymbolAtom z16125 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("z16125");
+        /// <summary>
+        /// The prefix ewi-name-fix (FormClosure rule 2) puts before a log entry's name to reach the
+        /// variable that holds the entry. Its callers (RuleClosure.ResolveTail, through the maps'
+        /// warnings) pass the entries' own names, such as logm-meth-diff-behave-1073, and the rules
+        /// read those same names as variables (RuleClosure.BuildVariableList), so the prefix is
+        /// empty and the fix is the lower-casing alone.
+        /// </summary>
+        public static StringAtom z16125 = new StringAtom("");
     }
 }
