@@ -30,6 +30,8 @@ namespace Zenletia.Tests.Program
                 Assert.Equal("(%array-access \"f\" 2)", program.evaluate("((utils-get-map \"java.text.FieldPosition.getField\") ($call ($dot \"f\" \"getField\")))").ToString());
                 // 008: a Win32 structure's constructor becomes a new of the support class's twin.
                 Assert.Equal("(%new (%call (%dot (%id \"Support\") \"GENERIC_MAPPING\") (%param)))", program.evaluate("((utils-get-map \"com_ms_win32_GENERIC_MAPPING_GENERIC_MAPPING\") ($call ($dot \"x\" \"GENERIC_MAPPING\")))").ToString());
+                // A callback's constructor declares a temporary of its call's type, ($void), a primitive type.
+                Assert.Equal("(%new (%call (%dot (%id \"Support\") \"MIDIINPROC\") (%param (%dot (%id \"temp2\") \"callback\"))))", program.evaluate("((utils-get-map \"com_ms_win32_MIDIINPROC_MIDIINPROC\") ($call ($dot \"x\" \"MIDIINPROC\")))").ToString());
                 // A map that applies a tag no module binds (%id), as a function that builds its node.
                 Assert.Equal("(%dot (%id \"Support\") \"LOGFONT\")", program.evaluate("((utils-get-map \"com_ms_win32_LOGFONT\") ($dot \"x\" \"LOGFONT\"))").ToString());
                 Assert.Equal("()", program.evaluate("(get-map \"no.such.Class\")").ToString());
