@@ -27,7 +27,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable z14785(Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            Sexp __tmp31 = (((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8)).getHead());
+            Sexp __tmp31 = (env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8).getHead());
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable __tmp32 = null;
             Zenletia.Kablok.Runtime.evaluator.environments.Frame __tmp33 = PairFrame.nil;
             // m4786 always returns the frame it is given, so the first branch always matches. The

@@ -27,7 +27,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable z14775(Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            Sexp __tmp21 = (((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8)).getHead());
+            Sexp __tmp21 = (env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8).getHead());
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable __tmp22 = null;
             Zenletia.Kablok.Runtime.evaluator.environments.Frame __tmp23 = PairFrame.nil;
             // An m24 form with two operands is matched first. Every other expression reaches the

@@ -34,7 +34,7 @@ namespace Zenletia.JLCA.Maps
         /// </summary>
         public Flowable z14763(Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            Sexp __tmp11 = (((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8)).getHead());
+            Sexp __tmp11 = (env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8).getHead());
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable __tmp12 = null;
             Zenletia.Kablok.Runtime.evaluator.environments.Frame __tmp13 = PairFrame.nil;
             // Every matcher starts from the empty frame, so bindings from a failed attempt never

@@ -26,7 +26,7 @@ namespace Zenletia.JLCA.Maps
 
         public Flowable m4792(Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
-            Sexp __tmp52 = (((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8)).getHead());
+            Sexp __tmp52 = (env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8).getHead());
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable __tmp53 = null;
             Zenletia.Kablok.Runtime.evaluator.environments.Frame __tmp54 = PairFrame.nil;
             // z14793 always returns the frame it is given, so every call takes this branch. The
