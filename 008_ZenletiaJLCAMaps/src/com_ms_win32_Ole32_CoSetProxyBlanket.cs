@@ -29,13 +29,13 @@ namespace Zenletia.JLCA.Maps
 		/// </summary>
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
-			Environment args_CSTALL = MUtils.mmpat(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118155"),args,env);return MatchAndRewrite(args_CSTALL, globals);
+			Environment args_CSTALL = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155,args,env);return MatchAndRewrite(args_CSTALL, globals);
 			
 		}
 		/// <summary>
 		/// The incoming call expression is the head of the value bound to z118155 by apply.
 		/// </summary>
-		public Flowable MatchAndRewrite(Environment env, Globals globals){Sexp pat = env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118155")).getHead();
+		public Flowable MatchAndRewrite(Environment env, Globals globals){Sexp pat = env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118155).getHead();
 			// Matching starts from an empty frame. The first frame produced by the call pattern is
 			// adjoined to the environment, so later lookups in RewriteCall see the bound target
 			// and arguments.
@@ -58,41 +58,41 @@ namespace Zenletia.JLCA.Maps
 		/// These two steps run first and are forced with forceAllSolutions so their effects happen
 		/// before the replacement is built; their results are discarded.
 		/// </summary>
-		public Flowable RewriteCall(Environment env, Globals globals){env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18160")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m21524")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
-			env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m21538")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18172")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
+		public Flowable RewriteCall(Environment env, Globals globals){env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18160).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21524).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
+			env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21538).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
 			// The nine arguments are fed back in the same order BindArguments bound them, each
 			// wrapped by the same m18178 call; reordering either list would shift every argument
 			// into the wrong slot of the replacement.
-			return env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118191")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18162")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118163")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18164")).apply(Compound.nil,null,globals).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxxx.z121883").cross((InternalFunction) Compound.consFunc,Compound.nil)),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18192")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18740")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118741")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18742")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118743")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18744")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m21676")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z121677")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m21790")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18178")).apply(env.lookupVariable(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z121791")).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,Compound.nil))))))))),null,globals).cross((InternalFunction) Compound.consFunc,Compound.nil)),null,globals);
+			return env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118191).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18162).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118163).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18164).apply(Compound.nil,null,globals).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxxx.z121883.cross((InternalFunction) Compound.consFunc,Compound.nil)),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18192).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18740).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118741).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18742).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118743).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18744).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21676).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z121677).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21790).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18178).apply(env.lookupVariable(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z121791).cross((InternalFunction) Compound.consFunc,Compound.nil),null,globals).cross((InternalFunction) Compound.consFunc,Compound.nil))))))))),null,globals).cross((InternalFunction) Compound.consFunc,Compound.nil)),null,globals);
 		}
 		/// <summary>
 		/// The call's first argument is taken as the target, and argument binding continues through
 		/// call label 0 for each frame MatchTarget yields. With no arguments at all, nothing
 		/// matches.
 		/// </summary>
-		public Flowable MatchCallPattern(Sexp exp, Frame cframe, Environment env, Globals globals){if((exp = WfeHelper.wfeFunctorCheckExpression(exp,new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18188")))!=null) return MatchCallArguments (((Compound)exp).cdr,cframe,env,globals); else return KStream.theEmptyStream;}public  Flowable MatchCallArguments(Compound exp, Frame cframe, Environment env, Globals globals){if(exp != Compound.nil)return MatchTarget(exp.car,cframe,env,globals).flatmap(new GenericInternalFunction(this,0,new object[]{exp.cdr,env,globals}));else return KStream.theEmptyStream;}
+		public Flowable MatchCallPattern(Sexp exp, Frame cframe, Environment env, Globals globals){if((exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18188))!=null) return MatchCallArguments (((Compound)exp).cdr,cframe,env,globals); else return KStream.theEmptyStream;}public  Flowable MatchCallArguments(Compound exp, Frame cframe, Environment env, Globals globals){if(exp != Compound.nil)return MatchTarget(exp.car,cframe,env,globals).flatmap(new GenericInternalFunction(this,0,new object[]{exp.cdr,env,globals}));else return KStream.theEmptyStream;}
 		/// <summary>
 		/// Succeeds only when exactly nine arguments remain after the target; any other count
 		/// yields the empty stream, so the whole call falls through to MatchAnything and is left
 		/// unchanged.
 		/// </summary>
-		public Flowable BindArguments(Compound exp, Frame cframe, Environment env, Globals globals){if(exp.Length() == 9){cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18740"),exp.car));
+		public Flowable BindArguments(Compound exp, Frame cframe, Environment env, Globals globals){if(exp.Length() == 9){cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18740,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118741"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118741,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18742"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18742,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118743"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118743,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18744"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18744,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m21676"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21676,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z121677"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z121677,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m21790"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m21790,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z121791"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z121791,exp.car));
 					exp = exp.cdr;
 					return cframe;
 					
@@ -101,14 +101,14 @@ namespace Zenletia.JLCA.Maps
 		/// The target must be an expression whose functor is m18176; otherwise the empty stream
 		/// ends the match.
 		/// </summary>
-		public Flowable MatchTarget(Sexp exp, Frame cframe, Environment env, Globals globals){if((exp = WfeHelper.wfeFunctorCheckExpression(exp,new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18176")))!=null) return BindTarget (((Compound)exp).cdr,cframe,env,globals); else return KStream.theEmptyStream;}
+		public Flowable MatchTarget(Sexp exp, Frame cframe, Environment env, Globals globals){if((exp = WfeHelper.wfeFunctorCheckExpression(exp,pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18176))!=null) return BindTarget (((Compound)exp).cdr,cframe,env,globals); else return KStream.theEmptyStream;}
 		/// <summary>
 		/// The target must carry exactly two parts; the first is bound to m18172, which RewriteCall
 		/// passes to the second setup step, and the second to z118173.
 		/// </summary>
-		public Flowable BindTarget(Compound exp, Frame cframe, Environment env, Globals globals){if(exp.Length() == 2){cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.m18172"),exp.car));
+		public Flowable BindTarget(Compound exp, Frame cframe, Environment env, Globals globals){if(exp.Length() == 2){cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.m18172,exp.car));
 					exp = exp.cdr;
-					cframe = cframe.addBinding(new Binding(new Variable("it3204.com.ms.win32.Ole32.CoSetProxyBlanket.xxxx.z118173"),exp.car));
+					cframe = cframe.addBinding(new Binding(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_nt_xjo3204_nmtq.xxxx.z118173,exp.car));
 					exp = exp.cdr;
 					return cframe;
 					

@@ -33,7 +33,7 @@ namespace Zenletia.JLCA.Maps.PreludeMap
 		public static SymbolAtom InnerFunctor = SymbolTable.getSymbol("$dot");
 		public static SymbolAtom InnerSecondVar = SymbolTable.getSymbol("b");
 		public static SymbolAtom OuterFunctor = SymbolTable.getSymbol("$call");
-		public static SymbolAtom ParamsVar = SymbolTable.getSymbol("ParamsVar");
+		public static SymbolAtom ParamsVar = SymbolTable.getSymbol("*current-statement*"); // as the other Bvr type maps (eynfejb00 z166719)
 		public static SymbolAtom RestVar = SymbolTable.getSymbol("c");
 		public static SymbolAtom SecondAlternative = SymbolTable.getSymbol("SecondAlternative");
 	}

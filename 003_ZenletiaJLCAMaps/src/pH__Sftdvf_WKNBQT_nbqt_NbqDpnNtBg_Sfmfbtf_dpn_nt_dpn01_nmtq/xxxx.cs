@@ -47,8 +47,13 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dp
 		/// </summary>
 		public static SymbolAtom z119009 = SymbolTable.getSymbol("z119009");
 		public static SymbolAtom m19020 = SymbolTable.getSymbol("m19020");
-		public static SymbolAtom z119121 = SymbolTable.getSymbol("z119121");
-		public static SymbolAtom m19134 = SymbolTable.getSymbol("m19134");
+		// getCurrency's map-cast type: the getters cast to their Java result type (%integer,
+		// %double, %float) and a Java long is %long, as in dpn00's IStream maps.
+		public static SymbolAtom z119121 = SymbolTable.getSymbol("%long");
+		// getCurrencyRef's and putCurrencyRef's map-cast type, a symbol other than z119121: put
+		// casts the value it stores (putInt, putDate, putFloatRef store it as it is), so this is
+		// the variant's currency type, %decimal, which 003's MapSymbols name and nothing else reads.
+		public static SymbolAtom m19134 = SymbolTable.getSymbol("%decimal");
 		public static SymbolAtom z119419 = SymbolTable.getSymbol("z119419");
 		public static SymbolAtom m20106 = SymbolTable.getSymbol("m20106");
 		public static SymbolAtom m20154 = SymbolTable.getSymbol("m20154");
