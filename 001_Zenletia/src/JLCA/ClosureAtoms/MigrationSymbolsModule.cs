@@ -55,6 +55,16 @@ namespace Zenletia.JLCA.ClosureAtoms
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.DoDisplayLog, new ExpressionClosure(2, env, globals))).forceAllSolutions();
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.DoDisplayLog, new ExpressionClosure(3, env, globals))).forceAllSolutions();
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.UpgradeTodo, MigrationSymbols.UpgradeTodo)).forceAllSolutions();
+            // log-ewi-params and log-add-support build the log instructions that do-print-warning
+            // (RuleClosure RunExecutionStep/RunExecutionStepEmpty), add-support (QueryClosure5) and
+            // add-win32api (QueryClosure2/4) hand to the statements control's add-log-instruction,
+            // which keeps them per block until close-block commits them. Nothing reads the result
+            // but commit-log-instruction, whose clauses (the statement-control module, named with
+            // these two in its StatementSymbols) match an instruction by its head: so each is
+            // defined as itself, like UpgradeTodo above, and applying it builds the node it heads,
+            // (log-ewi-params code params…) or (log-add-support manager num flag).
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.LogEwiParams, MigrationSymbols.LogEwiParams)).forceAllSolutions();
+            ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.LogAddSupport, MigrationSymbols.LogAddSupport)).forceAllSolutions();
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.MakeTodo, new FormClosure(0, env, globals))).forceAllSolutions();
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.SourceWarning, new FormClosure(1, env, globals))).forceAllSolutions();
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.EwiNameFix, new FormClosure(2, env, globals))).forceAllSolutions();

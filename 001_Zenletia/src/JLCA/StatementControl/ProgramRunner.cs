@@ -52,6 +52,10 @@ namespace Zenletia.JLCA.StatementControl
 			env.defineVariable(StatementSymbols.EnableInhibitRequests, new QueryClosure(2, env, globals));
 			env.defineVariable(StatementSymbols.DisableInhibitRequests, new QueryClosure(3, env, globals));
 			env.defineVariable(StatementSymbols.ApplyChanges, new RuleClosure(0, env, globals));
+			// Applied by close-block to each log instruction a block keeps (LogInstructionClosure
+			// says on what evidence).
+			env.defineVariable(StatementSymbols.CommitLogInstruction, new LogInstructionClosure(0, env, globals));
+			env.defineVariable(StatementSymbols.CommitLogInstruction, new LogInstructionClosure(1, env, globals));
 			// The object starts with one open block: the class and interface rules hand their
 			// members to process-statement-from-block (through process-declarations and
 			// process-segment) without opening one, and apply-changes reads the top block.
