@@ -84,9 +84,31 @@ namespace Zenletia.JLCA.ClosureAtoms
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new MacroPrimitiveFlow(1, env, globals))).forceAllSolutions();
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new MacroPrimitiveFlow(2, env, globals))).forceAllSolutions();
             ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(MigrationSymbols.PrintWarning, new MacroPrimitiveFlow(3, env, globals))).forceAllSolutions();
+            DefineLogEntries(env, globals);
             // This symbol is defined as itself, so evaluating it gives back the symbol rather than
             // a closure. That lets it be used as a marker value.
             return 1;
+        }
+
+        /// <summary>
+        /// The log entries this module names (logm-...-N), each (epair N entry), which no file
+        /// defined. The evidence: make-todo, do-display-log and log-get-num take an entry as
+        /// (epair num message) (FormClosure 0, ExpressionClosure 3 and 1; log-get-num answers the
+        /// number), ewi-name-fix evaluates an entry's name to reach it (RuleClosure.ResolveTail), and
+        /// each entry's name ends in its number (the migration log's codes, as Literals.Code1073).
+        /// The message, which do-display-log hands to get-string-res, is the entry itself: nothing
+        /// shows another. Entries without a number (logm-invalid-error, ...) stay undefined.
+        /// </summary>
+        private void DefineLogEntries(Environment env, Globals globals)
+        {
+            foreach (System.Reflection.FieldInfo field in typeof(MigrationSymbols).GetFields())
+            {
+                Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom entry = field.GetValue(null) as Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom;
+                string name = entry == null ? "" : entry.ToString();
+                long num;
+                if (name.StartsWith("logm-") && long.TryParse(name.Substring(name.LastIndexOf('-') + 1), out num))
+                    ((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(entry, env.lookupVariable(MigrationSymbols.Epair).apply(new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.IntegerAtom(num).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, entry.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals))).forceAllSolutions();
+            }
         }
     }
 }
