@@ -5,8 +5,10 @@ namespace Zenletia.JLCA.Maps
 {
     /// <summary>
     /// Symbols and constants of the java.text EntryPair and FieldPosition rules. No other holder gives
-    /// their text: the variables the rules bind themselves are spelled by their own names, and so are
-    /// the functions, the functor and the literals the rules only read (given nowhere).
+    /// their text: the variables the rules bind themselves are spelled by their own names. EntryPair,
+    /// like java.text's other internal classes (DigitList, CharacterBreakData), answers
+    /// internal-not-map for the class and for its fields matched as ($dot a b) (DigitList_count's
+    /// rule). FieldPosition's functions and literals are given nowhere and keep their own names.
     /// </summary>
     public class TextMapSymbols
     {
@@ -15,8 +17,8 @@ namespace Zenletia.JLCA.Maps
             public static SymbolAtom Arguments = SymbolTable.getSymbol("Arguments");
             public static SymbolAtom EntryName = SymbolTable.getSymbol("EntryName");
             public static SymbolAtom EntryValue = SymbolTable.getSymbol("EntryValue");
-            public static SymbolAtom Action = SymbolTable.getSymbol("Action");
-            public static SymbolAtom EntryPairFunctor = SymbolTable.getSymbol("EntryPairFunctor");
+            public static SymbolAtom Action = SymbolTable.getSymbol("internal-not-map");
+            public static SymbolAtom EntryPairFunctor = SymbolTable.getSymbol("$dot");
             public static SymbolAtom OuterFunction = SymbolTable.getSymbol("OuterFunction");
             public static SymbolAtom MiddleFunction = SymbolTable.getSymbol("MiddleFunction");
             public static SymbolAtom InnerFunction = SymbolTable.getSymbol("InnerFunction");

@@ -254,7 +254,8 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xg
         public static StringAtom z137767;
         public static StringAtom m12202;
         public static StringAtom m15430;
-        public static StringAtom m58854;
+        // DBBINDING's support class member, spelled as 008's structure maps spell theirs (add-support, then %dot of the support class and the structure's own name, as com_ms_win32_MCI_BREAK_PARMS gives "MCI_BREAK_PARMS").
+        public static StringAtom m58854 = new StringAtom("DBBINDING");
         public static StringAtom m30622;
         public static StringAtom z125887;
         public static StringAtom z112453;
@@ -586,7 +587,8 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xg
         public static StringAtom m29034;
         public static StringAtom m26500;
         public static StringAtom z13639;
-        public static StringAtom m58878;
+        // The field DBBINDING_bScale reads, spelled as DBBINDING_bPrecision's and 008's field maps (the field's own name).
+        public static StringAtom m58878 = new StringAtom("bScale");
         public static StringAtom m22032;
         public static StringAtom z127325;
         public static StringAtom m13930;
@@ -1625,7 +1627,8 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtJx_Sfmfbtf_dpn_nt_xg
         public static StringAtom m57984;
         public static StringAtom m15000;
         public static StringAtom m41782;
-        public static StringAtom m58868;
+        // The field DBBINDING_bPrecision reads, spelled as 008's field maps spell theirs ((%dot (-> a) name), as com_ms_win32_MCI_BREAK_PARMS_nVirtKey gives "nVirtKey").
+        public static StringAtom m58868 = new StringAtom("bPrecision");
         public static StringAtom m31084;
         public static StringAtom m33402;
         public static StringAtom m26220;

@@ -8,7 +8,9 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_tfdvsju
 	/// is the one the other java maps use in the same place: "expression" for the argument pattern,
 	/// "$call", "$dot" and the like for the forms matched, "a", "b", "p", "p1"... for the pattern
 	/// variables, and "%call", "%dot", "%id", "->" and the like for the rule functions the replacement
-	/// is built with.
+	/// is built with. PublicKey's two support entries are those java.security.KeyPair adds for the
+	/// key types (supp-keysupport, then supp-publickeysupport), and its rewrite is KeyPair's
+	/// (add-support, then %dot of %id of get-support-classname and the support class).
 	/// </summary>
 	public partial class xxxx
 	{
@@ -22,10 +24,10 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_tfdvsju
 		public static SymbolAtom var_xluinterps_4 = SymbolTable.getSymbol("%call");
 		public static SymbolAtom var_xluinterps_5 = SymbolTable.getSymbol("%param");
 		public static SymbolAtom var_xluinterps_6 = SymbolTable.getSymbol("->");
-		public static SymbolAtom var_nafd = SymbolTable.getSymbol("var_nafd");
-		public static SymbolAtom var_xluinterps_7 = SymbolTable.getSymbol("var_xluinterps_7");
-		public static SymbolAtom var_snfd = SymbolTable.getSymbol("var_snfd");
-		public static SymbolAtom var_maaocmsog = SymbolTable.getSymbol("var_maaocmsog");
-		public static SymbolAtom var_xluinterps_8 = SymbolTable.getSymbol("var_xluinterps_8");
+		public static SymbolAtom var_nafd = SymbolTable.getSymbol("supp-keysupport");
+		public static SymbolAtom var_xluinterps_7 = SymbolTable.getSymbol("add-support");
+		public static SymbolAtom var_snfd = SymbolTable.getSymbol("supp-publickeysupport");
+		public static SymbolAtom var_maaocmsog = SymbolTable.getSymbol("get-support-classname");
+		public static SymbolAtom var_xluinterps_8 = SymbolTable.getSymbol("%dot");
 	}
 }

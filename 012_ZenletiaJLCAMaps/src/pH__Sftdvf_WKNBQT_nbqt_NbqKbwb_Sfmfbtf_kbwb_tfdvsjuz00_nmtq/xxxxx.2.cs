@@ -20,6 +20,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_tfdvsju
 			z141409 = new StringAtom("DigitalSignature");
 		}
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom var_thai = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("var_thai");
-		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom var_nqn = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("var_nqn");
+		// PublicKey's support class: m41264, the text the other java holders give it ("PublicKeySupport").
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom var_nqn = new Zenletia.Kablok.Runtime.parser.sexpressions.atoms.StringAtom("PublicKeySupport");
 	}
 }

@@ -52,6 +52,11 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_n
 		public static SymbolAtom z179717 = SymbolTable.getSymbol("$double");
 		public static SymbolAtom m79774 = SymbolTable.getSymbol("$float");
 		public static SymbolAtom z179887 = SymbolTable.getSymbol("$long");
-		public static SymbolAtom z177399 = SymbolTable.getSymbol("z177399");
+		/// <summary>
+		/// The warning ResultSet and its getDate/getTime/getTimestamp rules print. Thin evidence: of
+		/// the warning entries this namespace's other holder names (xxxx.cs), the one about values
+		/// read from a database, whose nulls these getters return.
+		/// </summary>
+		public static SymbolAtom z177399 = SymbolTable.getSymbol("logm-db-null-value-1062");
 	}
 }

@@ -38,11 +38,17 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_n
 		/// </summary>
 		public static StringAtom m80288 = new StringAtom("java.sql.Timestamp");
 		public static StringAtom m61252 = new StringAtom("data");
-		public static StringAtom m77400 = new StringAtom("m77400");
-		public static StringAtom z177401 = new StringAtom("z177401");
+		/// <summary>
+		/// ResultSet's warning quotes its source and target as the other java.sql warnings do
+		/// ("'java.sql.CallableStatement.getDate'", "'System.Data.OleDb.OleDbParameter.Value'"); the
+		/// target, built as System.Data.m77404.z177405, is the OleDb reader the program's mapping
+		/// table names (OleDbDataReaderTypeName), beside the OleDb classes the other java.sql maps give.
+		/// </summary>
+		public static StringAtom m77400 = new StringAtom("'java.sql.ResultSet'");
+		public static StringAtom z177401 = new StringAtom("'System.Data.OleDb.OleDbDataReader'");
 		public static StringAtom z142441 = new StringAtom("Data");
-		public static StringAtom m77404 = new StringAtom("m77404");
-		public static StringAtom z177405 = new StringAtom("z177405");
+		public static StringAtom m77404 = new StringAtom("OleDb");
+		public static StringAtom z177405 = new StringAtom("OleDbDataReader");
 		public static StringAtom z177665 = new StringAtom("z177665");
 		public static StringAtom m29468 = new StringAtom("Convert");
 		public static StringAtom m1690 = new StringAtom("ToInt32");
