@@ -32,6 +32,9 @@ namespace Zenletia.Tests.Program
                 Assert.Equal("(%new (%call (%dot (%id \"Support\") \"GENERIC_MAPPING\") (%param)))", program.evaluate("((utils-get-map \"com_ms_win32_GENERIC_MAPPING_GENERIC_MAPPING\") ($call ($dot \"x\" \"GENERIC_MAPPING\")))").ToString());
                 // A callback's constructor declares a temporary of its call's type, ($void), a primitive type.
                 Assert.Equal("(%new (%call (%dot (%id \"Support\") \"MIDIINPROC\") (%param (%dot (%id \"temp2\") \"callback\"))))", program.evaluate("((utils-get-map \"com_ms_win32_MIDIINPROC_MIDIINPROC\") ($call ($dot \"x\" \"MIDIINPROC\")))").ToString());
+                // A map that warns: the log entry is (epair 1174 entry), made into an upgrade note.
+                Assert.Equal("(%id \"System.IO.StreamWriter\")", program.evaluate("((utils-get-map \"com_ms_wfc_io_TextWriter\") ($dot \"x\" \"TextWriter\"))").ToString());
+                Assert.Equal("(%upgrade-todo 1174 \"a\")", program.evaluate("(print-warning logm-binary-file-load-different-1174 \"a\")").ToString());
                 // A map that applies a tag no module binds (%id), as a function that builds its node.
                 Assert.Equal("(%dot (%id \"Support\") \"LOGFONT\")", program.evaluate("((utils-get-map \"com_ms_win32_LOGFONT\") ($dot \"x\" \"LOGFONT\"))").ToString());
                 Assert.Equal("()", program.evaluate("(get-map \"no.such.Class\")").ToString());

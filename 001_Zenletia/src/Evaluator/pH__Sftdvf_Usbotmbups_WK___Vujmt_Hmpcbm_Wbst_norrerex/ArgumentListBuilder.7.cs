@@ -115,6 +115,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.AnonymousParam, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtMethodInside, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.GlobalSender, GlobalSenderName)).forceAllSolutions();
+			// An event method's event parameter and sender, () outside one: the method rules
+			// (RuleClosure3.6) reset both to () after a method, the AWT rules read them.
+			((Sexp)env.defineVariable(SymbolConstants.AwtVarEventName, Compound.nil)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.AwtMethodSender, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtGlobalGetModifierVar, GetModifiersVarName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtIncludeGetModifier, env.lookupVariable(SymbolConstants.Epair).apply(((Sexp)Globals.FALSE).cross(Compound.consFunc, ((Sexp)Globals.FALSE).cross(Compound.consFunc, Compound.nil)), null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFrameHandle, UnresolvedHandle)).forceAllSolutions();
