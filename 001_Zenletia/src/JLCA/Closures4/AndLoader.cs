@@ -27,8 +27,8 @@ namespace Zenletia.JLCA.Closures4
 		public override void execbody(Environment env, Globals globals)
 		{
 			DefineCoreBindings(env, globals).forceAllSolutions();
-			env.defineVariable(SymbolNames.CalcType, new ConditionalReducer(0, env, globals));
-			env.defineVariable(SymbolNames.CalcHandle, new ArgumentBindingClosure(3, env, globals));
+			env.defineVariable(SymbolNames.CalcType, new ArgumentBindingClosure(3, env, globals));
+			env.defineVariable(SymbolNames.CalcHandle, new ConditionalReducer(0, env, globals));
 			env.defineVariable(SymbolNames.Trans, new ConditionalReducer(1, env, globals));
 			env.defineVariable(SymbolNames.Trans, new ConditionalReducer(2, env, globals));
 		}
