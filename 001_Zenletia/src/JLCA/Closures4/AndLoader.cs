@@ -10,8 +10,9 @@ namespace Zenletia.JLCA.Closures4
 {
 	/// <summary>
 	/// Type constructor of $this (no arguments). ArgumentBindingClosure 2 and 1 are its two
-	/// setters and 3, the current class, its CalcHandle; ConditionalReducer 0 is CalcType and 1 and
-	/// 2 the Trans clauses.
+	/// setters and 3, the current class, its CalcType; ConditionalReducer 0 (the class's handle, or
+	/// the constructor's in a method- or constructor-name context) is CalcHandle and 1 and 2 the
+	/// Trans clauses.
 	/// The fields and getters are laid out as RecordTypeConstructor lays out those of $parenthesis:
 	/// SymbolIdentityClosure 0, 1 and 3 are GetExpType, GetHandle and GetCompleteName,
 	/// SymbolLocationClosure 0, 2 and 4 are GetParent, GetPath and IsFromUser.

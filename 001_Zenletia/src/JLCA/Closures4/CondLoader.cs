@@ -10,8 +10,8 @@ namespace Zenletia.JLCA.Closures4
 {
 	/// <summary>
 	/// Type constructor of $super (no arguments). SymbolOperationsClosure 2 and 1 are its two
-	/// setters and 3, the parent of the current class, its CalcHandle; ConditionalClosure 0 is
-	/// CalcType and 1 and 2 the Vb7 and Csharp Trans.
+	/// setters and 3, the parent of the current class, its CalcType; ConditionalClosure 0 (the
+	/// parent's type or constructor handle) is CalcHandle and 1 and 2 the Vb7 and Csharp Trans.
 	/// The fields and getters are laid out as RecordTypeConstructor lays out those of $parenthesis:
 	/// SymbolIdentityClosure 0, 1 and 3 are GetExpType, GetHandle and GetCompleteName,
 	/// SymbolLocationClosure 0, 2 and 4 are GetParent, GetPath and IsFromUser.
@@ -27,8 +27,8 @@ namespace Zenletia.JLCA.Closures4
 		public override void execbody(Environment env, Globals globals)
 		{
 			DefineCoreBindings(env, globals).forceAllSolutions();
-			env.defineVariable(SymbolNames.CalcType, new ConditionalClosure(0, env, globals));
-			env.defineVariable(SymbolNames.CalcHandle, new SymbolOperationsClosure(3, env, globals));
+			env.defineVariable(SymbolNames.CalcType, new SymbolOperationsClosure(3, env, globals));
+			env.defineVariable(SymbolNames.CalcHandle, new ConditionalClosure(0, env, globals));
 			env.defineVariable(SymbolNames.Trans, new ConditionalClosure(1, env, globals));
 			env.defineVariable(SymbolNames.Trans, new ConditionalClosure(2, env, globals));
 		}

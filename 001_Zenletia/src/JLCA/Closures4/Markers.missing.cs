@@ -25,7 +25,9 @@ namespace Zenletia.JLCA.Closures4
 		public static StringAtom DecimalIntLimit => IntMinMagnitude;
 		public static StringAtom DecimalShortLimit => ShortMinMagnitude;
 		public static StringAtom DefaultDims = new StringAtom("DefaultDims");
-		public static StringAtom DefaultLiteral = new StringAtom("DefaultLiteral");
+		// $super's vb7 Trans (ConditionalClosure 1): Markers.cs pairs this/Me as base/MyBase, and
+		// MyBaseKeyword is read by nothing else.
+		public static StringAtom DefaultLiteral => MyBaseKeyword;
 		public static StringAtom DigitSymbol1 => HexDigitA;
 		public static StringAtom DigitSymbol2 => HexDigitB;
 		public static StringAtom DigitSymbol3 => HexDigitC;
