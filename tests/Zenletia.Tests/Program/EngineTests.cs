@@ -57,7 +57,7 @@ namespace Zenletia.Tests.Program
             // examples/src/Counter.ast: public final class Counter extends Base implements Shape, with
             // four fields (of a primitive and of a class type, a static one with an initializer, a constant), a
             // constructor and three methods, one with a parameter and a local variable, whose bodies create, cast,
-            // assign, call, loop, branch and return.
+            // assign, call (on a field and on this), loop, branch and return.
             string translated = Migrate("Counter", new Engine());
             Assert.StartsWith("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\"))", translated);
             Assert.Contains(" (%fields-decl (%private) (%integer) (%field-decl \"count\"))"
@@ -66,12 +66,12 @@ namespace Zenletia.Tests.Program
                 + " (%fields-decl (%public) (%const) (%integer) (%field-decl \"MAX\" 10))", translated);
             Assert.Contains(" (%method \"Counter\" (%constructor) (%args) (%seq (%= (%id \"count\") 0)) (%public)", translated);
             Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%= (%id \"list\") (%new (%call (%id \"ArrayList\") (%param))))"
-                + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param))"
+                + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param)) (%call (%dot (%id \"Me\") \"add\") (%param 2))"
                 + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] []))"
                 + " (%for (%= (%id \"i\") 0) (%true) (%pos++ (%id \"i\")) (%seq (%return)) (%embedded-comments [] [])) (%return)) (%public) (%overridable)", translated);
             Assert.Contains(" (%method \"add\" (%integer) (%args (%variable (%byval) (%var \"step\") (%integer)))"
                 + " (%seq (%fields-decl (%integer) (%field-decl \"previous\" 1)) (%= (%id \"count\") (%id \"step\")) (%= (%id \"total\") (%dot (%id \"list\") \"length\")) (%return (%id \"previous\"))) (%public) (%overridable)", translated);
-            Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%id \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable)", translated);
+            Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%dot (%id \"Me\") \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable)", translated);
         }
 
         [Fact]
