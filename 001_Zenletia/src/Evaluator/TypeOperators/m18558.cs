@@ -320,12 +320,12 @@ namespace Zenletia.Evaluator.TypeOperators
         ApplySymbol = SymbolTable.getSymbol("calc-type");
         RestSymbol = SymbolTable.getSymbol("$bit-or");
         JavaIsSymbol = SymbolTable.getSymbol("%is");
-        ArgumentMarkSymbol = SymbolTable.getSymbol("ArgumentMarkSymbol");
-        BackwardConstructorSymbol = SymbolTable.getSymbol("BackwardConstructorSymbol");
-        BackwardPairSymbol = SymbolTable.getSymbol("BackwardPairSymbol");
+        ArgumentMarkSymbol = SymbolTable.getSymbol("csharp");
+        BackwardConstructorSymbol = SymbolTable.getSymbol("$<=");
+        BackwardPairSymbol = SymbolTable.getSymbol("%<=");
         BinaryOperatorSymbol = SymbolTable.getSymbol("BinaryOperatorSymbol");
         BinaryTypeSymbol = SymbolTable.getSymbol("BinaryTypeSymbol");
-        CollectPairSymbol = SymbolTable.getSymbol("CollectPairSymbol");
+        CollectPairSymbol = SymbolTable.getSymbol("%<");
         CombineSymbol = SymbolTable.getSymbol("CombineSymbol");
         ConsResultSymbol = SymbolTable.getSymbol("ConsResultSymbol");
         ConstructorNameSymbol = SymbolTable.getSymbol("constructor-name");
@@ -339,10 +339,10 @@ namespace Zenletia.Evaluator.TypeOperators
         EvaluateSymbol = SymbolTable.getSymbol("EvaluateSymbol");
         ExpectedTypeSymbol = SymbolTable.getSymbol("ExpectedTypeSymbol");
         FailSymbol = SymbolTable.getSymbol("callxoperator");
-        ForwardConstructorSymbol = SymbolTable.getSymbol("ForwardConstructorSymbol");
-        ForwardPairSymbol = SymbolTable.getSymbol("ForwardPairSymbol");
+        ForwardConstructorSymbol = SymbolTable.getSymbol("$>=");
+        ForwardPairSymbol = SymbolTable.getSymbol("%>=");
         HeadFunctorSymbol = SymbolTable.getSymbol("HeadFunctorSymbol");
-        InitialListSymbol = SymbolTable.getSymbol("InitialListSymbol");
+        InitialListSymbol = SymbolTable.getSymbol("$boolean");
         MarkerSymbol = SymbolTable.getSymbol("MarkerSymbol");
         MatchSymbol = SymbolTable.getSymbol("MatchSymbol");
         PairOperatorSymbol = SymbolTable.getSymbol("PairOperatorSymbol");
@@ -357,7 +357,7 @@ namespace Zenletia.Evaluator.TypeOperators
         ValueOperatorSymbol = SymbolTable.getSymbol("ValueOperatorSymbol");
         ValueSymbol = SymbolTable.getSymbol("value");
         ValueTypeSymbol = SymbolTable.getSymbol("ValueTypeSymbol");
-        WrapSymbol = SymbolTable.getSymbol("WrapSymbol");
+        WrapSymbol = SymbolTable.getSymbol("->");
     }
 }
 

@@ -91,7 +91,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable tmp20 = VariantTypeForm.DefineVariantType(Symbols.VariantFormSymbol, env, globals);
 			
 			tmp20.forceAllSolutions(); // consumirlo!
-			Flowable tmp21 = AliasTypeForm.DefineAlias(Symbols.AliasSymbol, env, globals);
+			// $< (CollectConstructor, label 2088, the rule before $<= and $>=): this slot held a
+			// stand-in without closures while the constructor had no caller.
+			Flowable tmp21 = CollectConstructor.Define(Symbols.CollectTypeSymbol, env, globals);
 			
 			tmp21.forceAllSolutions(); // consumirlo!
 			Flowable tmp22 = BackwardConstructor.DeclareConstructor(Symbols.BackwardSymbol, env, globals);

@@ -11,7 +11,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 	/// constructor's tag is the $-form of the %-tag its trans builds: SingletonRelation m19148
 	/// $> (%>), ReversePairRelation m19164 $== (%==), PairRelation z119187 $!= (%!=), each with
 	/// the calc-type store ($boolean); their trans takes the one language of the name list,
-	/// csharp (m18678), and sends -> (m18586, z119161) to both operands.
+	/// csharp (m18678), and sends -> (m18586, z119161) to both operands. The three rules of the
+	/// same shape just before $> (labels 2088, 2090, 2092: CollectConstructor here, Backward and
+	/// ForwardConstructor in Evaluator/Operators, holders in TypeOperators.Symbols) are $<, $<=
+	/// and $>= (CollectTypeSymbol, BackwardSymbol, ForwardSymbol), their store NewListSymbol
+	/// $boolean; the code does not tell which of the three is which, only that each tag goes with
+	/// the %-tag its trans builds. z118815 %cast: given a translated type and an expression, as the
+	/// shift rules give it (%integer) and the translated count and $!= the right operand's type.
 	/// $+ (ConditionClosure): z118571 get-type (each operand's type, as the other modules call
 	/// (get-type x); -> of it translates a type in ResolveClosure), z118577 equal? (a two-argument
 	/// test feeding the if-labels), z118587 force-type (given a type and an operand, as the
@@ -28,13 +34,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom ArgumentSymbol = SymbolTable.getSymbol("ArgumentSymbol");
 		public static SymbolAtom AssertSymbol = SymbolTable.getSymbol("AssertSymbol");
 		public static SymbolAtom AssignSymbol = SymbolTable.getSymbol("%=");
-		public static SymbolAtom BackwardSymbol = SymbolTable.getSymbol("BackwardSymbol");
+		public static SymbolAtom BackwardSymbol = SymbolTable.getSymbol("$<=");
 		public static SymbolAtom BaseTypeSymbol = SymbolTable.getSymbol("base-type");
 		public static SymbolAtom BuildSymbol = SymbolTable.getSymbol("BuildSymbol");
 		public static SymbolAtom ClauseConstructorSymbol = SymbolTable.getSymbol("ClauseConstructorSymbol");
 		public static SymbolAtom ClauseSymbol = SymbolTable.getSymbol("ClauseSymbol");
 		public static SymbolAtom ClosureSymbol = SymbolTable.getSymbol("trans");
-		public static SymbolAtom CollectTypeSymbol = SymbolTable.getSymbol("CollectTypeSymbol");
+		public static SymbolAtom CollectTypeSymbol = SymbolTable.getSymbol("$<");
 		public static SymbolAtom CombineSymbol = SymbolTable.getSymbol("CombineSymbol");
 		public static SymbolAtom ConsSymbol = SymbolTable.getSymbol("ConsSymbol");
 		public static SymbolAtom ConstructorNameSymbol = SymbolTable.getSymbol("constructor-name");
@@ -47,7 +53,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom ExpressionSymbol = SymbolTable.getSymbol("expression");
 		public static SymbolAtom FirstSymbol = SymbolTable.getSymbol("left-side");
 		public static SymbolAtom FlatMapSymbol = SymbolTable.getSymbol("null?");
-		public static SymbolAtom ForwardSymbol = SymbolTable.getSymbol("ForwardSymbol");
+		public static SymbolAtom ForwardSymbol = SymbolTable.getSymbol("$>=");
 		public static SymbolAtom FunctionSymbol = SymbolTable.getSymbol("function");
 		public static SymbolAtom FunctorSymbol = SymbolTable.getSymbol("functor");
 		public static SymbolAtom HeadSymbol = SymbolTable.getSymbol("tl");
@@ -57,7 +63,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom ListSymbol = SymbolTable.getSymbol("type");
 		public static SymbolAtom MapSymbol = SymbolTable.getSymbol("try-to-contract-op");
 		public static SymbolAtom MatchedSymbol = SymbolTable.getSymbol("MatchedSymbol");
-		public static SymbolAtom NewListSymbol = SymbolTable.getSymbol("NewListSymbol");
+		public static SymbolAtom NewListSymbol = SymbolTable.getSymbol("$boolean");
 		public static SymbolAtom ObjectSymbol = SymbolTable.getSymbol("ObjectSymbol");
 		public static SymbolAtom OuterSymbol = SymbolTable.getSymbol("OuterSymbol");
 		public static SymbolAtom PairRelationSymbol = SymbolTable.getSymbol("$!=");
@@ -164,7 +170,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom z118763 = SymbolTable.getSymbol("z118763");
 		public static SymbolAtom z118781 = SymbolTable.getSymbol("z118781");
 		public static SymbolAtom z118799 = SymbolTable.getSymbol("z118799");
-		public static SymbolAtom z118815 = SymbolTable.getSymbol("z118815");
+		public static SymbolAtom z118815 = SymbolTable.getSymbol("%cast");
 		public static SymbolAtom z118817 = SymbolTable.getSymbol("z118817");
 		public static SymbolAtom z118819 = SymbolTable.getSymbol("z118819");
 		public static SymbolAtom z118837 = SymbolTable.getSymbol("z118837");
