@@ -48,6 +48,7 @@ namespace Zenletia.Evaluator.TypeOperators
 			DefineTypeAccessors( env , globals ).forceAllSolutions();
 			env.defineVariable( Symbols.ApplySymbol , new ConditionClosure( 1 , env , globals ) );
 			env.defineVariable( Symbols.ClosureSymbol , new ConditionClosure( 2 , env , globals ) );
+			env.defineVariable( Symbols.ClosureSymbol , new ConditionClosure( 3 , env , globals ) );
 		}
 		
 		public Flowable DefineTypeAccessors( Environment env , Globals globals )

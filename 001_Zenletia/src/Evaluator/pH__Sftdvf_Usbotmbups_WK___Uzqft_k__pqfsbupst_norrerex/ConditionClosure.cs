@@ -230,18 +230,19 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 
 		
 		/// <summary>
-		/// Matches exactly one argument, which must be m18678 itself or a typed expression whose
-		/// inner expression equals it. A match gives an empty frame, because nothing is bound.
+		/// Matches exactly one argument, which must be the language (m18678 for closure 2, vb7 for
+		/// closure 3) itself or a typed expression whose inner expression equals it. A match gives
+		/// an empty frame, because nothing is bound.
 		/// </summary>
-		public Flowable MatchArguments( Compound exp, Environment env, Globals globals )
+		public Flowable MatchArguments( Compound exp, SymbolAtom language, Environment env, Globals globals )
 		{
 			Frame cframe = PairFrame.nil;
 			if (((exp!=Compound.nil)) && ((exp.cdr==Compound.nil)))
 			{
-				if ( ! exp.car.equalp( Symbols.m18678 ) )
+				if ( ! exp.car.equalp( language ) )
 				{
 					if ( ! exp.car.typedExpressionp(  ) || ! exp.car.getExpression(  ).equalp( 
-						Symbols.m18678 ) )
+						language ) )
 					{
 						return KStream.theEmptyStream;
 					}
@@ -1192,8 +1193,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			switch( closureid )
 			{
 				case 2:
+				case 3:
 				{
-					if (((frame = MatchArguments( args, env, globals )) != KStream.theEmptyStream))
+					// 3 is the vb7 trans: the same rule, as vb7's $cast is its csharp twin's cast.
+					if (((frame = MatchArguments( args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals )) != KStream.theEmptyStream))
 					{
 						__result__ = EvaluateConditionBody( env.adjoin( (Frame)frame.getHead(  ) ), globals );
 					}

@@ -39,16 +39,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			return result;
 		}
 		/// <summary>
-		/// Accepts exactly one argument equal to m18678, either directly or as the inner expression
-		/// of a typed expression; an empty frame means a match with no new bindings.
+		/// Accepts exactly one argument equal to the language (m18678 for closure 1, vb7 for
+		/// closure 3), either directly or as the inner expression of a typed expression; an empty
+		/// frame means a match with no new bindings.
 		/// </summary>
-		public Flowable MatchSingleSymbol(Compound exp, Environment env, Globals globals)
+		public Flowable MatchSingleSymbol(Compound exp, SymbolAtom language, Environment env, Globals globals)
 		{
 			Frame frame = PairFrame.nil;
 			if (exp != Compound.nil && exp.cdr == Compound.nil)
 			{
-				if (!exp.car.equalp(Symbols.m18678))
-					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.m18678))
+				if (!exp.car.equalp(language))
+					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
 						return KStream.theEmptyStream;
 				return frame;
 			}
@@ -83,8 +84,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			switch (closureid)
 			{
 				case 1:
+				case 3:
 				{
-					bindings = MatchSingleSymbol(args, env, globals);
+					// 3 is the vb7 trans: the same %-form, as vb7's $cast is its csharp twin's cast.
+					bindings = MatchSingleSymbol(args, closureid == 1 ? Symbols.m18678 : Symbols.Vb7, env, globals);
 					if (bindings != KStream.theEmptyStream)
 						result = BuildAppendStream(env.adjoin(bindings.getHead() as Frame), globals);
 					break;

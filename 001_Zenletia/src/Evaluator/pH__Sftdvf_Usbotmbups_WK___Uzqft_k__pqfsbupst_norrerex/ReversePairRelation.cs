@@ -29,6 +29,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			// The stored list starts as the result of applying m18872 to no arguments.
 			env.setVariable(Symbols.ListSymbol, env.lookupVariable(Symbols.m18872).apply(Compound.nil, null, globals)).forceAllSolutions();
 			env.defineVariable(Symbols.ClosureSymbol, new ReversePairClosure(1, env, globals));
+			env.defineVariable(Symbols.ClosureSymbol, new ReversePairClosure(3, env, globals));
 		}
 		public Flowable InitializeReverseState(Environment env, Globals globals)
 		{

@@ -28,6 +28,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			// Overwrites the nil list with the result of m18872 applied to no arguments.
 			env.setVariable(Symbols.ListSymbol, env.lookupVariable(Symbols.m18872).apply(Compound.nil, null, globals)).forceAllSolutions();
 			env.defineVariable(Symbols.ClosureSymbol, new SingletonClosure(1, env, globals));
+			env.defineVariable(Symbols.ClosureSymbol, new SingletonClosure(3, env, globals));
 		}
 		public Flowable InitializeSingletonState(Environment env, Globals globals)
 		{

@@ -127,6 +127,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom m18640 = SymbolTable.getSymbol("%*=");
 		public static SymbolAtom m18672 = SymbolTable.getSymbol("m18672");
 		public static SymbolAtom m18678 = SymbolTable.getSymbol("csharp");
+		public static SymbolAtom Vb7 = SymbolTable.getSymbol("vb7");
 		public static SymbolAtom m18698 = SymbolTable.getSymbol("m18698");
 		public static SymbolAtom m18760 = SymbolTable.getSymbol("m18760");
 		public static SymbolAtom m18778 = SymbolTable.getSymbol("m18778");
