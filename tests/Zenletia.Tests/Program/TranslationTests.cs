@@ -49,9 +49,11 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
-        public void OperatorsTranslateTheirOperandsForCsharp()
+        public void OperatorsTranslateTheirOperandsForBothLanguages()
         {
             mainclass program = Started();
+            Assert.Equal("(%!= (%id \"a\") 0)", Translate(program, "(-> ($!= ($id \"a\") 0))"));
+            Assert.Equal("(%<= (%id \"a\") 0)", Translate(program, "(-> ($<= ($id \"a\") 0))"));
             program.evaluate("(set! *target-language* 'csharp)");
             Assert.Equal("(%+ (%+ \"a\" \"b\") \"c\")", Translate(program, "(-> ($+ ($+ \"a\" \"b\") \"c\"))"));
             // An operand that is itself an operator is put in parentheses.

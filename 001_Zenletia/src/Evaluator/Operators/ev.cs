@@ -3,6 +3,7 @@ using Zenletia.Evaluator.Operators;
 namespace Zenletia.Evaluator.Operators
 {
 using Symbols = Zenletia.Evaluator.TypeOperators.Symbols;
+using ModuleSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex.Symbols;
 
 using ifinternalfunction = Zenletia.Kablok.Runtime.utils.ifinternalfunction;
 using Globals = Zenletia.Kablok.Runtime.evaluator.Globals;
@@ -36,14 +37,14 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 			}
 			return result___1;
 		}
-		public Flowable CheckSingleArgument(Compound exp,Environment env,Globals globals){
+		public Flowable CheckSingleArgument(Compound exp,SymbolAtom language,Environment env,Globals globals){
 			Frame ff = PairFrame.nil;
-			// Accepts exactly one argument, which must be the argument mark itself or a typed
+			// Accepts exactly one argument, which must be the language itself or a typed
 			// expression wrapping it. Returns an empty frame on success and the empty stream
 			// otherwise.
 			if(exp != Compound.nil && exp.cdr == Compound.nil){
-				if(!exp.car.equalp(Symbols.ArgumentMarkSymbol)){
-					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.ArgumentMarkSymbol)) return KStream.theEmptyStream;
+				if(!exp.car.equalp(language)){
+					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language)) return KStream.theEmptyStream;
 				}
 
 				return ff;
@@ -72,7 +73,9 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 			switch(closureid){
 			
 			case(1):
-			frame = CheckSingleArgument(args,env,globals);
+			case(3):
+			// 3 is the vb7 trans: the same %-form, as the module's other operators give.
+			frame = CheckSingleArgument(args,closureid == 1 ? Symbols.ArgumentMarkSymbol : ModuleSymbols.Vb7,env,globals);
 			// The empty frame adds no bindings, so FirstSymbol and TailSymbol resolve through env,
 			// where match bound them.
 			if(frame != KStream.theEmptyStream) result___2 = CrossPairs(env.adjoin(frame.getHead()),globals);
@@ -111,6 +114,7 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 			// defined.
 			env.setVariable(Symbols.ListSymbol,env.lookupVariable(Symbols.InitialListSymbol).apply(Compound.nil,null,globals)).forceAllSolutions();
 			env.defineVariable(Symbols.ClosureSymbol,new ForwardClosure(1,env,globals));
+			env.defineVariable(Symbols.ClosureSymbol,new ForwardClosure(3,env,globals));
 		}
 		public Flowable InitializeState(Environment env,Globals globals){
 			// forceAllSolutions makes the definition take effect now; the Flowable is otherwise
@@ -156,11 +160,11 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 			}
 			return result___1;
 		}
-		public Flowable CheckSingleArgument(Compound exp,Environment env,Globals globals){
+		public Flowable CheckSingleArgument(Compound exp,SymbolAtom language,Environment env,Globals globals){
 			Frame ff = PairFrame.nil;
 			if(exp != Compound.nil && exp.cdr == Compound.nil){
-				if(!exp.car.equalp(Symbols.ArgumentMarkSymbol)){
-					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.ArgumentMarkSymbol)) return KStream.theEmptyStream;
+				if(!exp.car.equalp(language)){
+					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language)) return KStream.theEmptyStream;
 				}
 
 				return ff;
@@ -185,7 +189,9 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 			switch(closureid){
 			
 			case(1):
-			frame = CheckSingleArgument(args,env,globals);
+			case(3):
+			// 3 is the vb7 trans: the same %-form, as the module's other operators give.
+			frame = CheckSingleArgument(args,closureid == 1 ? Symbols.ArgumentMarkSymbol : ModuleSymbols.Vb7,env,globals);
 			// The empty frame adds no bindings, so FirstSymbol and TailSymbol come from env.
 			if(frame != KStream.theEmptyStream) result___2 = CrossPairs(env.adjoin(frame.getHead()),globals);
 			break;
@@ -216,6 +222,7 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 			InitializeState(env,globals).forceAllSolutions();
 			env.setVariable(Symbols.ListSymbol,env.lookupVariable(Symbols.InitialListSymbol).apply(Compound.nil,null,globals)).forceAllSolutions();
 			env.defineVariable(Symbols.ClosureSymbol,new BackwardClosure(1,env,globals));
+			env.defineVariable(Symbols.ClosureSymbol,new BackwardClosure(3,env,globals));
 		}
 		public Flowable InitializeState(Environment env,Globals globals){
 			env.defineVariable(Symbols.ListSymbol,Compound.nil).forceAllSolutions();
@@ -253,11 +260,11 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 			}
 			return result___1;
 		}
-		public Flowable CheckSingleArgument(Compound exp,Environment env,Globals globals){
+		public Flowable CheckSingleArgument(Compound exp,SymbolAtom language,Environment env,Globals globals){
 			Frame ff = PairFrame.nil;
 			if(exp != Compound.nil && exp.cdr == Compound.nil){
-				if(!exp.car.equalp(Symbols.ArgumentMarkSymbol)){
-					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.ArgumentMarkSymbol)) return KStream.theEmptyStream;
+				if(!exp.car.equalp(language)){
+					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language)) return KStream.theEmptyStream;
 				}
 
 				return ff;
@@ -281,7 +288,9 @@ using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorExc
 			switch(closureid){
 			
 			case(1):
-			frame = CheckSingleArgument(args,env,globals);
+			case(3):
+			// 3 is the vb7 trans: the same %-form, as the module's other operators give.
+			frame = CheckSingleArgument(args,closureid == 1 ? Symbols.ArgumentMarkSymbol : ModuleSymbols.Vb7,env,globals);
 			if(frame != KStream.theEmptyStream) result___2 = CrossPairs(env.adjoin(frame.getHead()),globals);
 			break;
 			

@@ -30,6 +30,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			// Replaces the empty list with whatever m18872 yields when applied to no arguments.
 			env.setVariable(Symbols.ListSymbol, env.lookupVariable(Symbols.m18872).apply(Compound.nil, null, globals)).forceAllSolutions();
 			env.defineVariable(Symbols.ClosureSymbol, new ResolveClosure(1, env, globals));
+			env.defineVariable(Symbols.ClosureSymbol, new ResolveClosure(3, env, globals));
 		}
 		public Flowable InitializeState(Environment env, Globals globals)
 		{

@@ -25,6 +25,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 DefineCore(env,globals).forceAllSolutions();
 env.setVariable(Symbols.ListSymbol, env.lookupVariable(Symbols.NewListSymbol).apply((Compound)Compound.nil,null,globals)).forceAllSolutions();
 env.defineVariable(Symbols.ClosureSymbol, new CollectClosure(1, env, globals));
+env.defineVariable(Symbols.ClosureSymbol, new CollectClosure(3, env, globals));
 }
 public Flowable DefineCore(Environment env,Globals globals){
 ((Sexp)env.defineVariable(Symbols.ListSymbol, (Compound)Compound.nil)).forceAllSolutions();

@@ -54,21 +54,21 @@ namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex
 		
 		/// <summary>
 		/// Succeeds with an empty frame only when args is a one-element list whose element, or the
-		/// expression inside a typed expression, equals Symbols.m18678; all other input, including
-		/// nil, gives the empty stream.
+		/// expression inside a typed expression, equals the language (Symbols.m18678 for closure 1,
+		/// vb7 for closure 3); all other input, including nil, gives the empty stream.
 		/// </summary>
-		public  Flowable  MatchSingleSymbol(Compound exp, Environment env, Globals globals)
+		public  Flowable  MatchSingleSymbol(Compound exp, SymbolAtom language, Environment env, Globals globals)
 		{
 			Frame cframe = PairFrame.nil;
 			if (((object) exp)!=((object) Compound.nil) && ((object) ((Compound) (exp)).cdr)==((object) Compound.nil))
 			{
 				
 				Sexp expr = ((Compound) (exp)).car;
-				if (expr.equalp((Sexp) Symbols.m18678))
+				if (expr.equalp((Sexp) language))
 					return cframe;
 				if (expr.typedExpressionp( ))
 				{
-					if (expr.getExpression( ).equalp((Sexp) Symbols.m18678))
+					if (expr.getExpression( ).equalp((Sexp) language))
 						return cframe;
 				}
 				return KStream.theEmptyStream;
@@ -173,7 +173,9 @@ namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex
 			{
 				
 				case 1: 
-					m = MatchSingleSymbol(args, env, globals);
+				case 3: 
+					// 3 is the vb7 trans: the same %-form, as the module's other operators give.
+					m = MatchSingleSymbol(args, closureid == 1 ? Symbols.m18678 : Symbols.Vb7, env, globals);
 					if (m != KStream.theEmptyStream)
 						resultFlowable = ProcessPairs(env.adjoin((Frame) m.getHead( )), globals);
 					break;
@@ -190,7 +192,7 @@ namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex
 					break;
 				
 			}
-			// A closureid other than 0 or 1 leaves m null, so this block is skipped and null is
+			// A closureid other than 0, 1 or 3 leaves m null, so this block is skipped and null is
 			// returned.
 			if (m == KStream.theEmptyStream)
 			{
