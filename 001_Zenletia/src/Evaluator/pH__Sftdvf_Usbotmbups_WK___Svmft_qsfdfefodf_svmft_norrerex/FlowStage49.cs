@@ -163,13 +163,13 @@ public class FlowStage49 : ClosureAtom
 		return cframe;
 	}
 	/// <summary>
-	/// Builds BitOr applied to: Slot1, then a single list holding Paren applied to (FunctionTwo
+	/// Builds the first operator (BitOr here) applied to: Slot1, then a single list holding Paren applied to (FunctionTwo
 	/// applied to Slot3), then Slot2. The value bound to FunctionTwoSymbol, which is the matched
 	/// keyword item, is itself applied as a function. Each value is looked up in the environment
 	/// extended with the match frame.
 	/// </summary>
 	public Flowable ExpandTemplateVariant1(Environment env, Globals globals) {
-		return env.lookupVariable(OperatorSymbols.BitOrSymbol).apply(
+		return env.lookupVariable(Operators[0]).apply(
 			env.lookupVariable(OperatorSymbols.Slot1Symbol).cross(Compound.appendFunc,
 				env.lookupVariable(OperatorSymbols.ParenSymbol).apply(
 					env.lookupVariable(OperatorSymbols.FunctionTwoSymbol).apply(
@@ -275,10 +275,10 @@ public class FlowStage49 : ClosureAtom
 		return cframe;
 	}
 	/// <summary>
-	/// Same shape as variant 1, with LogicalAndSymbol as the outer function.
+	/// Same shape as variant 1, with the second operator (LogicalAnd here) as the outer function.
 	/// </summary>
 	public Flowable ExpandTemplateVariant2(Environment env, Globals globals) {
-		return env.lookupVariable(OperatorSymbols.LogicalAndSymbol).apply(
+		return env.lookupVariable(Operators[1]).apply(
 			env.lookupVariable(OperatorSymbols.Slot1Symbol).cross(Compound.appendFunc,
 				env.lookupVariable(OperatorSymbols.ParenSymbol).apply(
 					env.lookupVariable(OperatorSymbols.FunctionTwoSymbol).apply(
@@ -380,10 +380,10 @@ public class FlowStage49 : ClosureAtom
 		return cframe;
 	}
 	/// <summary>
-	/// Same shape as variant 1, with LogicalOrSymbol as the outer function.
+	/// Same shape as variant 1, with the third operator (LogicalOr here) as the outer function.
 	/// </summary>
 	public Flowable ExpandTemplateVariant3(Environment env, Globals globals) {
-		return env.lookupVariable(OperatorSymbols.LogicalOrSymbol).apply(
+		return env.lookupVariable(Operators[2]).apply(
 			env.lookupVariable(OperatorSymbols.Slot1Symbol).cross(Compound.appendFunc,
 				env.lookupVariable(OperatorSymbols.ParenSymbol).apply(
 					env.lookupVariable(OperatorSymbols.FunctionTwoSymbol).apply(
@@ -485,10 +485,10 @@ public class FlowStage49 : ClosureAtom
 		return cframe;
 	}
 	/// <summary>
-	/// Same shape as variant 1, with ConditionalSymbol as the outer function.
+	/// Same shape as variant 1, with the fourth operator (Conditional here) as the outer function.
 	/// </summary>
 	public Flowable ExpandTemplateVariant4(Environment env, Globals globals) {
-		return env.lookupVariable(OperatorSymbols.ConditionalSymbol).apply(
+		return env.lookupVariable(Operators[3]).apply(
 			env.lookupVariable(OperatorSymbols.Slot1Symbol).cross(Compound.appendFunc,
 				env.lookupVariable(OperatorSymbols.ParenSymbol).apply(
 					env.lookupVariable(OperatorSymbols.FunctionTwoSymbol).apply(
@@ -578,6 +578,11 @@ public class FlowStage49 : ClosureAtom
 		return __r;
 	}
 	private int closureid=0;
+	/// <summary>
+	/// The outer functions of variants 1 to 4. The stages of the other precedence levels
+	/// (FlowStage50 to FlowStage52) are this stage with their own four operators.
+	/// </summary>
+	protected virtual SymbolAtom[] Operators { get { return new SymbolAtom[] { OperatorSymbols.BitOrSymbol, OperatorSymbols.LogicalAndSymbol, OperatorSymbols.LogicalOrSymbol, OperatorSymbols.ConditionalSymbol }; } }
 	/// <summary>
 	/// The cid value selects the variant: 3 selects variant 1 and 0 selects variant 4. globals is
 	/// not stored.
