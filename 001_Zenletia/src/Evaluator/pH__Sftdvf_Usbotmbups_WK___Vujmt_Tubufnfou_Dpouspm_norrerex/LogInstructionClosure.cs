@@ -9,7 +9,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Tubufnfou_Dpouspm_
 	using Flowable = Zenletia.Kablok.Runtime.evaluator.streams.Flowable;
 	using Sexp = Zenletia.Kablok.Runtime.parser.sexpressions.Sexp;
 	using Compound = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound;
-	using UnknownErrorException = Zenletia.Kablok.Runtime.exceptions.UnknownErrorException;
 	using WfeHelper = Zenletia.Kablok.Runtime.matcher.WfeHelper;
 	using Binding = Zenletia.Kablok.Runtime.evaluator.environments.Binding;
 	using Frame = Zenletia.Kablok.Runtime.evaluator.environments.Frame;
@@ -76,15 +75,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Tubufnfou_Dpouspm_
 						result = CommitSupport(env.adjoin(frame.getHead()), globals);
 					break;
 			}
-			// As the module's other closures: a CallXOperator call that does not fit yields the
-			// empty stream, a symbol is returned as it is, anything else is out of the language.
+			// An instruction of the other kind is a failed match, answered as every closure's.
 			if (frame == KStream.theEmptyStream)
-				if (exp == StatementSymbols.CallXOperator)
-					result = KStream.theEmptyStream;
-				else if (exp is SymbolAtom)
-					result = exp;
-				else
-					throw new UnknownErrorException((exp == null?"Out of the language":exp.ToString()));
+				return Fail(exp);
 			return result;
 		}
 	}
