@@ -171,11 +171,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
                 // The vb7 trans: the same declaration, its %variable given the bare %byval marker
                 // after its head, the form the rules that build or match translated parameters
                 // use (JLCA/Closures6/ExpansionClosure, JLCA/AwtEventHandling/RuleClosure2; the
-                // maps in 003 build (%variable (%byval) (%var name) type) as well).
-                cframe = MatchSingleArg(args,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.Vb7,env,globals);
+                // maps in 003 build (%variable (%byval) (%var name) type) as well). A catch
+                // clause's parameter comes as (vb7 catch) (the other-statements module's vb7
+                // $catch sends (-> parameter 'catch)): a Catch variable takes no ByVal, so the
+                // declaration is given as it is.
+                bool inCatch = args != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && args.cdr != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && args.cdr.cdr == Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && args.cdr.car.equalp(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfout_norrerex.StatementSymbols.CatchSymbol);
+                cframe = MatchSingleArg(inCatch ? new Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound(args.car, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) : args,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.Vb7,env,globals);
                 if (cframe != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
                 {
                     Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound variable = (Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)DefineScope(env.adjoin( (Frame)cframe.getHead()), globals).getHead();
+                    if (inCatch) result_ = variable; else
                     result_ = env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.VariableMarker).apply(env.lookupVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex.SymbolCatalog.ByvalMarker).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil, null,globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, variable.cdr), null,globals);
                 }break;
             case 1:
