@@ -49,16 +49,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfou
 			env.defineVariable(StatementSymbols.OldInsideFinallyClauseSymbol, Globals.FALSE);
 			// Choice index 2 selects the Trans helper. The indices 0, 1 and 2 used here and in
 			// BuildRuleSet must stay distinct.
-			env.defineVariable(StatementSymbols.TransSymbol, new ScopedBindingClosure(2, env, globals));
+			env.defineVariable(StatementSymbols.TransSymbol, new ChoiceFlowable(2, env, globals));
 		}
 		
 		public Flowable BuildRuleSet(Environment env, Globals globals)
 		{
 			((Sexp) env.defineVariable(StatementSymbols.EmbeddedCommentsSymbol, (Flowable) env.lookupVariable(StatementSymbols.EmbeddedCommentsDeclSymbol).apply(DispatchPattern(env, globals).cross((InternalFunction) Compound.appendFunc, (Flowable) Compound.nil), (Flowable) null, globals))).forceAllSolutions();
-			((Sexp) env.defineVariable(StatementSymbols.SetEmbeddedCommentsSymbol, (Flowable) new ScopedBindingClosure(0, env, globals))).forceAllSolutions();
+			((Sexp) env.defineVariable(StatementSymbols.SetEmbeddedCommentsSymbol, (Flowable) new ChoiceFlowable(0, env, globals))).forceAllSolutions();
 			// Choice index 1 is the getter. The defined value is returned so that the caller can
 			// force it.
-			return env.defineVariable(StatementSymbols.GetEmbeddedCommentsSymbol, (Flowable) new ScopedBindingClosure(1, env, globals));
+			return env.defineVariable(StatementSymbols.GetEmbeddedCommentsSymbol, (Flowable) new ChoiceFlowable(1, env, globals));
 		}
 		
 		public Flowable DispatchPattern(Environment env, Globals globals)
