@@ -35,7 +35,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfou
 
 		public Flowable InstallRules(Environment env, Globals globals)
 		{
-			((Sexp)env.defineVariable(StatementSymbols.EmbeddedCommentsSymbol, Compound.nil)).forceAllSolutions();
+			// As its siblings give theirs (PatternTypeConstructor.DispatchPattern: a label
+			// statement takes one empty inner segment): ($embedded-comments []).
+			((Sexp)env.defineVariable(StatementSymbols.EmbeddedCommentsSymbol, env.lookupVariable(StatementSymbols.EmbeddedCommentsDeclSymbol).apply(env.lookupVariable(StatementSymbols.SegmentSymbol).apply(env.lookupVariable(StatementSymbols.SegmentSymbol).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.appendFunc, Compound.nil), null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(StatementSymbols.SetEmbeddedCommentsSymbol, new ScopedBindingClosure(0, env, globals))).forceAllSolutions();
 			return env.defineVariable(StatementSymbols.GetEmbeddedCommentsSymbol, new ScopedBindingClosure(1, env, globals));
 		}
