@@ -10,6 +10,10 @@ using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.Evaluator.FlowControlStatements;
 
+// The case rules' closures are the flow-control module's PatternClosure (its case 2 is the
+// switch-case translation); unqualified, the name bound to Zenletia.Evaluator.PatternClosure.
+using PatternClosure = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tubufnfout_norrerex.PatternClosure;
+
 /// <summary>
 /// Represents the 'segment' pattern constructor.
 /// </summary>
