@@ -39,8 +39,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 			// CurrentSwitchType must be set before the statements are rewritten, because the
 			// translation of the cases can read it.
 			env.setVariable(StatementSymbols.CurrentSwitchType, env.lookupVariable(StatementSymbols.SwitchType)).forceAllSolutions();
-			((Sexp)env.defineVariable(StatementSymbols.ResultStats, env.lookupVariable(StatementSymbols.UseGotosForCasesCs).apply(env.lookupVariable(StatementSymbols.ArrowAtom).apply(
-								env.lookupVariable(StatementSymbols.SwitchStatements).cross(Compound.consFunc, Compound.nil),null, globals).cross(Compound.appendFunc, Compound.nil),null, globals))).forceAllSolutions();
+			// The translated cases go to use-gotos-for-cases-cs as one (%seq cases...), the form
+			// its clauses take and TranslateCases reads back.
+			((Sexp)env.defineVariable(StatementSymbols.ResultStats, env.lookupVariable(StatementSymbols.UseGotosForCasesCs).apply(env.lookupVariable(StatementSymbols.PercentSeq).apply(env.lookupVariable(StatementSymbols.ArrowAtom).apply(
+								env.lookupVariable(StatementSymbols.SwitchStatements).cross(Compound.consFunc, Compound.nil),null, globals).cross(Compound.appendFunc, Compound.nil),null, globals).cross(Compound.consFunc, Compound.nil),null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(StatementSymbols.Result, env.lookupVariable(StatementSymbols.PercentSwitch).apply(
 							env.lookupVariable(StatementSymbols.ArrowAtom).apply(
 								env.lookupVariable(StatementSymbols.Expression).cross(Compound.consFunc, Compound.nil),null,
