@@ -147,9 +147,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 		}
 	}
 
+	/// <summary>
+	/// ($case-block-transition statements...): its statements are source statements, so Trans
+	/// translates each (closure 2), as the switch rules that build it (the flow-control module's
+	/// PatternClosure.TranslateCaseBody, IndexedStream.TranslateCases) read the %seq-transition
+	/// back as target statements (%break, the break-statement-trans type).
+	/// </summary>
 	public class CaseBlockTransitionConstructor : StatementFormConstructor
 	{
 		public CaseBlockTransitionConstructor(SymbolAtom f, Environment e, Globals g) : base(f, TransformSymbols.VjStatement, TransformSymbols.PercentSeqTransition, -1, e, g) { }
+		public override void execbody(Environment env, Globals globals)
+		{
+			env.defineVariable(TransformSymbols.PreProcess, new StatementFormClosure(0, TransformSymbols.PercentSeqTransition, env, globals));
+			env.defineVariable(TransformSymbols.Trans, new StatementFormClosure(2, TransformSymbols.PercentSeqTransition, env, globals));
+		}
 		public static Flowable DefineCaseBlockTransition(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(TransformSymbols.VjStatement);
