@@ -46,6 +46,8 @@ public class SegmentPatternConstructor : TypeConstructor
 		// already exist in the environment.
 		BuildExpansion(env, globals).forceAllSolutions();
 		env.defineVariable(StatementSymbols.TransAtom, new PatternClosure(2, env, globals));
+		// A second trans clause, for vb7 (PatternClosure 4).
+		env.defineVariable(StatementSymbols.TransAtom, new PatternClosure(4, env, globals));
 	}
 
 	/// <summary>

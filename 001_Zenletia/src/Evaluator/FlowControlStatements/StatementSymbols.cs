@@ -280,6 +280,12 @@ namespace Zenletia.Evaluator.FlowControlStatements
 		/// The "-cs" suffix is part of the symbol text.
 		/// </summary>
 		public static SymbolAtom UseGotosForCasesCs = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("use-gotos-for-cases-cs");
+		/// <summary>
+		/// The vb7 switch's names, spelled as the translation rules 2 holder (TranslatorSymbols)
+		/// and the other holders spell them.
+		/// </summary>
+		public static SymbolAtom UseGotosForCasesVb = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("use-gotos-for-cases-vb");
+		public static SymbolAtom Vb7 = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("vb7");
 		public static SymbolAtom CloseBlock = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("close-block");
 		public static SymbolAtom AddPreStats = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("add-pre-stats");
 		public static SymbolAtom PercentSeq = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("%seq");

@@ -39,12 +39,21 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 			
 			
 			// closureid selects which clause this closure runs. 0 stores comments, 1 reads them
-			// back, 2 rewrites a case label for the C# target.
+			// back, 2 rewrites a case label for the C# target, 3 for the vb7 one.
 			switch (closureid)
 			{
 				
 				case 2 : 
-					input = MatchCSharpTarget(args, env, globals);
+					input = MatchCSharpTarget(args, StatementSymbols.CSharp, env, globals);
+					if (input != KStream.theEmptyStream)
+						result = RewriteCaseComments(env.adjoin((Frame) input.getHead()), globals);
+					break;
+				
+				// The vb7 trans, a second clause as the operators module gives its rules: the
+				// csharp one, with the language its matcher's parameter (nothing shows a vb7 form
+				// of its own; the vb7 switch's use-gotos-for-cases-vb takes the same case nodes).
+				case 3 : 
+					input = MatchCSharpTarget(args, StatementSymbols.Vb7, env, globals);
 					if (input != KStream.theEmptyStream)
 						result = RewriteCaseComments(env.adjoin((Frame) input.getHead()), globals);
 					break;
@@ -92,6 +101,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 		
 		public Flowable MatchCSharpTarget(
 			Compound exp,
+			SymbolAtom language,
 			Environment env,
 			Globals globals)
 		{
@@ -102,8 +112,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 			// whose expression is CSharp.
 			if (exp != Compound.nil && exp.cdr == Compound.nil)
 			{
-				if (!exp.car.equalp(StatementSymbols.CSharp))
-					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(StatementSymbols.CSharp))
+				if (!exp.car.equalp(language))
+					if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
 						return KStream.theEmptyStream;
 				return cframe;
 			}

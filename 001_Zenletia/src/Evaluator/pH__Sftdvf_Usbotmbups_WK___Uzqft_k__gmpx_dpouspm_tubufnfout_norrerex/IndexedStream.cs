@@ -16,13 +16,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 		/// expression. Any other argument list yields the empty stream, which apply treats as a
 		/// failed match.
 		/// </summary>
-		public Flowable MatchCSharpArgs(Compound exp, Environment env, Globals globals)
+		public Flowable MatchCSharpArgs(Compound exp, SymbolAtom language, Environment env, Globals globals)
 		{
 			Frame cframe=PairFrame.nil;
 			if (exp!=Compound.nil && exp.cdr==Compound.nil &&
-			   (exp.car.equalp((Sexp) StatementSymbols.CSharp) ||
+			   (exp.car.equalp((Sexp) language) ||
 					   (exp.car.typedExpressionp() &&
-						exp.car.getExpression().equalp((Sexp) StatementSymbols.CSharp))
+						exp.car.getExpression().equalp((Sexp) language))
 					))
 				return cframe;
 			else
@@ -53,6 +53,33 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 										Compound.nil))),null, globals))).forceAllSolutions();
 			// Restores the saved type. This must stay after Result is built and before the return,
 			// or an enclosing switch would see this switch's type.
+			env.setVariable(StatementSymbols.CurrentSwitchType, env.lookupVariable(StatementSymbols.PastCurrentSwitchType)).forceAllSolutions();
+			return env.lookupVariable(StatementSymbols.Result);
+		}
+		/// <summary>
+		/// The vb7 switch, which no file held, written from TranslateSwitch and from what
+		/// use-gotos-for-cases-vb takes: the same switch type kept in *current-switch-type* while
+		/// the cases translate, the translated cases handed to use-gotos-for-cases-vb as one
+		/// (%seq cases...) (its thirteen clauses, in the translation rules 2 module, take and give
+		/// that form, a falling-through case's (%goto-next) made a goto to a label), and the
+		/// result placed as the switch's body. TranslateCases, which gives the last case of a C#
+		/// switch its break, is the csharp rule's alone: a vb7 case ends without one.
+		/// </summary>
+		public Flowable TranslateSwitchVb(Environment env, Globals globals)
+		{
+			((Sexp)env.defineVariable(StatementSymbols.SwitchType, env.lookupVariable(StatementSymbols.GetType).apply(env.lookupVariable(StatementSymbols.Expression).cross(Compound.consFunc, Compound.nil),null, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(StatementSymbols.PastCurrentSwitchType, env.lookupVariable(StatementSymbols.CurrentSwitchType))).forceAllSolutions();
+			env.setVariable(StatementSymbols.CurrentSwitchType, env.lookupVariable(StatementSymbols.SwitchType)).forceAllSolutions();
+			((Sexp)env.defineVariable(StatementSymbols.ResultStats, env.lookupVariable(StatementSymbols.UseGotosForCasesVb).apply(env.lookupVariable(StatementSymbols.PercentSeq).apply(env.lookupVariable(StatementSymbols.ArrowAtom).apply(
+								env.lookupVariable(StatementSymbols.SwitchStatements).cross(Compound.consFunc, Compound.nil),null, globals).cross(Compound.appendFunc, Compound.nil),null, globals).cross(Compound.consFunc, Compound.nil),null, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(StatementSymbols.Result, env.lookupVariable(StatementSymbols.PercentSwitch).apply(
+							env.lookupVariable(StatementSymbols.ArrowAtom).apply(
+								env.lookupVariable(StatementSymbols.Expression).cross(Compound.consFunc, Compound.nil),null,
+								globals).cross(Compound.consFunc, env.lookupVariable(StatementSymbols.ResultStats).cross(Compound.consFunc,
+								env.lookupVariable(StatementSymbols.ArrowAtom).apply(
+									env.lookupVariable(StatementSymbols.GetEmbeddedComments).apply(Compound.nil,null, globals).cross(
+										Compound.consFunc, Compound.nil),null, globals).cross(Compound.consFunc,
+										Compound.nil))),null, globals))).forceAllSolutions();
 			env.setVariable(StatementSymbols.CurrentSwitchType, env.lookupVariable(StatementSymbols.PastCurrentSwitchType)).forceAllSolutions();
 			return env.lookupVariable(StatementSymbols.Result);
 		}
@@ -1411,9 +1438,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 			Flowable expandem=null;
 			switch (closureid) {
 			case 2:
-				expandem=MatchCSharpArgs(args, env, globals);
+				expandem=MatchCSharpArgs(args, StatementSymbols.CSharp, env, globals);
 				if (expandem!=KStream.theEmptyStream)
 					result=TranslateSwitch(env.adjoin(((Frame) expandem.getHead())), globals);
+				else {
+					// The vb7 trans (TranslateSwitchVb), which no file held; the switch type's loader
+					// (SegmentPatternType) registers this one closure as the trans.
+					expandem=MatchCSharpArgs(args, StatementSymbols.Vb7, env, globals);
+					if (expandem!=KStream.theEmptyStream)
+						result=TranslateSwitchVb(env.adjoin(((Frame) expandem.getHead())), globals);
+				}
 				break;
 			case 1:
 				// The getter accepts only an empty argument list. Any argument counts as a failed

@@ -36,12 +36,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
         /// wrapping it. Any other argument, no argument, or more than one yields the empty stream,
         /// and apply then treats the call as unmatched.
         /// </summary>
-        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchCSharpArgument(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
+        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchCSharpArgument(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom language, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
             Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe = Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
             // A non-nil exp whose cdr is nil means exactly one element.
             if ((exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) && (exp.cdr == Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)) {
-                if (!exp.car.equalp(StatementSymbols.CSharp))
-                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(StatementSymbols.CSharp)) return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
+                if (!exp.car.equalp(language))
+                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language)) return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
                 // Success binds nothing, so the caller adjoins an empty frame.
                 return cframe;
             } else return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
@@ -881,7 +881,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
                             result = ComputeResultantValue(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)cframe.getHead()),globals);
                     break;
                 case 2:
-                    cframe = MatchCSharpArgument(args, env, globals);
+                    cframe = MatchCSharpArgument(args, StatementSymbols.CSharp, env, globals);
+                    if (cframe != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
+                        result = TranslateSwitchCase(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)cframe.getHead()), globals);
+                    break;
+                case 4:
+                    // The vb7 trans, a second clause as the operators module gives its rules: the
+                    // csharp case translation, with the language its matcher's parameter (nothing
+                    // shows a vb7 form of its own; the vb7 switch's use-gotos-for-cases-vb takes
+                    // the same (%case values... (%seq-transition ...) comments) nodes).
+                    cframe = MatchCSharpArgument(args, StatementSymbols.Vb7, env, globals);
                     if (cframe != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
                         result = TranslateSwitchCase(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)cframe.getHead()), globals);
                     break;

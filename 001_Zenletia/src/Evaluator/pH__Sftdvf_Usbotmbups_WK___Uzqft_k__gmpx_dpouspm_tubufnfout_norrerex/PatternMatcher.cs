@@ -33,6 +33,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
         {
                 InitializeRules(env, globals).forceAllSolutions();
                 env.defineVariable(StatementSymbols.TransAtom, new ClauseClosure(2, env, globals));
+                // A second trans clause, for vb7 (ClauseClosure 3).
+                env.defineVariable(StatementSymbols.TransAtom, new ClauseClosure(3, env, globals));
         }
 
         /// <summary>

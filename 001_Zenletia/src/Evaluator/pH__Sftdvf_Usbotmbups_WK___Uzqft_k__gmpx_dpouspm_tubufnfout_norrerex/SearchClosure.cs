@@ -26,15 +26,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
         /// frame on success. No argument, more than one argument, or any other value gives the
         /// empty stream.
         /// </summary>
-        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleList(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
+        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleList(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom language, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
             Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe=Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
             if(exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil&&exp.cdr==Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
             {
                 // The typed-expression test runs only when the plain comparison fails, so an
                 // untyped CSharp symbol never reaches getExpression.
-                if(!exp.car.equalp(StatementSymbols.CSharp))
-                    if(!exp.car.typedExpressionp()||!exp.car.getExpression().equalp(StatementSymbols.CSharp))
+                if(!exp.car.equalp(language))
+                    if(!exp.car.typedExpressionp()||!exp.car.getExpression().equalp(language))
                         return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
                 return cframe;
             }
@@ -848,7 +848,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
         }
         int closureid=0;
         /// <summary>
-        /// cid is the closureid that apply dispatches on. Only the values 0, 1 and 2 are handled.
+        /// cid is the closureid that apply dispatches on. Only the values 0 to 3 are handled.
         /// </summary>
         public SearchClosure(int cid, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals):base(env) { this.closureid=cid;}
         #region Apply
@@ -865,7 +865,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
                 // Entry 2 runs RunAssertion in an environment extended with the argument-check
                 // frame.
                 case 2:
-                aframe=MatchSingleList(args,env,globals);
+                aframe=MatchSingleList(args,StatementSymbols.CSharp,env,globals);
+                if(aframe!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
+                    result=RunAssertion(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)aframe.getHead()),globals);
+                    break;
+                // The vb7 trans, a second clause as the operators module gives its rules: the csharp
+                // one, with the language its matcher's parameter (nothing shows a vb7 form of its
+                // own; the vb7 switch's use-gotos-for-cases-vb takes the same case nodes).
+                case 3:
+                aframe=MatchSingleList(args,StatementSymbols.Vb7,env,globals);
                 if(aframe!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
                     result=RunAssertion(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)aframe.getHead()),globals);
                     break;

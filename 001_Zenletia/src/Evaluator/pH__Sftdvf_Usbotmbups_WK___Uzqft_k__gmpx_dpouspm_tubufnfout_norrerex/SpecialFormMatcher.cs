@@ -35,6 +35,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 			InitializeRules(env, globals).forceAllSolutions();
 			
 			env.defineVariable(StatementSymbols.TransAtom, new SearchClosure(2, env, globals));
+			// A second trans clause, for vb7 (SearchClosure 3).
+			env.defineVariable(StatementSymbols.TransAtom, new SearchClosure(3, env, globals));
 		}
 		
 		public Flowable InitializeRules(Environment env, Globals globals)
