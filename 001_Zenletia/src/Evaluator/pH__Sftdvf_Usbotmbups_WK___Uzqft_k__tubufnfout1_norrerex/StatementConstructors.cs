@@ -53,7 +53,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 
 	/// <summary>
 	/// Closure of StatementFormConstructor: id 0 is PreProcess, id 1 is Trans, id 2 the Trans of a
-	/// form whose arguments are expressions (each translated with -> first).
+	/// form whose arguments are expressions (each translated with -> first), id 3 the Trans of a
+	/// form whose argument is a label reference (given through get-referenced-label, the new-vars
+	/// module's reader of the *renaming-labels* table that get-label-name fills for the label
+	/// statement; this module's holder names it).
 	/// </summary>
 	public class StatementFormClosure : ClosureAtom
 	{
@@ -85,6 +88,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 					{
 						test_exp = PairFrame.nil;
 						result = env.lookupVariable(marker).apply(env.lookupVariable(TransformSymbols.MapSegment).apply(env.lookupVariable(TransformSymbols.Arrow).cross(Compound.consFunc, env.lookupVariable(TransformSymbols.Rest).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.appendFunc, Compound.nil), null, globals);
+					}
+					else test_exp = KStream.theEmptyStream;
+					break;
+				case 3:
+					if (args != Compound.nil && args.cdr == Compound.nil)
+					{
+						test_exp = PairFrame.nil;
+						result = env.lookupVariable(marker).apply(env.lookupVariable(TransformSymbols.MapSegment).apply(env.lookupVariable(TransformSymbols.GetReferencedLabel).cross(Compound.consFunc, env.lookupVariable(TransformSymbols.Rest).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.appendFunc, Compound.nil), null, globals);
 					}
 					else test_exp = KStream.theEmptyStream;
 					break;
@@ -179,10 +190,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 		}
 	}
 
-	/// <summary>($break label).</summary>
+	/// <summary>($break label): the label is a reference (closure 3).</summary>
 	public class BreakConstructor2 : StatementFormConstructor
 	{
 		public BreakConstructor2(SymbolAtom f, Environment e, Globals g) : base(f, TransformSymbols.VjControlStatement, TransformSymbols.PercentBreak, 1, e, g) { }
+		public override void execbody(Environment env, Globals globals)
+		{
+			env.defineVariable(TransformSymbols.PreProcess, new StatementFormClosure(0, TransformSymbols.PercentBreak, env, globals));
+			env.defineVariable(TransformSymbols.Trans, new StatementFormClosure(3, TransformSymbols.PercentBreak, env, globals));
+		}
 		public static Flowable DefineBreak(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(TransformSymbols.VjControlStatement);
@@ -201,10 +217,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 		}
 	}
 
-	/// <summary>($continue label).</summary>
+	/// <summary>($continue label): the label is a reference (closure 3).</summary>
 	public class ContinueConstructor2 : StatementFormConstructor
 	{
 		public ContinueConstructor2(SymbolAtom f, Environment e, Globals g) : base(f, TransformSymbols.VjControlStatement, TransformSymbols.PercentContinue, 1, e, g) { }
+		public override void execbody(Environment env, Globals globals)
+		{
+			env.defineVariable(TransformSymbols.PreProcess, new StatementFormClosure(0, TransformSymbols.PercentContinue, env, globals));
+			env.defineVariable(TransformSymbols.Trans, new StatementFormClosure(3, TransformSymbols.PercentContinue, env, globals));
+		}
 		public static Flowable DefineContinue(SymbolAtom functor, Environment env, Globals globals)
 		{
 			env.declareType(TransformSymbols.VjControlStatement);
