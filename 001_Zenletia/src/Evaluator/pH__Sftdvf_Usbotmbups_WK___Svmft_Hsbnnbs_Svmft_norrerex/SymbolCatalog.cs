@@ -212,6 +212,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
         public static SymbolAtom P = SymbolTable.getSymbol("p");
         public static SymbolAtom ChangeLabelName = SymbolTable.getSymbol("change-label-name");
         /// <summary>
+        /// The references LabelSearch looks for, spelled as the statements1 holder
+        /// (TransformSymbols) spells the statements that the break and continue rules build.
+        /// </summary>
+        public static SymbolAtom BreakKeyword = SymbolTable.getSymbol("%break");
+        public static SymbolAtom ContinueKeyword = SymbolTable.getSymbol("%continue");
+        /// <summary>
         /// The whole hyphenated name is one symbol, so a shortened spelling will not match it.
         /// </summary>
         public static SymbolAtom GroupHeaderFooterComments = SymbolTable.getSymbol("group-header-footer-comments-in-declarations");
