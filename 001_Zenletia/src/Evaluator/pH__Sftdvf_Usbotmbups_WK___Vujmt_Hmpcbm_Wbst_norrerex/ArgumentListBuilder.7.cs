@@ -34,6 +34,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// set (#t, the loop itself) and restore (…gmpx_dpouspm…/ProgramClosure.cs, SolverClosure.cs),
 	/// and *flow-control-stats-stack* as the segment a loop pushes on (cons-segment) and pops
 	/// (segment-rest);
+	/// *is-profiling-symbol-table?* and *is-profiling-awt?* as #f: with *is-profiling?* on, the
+	/// declarations rules test the first before they open a profiler block and default to #f
+	/// (…efdmbsbujpot_norrerex/environments.nz0.cs 602/606, JLCA/Closures5's symbol-table closures),
+	/// the AWT event rules the second (JLCA/AwtEventHandling/RuleClosure.cs 3704, RuleClosure2.cs
+	/// 3708/3712), and no rule sets either, as no rule sets the flags the profiler's loader defines;
 	/// the type handles as -1, the rules' mark for a value not yet computed (MinusOne in
 	/// TypeDeclarer), until a compilation unit sets them to st+get-type-handle-complete's answers:
 	/// not the 0 the front end answers for a type it does not know, which the class rules would
@@ -66,6 +71,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 		{
 			((Sexp)env.defineVariable(SymbolConstants.TargetLanguage, env.lookupVariable(SymbolConstants.Vb7))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsProfiling, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.IsProfilingSymbolTable, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.IsProfilingAwt, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AdvanceControl, new ControlClosure(0, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.StatisticsControl, new ControlClosure(1, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.MethodModifiersConflicts, EmptySegment(env, globals))).forceAllSolutions();
