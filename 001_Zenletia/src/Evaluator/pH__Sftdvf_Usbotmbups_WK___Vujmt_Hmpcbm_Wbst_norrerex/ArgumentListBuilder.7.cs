@@ -34,6 +34,34 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// set (#t, the loop itself) and restore (…gmpx_dpouspm…/ProgramClosure.cs, SolverClosure.cs),
 	/// and *flow-control-stats-stack* as the segment a loop pushes on (cons-segment) and pops
 	/// (segment-rest);
+	/// Further globals read before any rule sets them, each as its setters reset it: *current-interface*
+	/// as the () the declarations rules reset it to per class (…efdmbsbujpot_norrerex/environments.nz0.cs
+	/// 597), that the interface rules save before setting it (…efdmbsbujpot2_norrerex/closure.cs 64)
+	/// and JLCA/Evaluation/RuleClosure.cs tests with null?; *current-switch-type* as the () outside
+	/// any switch, which the switch rule saves, sets and restores (flow-control IndexedStream.cs
+	/// 38-54); *inside-com-declaration* as the #f outside a COM declaration, which
+	/// JLCA/ComInteropRules/AlternativeClosure.6.cs saves, sets #t and restores; *inside-finally-clause*
+	/// as the #f of old-inside-finally-clause beside it (…puifs_tubufnfout_norrerex/PatternTypeConstructor.cs);
+	/// *inside-init-form* as the #f the method rules reset it to (JScm_DatumReader.cs), read by 012's
+	/// ResourceBundle.getBundle map; *enclosure-in-constructor* as the #f the class rules reset it to
+	/// (ClauseClosure.cs); *block-new-arrays* as 0, the nesting depth JLCA/LogicRules/SpecialFormClosure2.cs
+	/// compares with 0 and adds and takes 1 from; *label-index* as 0, the counter the label rule
+	/// turns into a name with number->string and adds 1 to (TranslationRules/DefinitionRules.cs);
+	/// *interface-init*, *temp-jspfields-container*, *add-handlers-info* and *list-of-servlet-method*
+	/// as the (segment) their setters reset them to and their readers append to (…efdmbsbujpot2_norrerex
+	/// QueryClosure.cs, the class rules' QueryClosure.2.cs and ClauseClosure.cs); *import-segment* as the
+	/// (segment) a vb7 unit starts with (…efdmbsbujpot_norrerex/RuleClosure.cs 205, 614);
+	/// *current-mig-filename* and *current-class-name-for-log-instructions* as "" outside a unit or
+	/// class, which do-display-log reads (JLCA/ClosureAtoms/program.cs 11) and the unit and class
+	/// rules set to names; *renaming-labels* as the (hash-table) a unit starts with (RuleClosure.cs 216),
+	/// gethash/puthash by the new-vars rules; *callback-changed* (gethash/puthash on names by the field
+	/// rules and JLCA/RuleEvaluation), *maps-exceptions-table* (gethash on a complete name,
+	/// JLCA/Evaluation/RuleClosure2.cs), *default-values* (gethash in the field rules' AssertSpecialForm.4.cs)
+	/// and *posible-default-values* (puthash there and in JLCA/DefaultValues) as empty tables, which no
+	/// rule sets; *appletvarname* as "isActiveVar": no rule sets it, the class rules give it to
+	/// get-new-var with ($boolean) for the applet flag the applet method maps return and set #t and #f
+	/// (Vujmt_nbq_gvodujpo_nfuipe AppletMethodFlow.cs, RuleClosure2.cs), and the applets module makes its
+	/// own flag of that role with (get-new-var "isActiveVar") (…Bqqmfut_norrerex/RuleClosure.cs, test5.cs).
 	/// *is-profiling-symbol-table?* and *is-profiling-awt?* as #f: with *is-profiling?* on, the
 	/// declarations rules test the first before they open a profiler block and default to #f
 	/// (…efdmbsbujpot_norrerex/environments.nz0.cs 602/606, JLCA/Closures5's symbol-table closures),
@@ -54,6 +82,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 
 		/// <summary>A type handle not yet resolved.</summary>
 		public static IntegerAtom UnresolvedHandle = new IntegerAtom(-1L);
+		/// <summary>A counter that has not moved: *block-new-arrays*, *label-index*.</summary>
+		public static IntegerAtom CounterStart = new IntegerAtom(0L);
+		/// <summary>
+		/// Name the class rules give get-new-var for an applet's active flag (*appletvarname*): the
+		/// applets module's own flag for the same role is (get-new-var "isActiveVar").
+		/// </summary>
+		public static StringAtom AppletVarBaseName = new StringAtom("isActiveVar");
 		/// <summary>
 		/// Name of the sender parameter that the AWT event methods pass on (*global-sender*, as the
 		/// %id of a %param in the invocation rules), the "sender" of the code-behind and applet
@@ -87,12 +122,21 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.MapsUserTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.RenamingTable, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.SealedClasses, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CallbackChanged, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.MapsExceptionsTable, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.DefaultValues, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.PossibleDefaultValues, EmptyTable(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.RenamingLabels, env.lookupVariable(SymbolConstants.HashTable).apply(Compound.nil, null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsJspClass, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsServlet, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.ServletClass, MappingTable.EmptyString)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentClass, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentClassRef, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentClassName, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentClassNameForLogInstructions, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentMigFilename, MappingTable.EmptyString)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ImportSegment, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentInterface, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentPackageName, MappingTable.EmptyString)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentSourceMappingCompleteName, MappingTable.EmptyString)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentSourceMappingContextClassification, MappingTable.EmptyString)).forceAllSolutions();
@@ -105,6 +149,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.InsideInterface, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InsideFlowControlStatement, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.CurrentIterativeStructure, Compound.nil)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.CurrentSwitchType, Compound.nil)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.InsideFinallyClause, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.LabelIndex, CounterStart)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.BlockNewArrays, CounterStart)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.InsideComDeclaration, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.InsideInitForm, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.EnclosureInConstructor, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.FlowControlStatsStack, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.InsideStaticScope, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.HasFinalModifier, Globals.FALSE)).forceAllSolutions();
@@ -119,13 +170,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.StaticFieldContainer, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.VolatileVars, EmptySegment(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.ComParameters, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.InterfaceInit, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.TempJspFieldsContainer, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.AddHandlersInfo, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.ListOfServletMethod, EmptySegment(env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.AppletVarName, AppletVarBaseName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AnonymousParam, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtMethodInside, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.GlobalSender, GlobalSenderName)).forceAllSolutions();
-			// An event method's event parameter and sender, () outside one: the method rules
-			// (RuleClosure3.6) reset both to () after a method, the AWT rules read them.
+			// An event method's event parameter, sender and event argument, () outside one: the
+			// method rules (RuleClosure3.6) reset the first two to () after a method, the AWT rules
+			// (JLCA/AwtEventHandling/RuleClosure2.cs ClearEventVariables) all three, and read them.
 			((Sexp)env.defineVariable(SymbolConstants.AwtVarEventName, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtMethodSender, Compound.nil)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.AwtEventArg, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtGlobalGetModifierVar, GetModifiersVarName)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtIncludeGetModifier, env.lookupVariable(SymbolConstants.Epair).apply(((Sexp)Globals.FALSE).cross(Compound.consFunc, ((Sexp)Globals.FALSE).cross(Compound.consFunc, Compound.nil)), null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.JavaAwtFrameHandle, UnresolvedHandle)).forceAllSolutions();
