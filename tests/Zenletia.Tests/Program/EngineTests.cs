@@ -88,19 +88,16 @@ namespace Zenletia.Tests.Program
         [Fact]
         public void AMigrationWithProfilingOnWritesTheProfilersResults()
         {
-            string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(target);
             string results = Path.Combine(System.Environment.CurrentDirectory, "profiling.txt");
             File.Delete(results);
             try
             {
                 Engine engine = new Engine();
-                engine.Eval(File.ReadAllText(Example("host.kbl")));
                 engine.Eval("(set! *is-profiling?* #t)");
-                engine.Eval("(entry-point vb7 \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Notes\"))");
+                Assert.StartsWith("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable)", Migrate("Counter", engine));
                 Assert.StartsWith("Total time: ", File.ReadAllText(results));
             }
-            finally { Directory.Delete(target, true); File.Delete(results); }
+            finally { File.Delete(results); }
         }
 
         [Fact]
