@@ -166,9 +166,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 			cframe = cframe.addBinding(new Binding(SymbolCatalog.XSymbol, expr));
 			return cframe;
 		}
+		/// <summary>
+		/// The empty-segment clause of ResolveQuery: its body splices S3 as the %implements clause
+		/// does, so S3 is bound here to the empty segment matched (unbound, the body stopped).
+		/// </summary>
 		public Flowable CheckEmptySegment(Sexp expr, Frame cframe, Environment env, Globals globals)
 		{
-			if ((object) expr is SegmentAtom && ((SegmentAtom) expr).isEmpty()) return cframe;  
+			if ((object) expr is SegmentAtom && ((SegmentAtom) expr).isEmpty()) return cframe.addBinding(new Binding(SymbolCatalog.S3Symbol, expr));  
 			else 
 				return KStream.theEmptyStream;
 		}
