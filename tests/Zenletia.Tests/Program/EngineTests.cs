@@ -86,6 +86,23 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void FieldInitializersAndInitializerBlocksMoveIntoTheInitBlockTheConstructorCalls()
+        {
+            // examples/src/Bag.ast: private ArrayList items = new ArrayList(); examples/src/Tally.ast:
+            // private static int start = compute(); static { runs = 0; } { count = start; runs++; }
+            string initBlock = " (%method \"InitBlock\" (%void) (%args) (%seq ";
+            string bag = Migrate("Bag", new Engine());
+            Assert.Contains("(%class \"Bag\" (%public) (%extends) (%method \"Bag\" (%args) (%seq (%call (%id \"InitBlock\") (%param))) (%public))"
+                + initBlock + "(%= (%id \"items\") (%new (%call (%id \"ArrayList\") (%param))))) (%private) (%embedded-comments []))"
+                + " (%upgrade-todo 1005 \"items\" \"method\" \"InitBlock\") (%fields-decl (%private) (%id \"ArrayList\") (%field-decl \"items\"))", bag);
+            string tally = Migrate("Tally", new Engine(), "csharp");
+            Assert.Contains("(%class \"Tally\" (%public) (%extends) (%method \"Tally\" (%args) (%seq (%call (%id \"InitBlock\") (%param))) (%public))"
+                + initBlock + "(%= (%id \"start\") (%call (%id \"compute\") (%param))) (%= (%id \"count\") (%id \"start\")) (%pos++ (%id \"runs\")))", tally);
+            Assert.Contains(" (%fields-decl (%private) (%static) (%integer) (%field-decl \"start\")) (%fields-decl (%private) (%static) (%integer) (%field-decl \"runs\"))", tally);
+            Assert.Contains(" (%method \"Tally\" () (%args) (%seq (%seq (%= (%id \"runs\") 0))) (%static) (%embedded-comments []))", tally);
+        }
+
+        [Fact]
         public void AMigrationWithProfilingOnWritesTheProfilersResults()
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
