@@ -54,8 +54,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// *current-mig-filename* and *current-class-name-for-log-instructions* as "" outside a unit or
 	/// class, which do-display-log reads (JLCA/ClosureAtoms/program.cs 11) and the unit and class
 	/// rules set to names; *renaming-labels* as the (hash-table) a unit starts with (RuleClosure.cs 216),
-	/// gethash/puthash by the new-vars rules; *callback-changed* (gethash/puthash on names by the field
-	/// rules and JLCA/RuleEvaluation), *maps-exceptions-table* (gethash on a complete name,
+	/// gethash/puthash by the new-vars rules; *search-of-label-references* as the object that
+	/// >>label-search (named beside it) makes, the grammar rules' LabelSearch, to which their
+	/// %label-statement rules send find-label-references, search-result and change-label-name
+	/// (ConjunctionClosure.2/.3/.7), and no-label-references as 0, what it answers for a label no
+	/// statement refers to, as the rules take its other answers (1, 2, 3) for the kinds it found;
+	/// *callback-changed* (gethash/puthash on names by the field rules and JLCA/RuleEvaluation), *maps-exceptions-table* (gethash on a complete name,
 	/// JLCA/Evaluation/RuleClosure2.cs), *default-values* (gethash in the field rules' AssertSpecialForm.4.cs)
 	/// and *posible-default-values* (puthash there and in JLCA/DefaultValues) as empty tables, which no
 	/// rule sets; *appletvarname* as "isActiveVar": no rule sets it, the class rules give it to
@@ -96,6 +100,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 		/// </summary>
 		public static StringAtom GlobalSenderName = new StringAtom("sender");
 
+		/// <summary>What the label search answers when a label has no references: none of its kinds.</summary>
+		public static IntegerAtom NoReferences = new IntegerAtom(0L);
+
 		private static Flowable EmptySegment(Environment env, Globals globals) =>
 			env.lookupVariable(SymbolConstants.Segment).apply(Compound.nil, null, globals);
 
@@ -127,6 +134,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.DefaultValues, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.PossibleDefaultValues, EmptyTable(env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.RenamingLabels, env.lookupVariable(SymbolConstants.HashTable).apply(Compound.nil, null, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.NoLabelReferences, NoReferences)).forceAllSolutions();
+			((Sexp)env.defineVariable(SymbolConstants.SearchOfLabelReferences, Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norrerex.LabelSearch.Make(SymbolConstants.LabelSearchRedirect, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsJspClass, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.IsServlet, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.ServletClass, MappingTable.EmptyString)).forceAllSolutions();
