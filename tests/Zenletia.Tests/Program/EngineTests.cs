@@ -103,6 +103,26 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void TrySwitchLabelledLoopAndDoTranslateForBothLanguages()
+        {
+            // examples/src/Flow.ast: try { a = 1; } catch (Exception e) { return; } finally { a = 2; }
+            // switch (a) { case 1: break; case 2: return; default: a = 0; }
+            // outer: while (a > 0) { if (a == 1) { break outer; } a++; continue outer; }  do { a++; } while (a < 10);
+            string vb = Migrate("Flow", new Engine());
+            Assert.Contains("(%seq (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
+                + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments []))"
+                + " (%switch (%id \"a\") (%seq (%case 1 (%seq-transition (%break)) (%embedded-comments [])) (%case 2 (%seq-transition (%return)) (%embedded-comments []))"
+                + " (%default (%seq-transition (%= (%id \"a\") 0)) (%embedded-comments))) (%embedded-comments [] []))"
+                + " (%temp-block (%while (%> (%id \"a\") 0) (%seq (%if (%== (%id \"a\") 1) (%seq (%break \"outer\")) (%embedded-comments [] [] [])) (%pos++ (%id \"a\"))"
+                + " (%continue \"outer\") (%label \"outer\")) (%embedded-comments [] [])) (%upgrade-todo 1011 \"Label\" \"outer_brk\") (%label \"outer_brk\" (%embedded-comments [])) (%blank-line 1))"
+                + " (%do (%seq (%pos++ (%id \"a\"))) (%< (%id \"a\") 10) (%embedded-comments [] [] [])))", vb);
+            string cs = Migrate("Flow", new Engine(), "csharp");
+            Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [] [] []))", cs);
+            Assert.Contains(" (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments)))", cs);
+            Assert.Contains(" (%continue \"outer\") (%upgrade-todo 1014 \"outer\") (%label \"outer\" (%embedded-comments [])) (%null-statement))", cs);
+        }
+
+        [Fact]
         public void AMigrationWithProfilingOnWritesTheProfilersResults()
         {
             string results = Path.Combine(System.Environment.CurrentDirectory, "profiling.txt");
