@@ -62,10 +62,11 @@ public class RelationClosure: ClosureAtom {
 			 /// <exception cref="System.Exception"></exception>
 			public Flowable ApplyCrossProduct(Environment env, Globals globals){
 				
-			// The arguments are built as the list (followUp query) with the resolved query after
-			// it, and that list is passed to CombineSymbol; the follow-up query is evaluated
-			// before the query.
-			return env.lookupVariable(Symbols.CombineSymbol).apply(ResolveFollowUpQuery(env, globals).cross(Compound.consFunc, ResolveQuery(env, globals).cross(Compound.consFunc, Compound.nil)), null, globals);;	
+			// $bit-or's trans (registered under $bit-or, the name list's RestSymbol): the two
+			// translated operands go to %bit-or. It read CombineSymbol, the field $bit-and's
+			// ClosureForm reads for its own %-tag; an operand of the plain type is translated by
+			// -> (ArrowSymbol; the ResultSymbol it read is ClosureForm's result variable).
+			return env.lookupVariable(Symbols.JavaBitOrSymbol).apply(ResolveFollowUpQuery(env, globals).cross(Compound.consFunc, ResolveQuery(env, globals).cross(Compound.consFunc, Compound.nil)), null, globals);;	
 		}
 		
 		
@@ -84,7 +85,7 @@ public class RelationClosure: ClosureAtom {
 		if ((temp=MatchQueryArguments(currentasgn, rframe, env, globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream) 
 		{
 		env = env.adjoin((Frame)temp.getHead());
-		return env.lookupVariable(Symbols.ResultSymbol).apply(env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil), null, globals);
+		return env.lookupVariable(Symbols.ArrowSymbol).apply(env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil), null, globals);
 	}
 		else if ((temp=BindQueryExpression(currentasgn, PairFrame.nil, env, globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream) 
 		{
@@ -154,7 +155,7 @@ public class RelationClosure: ClosureAtom {
 		if ((temp=MatchFollowUpArguments(currentasgn, rframe, env, globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream) 
 		{
 		env = env.adjoin((Frame)temp.getHead());
-		return env.lookupVariable(Symbols.ResultSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, Compound.nil), null, globals);
+		return env.lookupVariable(Symbols.ArrowSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, Compound.nil), null, globals);
 	}
 		else if ((temp=BindFollowUpExpression(currentasgn, PairFrame.nil, env, globals))!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream) 
 		{

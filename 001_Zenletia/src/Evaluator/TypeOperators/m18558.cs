@@ -320,24 +320,34 @@ namespace Zenletia.Evaluator.TypeOperators
         ApplySymbol = SymbolTable.getSymbol("calc-type");
         RestSymbol = SymbolTable.getSymbol("$bit-or");
         JavaIsSymbol = SymbolTable.getSymbol("%is");
+        // The fields below are read by the operators module's rules outside the name list's own
+        // fields: TypeOperators.cs' $and, $or, $! (BinaryTypeSymbol, PairTypeSymbol,
+        // ValueTypeSymbol; each builds its %-form of -> (ConvertSymbol) of its operands, in
+        // source order and Java's, which nothing else tells apart), $bit-and's ClosureForm and
+        // $bit-or's RelationClosure (an operand of type $boolean - thin evidence: the one
+        // name-list type whose Java bit operators are the logical ones - is translated by ->,
+        // any other by (force-type type operand), as $+ forces an operand; calc-type builds
+        // (epair type *target-language*), as the translation rules' type-exp? builds and matches
+        // (epair t1 t2)), and $equal-bit-and's step $bit-and, as TypeDeclarer's $equal-bit-or
+        // steps with the name list's $bit-or.
         ArgumentMarkSymbol = SymbolTable.getSymbol("csharp");
         BackwardConstructorSymbol = SymbolTable.getSymbol("$<=");
         BackwardPairSymbol = SymbolTable.getSymbol("%<=");
-        BinaryOperatorSymbol = SymbolTable.getSymbol("BinaryOperatorSymbol");
-        BinaryTypeSymbol = SymbolTable.getSymbol("BinaryTypeSymbol");
+        BinaryOperatorSymbol = SymbolTable.getSymbol("%and");
+        BinaryTypeSymbol = SymbolTable.getSymbol("$and");
         CollectPairSymbol = SymbolTable.getSymbol("%<");
-        CombineSymbol = SymbolTable.getSymbol("CombineSymbol");
-        ConsResultSymbol = SymbolTable.getSymbol("ConsResultSymbol");
+        CombineSymbol = SymbolTable.getSymbol("%bit-and");
+        ConsResultSymbol = SymbolTable.getSymbol("force-type");
         ConstructorNameSymbol = SymbolTable.getSymbol("constructor-name");
-        ConvertSymbol = SymbolTable.getSymbol("ConvertSymbol");
-        DefineSymbol = SymbolTable.getSymbol("DefineSymbol");
-        DefinitionArgumentSymbol = SymbolTable.getSymbol("DefinitionArgumentSymbol");
-        DefinitionCheckSymbol = SymbolTable.getSymbol("DefinitionCheckSymbol");
+        ConvertSymbol = SymbolTable.getSymbol("->");
+        DefineSymbol = SymbolTable.getSymbol("epair");
+        DefinitionArgumentSymbol = SymbolTable.getSymbol("*target-language*");
+        DefinitionCheckSymbol = SymbolTable.getSymbol("epair");
         DefinitionSymbol = SymbolTable.getSymbol("DefinitionSymbol");
         EqualFunctorSymbol = SymbolTable.getSymbol("EqualFunctorSymbol");
         ErrorSymbol = SymbolTable.getSymbol("ErrorSymbol");
-        EvaluateSymbol = SymbolTable.getSymbol("EvaluateSymbol");
-        ExpectedTypeSymbol = SymbolTable.getSymbol("ExpectedTypeSymbol");
+        EvaluateSymbol = SymbolTable.getSymbol("get-type");
+        ExpectedTypeSymbol = SymbolTable.getSymbol("*target-language*");
         FailSymbol = SymbolTable.getSymbol("callxoperator");
         ForwardConstructorSymbol = SymbolTable.getSymbol("$>=");
         ForwardPairSymbol = SymbolTable.getSymbol("%>=");
@@ -345,18 +355,18 @@ namespace Zenletia.Evaluator.TypeOperators
         InitialListSymbol = SymbolTable.getSymbol("$boolean");
         MarkerSymbol = SymbolTable.getSymbol("MarkerSymbol");
         MatchSymbol = SymbolTable.getSymbol("MatchSymbol");
-        PairOperatorSymbol = SymbolTable.getSymbol("PairOperatorSymbol");
-        PairTypeSymbol = SymbolTable.getSymbol("PairTypeSymbol");
-        PlainFunctorSymbol = SymbolTable.getSymbol("PlainFunctorSymbol");
-        PlainValueSymbol = SymbolTable.getSymbol("PlainValueSymbol");
-        QueryFunctorSymbol = SymbolTable.getSymbol("QueryFunctorSymbol");
+        PairOperatorSymbol = SymbolTable.getSymbol("%or");
+        PairTypeSymbol = SymbolTable.getSymbol("$or");
+        PlainFunctorSymbol = SymbolTable.getSymbol("$boolean");
+        PlainValueSymbol = SymbolTable.getSymbol("->");
+        QueryFunctorSymbol = SymbolTable.getSymbol("$boolean");
         ResultSymbol = SymbolTable.getSymbol("result");
-        StepSymbol = SymbolTable.getSymbol("StepSymbol");
-        TypeOfSymbol = SymbolTable.getSymbol("TypeOfSymbol");
-        TypedValueSymbol = SymbolTable.getSymbol("TypedValueSymbol");
-        ValueOperatorSymbol = SymbolTable.getSymbol("ValueOperatorSymbol");
+        StepSymbol = SymbolTable.getSymbol("$bit-and");
+        TypeOfSymbol = SymbolTable.getSymbol("get-type");
+        TypedValueSymbol = SymbolTable.getSymbol("force-type");
+        ValueOperatorSymbol = SymbolTable.getSymbol("%!");
         ValueSymbol = SymbolTable.getSymbol("value");
-        ValueTypeSymbol = SymbolTable.getSymbol("ValueTypeSymbol");
+        ValueTypeSymbol = SymbolTable.getSymbol("$!");
         WrapSymbol = SymbolTable.getSymbol("->");
     }
 }

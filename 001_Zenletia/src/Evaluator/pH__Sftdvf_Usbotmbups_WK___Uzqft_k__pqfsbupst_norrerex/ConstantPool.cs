@@ -15,6 +15,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static StringAtom z118579 = new StringAtom("java.lang.String");
 		public static SymbolAtom z118595 = SymbolTable.getSymbol("z118595");
 		public static SymbolAtom z118605 = SymbolTable.getSymbol("z118605");
-		public static SymbolAtom z118857 = SymbolTable.getSymbol("z118857");
+		// $>>>'s support method, the name list's URShiftName (TypeOperators/m18558.cs ConstantPool).
+		public static StringAtom z118857 = new StringAtom("URShift");
 	}
 }

@@ -28,6 +28,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
             DefineConstructorBindings(env, globals).forceAllSolutions();
             env.defineVariable(Symbols.ApplySymbol, new VariableClosure(1, env, globals));
             env.defineVariable(Symbols.ClosureSymbol, new VariableClosure(2, env, globals));
+            env.defineVariable(Symbols.ClosureSymbol, new VariableClosure(3, env, globals));
         }
 
         #region functions

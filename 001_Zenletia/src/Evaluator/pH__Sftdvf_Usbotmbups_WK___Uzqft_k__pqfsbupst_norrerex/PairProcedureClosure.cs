@@ -33,11 +33,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
       }
         return res;
       }
-      public Flowable MatchEmptyTail (Compound exp, Environment env, Globals globals) {
+      public Flowable MatchEmptyTail (Compound exp, SymbolAtom language, Environment env, Globals globals) {
         Frame frame =  PairFrame.nil;
           if(exp != Compound.nil &&exp.cdr == Compound.nil) {
-              // Accepts the argument symbol bare or wrapped in a typed expression.
-              if(!exp.car.equalp( Symbols.ArgumentSymbol)) if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp( Symbols.ArgumentSymbol)) return KStream.theEmptyStream;
+              // Accepts the language (csharp for closure 2, vb7 for closure 3) bare or wrapped in a typed expression.
+              if(!exp.car.equalp(language)) if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language)) return KStream.theEmptyStream;
             return frame;
           } else return KStream.theEmptyStream;
       }
@@ -61,9 +61,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
        
         Flowable frame = null;
         switch( closureid) {
+          case 3:
+          // 3 is the vb7 trans: the same %-form, as the module's other operators give.
           case 2:
              {
-                frame = MatchEmptyTail(args, env, globals);
+                frame = MatchEmptyTail(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals);
                 if(frame != KStream.theEmptyStream) res= ExpandPairs(env.adjoin((Frame)frame.getHead()),globals);
              }
              break;

@@ -29,6 +29,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
          InitializePairStore(env, globals).forceAllSolutions();
          env.defineVariable(Symbols.ApplySymbol, new PairProcedureClosure(1, env, globals));
          env.defineVariable(Symbols.ClosureSymbol, new PairProcedureClosure(2, env, globals));
+         env.defineVariable(Symbols.ClosureSymbol, new PairProcedureClosure(3, env, globals));
       }
       public Flowable InitializePairStore (Environment env, Globals globals) {
         // Starts the list empty for this constructor's environment.

@@ -43,12 +43,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
       }
         return res;
       }
-      public Flowable MatchSingleArgument (Compound exp, Environment env, Globals globals) {
+      public Flowable MatchSingleArgument (Compound exp, SymbolAtom language, Environment env, Globals globals) {
         Frame cframe =  PairFrame.nil;
           if (exp != Compound.nil&&exp.cdr == Compound.nil) {
-              // Accepts the argument symbol either bare or as the expression inside a typed
+              // Accepts the language (csharp for closure 2, vb7 for closure 3) either bare or as the expression inside a typed
               // expression; anything else fails the match.
-              if(!exp.car.equalp( Symbols.ArgumentSymbol)) if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp( Symbols.ArgumentSymbol)) return KStream.theEmptyStream;
+              if(!exp.car.equalp(language)) if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language)) return KStream.theEmptyStream;
             return cframe;
           } else return KStream.theEmptyStream;
       }
@@ -99,8 +99,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
         Flowable res = null;
         Flowable frame = null;
         switch( closureid) {
+          case 3:
+          // 3 is the vb7 trans: the same %-form, as the module's other operators give.
           case 2:
-             frame = this.MatchSingleArgument(args, env, globals);
+             frame = this.MatchSingleArgument(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals);
              if(frame != KStream.theEmptyStream)  res = ExpandSingle(env.adjoin((Frame)frame.getHead()), globals);
           break;
           case 1:

@@ -13,7 +13,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 {
     /// <summary>
     /// Mirror of VariableClosure for references: closureid 0 flat-maps the list variable, 1 pairs
-    /// head and tail, 2 takes one m18678 argument and crosses the values through m18760.
+    /// head and tail, 2 (3) takes one m18678 (vb7) argument and crosses the values through m18760.
     /// </summary>
     public class ReferenceClosure : ClosureAtom
     {
@@ -60,9 +60,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
             Flowable frame = null;
             switch (closureid)
             {
+                case 3:
+                // 3 is the vb7 trans: the same %-form, as the module's other operators give.
                 case 2:
                     {
-                        frame = MatchSingleValue(args, env, globals);
+                        frame = MatchSingleValue(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals);
                         if (frame != KStream.theEmptyStream)
                         {
                             // Only the head frame of the match is adjoined; any further solutions
@@ -128,18 +130,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
         #region parametrized body
 
         /// <summary>
-        /// Succeeds only for a single argument equal to m18678, either directly or as a typed
+        /// Succeeds only for a single argument equal to the language (m18678 for closure 2, vb7 for closure 3), either directly or as a typed
         /// expression's inner expression; an empty argument list or more than one argument gives
         /// the empty stream.
         /// </summary>
-        public Flowable MatchSingleValue(Compound exp, Environment env, Globals globals)
+        public Flowable MatchSingleValue(Compound exp, SymbolAtom language, Environment env, Globals globals)
         {
             Frame parameters = PairFrame.nil;
             if ((exp != Compound.nil) && (exp.cdr == Compound.nil))
             {
-                if (!exp.car.equalp(Symbols.m18678))
+                if (!exp.car.equalp(language))
                 {
-                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.m18678))
+                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
                     {
                         return KStream.theEmptyStream;
                     }

@@ -27,6 +27,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
             DefineReferenceBindings(env, globals).forceAllSolutions();
             env.defineVariable(Symbols.ApplySymbol, new ReferenceClosure(1, env, globals));
             env.defineVariable(Symbols.ClosureSymbol, new ReferenceClosure(2, env, globals));
+            env.defineVariable(Symbols.ClosureSymbol, new ReferenceClosure(3, env, globals));
         }
 
         #region functions

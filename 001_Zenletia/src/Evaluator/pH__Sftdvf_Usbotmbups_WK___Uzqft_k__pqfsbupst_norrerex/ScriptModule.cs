@@ -29,10 +29,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			// The registrations run in a fixed order, one after another, and each is forced before
 			// the next starts. Reorder them only if no later definition looks up a symbol that an
 			// earlier one defines.
-			Flowable tmp1 = BaseTypeForm.DefineBaseType(Symbols.BaseTypeSymbol, env, globals);
+			// In label order the 26 slots are the module's 26 rules; where the first commit named a
+			// class no file holds, the slot registers the rule that stands in its place. Slots 1-2
+			// share one tag as 3-4 do ($- and its unary form): $+ (ExpressionTypeConstructor, label
+			// 2015) and its unary form (VarsType, 2043).
+			Flowable tmp1 = Zenletia.Evaluator.TypeOperators.ExpressionTypeConstructor.Declare(Symbols.BaseTypeSymbol, env, globals);
 			
 			tmp1.forceAllSolutions(); // consumirlo!
-			Flowable tmp2 = BaseTypeConstructor.DefineBaseConstructor(Symbols.BaseTypeSymbol, env, globals);
+			Flowable tmp2 = VarsType.init(Symbols.BaseTypeSymbol, env, globals);
 			
 			tmp2.forceAllSolutions(); // consumirlo!
 			Flowable tmp3 = PairTypeConstructor.RegisterPairType(Symbols.PairTypeSymbol, env, globals);
@@ -49,7 +53,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable tmp6 = ObjectTypeConstructor.DefineTypeConstructor(Symbols.ObjectSymbol, env, globals);
 			
 			tmp6.forceAllSolutions(); // consumirlo!
-			Flowable tmp7 = ListConstructor.CreateConstructor(Symbols.ListSymbol, env, globals);
+			// $% is registered under its own tag (the constructor's z118799); ListSymbol is the
+			// "type" store every rule keeps.
+			Flowable tmp7 = ListConstructor.CreateConstructor(Symbols.z118799, env, globals);
 			
 			tmp7.forceAllSolutions(); // consumirlo!
 			Flowable tmp8 = RuleConstructor.CreateConstructor(Symbols.RuleSymbol, env, globals);
@@ -61,13 +67,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable tmp10 = AssertRelation.DefineAssert(Symbols.AssertSymbol, env, globals);
 			
 			tmp10.forceAllSolutions(); // consumirlo!
-			Flowable tmp11 = ClauseRelation.DefineClause(Symbols.ClauseSymbol, env, globals);
+			// $and, $or, $! (TypeOperators.cs, labels 2067, 2069, 2071).
+			Flowable tmp11 = Zenletia.Evaluator.TypeOperators.BinaryTypeConstructor.f1(Symbols.ClauseSymbol, env, globals);
 			
 			tmp11.forceAllSolutions(); // consumirlo!
-			Flowable tmp12 = ClauseConstructor.DefineClauseConstructor(Symbols.ClauseConstructorSymbol, env, globals);
+			Flowable tmp12 = Zenletia.Evaluator.TypeOperators.PairTypeConstructor.f1(Symbols.ClauseConstructorSymbol, env, globals);
 			
 			tmp12.forceAllSolutions(); // consumirlo!
-			Flowable tmp13 = FunctionRelation.DefineFunction(Symbols.FunctionSymbol, env, globals);
+			Flowable tmp13 = Zenletia.Evaluator.TypeOperators.ValueTypeConstructor.f1(Symbols.FunctionSymbol, env, globals);
 			
 			tmp13.forceAllSolutions(); // consumirlo!
 			Flowable tmp14 = RecordTypeForm.DefineType(Symbols.RecordTypeSymbol, env, globals);
@@ -85,10 +92,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable tmp18 = RecordTypeConstructor.DeclareTypeConstructor(Symbols.RecordConstructorSymbol, env, globals);
 			
 			tmp18.forceAllSolutions(); // consumirlo!
-			Flowable tmp19 = VariantTypeConstructor.DeclareVariant(Symbols.VariantSymbol, env, globals);
+			// $equal-bit-xor and $bit-not (Sfdv_Usbot_WK.cs PairConstructor 2083, SingleConstructor 2085).
+			Flowable tmp19 = PairConstructor.Define(Symbols.VariantSymbol, env, globals);
 			
 			tmp19.forceAllSolutions(); // consumirlo!
-			Flowable tmp20 = VariantTypeForm.DefineVariantType(Symbols.VariantFormSymbol, env, globals);
+			Flowable tmp20 = SingleConstructor.Define(Symbols.VariantFormSymbol, env, globals);
 			
 			tmp20.forceAllSolutions(); // consumirlo!
 			// $< (CollectConstructor, label 2088, the rule before $<= and $>=): this slot held a
@@ -111,10 +119,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable tmp26 = PairRelation.DefineRelation(Symbols.PairRelationSymbol, env, globals);
 			
 			tmp26.forceAllSolutions(); // consumirlo!
-			// $+ (ExpressionTypeConstructor, trans = ConditionClosure): its Declare had no caller.
-			Flowable tmp27 = Zenletia.Evaluator.TypeOperators.ExpressionTypeConstructor.Declare(Zenletia.Evaluator.TypeOperators.Symbols.TargetPlusSymbol, env, globals);
-			
-			tmp27.forceAllSolutions(); // consumirlo!
 			// Returns 1 only after every registration has been forced; any exception from a
 			// registration leaves the environment partly set up.
 			return 1;

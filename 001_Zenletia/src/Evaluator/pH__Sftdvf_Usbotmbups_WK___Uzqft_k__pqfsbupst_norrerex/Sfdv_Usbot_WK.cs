@@ -247,8 +247,11 @@ return KStream.theEmptyStream;
             }
             return KStream.theEmptyStream;
         }
+        // $equal-bit-xor (label 2083, after $bit-xor): (try-to-contract-op self ($= l ($bit-xor l r))),
+        // as TypeDeclarer's $equal-bit-or builds $bit-or; it read CombineSymbol, the unary $-'s
+        // calc-type function.
         public Flowable ClosureBody(Environment env, Globals globals)
-               => env.lookupVariable(Symbols.MapSymbol).apply(env.lookupVariable(Symbols.ProductSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.ZipSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.CombineSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
+               => env.lookupVariable(Symbols.MapSymbol).apply(env.lookupVariable(Symbols.ProductSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.ZipSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Zenletia.Evaluator.TypeOperators.Symbols.TargetBitXorSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
         public Flowable ApplyBody(Environment env, Globals globals)
                     => env.lookupVariable(Symbols.PairSymbol).apply(env.lookupVariable(Symbols.FirstSymbol).cross(Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross(Compound.consFunc, Compound.nil)), null, globals);
         

@@ -30,6 +30,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
          InitializeStore(env, globals).forceAllSolutions();
          env.defineVariable(Symbols.ApplySymbol, new ProcedureClosure(1, env, globals));
          env.defineVariable(Symbols.ClosureSymbol, new ProcedureClosure(2, env, globals));
+         env.defineVariable(Symbols.ClosureSymbol, new ProcedureClosure(3, env, globals));
       }
       public Flowable InitializeStore (Environment env, Globals globals) {
         // The list starts empty, so mapping over it before any entry is added yields nothing.

@@ -13,7 +13,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 {
     /// <summary>
     /// Closure dispatched on closureid: 0 flat-maps the list variable, 1 pairs the head and tail
-    /// values, 2 takes one argument that must match Symbols.m18678 and crosses both values.
+    /// values, 2 (3) takes one argument that must match m18678 (vb7) and crosses both values.
     /// </summary>
     public class VariableClosure : ClosureAtom
     {
@@ -60,9 +60,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
             Flowable frame = null;
             switch (closureid)
             {
+                case 3:
+                // 3 is the vb7 trans: the same %-form, as the module's other operators give.
                 case 2:
                     {
-                        frame = MatchSingleArgument(args, env, globals);
+                        frame = MatchSingleArgument(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals);
                         if (frame != KStream.theEmptyStream)
                         {
                             // Only the first frame of the match stream is used; the body runs in a
@@ -128,18 +130,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
         #region parametrized body
 
         /// <summary>
-        /// Accepts exactly one argument equal to Symbols.m18678, either bare or as the expression
+        /// Accepts exactly one argument equal to the language (m18678 for closure 2, vb7 for closure 3), either bare or as the expression
         /// inside a typed expression. Returns an empty frame on success and the empty stream
         /// otherwise, including for zero or several arguments.
         /// </summary>
-        public Flowable MatchSingleArgument(Compound exp, Environment env, Globals globals)
+        public Flowable MatchSingleArgument(Compound exp, SymbolAtom language, Environment env, Globals globals)
         {
             Frame parameters = PairFrame.nil;
             if ((exp != Compound.nil) && (exp.cdr == Compound.nil))
             {
-                if (!exp.car.equalp(Symbols.m18678))
+                if (!exp.car.equalp(language))
                 {
-                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.m18678))
+                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
                     {
                         return KStream.theEmptyStream;
                     }

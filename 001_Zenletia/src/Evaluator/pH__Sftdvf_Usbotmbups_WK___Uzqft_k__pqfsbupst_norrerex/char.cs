@@ -25,6 +25,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			InitializeAssert(env, globals).forceAllSolutions();
 			env.defineVariable(Symbols.ApplySymbol, new AssertClosure(1, env, globals));
 			env.defineVariable(Symbols.ClosureSymbol, new AssertClosure(2, env, globals));
+			env.defineVariable(Symbols.ClosureSymbol, new AssertClosure(3, env, globals));
 		}
 		public Flowable InitializeAssert(Environment env, evaluator.Globals globals)
 		{
@@ -83,16 +84,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			return result;
 		}
 		/// <summary>
-		/// Matches a call with exactly one argument equal to Symbols.m18678, either bare or wrapped
+		/// Matches a call with exactly one argument equal to the language (m18678 for closure 2, vb7 for closure 3), either bare or wrapped
 		/// as a typed expression; an empty frame means a match, the empty stream means none.
 		/// </summary>
-		public Flowable MatchSingleClause(Compound exp, Environment env, evaluator.Globals globals)
+		public Flowable MatchSingleClause(Compound exp, SymbolAtom language, Environment env, evaluator.Globals globals)
 		{
 			Frame f = PairFrame.nil;
 			if (exp != Compound.nil && exp.cdr == Compound.nil)
 			{
-				if (!exp.car.equalp(Symbols.m18678))
-					if (! exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.m18678))
+				if (!exp.car.equalp(language))
+					if (! exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
 						return KStream.theEmptyStream;
 				return f;
 			}
@@ -141,8 +142,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 
 			switch (closureid)
 			{
+				case 3:
+				// 3 is the vb7 trans: the same %-form, as the module's other operators give.
 				case 2:
-					tmp = MatchSingleClause(args, env, globals);
+					tmp = MatchSingleClause(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals);
 					// getHead of the matched frame supplies the bindings the clause body looks up.
 					if (tmp != KStream.theEmptyStream)
 						result = AssertClause(env.adjoin(tmp.getHead()), globals);

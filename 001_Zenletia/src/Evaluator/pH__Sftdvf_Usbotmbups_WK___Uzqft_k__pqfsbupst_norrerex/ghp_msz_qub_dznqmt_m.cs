@@ -37,15 +37,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		
 		/// <summary>
 		/// Succeeds with an empty frame only when the list has exactly one element equal to
-		/// Symbols.m18678, directly or inside a typed expression.
+		/// the language (m18678 for closure 2, vb7 for closure 3), directly or inside a typed expression.
 		/// </summary>
-		public Flowable MatchSingleAtom(Compound exp, Environment env, Globals globals)
+		public Flowable MatchSingleAtom(Compound exp, SymbolAtom language, Environment env, Globals globals)
 		{
 			Frame bindings = PairFrame.nil;
 			if (exp != Compound.nil && exp.cdr == Compound.nil)
 			{
-				if(!exp.car.equalp(Symbols.m18678))
-					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.m18678))
+				if(!exp.car.equalp(language))
+					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
 					return KStream.theEmptyStream;
 				return bindings;
 			}
@@ -85,8 +85,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable stream = null;
 			switch(this.closureid)
 			{
+				case 3:
+				// 3 is the vb7 trans: the same %-form, as the module's other operators give.
 				case 2:
-					stream = MatchSingleAtom(args, env, globals);
+					stream = MatchSingleAtom(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals);
 					if(stream != KStream.theEmptyStream) val = QueryJoinedPairs(env.adjoin((Frame)stream.getHead()), globals);
 					break;
 				case 1:
@@ -135,6 +137,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			InitFactStore(env, globals).forceAllSolutions();
 			env.defineVariable(Symbols.ApplySymbol, new ListClosure(1, env, globals));
 			env.defineVariable(Symbols.ClosureSymbol, new ListClosure(2, env, globals));
+			env.defineVariable(Symbols.ClosureSymbol, new ListClosure(3, env, globals));
 		}
 		
 		public Flowable InitFactStore(Environment env, Globals globals)

@@ -38,10 +38,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable flw = null;
 			Flowable cframe = null;
 			switch(closureid) {
-				// Closure id 2 takes exactly one argument that must be the key symbol, bare or as
-				// a typed expression; any other shape leaves cframe empty and falls to the
+				// Closure id 2 (3) takes exactly one argument that must be the language, csharp
+				// (vb7), bare or as a typed expression; any other shape leaves cframe empty and falls to the
 				// fallback below.
-				case 2: if ( (cframe=match(args, env, globals )) != KStream.theEmptyStream ) flw = work__0(env.adjoin(cframe.getHead () as Frame), globals); break;
+				// 3 is the vb7 trans: the same %-form, as the module's other operators give.
+				case 2: case 3: if ( (cframe=match(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals )) != KStream.theEmptyStream ) flw = work__0(env.adjoin(cframe.getHead () as Frame), globals); break;
 				case 1: if (args==Compound.nil) { cframe = (PairFrame.nil); flw = work__11(env.adjoin(cframe.getHead () as Frame), globals); } else cframe=KStream.theEmptyStream; break;
 				case 0: if (args==Compound.nil) { cframe = (PairFrame.nil); flw = work__32(env.adjoin(cframe.getHead () as Frame), globals); } else cframe=KStream.theEmptyStream; break;
 			}if (cframe==KStream.theEmptyStream) if (exp==Symbols.EmptyMarkSymbol) flw=KStream.theEmptyStream; else 
@@ -50,12 +51,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			return flw;
 	    }
 	    
-	    public Flowable match(Compound exp, Environment env, Globals globals) {
+	    public Flowable match(Compound exp, SymbolAtom language, Environment env, Globals globals) {
 			Frame cframe = PairFrame.nil ;
 			if (exp!=Compound.nil&&exp.cdr==Compound.nil) {
-				// The argument is accepted either as the key symbol itself or as a typed
-				// expression whose inner expression is the key symbol.
-				if (!exp.car.equalp(Symbols.KeySymbol) && (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.KeySymbol))) return KStream.theEmptyStream;
+				// The argument is accepted either as the language itself or as a typed
+				// expression whose inner expression is the language.
+				if (!exp.car.equalp(language) && (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))) return KStream.theEmptyStream;
 	    		return cframe; 
 			} else return KStream.theEmptyStream;
 		}
@@ -118,6 +119,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 	        evar_fromfunctor_54400main(env,globals).forceAllSolutions();
 	        env.defineVariable(Symbols.ApplySymbol, new VarsClosure(1,env,globals)); 
 	        env.defineVariable(Symbols.ClosureSymbol, new VarsClosure(2,env,globals)); 
+	        env.defineVariable(Symbols.ClosureSymbol, new VarsClosure(3,env,globals)); 
 	    }
 	    
 	    public Flowable evar_fromfunctor_54400main(Environment env, Globals globals) 

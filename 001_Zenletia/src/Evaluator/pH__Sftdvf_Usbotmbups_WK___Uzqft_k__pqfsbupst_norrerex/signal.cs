@@ -26,6 +26,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			InitializeQuery(env, globals).forceAllSolutions();
 			env.defineVariable(Symbols.ApplySymbol, new QueryClosure(1, env, globals));
 			env.defineVariable(Symbols.ClosureSymbol, new QueryClosure(2, env, globals));
+			env.defineVariable(Symbols.ClosureSymbol, new QueryClosure(3, env, globals));
 		}
 		public Flowable InitializeQuery(Environment env, evaluator.Globals globals)
 		{
@@ -99,16 +100,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			return result;
 		}
 		/// <summary>
-		/// Accepts one argument equal to Symbols.m18678, bare or as a typed expression's inner
+		/// Accepts one argument equal to the language (m18678 for closure 2, vb7 for closure 3), bare or as a typed expression's inner
 		/// value; other shapes return the empty stream.
 		/// </summary>
-		public Flowable MatchSingleQuery(Compound exp, Environment env, evaluator.Globals globals)
+		public Flowable MatchSingleQuery(Compound exp, SymbolAtom language, Environment env, evaluator.Globals globals)
 		{
 			Frame f = PairFrame.nil;
 			if (exp != Compound.nil && exp.cdr == Compound.nil)
 			{
-				if (!exp.car.equalp(Symbols.m18678))
-					if (! exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.m18678))
+				if (!exp.car.equalp(language))
+					if (! exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
 						return KStream.theEmptyStream;
 				return f;
 			}
@@ -153,8 +154,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 
 			switch (closureid)
 			{
+				case 3:
+				// 3 is the vb7 trans: the same %-form, as the module's other operators give.
 				case 2:
-					tmp = MatchSingleQuery(args, env, globals);
+					tmp = MatchSingleQuery(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals);
 					if (tmp != KStream.theEmptyStream)
 						result = RunQuery(env.adjoin(tmp.getHead()), globals);
 					break;

@@ -47,16 +47,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		
 		/// <summary>
 		/// Succeeds with an empty frame only for a one-element list whose element is
-		/// Symbols.m18678, either directly or as the expression inside a typed expression; anything
+		/// the language (m18678 for closure 2, vb7 for closure 3), either directly or as the expression inside a typed expression; anything
 		/// else, including nil, gives the empty stream.
 		/// </summary>
-		public Flowable MatchSingleSymbol(Compound exp, Environment env, Globals globals)
+		public Flowable MatchSingleSymbol(Compound exp, SymbolAtom language, Environment env, Globals globals)
 		{
 			Frame bindings = PairFrame.nil;
 			if (exp != Compound.nil && exp.cdr == Compound.nil)
 			{
-				if(!exp.car.equalp(Symbols.m18678))
-					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(Symbols.m18678))
+				if(!exp.car.equalp(language))
+					if(!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
 					return KStream.theEmptyStream;
 				return bindings;
 			}
@@ -96,8 +96,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			Flowable stream = null;
 			switch(this.closureid)
 			{
+				case 3:
+				// 3 is the vb7 trans: the same %-form, as the module's other operators give.
 				case 2:
-					stream = MatchSingleSymbol(args, env, globals);
+					stream = MatchSingleSymbol(args, closureid == 2 ? Symbols.m18678 : Symbols.Vb7, env, globals);
 					// Rule bodies run in a frame adjoined to the closure's own environment, so
 					// their definitions do not leak into env.
 					if(stream != KStream.theEmptyStream) val = ExecuteRuleBody(env.adjoin((Frame)stream.getHead()), globals);
@@ -150,6 +152,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			DefineFactStore(env, globals).forceAllSolutions();
 			env.defineVariable(Symbols.ApplySymbol, new RuleClosure(1, env, globals));
 			env.defineVariable(Symbols.ClosureSymbol, new RuleClosure(2, env, globals));
+			env.defineVariable(Symbols.ClosureSymbol, new RuleClosure(3, env, globals));
 		}
 		
 		public Flowable DefineFactStore(Environment env, Globals globals)

@@ -73,7 +73,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			else if ((object)(funcvalue_2083 = AddRestBinding(consequence, PairFrame.nil, env, globals)) != (object)KStream.theEmptyStream)
 			{
 				env = env.adjoin((Frame)funcvalue_2083.getHead());
-				return env.lookupVariable(Symbols.ConsSymbol).apply(env.lookupVariable(Symbols.RestSymbol).cross((InternalFunction)Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals);
+				return env.lookupVariable(Symbols.ConsSymbol).apply(env.lookupVariable(Symbols.ValueSymbol).cross((InternalFunction)Compound.consFunc, env.lookupVariable(Symbols.TailSymbol).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals);
 			}
 			else
 			{
@@ -83,8 +83,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 
 		public Flowable AddRestBinding ( Sexp expr, Frame cframe, Environment env, Globals globals)
 		{
-			// Binds the whole expression to RestSymbol so the cons branch can read it.
-			cframe = cframe.addBinding(new Binding(Symbols.RestSymbol, (Flowable)expr));
+			// Binds the operand's type to ValueSymbol so the cons branch can read it, as $bit-and's
+			// and $bit-or's rules bind it (TypeOperators ValueSymbol); it bound RestSymbol, the
+			// $bit-or tag the loader registers, which as a tag is looked up as its constructor.
+			cframe = cframe.addBinding(new Binding(Symbols.ValueSymbol, (Flowable)expr));
 			return cframe;
 		}
 
@@ -135,7 +137,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 			else if ((object)(funcvalue_2084 = AddTailBinding(consequence, Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil, env, globals)) != (object)KStream.theEmptyStream)
 			{
 				env = env.adjoin((Frame)funcvalue_2084.getHead());
-				return env.lookupVariable(Symbols.ConsSymbol).apply(env.lookupVariable(Symbols.RestSymbol).cross((InternalFunction)Compound.consFunc, env.lookupVariable(Symbols.FirstSymbol).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals);
+				return env.lookupVariable(Symbols.ConsSymbol).apply(env.lookupVariable(Symbols.ValueSymbol).cross((InternalFunction)Compound.consFunc, env.lookupVariable(Symbols.FirstSymbol).cross((InternalFunction)Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals);
 			}
 			else
 			{
@@ -145,9 +147,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 
 		public Flowable AddTailBinding ( Sexp expr, Frame cframe, Environment env, Globals globals)
 		{
-			// Binds RestSymbol, as AddRestBinding does, because the cons branch below reads
-			// RestSymbol.
-			cframe = cframe.addBinding(new Binding(Symbols.RestSymbol, (Flowable)expr));
+			// Binds ValueSymbol, as AddRestBinding does, because the cons branch below reads it.
+			cframe = cframe.addBinding(new Binding(Symbols.ValueSymbol, (Flowable)expr));
 			return cframe;
 		}
 
