@@ -32,6 +32,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsf
 			// Binds this symbol directly to a procedure object built with argument 0, rather than
 			// going through a constructor helper as the neighbouring lines do.
 			env.defineVariable(TranslatorSymbols.TryToContractOp, new DefineProcedure(0, env, globals)).forceAllSolutions();
+			// components: nothing defined it. The compound assignments ($+= in QueryClosure.2.cs,
+			// $-= in RuleClosure.cs) apply it to their contracted result and the language and match
+			// what it gives as the node (components result language); bound to itself it builds
+			// that node, as a symbol applied to arguments does (the runtime's records, epair, are
+			// built the same way).
+			env.defineVariable(TranslatorSymbols.Components, TranslatorSymbols.Components).forceAllSolutions();
 			RelationType.DefineRelation(TranslatorSymbols.PlusAssignOperator, env, globals).forceAllSolutions();
 			PairTypeConstructor2.Create(TranslatorSymbols.MinusAssignOperator, env, globals).forceAllSolutions();
 			RelationConstructor2.DefineRelation(TranslatorSymbols.MultiplyAssignOperator, env, globals).forceAllSolutions();
