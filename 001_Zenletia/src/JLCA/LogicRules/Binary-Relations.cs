@@ -36,15 +36,16 @@ namespace Zenletia.JLCA.LogicRules
 
 
 		/// <summary>
-		/// Succeeds only for a one-element list whose element is the CSharp symbol, bare or wrapped
-		/// as a typed expression; an empty list or more than one element yields the empty stream.
+		/// Succeeds only for a one-element list whose element is the language (CSharp for closure
+		/// 2, vb7 for closure 3), bare or wrapped as a typed expression; an empty list or more than
+		/// one element yields the empty stream.
 		/// </summary>
-		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleTerm (Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals)
+		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleTerm (Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp,Zenletia.Kablok.Runtime.parser.sexpressions.Sexp language,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals)
 			{
 				Zenletia.Kablok.Runtime.evaluator.environments.Frame lenv=Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil;
 				if ((exp!=Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)&&(exp.cdr==Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))
 					{
-						if ((!exp.car.equalp(SymbolCatalog.CSharp))&& (!((exp.car.typedExpressionp())&& (exp.car.getExpression().equalp(SymbolCatalog.CSharp))))   )
+						if ((!exp.car.equalp(language))&& (!((exp.car.typedExpressionp())&& (exp.car.getExpression().equalp(language))))   )
 							return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 						// An empty frame is returned on success because the pattern binds no
 						// variables.
@@ -160,10 +161,13 @@ namespace Zenletia.JLCA.LogicRules
 			{
 
 				case 2:
+				case 3:
 			{
+					// 3 is the vb7 trans: the same %? form, as the operators module's vb7 clauses
+					// and Closures4's $cast give their csharp twin's form.
 					// MatchSingleTerm returns either the empty stream or a frame, and the frame is
 					// adjoined to the closure environment before joining.
-					lenv = MatchSingleTerm(args,env,globals);
+					lenv = MatchSingleTerm(args,closureid == 2 ? (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)SymbolCatalog.CSharp : Zenletia.JLCA.Closures4.SymbolNames.Vb7,env,globals);
 					if (lenv!=Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
 						result = JoinRelations(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)lenv.getHead()),globals);;
 				break;
@@ -235,6 +239,7 @@ namespace Zenletia.JLCA.LogicRules
 			InitializeRules(env,globals).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.CalcType,new RuleClosure4(1,env,globals));
 			env.defineVariable(SymbolCatalog.Trans,new RuleClosure4(2,env,globals));
+			env.defineVariable(SymbolCatalog.Trans,new RuleClosure4(3,env,globals));
 		}
 
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable InitializeRules(Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals)

@@ -33,16 +33,16 @@ namespace Zenletia.JLCA.LogicRules
         }
 
         /// <summary>
-        /// Accepts exactly one argument equal to CSharp, either bare or as the expression of a
-        /// typed expression. Anything else yields the empty stream.
+        /// Accepts exactly one argument equal to the language, either bare or as the expression of
+        /// a typed expression. Anything else yields the empty stream.
         /// </summary>
-        public Flowable CheckSingleAtom(Compound exp, Environment env, Globals globals)
+        public Flowable CheckSingleAtom(Compound exp, Sexp language, Environment env, Globals globals)
         {
             Frame frame = PairFrame.nil;
             if (exp != Compound.nil && exp.cdr == Compound.nil)
             {
-                if (!exp.car.equalp(SymbolCatalog.CSharp))
-                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(SymbolCatalog.CSharp))
+                if (!exp.car.equalp(language))
+                    if (!exp.car.typedExpressionp() || !exp.car.getExpression().equalp(language))
                         return KStream.theEmptyStream;
                 return frame;
             }
@@ -79,7 +79,12 @@ namespace Zenletia.JLCA.LogicRules
             switch (closureid)
             {
                 case 1:
-                    opt = CheckSingleAtom(args, env, globals);
+                    // vb7 gets the same %is form as csharp, as the operators' and Closures4's vb7
+                    // clauses give their csharp twin's form; the rule's one trans (TwoArgRule)
+                    // takes either language.
+                    opt = CheckSingleAtom(args, SymbolCatalog.CSharp, env, globals);
+                    if (opt == KStream.theEmptyStream)
+                        opt = CheckSingleAtom(args, Zenletia.JLCA.Closures4.SymbolNames.Vb7, env, globals);
                     if (opt != KStream.theEmptyStream)
                         res = ApplyJoinRule(env.adjoin((Frame)opt.getHead()), globals);
                     break;
