@@ -37,8 +37,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 	/// they build: $>> (m18822, %>>), $<< (m18840, %<<), $>>> (m18860: (%call (%dot (%id
 	/// (get-support-classname)) "URShift") (%param l r)) after (add-support supp-urshift), the
 	/// name list's supp-urshift/URShiftName; m18600 m18602 z118603 m18604 z118607 m18856
-	/// z118855). A shift count is translated by ($generated-cast ($integer) count) (m18814,
-	/// m18698) or (%cast (%integer) count) (m18816); calc-type of $>>> is ($integer). Slots 11-13
+	/// z118855). A shift count is translated by (%cast (%integer) count) (m18816) when
+	/// (>= (get-handle count-type) long) (z118817 m18818 z118819), else by ($generated-cast
+	/// ($integer) count) (m18814, m18698): the translation rules' type-exp? makes the same call,
+	/// (> (handle type) integer), against the program's primitive codes (JLCA/Definitions/
+	/// BootstrapFile.cs: byte 1 ... integer 3, long 4 ... char 8), and >=, get-handle and long
+	/// are the name list's otherwise unread names of those kinds. calc-type of $>>> is ($integer). Slots 11-13
 	/// are TypeOperators.cs' $and, $or, $! (ClauseSymbol, ClauseConstructorSymbol,
 	/// FunctionSymbol), 14-18 $bit-and, $equal-bit-and, $bit-or, $equal-bit-or, $bit-xor
 	/// (RecordTypeSymbol, TypeVariableSymbol, RestSymbol, TypeTag, RecordConstructorSymbol),
@@ -157,7 +161,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom m18796 = SymbolTable.getSymbol("%%");
 		public static SymbolAtom m18814 = SymbolTable.getSymbol("$generated-cast");
 		public static SymbolAtom m18816 = SymbolTable.getSymbol("%integer");
-		public static SymbolAtom m18818 = SymbolTable.getSymbol("m18818");
+		public static SymbolAtom m18818 = SymbolTable.getSymbol("get-handle");
 		public static SymbolAtom m18822 = SymbolTable.getSymbol("$>>");
 		public static SymbolAtom m18840 = SymbolTable.getSymbol("$<<");
 		public static SymbolAtom m18856 = SymbolTable.getSymbol("get-support-classname");
@@ -195,8 +199,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom z118781 = SymbolTable.getSymbol("$/");
 		public static SymbolAtom z118799 = SymbolTable.getSymbol("$%");
 		public static SymbolAtom z118815 = SymbolTable.getSymbol("%cast");
-		public static SymbolAtom z118817 = SymbolTable.getSymbol("z118817");
-		public static SymbolAtom z118819 = SymbolTable.getSymbol("z118819");
+		public static SymbolAtom z118817 = SymbolTable.getSymbol(">=");
+		public static SymbolAtom z118819 = SymbolTable.getSymbol("long");
 		public static SymbolAtom z118837 = SymbolTable.getSymbol("z118837");
 		public static SymbolAtom z118855 = SymbolTable.getSymbol("supp-urshift");
 		public static SymbolAtom z119161 = SymbolTable.getSymbol("->");
