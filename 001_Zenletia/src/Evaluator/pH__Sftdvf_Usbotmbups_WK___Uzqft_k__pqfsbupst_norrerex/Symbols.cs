@@ -31,7 +31,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 	/// the same tag where its own field says nothing else: $+ and its unary form (slots 1-2,
 	/// BaseTypeSymbol; VarsType's TypeIdSymbol, its trans OuterSymbol %+ of InnerSymbol ->), $-
 	/// and its unary form (slots 3-4, PairTypeSymbol; KindSymbol; UnionSymbol %- of ExpandSymbol
-	/// ->), then three rules of $-'s shape (Reference, Object, ListConstructor: z118763, z118781,
+	/// ->; the unary form's calc-type asks (get-type x) (ResolveSymbol) and, of a number
+	/// (SelectSymbol number?), the type of (- x TypeConstant) (CombineSymbol), the name list's
+	/// otherwise unread get-type, number? and -), then three rules of $-'s shape (Reference, Object, ListConstructor: z118763, z118781,
 	/// z118799 building m18760, m18778, m18796) taken as $*, $/, $% in the name list's and Java's
 	/// order - nothing in the files tells the three apart -, then the shifts, told apart by what
 	/// they build: $>> (m18822, %>>), $<< (m18840, %<<), $>>> (m18860: (%call (%dot (%id
@@ -47,7 +49,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 	/// FunctionSymbol), 14-18 $bit-and, $equal-bit-and, $bit-or, $equal-bit-or, $bit-xor
 	/// (RecordTypeSymbol, TypeVariableSymbol, RestSymbol, TypeTag, RecordConstructorSymbol),
 	/// 19-20 $equal-bit-xor and $bit-not (VariantSymbol, VariantFormSymbol; SingleConstructor's
-	/// SingleTypeSymbol; WrapSymbol %bit-not of UnwrapSymbol ->). $bit-xor's trans
+	/// SingleTypeSymbol; WrapSymbol %bit-not of UnwrapSymbol ->; its calc-type the operand's type,
+	/// UnitSymbol get-type, as VarsType's calc-type asks it of its one operand). $bit-xor's trans
 	/// (FormClosure) is $bit-and's and $bit-or's: BuildSymbol %bit-xor of each operand, which
 	/// is -> (ResultSymbol) when its type (EvalSymbol get-type, as VarsType's calc-type asks it)
 	/// is EmptyFunctorSymbol and (force-type type operand) (ConsSymbol) otherwise; its
@@ -68,7 +71,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom ClauseSymbol = SymbolTable.getSymbol("$and");
 		public static SymbolAtom ClosureSymbol = SymbolTable.getSymbol("trans");
 		public static SymbolAtom CollectTypeSymbol = SymbolTable.getSymbol("$<");
-		public static SymbolAtom CombineSymbol = SymbolTable.getSymbol("CombineSymbol");
+		public static SymbolAtom CombineSymbol = SymbolTable.getSymbol("-");
 		public static SymbolAtom ConsSymbol = SymbolTable.getSymbol("force-type");
 		public static SymbolAtom ConstructorNameSymbol = SymbolTable.getSymbol("constructor-name");
 		public static SymbolAtom CoreSymbol = SymbolTable.getSymbol("get-exp-type");
@@ -101,12 +104,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom RecordConstructorSymbol = SymbolTable.getSymbol("$bit-xor");
 		public static SymbolAtom RecordTypeSymbol = SymbolTable.getSymbol("$bit-and");
 		public static SymbolAtom ReferenceSymbol = SymbolTable.getSymbol("$*");
-		public static SymbolAtom ResolveSymbol = SymbolTable.getSymbol("ResolveSymbol");
+		public static SymbolAtom ResolveSymbol = SymbolTable.getSymbol("get-type");
 		public static SymbolAtom RestSymbol = SymbolTable.getSymbol("$bit-or");
 		public static SymbolAtom ResultSymbol = SymbolTable.getSymbol("->");
 		public static SymbolAtom ReversePairSymbol = SymbolTable.getSymbol("$==");
 		public static SymbolAtom RuleSymbol = SymbolTable.getSymbol("$>>");
-		public static SymbolAtom SelectSymbol = SymbolTable.getSymbol("SelectSymbol");
+		public static SymbolAtom SelectSymbol = SymbolTable.getSymbol("number?");
 		public static SymbolAtom SingleFunctorSymbol = SymbolTable.getSymbol("SingleFunctorSymbol");
 		public static SymbolAtom SingleTypeSymbol = SymbolTable.getSymbol("$bit-not");
 		public static SymbolAtom SingletonSymbol = SymbolTable.getSymbol("$>");
@@ -118,7 +121,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norre
 		public static SymbolAtom TypeVariableSymbol = SymbolTable.getSymbol("$equal-bit-and");
 		public static SymbolAtom TypesSymbol = SymbolTable.getSymbol("TypesSymbol");
 		public static SymbolAtom UnionSymbol = SymbolTable.getSymbol("%-");
-		public static SymbolAtom UnitSymbol = SymbolTable.getSymbol("UnitSymbol");
+		public static SymbolAtom UnitSymbol = SymbolTable.getSymbol("get-type");
 		public static SymbolAtom UnwrapSymbol = SymbolTable.getSymbol("->");
 		public static SymbolAtom ValueSymbol = SymbolTable.getSymbol("value");
 		public static SymbolAtom VariantFormSymbol = SymbolTable.getSymbol("$bit-not");
