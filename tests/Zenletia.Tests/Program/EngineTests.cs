@@ -78,10 +78,17 @@ namespace Zenletia.Tests.Program
         public void AStaticMethodWithOperatorsTranslatesForCsharp()
         {
             // examples/src/Calc.ast: public static int add(int a, int b) { if (a > 0) return a + b; else return (b + 1); }
+            // public static int mix(int a, int b, boolean f, Object o) { int r = (a - b) * a / b % 7; r += a << 2;
+            //   r = r | b & 1; if (!f && o instanceof String || a > b) r = f ? a : b; return r ^ 1; }
             Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Calc\" (%public) (%extends)"
                 + " (%method \"add\" (%integer) (%args (%variable (%var \"a\") (%integer)) (%variable (%var \"b\") (%integer)))"
                 + " (%seq (%if (%> (%id \"a\") 0) (%seq (%return (%+ (%id \"a\") (%id \"b\")))) (%seq (%return (%paren (%+ (%id \"b\") 1)))) (%embedded-comments [] [] [])))"
-                + " (%public) (%static) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                + " (%public) (%static) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"mix\" (%integer) (%args (%variable (%var \"a\") (%integer)) (%variable (%var \"b\") (%integer)) (%variable (%var \"f\") (%boolean)) (%variable (%var \"o\") (%id \"Object\")))"
+                + " (%seq (%fields-decl (%integer) (%field-decl \"r\" (%% (%/ (%* (%paren (%- (%id \"a\") (%id \"b\"))) (%id \"a\")) (%id \"b\")) 7)))"
+                + " (%+= (%id \"r\") (%paren (%<< (%id \"a\") 2))) (%= (%id \"r\") (%bit-or (%id \"r\") (%bit-and (%id \"b\") 1)))"
+                + " (%if (%or (%and (%! (%id \"f\")) (%is (%id \"o\") (%id \"String\"))) (%> (%id \"a\") (%id \"b\"))) (%seq (%= (%id \"r\") (%? (%id \"f\") (%id \"a\") (%id \"b\")))) (%embedded-comments [] [] []))"
+                + " (%return (%bit-xor (%id \"r\") 1))) (%public) (%static) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Calc", new Engine(), "csharp"));
         }
 

@@ -61,6 +61,29 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void ArithmeticLogicalBitShiftAndConditionalOperatorsTranslateUnderVb7AndCsharp()
+        {
+            mainclass program = Started();
+            Assert.Equal("(%- (%id \"a\") (%* 2 (%id \"b\")))", Translate(program, "(-> ($- ($id \"a\") ($* 2 ($id \"b\"))))"));
+            Assert.Equal("(%or (%and (%true) (%! (%id \"f\"))) (%false))", Translate(program, "(-> ($or ($and #t ($! ($id \"f\"))) #f))"));
+            Assert.Equal("(%bit-xor (%id \"a\") (%bit-not (%id \"b\")))", Translate(program, "(-> ($bit-xor ($id \"a\") ($bit-not ($id \"b\"))))"));
+            Assert.Equal("(%? (%is (%id \"o\") (%id \"String\")) 1 2)", Translate(program, "(-> ($? ($instanceof ($id \"o\") ($id \"String\")) 1 2))"));
+            program.evaluate("(set! *target-language* 'csharp)");
+            Assert.Equal("(%% (%paren (%>> (%id \"a\") 1)) 2)", Translate(program, "(-> ($% ($>> ($id \"a\") 1) 2))"));
+        }
+
+        [Fact]
+        public void ACompoundAssignmentIsContractedWhereTheTargetLanguageHasItsOperator()
+        {
+            mainclass program = Started();
+            Assert.Equal("(%+= (%id \"a\") 1)", Translate(program, "(-> ($+= ($id \"a\") 1))"));
+            // VB has no And= : the assignment keeps its operator.
+            Assert.Equal("(%= (%id \"a\") (%bit-and (%id \"a\") 2))", Translate(program, "(-> ($equal-bit-and ($id \"a\") 2))"));
+            program.evaluate("(set! *target-language* 'csharp)");
+            Assert.Equal("(%bit-and= (%id \"a\") 2)", Translate(program, "(-> ($equal-bit-and ($id \"a\") 2))"));
+        }
+
+        [Fact]
         public void StatementsOfABlockTranslateWithTheirBranchesAndBodies()
         {
             mainclass program = Started();
