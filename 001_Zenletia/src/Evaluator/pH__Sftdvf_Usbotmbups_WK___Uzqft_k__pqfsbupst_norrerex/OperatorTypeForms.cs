@@ -9,9 +9,10 @@ using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__pqfsbupst_norrerex
 {
 	/// <summary>
-	/// Shape shared by the operator type forms that ScriptModule registers and whose rule bodies
-	/// are not in the sources: like their siblings they register under TypeNameSymbol, start with
-	/// an empty list and match a (left-side right-side) pair; they define no closures.
+	/// Shape shared by the operator type forms that ScriptModule's first commit named and no file
+	/// held: like their siblings they register under TypeNameSymbol, start with an empty list and
+	/// match a (left-side right-side) pair; they define no closures. ScriptModule now registers in
+	/// each of their slots the rule that stands at that place in label order, so none is used.
 	/// </summary>
 	public class OperatorTypeForm : TypeConstructor
 	{
