@@ -167,6 +167,7 @@ namespace Zenletia.JLCA.Bootstrap {
     }
     public override void execbody(Environment env,Globals globals) {
       env.defineVariable(Definitions.z113653,new RuleClosure(0,env,globals));
+      env.defineVariable(Definitions.PreProcess, new QueryClosure(5, env, globals));
     }
     public override Flowable match(Compound exp,Environment env,Globals globals) {
       Frame cframe=PairFrame.nil;

@@ -25,6 +25,7 @@ namespace Zenletia.JLCA.Bootstrap
 			env.defineVariable(Definitions.z113597, new QueryClosure(1, env, globals));
 			env.defineVariable(Definitions.z113597, new QueryClosure(2, env, globals));
 			env.defineVariable(Definitions.z113653, new QueryClosure(4, env, globals));
+			env.defineVariable(Definitions.PreProcess, new QueryClosure(5, env, globals));
 		}
 
 		/// <summary>

@@ -21,6 +21,7 @@ namespace Zenletia.JLCA.Bootstrap {
         /// </summary>
         public override void execbody(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) {
             env.defineVariable(Definitions.z113653, ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable)(new TranslationRuleClosure(0, env, globals))));
+            env.defineVariable(Definitions.PreProcess, new QueryClosure(5, env, globals));
         }
         
         /// <summary>
