@@ -2,6 +2,7 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 using Zenletia.Kablok.Runtime.utils;
 
 namespace Zenletia.JLCA.ComInteropRules
@@ -17,9 +18,20 @@ namespace Zenletia.JLCA.ComInteropRules
 		/// its newest clause first, so the clause that takes a %/* comment out of a segment comes
 		/// before the one that returns its argument as it is. get-cs-type maps a marshalling type
 		/// name to its unmanaged type, get-cs-vt a Vt name or code to its VarEnum.
+		/// The module's globals, which no file defined, start at the plainest values their readers
+		/// take: *com-class* and *com-register* are flags that $com-list's rule saves, resets to
+		/// #f for each definition and restores (AlternativeClosure.2.cs) and that $com-class and
+		/// $com-register set to #t; *definition-name* is the class name or "" that the same rule
+		/// sets, which $com-register's trans appends to the type library name;
+		/// *com-struct-map-offset* is the segment of struct-map offsets that $com-struct resets to
+		/// (segment), $com-structmap appends to and empty-segment? reads.
 		/// </summary>
 		public int initialize(Environment env, Globals globals)
 		{
+			((Sexp)env.defineVariable(ComSymbols.ComClassVar, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(ComSymbols.ComRegisterVar, Globals.FALSE)).forceAllSolutions();
+			((Sexp)env.defineVariable(ComSymbols.DefinitionNameVar, MarshalAtoms.PlaceholderEmpty)).forceAllSolutions();
+			((Sexp)env.defineVariable(ComSymbols.ComStructMapOffsetVar, env.lookupVariable(ComSymbols.Segment).apply(Compound.nil, null, globals))).forceAllSolutions();
 			ComStructDirective.DefineType(ComSymbols.ComStructSymbol, env, globals).forceAllSolutions();
 			DefineTypeForm2.Define(ComSymbols.ComStructMapSymbol, env, globals).forceAllSolutions();
 			CompoundMatcher.Register(ComSymbols.ComParameterSymbol, env, globals).forceAllSolutions();
@@ -30,6 +42,7 @@ namespace Zenletia.JLCA.ComInteropRules
 			PatternTypeConstructor.DefineTypeConstructor(ComSymbols.ComRegisterSymbol, env, globals).forceAllSolutions();
 			LetForm.Install(ComSymbols.ComSecurity, env, globals).forceAllSolutions();
 			RuleConstructor.DefineRuleType(ComSymbols.ComTransactionSymbol, env, globals).forceAllSolutions();
+			ComMethodDirective.DefineType(ComSymbols.ComMethodSymbol, env, globals).forceAllSolutions();
 			RelationConstructor.DeclareType(ComSymbols.ComListSymbol, env, globals).forceAllSolutions();
 			((Sexp)env.defineVariable(ComSymbols.CommentsOut, new SyntaxRuleClosure(0, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(ComSymbols.CommentsOut, new SyntaxRuleClosure(1, env, globals))).forceAllSolutions();
