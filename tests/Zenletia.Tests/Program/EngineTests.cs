@@ -86,6 +86,30 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void ComAndDllDirectivesTranslateForBothLanguages()
+        {
+            // examples/src/ComFoo.ast: a COM class (a wrapper of a COM class, which the rules comment out
+            // with an upgrade note) and its COM method; a registered COM class with a COM method; a COM
+            // struct; a DLL struct with a struct-mapped String field; a native method imported from a DLL
+            // and called from another method.
+            string vb7 = Migrate("ComFoo", new Engine());
+            Assert.StartsWith("[(%unit (%namespace) (%imports (%import \"System.Runtime.InteropServices\"))"
+                + " (%class \"ComFoo\" (%public) (%extends) (%upgrade-todo 1141 \"ComFoo\") (%/* (%com-method 100 \"\") (%method \"getValue\"", vb7);
+            Assert.Contains(" (%temp-block (%com-register \"Sample.ComBar\") (%com-class) (%class \"ComBar\" (%public) (%extends)"
+                + " (%com-method 1 \"PreserveSig\") (%method \"reset\" (%void)", vb7);
+            Assert.Contains(" (%temp-block (%com-struct \"LayoutKind.Sequential\" \"CharSet=CharSet.Auto\" \"8\") (%class \"ComPoint\"", vb7);
+            Assert.Contains(" (%temp-block (%dll-struct \"CharSet:=CharSet.Auto\" \"4\") (%class \"Rect\" (%public) (%extends)"
+                + " (%dll-structmap \"0\" \"UnmanagedType.ByValTStr\" (%= (%id \"SizeConst\") 32) [(%fields-decl (%public) (%id \"String\") (%field-decl \"name\"))])", vb7);
+            Assert.Contains(" (%dll-import \"USER32\" \"CharSet:=CharSet.Auto\" (%= (%id \"EntryPoint\") \"MessageBoxA\") (%= (%id \"SetLastError\") (%true))"
+                + " (%method \"messageBox\" (%integer) (%args (%variable (%byval) (%var \"hwnd\") (%integer)) (%variable (%byval) (%var \"text\") (%id \"String\"))) (%seq) (%public) (%shared) (%native)", vb7);
+            Assert.Contains(" (%method \"show\" (%integer) (%args) (%seq (%return (%call (%id \"messageBox\") (%param 0 \"hi\"))))", vb7);
+            string csharp = Migrate("ComFoo", new Engine(), "csharp");
+            Assert.Contains(" (%temp-block (%dll-struct \"CharSet=CharSet.Auto\" \"4\") (%class \"Rect\"", csharp);
+            Assert.Contains(" (%dll-import \"USER32\" \"CharSet=CharSet.Auto\" (%= (%id \"EntryPoint\") \"MessageBoxA\") (%= (%id \"SetLastError\") (%true))"
+                + " (%method \"messageBox\" (%integer) (%args (%variable (%var \"hwnd\") (%integer)) (%variable (%var \"text\") (%id \"String\"))) (%public) (%static) (%extern)", csharp);
+        }
+
+        [Fact]
         public void AMigrationWithProfilingOnWritesTheProfilersResults()
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));

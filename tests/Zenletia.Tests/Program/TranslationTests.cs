@@ -69,5 +69,24 @@ namespace Zenletia.Tests.Program
             Assert.Equal("(%seq (%while (%false) (%seq (%return 0)) (%embedded-comments [] [])))",
                 Translate(program, "(-> ($block ($while #f ($block ($return 0)))))"));
         }
+
+        [Fact]
+        public void ADllStructMapTranslatesByItsType()
+        {
+            mainclass program = Started();
+            program.evaluate("(define *import-segment* (segment))");
+            string options = " ($dll-offset \"4\") ($dll-custommarshal \"{0}\") ($dll-size \"{1}\") ($dll-vt \"{2}\") ($// \"f\")))";
+            System.Func<string, string, string, string, string> map = (type, marshal, size, vt) =>
+                Translate(program, "(-> ($dll-structmap ($dll-type \"" + type + "\")" + string.Format(options, marshal, size, vt));
+            Assert.Equal("(%dll-structmap \"4\" \"UnmanagedType.CustomMarshaler\" (%= (%id \"MarshalType\") \"M\") (%// \"f\"))", map("CUSTOMBYVAL", "M", "", ""));
+            Assert.Equal("(%dll-structmap \"4\" \"UnmanagedType.IUnknown\" (%// \"f\"))", map("OBJECT", "", "", ""));
+            Assert.Equal("(%dll-structmap \"4\" \"UnmanagedType.SafeArray\" (%= (%id \"SafeArraySubType\") (%id \"VarEnum.VT_I4\")) (%// \"f\"))", map("SAFEARRAY", "", "", "VT_I4"));
+            Assert.Equal("(%dll-structmap \"4\" \"UnmanagedType.CustomMarshaler\" (%= (%id \"MarshalType\") \"System.Char\") (%// \"f\"))", map("TCHAR", "", "", ""));
+            // A fixed array or a TCHAR[n] on a field that is no array or String stays as a comment, and so does a map with no type.
+            Assert.Equal("(%temp-block (%/* \"@dll.structmap([type=FIXEDARRAY, size=8])\") (%// \"f\"))", map("FIXEDARRAY", "", "8", ""));
+            Assert.Equal("(%temp-block (%/* \"@dll.structmap([type=TCHAR[16]])\") (%// \"f\"))", map("TCHAR[16]", "", "", ""));
+            Assert.Equal("(%temp-block (%// \"@dll.structmap()\") (%// \"f\"))", map("", "", "", ""));
+            Assert.Equal("(%dll-structmap \"4\" \"UnmanagedType.I4\" (%= (%id \"MarshalType\") \"C\") (%= (%id \"SizeConst\") \"2\") (%= (%id \"SafeArraySubType\") \"VarEnum.VT_I4\") (%// \"f\"))", map("I4", "C", "2", "VT_I4"));
+        }
     }
 }
