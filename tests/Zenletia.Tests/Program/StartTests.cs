@@ -14,7 +14,7 @@ namespace Zenletia.Tests.Program
             "DefineMessageRelation", "reset", ">>crsprojectinfo", "NestedEvalAtomSymbol3", "init-support-manager",
             "ForEachWithArguments", "get-map", "%exp-list", "replace-basestartcall", "$class-decl",
             "awt-scrollbar-like-class-field", "clean-current-class-global-vars", "$instance-block", "group-decls",
-            "$method-decl", "Rules", "$com-struct", "access-private", "${}", "numeric-string-ci-compare-aux",
+            "$method-decl", "$dll-import", "$com-struct", "access-private", "${}", "numeric-string-ci-compare-aux",
             "base-type", "$catch", "try-to-contract-op", "$call", "$new", "$null-statement", "$switch", "vj-constant",
             ">>advance-control", "get-type", "-type-of?", ">>statements-control", "QueryRule0", "*string-type*",
             "find-default-values", "maps-add-pre-stats", "%pos++", "*rename-var-env*", "*awt-change-unit-env*",
