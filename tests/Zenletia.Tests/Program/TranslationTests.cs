@@ -74,7 +74,6 @@ namespace Zenletia.Tests.Program
         public void ADllStructMapTranslatesByItsType()
         {
             mainclass program = Started();
-            program.evaluate("(define *import-segment* (segment))");
             string options = " ($dll-offset \"4\") ($dll-custommarshal \"{0}\") ($dll-size \"{1}\") ($dll-vt \"{2}\") ($// \"f\")))";
             System.Func<string, string, string, string, string> map = (type, marshal, size, vt) =>
                 Translate(program, "(-> ($dll-structmap ($dll-type \"" + type + "\")" + string.Format(options, marshal, size, vt));
