@@ -147,6 +147,23 @@ namespace Zenletia.JLCA.Bootstrap
         /// </summary>
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom PreProcess = SymbolTable.getSymbol("pre-process");
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom PreProcessObject = SymbolTable.getSymbol("pre-process-object");
+        /// <summary>
+        /// The fields the closures read, each the named symbol of this holder it stands for (one
+        /// field per symbol, by the rules' shapes): the loader's three functors and the types'
+        /// names are the three directives; $dll-import's four one-argument heads are $lib,
+        /// $character, $entrypoint and $setlasterror with libname, charset, entry and lasterror
+        /// (their order is not shown by any file); $dll-struct's head is $$modifiers with modifier
+        /// (as $com-struct's ($com-modifier modifier)); $dll-structmap's five heads are $dll-type,
+        /// $dll-offset, $dll-custommarshal, $dll-size and $dll-vt, in the order of $com-structmap's,
+        /// whose trans its own follows branch for branch (type, offset, custommarshal, size, vt;
+        /// tsize and nsize as there); the last element of each is the definition it carries. The
+        /// trans bodies give the rest: *import-segment*, s1, s2, segment, %import as in
+        /// $com-struct's trans; %temp-block, %dll-struct, %dll-structmap, -> , %=, %id, %//, $/*,
+        /// string-append, string-capitalize, string, string->number, format, equal?, >, get-cs-type,
+        /// get-cs-vt, tl and vb7 by the texts they build. The field forms tested on the definition
+        /// are $fields-decl (fmods, decls), $array (ftype, dims), $field-decl (name, and val for
+        /// its dimension count, a name left over that nothing else shows) and $id.
+        /// </summary>
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom Rules = DllImportVar;
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom Support = DllStructmapVar;
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom TypeDeclarations = DllStructVar;
