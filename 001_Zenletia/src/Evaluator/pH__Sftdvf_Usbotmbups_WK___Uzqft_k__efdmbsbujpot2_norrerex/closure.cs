@@ -66,7 +66,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			// class reference below.
 			env.setVariable(SymbolCatalog.CurrentInterface,env.lookupVariable(SymbolCatalog.Self)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.OldCurrentClassRef,env.lookupVariable(SymbolCatalog.CurrentClassRef)).forceAllSolutions();
-			env.setVariable(SymbolCatalog.CurrentClassRef,((Flowable)env.lookupVariable(SymbolCatalog.IdSymbol)).apply(((Compound)env.lookupVariable(SymbolCatalog.Name)).cross(Compound.consFunc,Compound.nil),null,globals)).forceAllSolutions();
+			env.setVariable(SymbolCatalog.CurrentClassRef,((Flowable)env.lookupVariable(SymbolCatalog.IdSymbol)).apply(((Flowable)env.lookupVariable(SymbolCatalog.Name)).cross(Compound.consFunc,Compound.nil),null,globals)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.OldPropertyDeclarations,env.lookupVariable(SymbolCatalog.PropertyDeclarations)).forceAllSolutions();
 			// Property and event lists start empty for each interface, so declarations of the
 			// enclosing class are not mixed in.
@@ -75,12 +75,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			env.setVariable(SymbolCatalog.EventDeclarations,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply(Compound.nil,null,globals)).forceAllSolutions();
 			// The context classification is set on the new class reference, which must already
 			// hold the value written above.
-			MUtils.theexecuting(new Compound(SymbolCatalog.SetContextClassification,Compound.nil),env.lookupVariable(SymbolCatalog.CurrentClassRef)).apply(((Compound)env.lookupVariable(SymbolCatalog.TypeName)).cross(Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
+			MUtils.theexecuting(new Compound(SymbolCatalog.SetContextClassification,Compound.nil),env.lookupVariable(SymbolCatalog.CurrentClassRef)).apply(((Flowable)env.lookupVariable(SymbolCatalog.TypeName)).cross(Compound.consFunc,Compound.nil),null,globals).forceAllSolutions();
 			env.setVariable(SymbolCatalog.OldClassName,env.lookupVariable(SymbolCatalog.CurrentClassName)).forceAllSolutions();
 			// When CurrentClassName equals the empty string the new name is Name alone (branch
 			// 696); otherwise it is CurrentClassName, the dot separator and Name joined (branch
 			// 695), so nested interfaces get qualified names such as Outer.Inner.
-			env.setVariable(SymbolCatalog.CurrentClassName,((Flowable)env.lookupVariable(SymbolCatalog.IsEqual)).apply(((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName)).cross(Compound.consFunc,((Sexp)InteropConstants.EmptyString).cross(Compound.consFunc,Compound.nil)),null,globals).flatmap(new ifinternalfunction(696,695,this,env,globals))).forceAllSolutions();
+			env.setVariable(SymbolCatalog.CurrentClassName,((Flowable)env.lookupVariable(SymbolCatalog.IsEqual)).apply(((Flowable)env.lookupVariable(SymbolCatalog.CurrentClassName)).cross(Compound.consFunc,((Sexp)InteropConstants.EmptyString).cross(Compound.consFunc,Compound.nil)),null,globals).flatmap(new ifinternalfunction(696,695,this,env,globals))).forceAllSolutions();
 			// The log name copies the qualified name computed just before it, not the outer one.
 			env.setVariable(SymbolCatalog.CurrentClassNameForLog,env.lookupVariable(SymbolCatalog.CurrentClassName)).forceAllSolutions();
 			env.setVariable(SymbolCatalog.OldMigratedClassName,env.lookupVariable(SymbolCatalog.MigratedClassName)).forceAllSolutions();
@@ -88,7 +88,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			// OldMigratedClassName.
 			env.setVariable(SymbolCatalog.MigratedClassName,(Flowable)Compound.nil).forceAllSolutions();
 			// The current class is announced only after every saved value is in place.
-			return ((Flowable)env.lookupVariable(SymbolCatalog.StSetCurrentClass)).apply(((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName)).cross(Compound.consFunc,Compound.nil),null,globals);
+			return ((Flowable)env.lookupVariable(SymbolCatalog.StSetCurrentClass)).apply(((Flowable)env.lookupVariable(SymbolCatalog.CurrentClassName)).cross(Compound.consFunc,Compound.nil),null,globals);
 		}
 		public Flowable GetResults(Environment env,Globals globals)
 		{
