@@ -16,7 +16,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norre
 		public static CharacterAtom CharI => _characteratom5;
 		public static CharacterAtom CharS => _characteratom2;
 		public static CharacterAtom CharT => _characteratom3;
-		public static SymbolAtom DefaultAnonymousName = SymbolTable.getSymbol("DefaultAnonymousName");
+		/// <summary>The name anonymous-name keeps when the anonymous class's translation gives no
+		/// (epair params name): the empty name (thin evidence: the module's atom list holds "" and reads
+		/// it nowhere); m21076 is the same default in the $new rule.</summary>
+		public static StringAtom DefaultAnonymousName => _atom_empty;
 		public static StringAtom GetPropertyType => _atom_get;
 		public static SymbolAtom IdPatternValue = SymbolTable.getSymbol("IdPatternValue");
 		public static SymbolAtom IdReplacementValue = SymbolTable.getSymbol("IdReplacementValue");
@@ -28,8 +31,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__ofx_dbmmt_norre
 		public static StringAtom SetPropertyType => _atom_set;
 		public static SymbolAtom SuccessAtom = SymbolTable.getSymbol("SuccessAtom");
 		public static SymbolAtom TerminalMarker = SymbolTable.getSymbol("TerminalMarker");
-		public static SymbolAtom m20866 = SymbolTable.getSymbol("m20866");
-		public static SymbolAtom m21076 = SymbolTable.getSymbol("m21076");
+		/// <summary>The $new rule's anonymous class name prefix, as the $new-dot rule's same line
+		/// (TypeDefinition) gives it: AnonymousClassPrefix.</summary>
+		public static StringAtom m20866 => _atom_AnonymousClass;
+		public static StringAtom m21076 => DefaultAnonymousName;
 		public static SymbolAtom m21100 = SymbolTable.getSymbol("m21100");
 		public static SymbolAtom m21104 = SymbolTable.getSymbol("m21104");
 		public static SymbolAtom m21264 = SymbolTable.getSymbol("m21264");
