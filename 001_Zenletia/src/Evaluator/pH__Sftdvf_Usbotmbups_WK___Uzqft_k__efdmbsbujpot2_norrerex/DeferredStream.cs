@@ -6,6 +6,7 @@ using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Zenletia.Kablok.Runtime.utils;
 using Zenletia.Kablok.Runtime.exceptions;
 
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_norrerex
@@ -13,10 +14,24 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 	/// <summary>
 	/// Trans closure of the anonymous class rule (SegmentPattern2 binds NewName, MethodRef, the
 	/// Params segment and Body). Id 0 takes one argument, like the module's other Trans closures.
-	/// Its rules are not known: it warns that the anonymous declaration is not supported (the
-	/// module's logm-anonymous-decl-not-sup-1024 message, added to the pre-statements as
-	/// ClosureForm.RunQuery adds its warning) and gives the class form %class NewName
-	/// (%extends MethodRef) Params... Body.
+	/// Written for the build from its callers and names: the new-calls module's $new and $new-dot
+	/// rules (MatchClosure.3 ApplyRuleQuery, RelationalClosure) take its result apart as
+	/// (epair params name), the parameters put before the call's own and the name of the class to
+	/// create. The names the module's holder lists beside $anonymous-class-trans and reads nowhere
+	/// else show the rest: the base type's handle (the-type-handle, st+get-type-handle-complete of
+	/// its get-complete-name) and st+is-class choose class-extends or class-implements, as the
+	/// class-declaration functions ask st+is-class of a parent; the class (source-class) is a
+	/// $class-decl with no modifiers of its own, marked set-anonymous-class (the class rules' own
+	/// message) and translated (new-result). Inside a method the class rules place it in the
+	/// enclosing class themselves and answer an empty %temp-block; elsewhere new-result is the class,
+	/// which goes into the interface being translated through insert-anonymous-class (whose
+	/// anonymous-classes the interface's translation places beside it), or else into
+	/// *current-class* through insert-class, as the class rules place an inner class. Where the
+	/// class rules gave the class an enclosing instance (enclosinginstance-type, the type of the
+	/// constructor parameter they add), the class is created with this as the first argument.
+	/// Not written, as nothing here reaches them: constructor parameters for a base class's
+	/// constructor arguments (Params; the names show Param1..n from param-list, nparams,
+	/// $constructor) and the outer local variables (*outer-local-vars*).
 	/// </summary>
 	public class DeferredStream : ClosureAtom
 	{
@@ -25,6 +40,43 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 		public DeferredStream(int cid, Environment env, Globals globals) : base(env)
 		{
 			closureid = cid;
+		}
+
+		/// <summary>
+		/// 1/2: a class base is extended, 3/4: an interface base is implemented; 5/6: the class goes
+		/// into the interface or into the current class; 7/8: no parameters, or this.
+		/// </summary>
+		public override Flowable ifmethod(int label, Environment env, Globals globals)
+		{
+			Flowable result = null;
+			switch (label)
+			{
+				case 1:
+					result = env.lookupVariable(SymbolCatalog.ExtendsSymbol).apply(env.lookupVariable(SymbolCatalog.MethodRef).cross(Compound.consFunc, Compound.nil), null, globals);
+					break;
+				case 2:
+					result = env.lookupVariable(SymbolCatalog.ExtendsSymbol).apply(Compound.nil, null, globals);
+					break;
+				case 3:
+					result = env.lookupVariable(SymbolCatalog.ImplementsList).apply(Compound.nil, null, globals);
+					break;
+				case 4:
+					result = env.lookupVariable(SymbolCatalog.ImplementsList).apply(env.lookupVariable(SymbolCatalog.MethodRef).cross(Compound.consFunc, Compound.nil), null, globals);
+					break;
+				case 5:
+					result = MUtils.theexecuting(new Compound(SymbolCatalog.InsertAnonymousClass, Compound.nil), env.lookupVariable(SymbolCatalog.CurrentInterface)).apply(env.lookupVariable(SymbolCatalog.NewResult).cross(Compound.consFunc, Compound.nil), null, globals);
+					break;
+				case 6:
+					result = MUtils.theexecuting(new Compound(SymbolCatalog.InsertClass, Compound.nil), env.lookupVariable(SymbolCatalog.CurrentClass)).apply(env.lookupVariable(SymbolCatalog.NewResult).cross(Compound.consFunc, Compound.nil), null, globals);
+					break;
+				case 7:
+					result = env.lookupVariable(SymbolCatalog.Segment).apply(Compound.nil, null, globals);
+					break;
+				case 8:
+					result = env.lookupVariable(SymbolCatalog.Segment).apply(env.lookupVariable(SymbolCatalog.Arrow).apply(env.lookupVariable(SymbolCatalog.ThisMarker).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil), null, globals);
+					break;
+			}
+			return result;
 		}
 
 		public Flowable MatchTransArgs(Compound exp, Environment env, Globals globals)
@@ -38,9 +90,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 
 		public Flowable RunTrans(Environment env, Globals globals)
 		{
-			MUtils.theexecuting(new Compound(SymbolCatalog.AddPreStats, Compound.nil), env.lookupVariable(SymbolCatalog.StatementsControl)).apply(env.lookupVariable(SymbolCatalog.PrintWarning).apply(env.lookupVariable(SymbolCatalog.LogAnonymousDeclNotSup).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.IdsClassUpperContextToken).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
-
-			return env.lookupVariable(SymbolCatalog.ClassMarker).apply(env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ExtendsKeyword).apply(env.lookupVariable(SymbolCatalog.MethodRef).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.Params).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.Body).cross(Compound.consFunc, Compound.nil)))), null, globals);
+			env.defineVariable(SymbolCatalog.TheTypeHandle, env.lookupVariable(SymbolCatalog.StGetTypeHandleComplete).apply(MUtils.theexecuting(new Compound(SymbolCatalog.GetCompleteName, Compound.nil), env.lookupVariable(SymbolCatalog.MethodRef)).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals)).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.ClassExtends, env.lookupVariable(SymbolCatalog.StIsClass).apply(env.lookupVariable(SymbolCatalog.TheTypeHandle).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(1, 2, this, env, globals))).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.ClassImplements, env.lookupVariable(SymbolCatalog.StIsClass).apply(env.lookupVariable(SymbolCatalog.TheTypeHandle).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(3, 4, this, env, globals))).forceAllSolutions();
+			// The class node is built, marked anonymous before its translation, and translated.
+			env.defineVariable(SymbolCatalog.SourceClass, env.lookupVariable(SymbolCatalog.ClassDecl).apply(env.lookupVariable(SymbolCatalog.ModifiersList).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ClassExtends).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ClassImplements).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.Body).cross(Compound.consFunc, Compound.nil))))), null, globals)).forceAllSolutions();
+			MUtils.theexecuting(new Compound(SymbolCatalog.SetAnonymousClass, Compound.nil), env.lookupVariable(SymbolCatalog.SourceClass)).apply(((Sexp)Globals.TRUE).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+			env.defineVariable(SymbolCatalog.NewResult, env.lookupVariable(SymbolCatalog.Arrow).apply(env.lookupVariable(SymbolCatalog.SourceClass).cross(Compound.consFunc, Compound.nil), null, globals)).forceAllSolutions();
+			env.lookupVariable(SymbolCatalog.InsideInterface).flatmap(new ifinternalfunction(5, 6, this, env, globals)).forceAllSolutions();
+			// A class the class rules gave an enclosing instance (a constructor parameter of the
+			// enclosing class's type) is created with this as its first argument.
+			env.defineVariable(SymbolCatalog.NewParams, env.lookupVariable(SymbolCatalog.IsNull).apply(MUtils.theexecuting(new Compound(SymbolCatalog.EnclosingInstanceType, Compound.nil), env.lookupVariable(SymbolCatalog.SourceClass)).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(7, 8, this, env, globals))).forceAllSolutions();
+			return env.lookupVariable(SymbolCatalog.Epair).apply(env.lookupVariable(SymbolCatalog.NewParams).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)

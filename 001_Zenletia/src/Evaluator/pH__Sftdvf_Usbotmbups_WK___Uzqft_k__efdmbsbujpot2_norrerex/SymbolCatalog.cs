@@ -356,6 +356,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom ThisMarker = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("$this");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom PrintWarning = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("print-warning");
 		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom SSymbol = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("s");
+		/// <summary>The anonymous class rule (DeferredStream) reads the class rules' enclosing-instance
+		/// type of the class it translated, as the class rules' own holder spells it.</summary>
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom EnclosingInstanceType = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("enclosinginstance-type");
+		public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom IsNull = Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol("null?");
 
 	}
 
