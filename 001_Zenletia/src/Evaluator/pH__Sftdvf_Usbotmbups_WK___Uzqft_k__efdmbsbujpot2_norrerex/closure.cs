@@ -28,7 +28,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			switch(label)
 			{
 				case 695:
-					  ret = ((Flowable)env.lookupVariable(SymbolCatalog.StringAppend)).apply((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName).cross(Compound.consFunc,((Sexp)InteropConstants.DotSeparator).cross(Compound.consFunc,((Compound)env.lookupVariable(SymbolCatalog.Name)).cross(Compound.consFunc,Compound.nil))),(Flowable)null,globals);
+					  ret = ((Flowable)env.lookupVariable(SymbolCatalog.StringAppend)).apply((Compound)env.lookupVariable(SymbolCatalog.CurrentClassName).cross(Compound.consFunc,((Sexp)InteropConstants.DotSeparator).cross(Compound.consFunc,((Flowable)env.lookupVariable(SymbolCatalog.Name)).cross(Compound.consFunc,Compound.nil))),(Flowable)null,globals);
 					break;
 				case 696:
 					  ret = env.lookupVariable(SymbolCatalog.Name);
@@ -177,7 +177,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 		{
 			// Appends the new Comments list after the existing footer list, so earlier comments
 			// come first, and wraps the result with Segment.
-			return env.setVariable(SymbolCatalog.FooterComments,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply((Compound)env.lookupVariable(SymbolCatalog.FooterComments).cross(Compound.appendFunc,((Compound)env.lookupVariable(SymbolCatalog.Comments)).cross(Compound.appendFunc,Compound.nil)),null,globals));
+			return env.setVariable(SymbolCatalog.FooterComments,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply((Compound)env.lookupVariable(SymbolCatalog.FooterComments).cross(Compound.appendFunc,((Flowable)env.lookupVariable(SymbolCatalog.Comments)).cross(Compound.appendFunc,Compound.nil)),null,globals));
 		}
 	}
 	/// <summary>
@@ -258,7 +258,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 		public Flowable AppendAccumulated(Environment env,Globals globals)
 		{
 			// New comments are appended after those already held, keeping arrival order.
-			return env.setVariable(SymbolCatalog.HeaderComments,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply((Compound)env.lookupVariable(SymbolCatalog.HeaderComments).cross(Compound.appendFunc,((Compound)env.lookupVariable(SymbolCatalog.Comments)).cross(Compound.appendFunc,Compound.nil)),null,globals));
+			return env.setVariable(SymbolCatalog.HeaderComments,((Flowable)env.lookupVariable(SymbolCatalog.Segment)).apply((Compound)env.lookupVariable(SymbolCatalog.HeaderComments).cross(Compound.appendFunc,((Flowable)env.lookupVariable(SymbolCatalog.Comments)).cross(Compound.appendFunc,Compound.nil)),null,globals));
 		}
 		public Flowable GetHeldValue(Environment env,Globals globals)
 		{
