@@ -103,6 +103,20 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void AnImportAnInterfaceAndAnAnonymousClassTranslate()
+        {
+            // examples/src/Shapes.ast: import java.util.Vector; interface Shape { int SIDES = 4; int area(); }
+            // public class Shapes { private Vector all; public Shape unit() { return new Shape() { public int area() { return 1; } }; } }
+            string translated = Migrate("Shapes", new Engine());
+            Assert.StartsWith("[(%unit (%namespace) (%imports (%import \"Vector = java.util.Vector\"))"
+                + " (%temp-block (%structure (%friend) \"Shape_Fields\" (%seq (%fields-decl (%public) (%readonly) (%shared) (%integer) (%field-decl \"SIDES\" 4))))"
+                + " (%interface \"Shape\" (%extends) (%friend) (%seq (%upgrade-todo 1045 \"Shape\" \"Shape_Fields\") (%method \"area\" (%integer) (%args)", translated);
+            Assert.Contains(" (%class \"AnonymousClassShape\" (%public) (%extends) (%implements (%id \"Shape\"))", translated);
+            Assert.Contains(" (%method \"area\" (%integer) (%args) (%seq (%return 1)) (%public) (%overridable)", translated);
+            Assert.Contains(" (%method \"unit\" (%id \"Shape\") (%args) (%seq (%return (%new (%call (%id \"AnonymousClassShape\") (%param (%id \"Me\"))))))", translated);
+        }
+
+        [Fact]
         public void AMigrationWithProfilingOnWritesTheProfilersResults()
         {
             string results = Path.Combine(System.Environment.CurrentDirectory, "profiling.txt");
