@@ -141,73 +141,96 @@ namespace Zenletia.JLCA.Bootstrap
         /// </summary>
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom SetLastErrorVar = SymbolTable.getSymbol("$setlasterror");
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom LastError = SymbolTable.getSymbol("lasterror");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom Rules = SymbolTable.getSymbol("Rules");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom Support = SymbolTable.getSymbol("Support");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom TypeDeclarations = SymbolTable.getSymbol("TypeDeclarations");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13580 = SymbolTable.getSymbol("m13580");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13582 = SymbolTable.getSymbol("m13582");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13590 = SymbolTable.getSymbol("m13590");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13592 = SymbolTable.getSymbol("m13592");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13596 = SymbolTable.getSymbol("m13596");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13604 = SymbolTable.getSymbol("m13604");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13606 = SymbolTable.getSymbol("m13606");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13700 = SymbolTable.getSymbol("m13700");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13706 = SymbolTable.getSymbol("m13706");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13714 = SymbolTable.getSymbol("m13714");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13732 = SymbolTable.getSymbol("m13732");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13758 = SymbolTable.getSymbol("m13758");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13760 = SymbolTable.getSymbol("m13760");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13774 = SymbolTable.getSymbol("m13774");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13782 = SymbolTable.getSymbol("m13782");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13784 = SymbolTable.getSymbol("m13784");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13792 = SymbolTable.getSymbol("m13792");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13794 = SymbolTable.getSymbol("m13794");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13820 = SymbolTable.getSymbol("m13820");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13822 = SymbolTable.getSymbol("m13822");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13826 = SymbolTable.getSymbol("m13826");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13830 = SymbolTable.getSymbol("m13830");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13844 = SymbolTable.getSymbol("m13844");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13858 = SymbolTable.getSymbol("m13858");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13868 = SymbolTable.getSymbol("m13868");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13872 = SymbolTable.getSymbol("m13872");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13898 = SymbolTable.getSymbol("m13898");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13908 = SymbolTable.getSymbol("m13908");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13916 = SymbolTable.getSymbol("m13916");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13934 = SymbolTable.getSymbol("m13934");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113577 = SymbolTable.getSymbol("z113577");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113585 = SymbolTable.getSymbol("z113585");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113587 = SymbolTable.getSymbol("z113587");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113595 = SymbolTable.getSymbol("z113595");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113597 = SymbolTable.getSymbol("z113597");
+        /// <summary>
+        /// The message pre-process-object sends to every typed value and the function that sends
+        /// it: the module's three types answer pre-process (QueryClosure 5).
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom PreProcess = SymbolTable.getSymbol("pre-process");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom PreProcessObject = SymbolTable.getSymbol("pre-process-object");
+        /// <summary>
+        /// The fields the closures read, each the named symbol of this holder it stands for (one
+        /// field per symbol, by the rules' shapes): the loader's three functors and the types'
+        /// names are the three directives; $dll-import's four one-argument heads are $lib,
+        /// $character, $entrypoint and $setlasterror with libname, charset, entry and lasterror
+        /// (their order is not shown by any file); $dll-struct's head is $$modifiers with modifier
+        /// (as $com-struct's ($com-modifier modifier)); $dll-structmap's five heads are $dll-type,
+        /// $dll-offset, $dll-custommarshal, $dll-size and $dll-vt, in the order of $com-structmap's,
+        /// whose trans its own follows branch for branch (type, offset, custommarshal, size, vt;
+        /// tsize and nsize as there); the last element of each is the definition it carries. The
+        /// trans bodies give the rest: *import-segment*, s1, s2, segment, %import as in
+        /// $com-struct's trans; %temp-block, %dll-struct, %dll-structmap, -> , %=, %id, %//, $/*,
+        /// string-append, string-capitalize, string, string->number, format, equal?, >, get-cs-type,
+        /// get-cs-vt, tl and vb7 by the texts they build. The field forms tested on the definition
+        /// are $fields-decl (fmods, decls), $array (ftype, dims), $field-decl (name, and val for
+        /// its dimension count, a name left over that nothing else shows) and $id.
+        /// </summary>
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom Rules = DllImportVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom Support = DllStructmapVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom TypeDeclarations = DllStructVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13580 = LibVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13582 = Charset;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13590 = EntryPointVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13592 = LastError;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13596 = Definition;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13604 = DllImportVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13606 = ModifiersSpliceVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13700 = Arrow;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13706 = StringAppend;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13714 = StringCapitalize;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13732 = Modifier;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13758 = DllStructOp;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13760 = Vb7;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13774 = TypeSymbol;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13782 = DllOffsetVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13784 = CustomMarshal;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13792 = DllSizeVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13794 = Vt;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13820 = GetCsType;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13822 = IdOp;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13826 = GetCsVt;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13830 = NSize;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13844 = TSize;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13858 = BlockCommentVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13868 = Decls;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13872 = FieldsDeclVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13898 = Val;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13908 = FieldDeclVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13916 = Dims;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom m13934 = DllStructmapVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113577 = LibName;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113585 = CharacterVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113587 = Entry;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113595 = SetLastErrorVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113597 = FixDllImports;
         public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113633 = SymbolTable.getSymbol("callxoperator");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113653 = SymbolTable.getSymbol("z113653");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113659 = SymbolTable.getSymbol("z113659");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113665 = SymbolTable.getSymbol("z113665");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113667 = SymbolTable.getSymbol("z113667");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113677 = SymbolTable.getSymbol("z113677");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113681 = SymbolTable.getSymbol("z113681");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113717 = SymbolTable.getSymbol("z113717");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113723 = SymbolTable.getSymbol("z113723");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113735 = SymbolTable.getSymbol("z113735");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113757 = SymbolTable.getSymbol("z113757");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113761 = SymbolTable.getSymbol("z113761");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113765 = SymbolTable.getSymbol("z113765");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113777 = SymbolTable.getSymbol("z113777");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113779 = SymbolTable.getSymbol("z113779");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113787 = SymbolTable.getSymbol("z113787");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113789 = SymbolTable.getSymbol("z113789");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113797 = SymbolTable.getSymbol("z113797");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113819 = SymbolTable.getSymbol("z113819");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113821 = SymbolTable.getSymbol("z113821");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113827 = SymbolTable.getSymbol("z113827");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113853 = SymbolTable.getSymbol("z113853");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113857 = SymbolTable.getSymbol("z113857");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113867 = SymbolTable.getSymbol("z113867");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113869 = SymbolTable.getSymbol("z113869");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113899 = SymbolTable.getSymbol("z113899");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113905 = SymbolTable.getSymbol("z113905");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113915 = SymbolTable.getSymbol("z113915");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113919 = SymbolTable.getSymbol("z113919");
-        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113935 = SymbolTable.getSymbol("z113935");
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113653 = Trans;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113659 = ImportSegmentGlobal;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113665 = ImportOp;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113667 = S2;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113677 = S1;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113681 = Segment;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113717 = IsEqual;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113723 = Tl;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113735 = PackingSize;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113757 = TempBlockOp;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113761 = Format;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113765 = DllStructVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113777 = DllTypeVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113779 = Offset;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113787 = DllCustomMarshalVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113789 = Size;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113797 = DllVtVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113819 = DllStructmapOp;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113821 = AssignOp;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113827 = LineCommentOp;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113853 = StringSymbol;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113857 = StringToNumber;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113867 = IdVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113869 = FMods;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113899 = GreaterThan;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113905 = Name;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113915 = FType;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113919 = ArrayVar;
+        public static Zenletia.Kablok.Runtime.parser.sexpressions.atoms.SymbolAtom z113935 = VjJDirectDecl;
     }
 }
