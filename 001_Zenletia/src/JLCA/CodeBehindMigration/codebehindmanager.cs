@@ -131,6 +131,9 @@ namespace Zenletia.JLCA.CodeBehindMigration
 			// Primitives must be loaded before the target below is defined, since its body may
 			// refer to them.
 			m55168.initializeprimitives(env);
+			// The code-behind unit that get-result evaluates (TargetTemplate.cs says on what
+			// evidence).
+			((Sexp) env.defineVariable(CodeBehindSymbols.TargetTemplate, TargetTemplate.Build())).forceAllSolutions();
 			// Defines the code-behind manager target in the environment; forcing all solutions
 			// makes the definition take effect now rather than lazily, which the lookup on the
 			// next line depends on.
