@@ -23,7 +23,7 @@ namespace Zenletia.JLCA.CodeBehindMigration
 	/// override, whose body is three %// lines, the call of InitializeComponent and base.OnInit(e).
 	/// Its texts are that module's (AppletStrings). The unit has the declarations module's form
 	/// (%unit (%namespace …) (%imports …) class) with the import that module starts a unit with
-	/// (System); the class extends System.Web.UI.Page (the web page class KnownNames names), the
+	/// (System); the class extends System.Web.UI.Page (the web page class of the declarations module's KnownNames), the
 	/// .NET class a page's code-behind derives from. The methods have this module's form (name,
 	/// %void, %args, %embedded-comments, body, modifiers), as add-method and add-error-code build.
 	/// Thin evidence: the order of the members (the region first, as the servlet rule puts it,
