@@ -12,8 +12,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	/// (segment); the one form whose trans looks at the language is $byte (%byte or %sbyte, the one
 	/// primitive target that differs by language); trans answers the %-tag of the form's own type.
 	/// The other forms follow the order boolean, void, byte, char, short, int, long, float, double,
-	/// null-type, unresolved, which the code does not show. The two-element form (m25066, $array by
-	/// its shape) and the fields still named by their own number are not yet on a job's path.
+	/// null-type, unresolved, which the code does not show. The two-element form is $array (m25066:
+	/// the name list's "$array", element type and dimensions as the grammar rules and the
+	/// symbol-table rules match it): its fields a-type and dimensions (the name list's; the other
+	/// rules that build or match an array call them so, JLCA/LogicRules' $new-array), the message
+	/// it sends its element type on creation, type-name (as the field declarations and the
+	/// $new-array rules send it), and its state and getters, which are one for one those of the
+	/// reference types (JLCA/LogicRules TypeRelation.DefineStorage: type, get-exp-type with
+	/// calc-type, handle, complete-name, parent, path, from-user?, context-classification set to
+	/// expression-name, parameters-list, get-handle, get-complete-name, get-parent, get-path and
+	/// is-from-user? with their st+ questions, in the same order and with the same closure ids).
+	/// The fields still named by their own number are not on a job's path.
 	/// </summary>
 	public partial class Keywords
 	{
@@ -43,15 +52,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom m24424 = SymbolTable.getSymbol("get-exp-type");
 		public static SymbolAtom m24428 = SymbolTable.getSymbol("null?");
 		public static SymbolAtom m24430 = SymbolTable.getSymbol("handle");
-		public static SymbolAtom m24432 = SymbolTable.getSymbol("m24432");
-		public static SymbolAtom m24434 = SymbolTable.getSymbol("m24434");
-		public static SymbolAtom m24436 = SymbolTable.getSymbol("m24436");
+		public static SymbolAtom m24432 = SymbolTable.getSymbol("parent");
+		public static SymbolAtom m24434 = SymbolTable.getSymbol("from-user?");
+		public static SymbolAtom m24436 = SymbolTable.getSymbol("expression-name");
 		public static SymbolAtom m24438 = SymbolTable.getSymbol("segment");
 		public static SymbolAtom m24442 = SymbolTable.getSymbol("temp");
 		public static SymbolAtom m24446 = SymbolTable.getSymbol("get-complete-name");
-		public static SymbolAtom m24454 = SymbolTable.getSymbol("m24454");
-		public static SymbolAtom m24460 = SymbolTable.getSymbol("m24460");
-		public static SymbolAtom m24466 = SymbolTable.getSymbol("m24466");
+		public static SymbolAtom m24454 = SymbolTable.getSymbol("get-parent");
+		public static SymbolAtom m24460 = SymbolTable.getSymbol("get-path");
+		public static SymbolAtom m24466 = SymbolTable.getSymbol("is-from-user?");
 		public static SymbolAtom m24474 = SymbolTable.getSymbol("set-context-classification");
 		public static SymbolAtom m24478 = SymbolTable.getSymbol("m24478");
 		public static SymbolAtom m24484 = SymbolTable.getSymbol("self");
@@ -64,9 +73,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom m24908 = SymbolTable.getSymbol("%double");
 		public static SymbolAtom m24962 = SymbolTable.getSymbol("$null-type");
 		public static SymbolAtom m25012 = SymbolTable.getSymbol("$unresolved");
-		public static SymbolAtom m25020 = SymbolTable.getSymbol("m25020");
-		public static SymbolAtom m25022 = SymbolTable.getSymbol("m25022");
-		public static SymbolAtom m25066 = SymbolTable.getSymbol("m25066");
+		public static SymbolAtom m25020 = SymbolTable.getSymbol("a-type");
+		public static SymbolAtom m25022 = SymbolTable.getSymbol("type-name");
+		public static SymbolAtom m25066 = SymbolTable.getSymbol("$array");
 		public static SymbolAtom m25078 = SymbolTable.getSymbol("$constructor");
 		public static SymbolAtom m25080 = SymbolTable.getSymbol("vj-type");
 		public static SymbolAtom z124277 = SymbolTable.getSymbol("number?");
@@ -87,17 +96,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom z124367 = SymbolTable.getSymbol("z124367");
 		public static SymbolAtom z124369 = SymbolTable.getSymbol("z124369");
 		public static SymbolAtom z124423 = SymbolTable.getSymbol("type");
-		public static SymbolAtom z124427 = SymbolTable.getSymbol("z124427");
+		public static SymbolAtom z124427 = SymbolTable.getSymbol("calc-type");
 		public static SymbolAtom z124431 = SymbolTable.getSymbol("complete-name");
-		public static SymbolAtom z124433 = SymbolTable.getSymbol("z124433");
-		public static SymbolAtom z124435 = SymbolTable.getSymbol("z124435");
+		public static SymbolAtom z124433 = SymbolTable.getSymbol("path");
+		public static SymbolAtom z124435 = SymbolTable.getSymbol("context-classification");
 		public static SymbolAtom z124437 = SymbolTable.getSymbol("parameters-list");
 		public static SymbolAtom z124439 = SymbolTable.getSymbol("get-handle");
 		public static SymbolAtom z124443 = SymbolTable.getSymbol("calc-handle");
 		public static SymbolAtom z124451 = SymbolTable.getSymbol("st+get-complete-name");
-		public static SymbolAtom z124457 = SymbolTable.getSymbol("z124457");
-		public static SymbolAtom z124463 = SymbolTable.getSymbol("z124463");
-		public static SymbolAtom z124471 = SymbolTable.getSymbol("z124471");
+		public static SymbolAtom z124457 = SymbolTable.getSymbol("st+get-parent");
+		public static SymbolAtom z124463 = SymbolTable.getSymbol("st+get-path");
+		public static SymbolAtom z124471 = SymbolTable.getSymbol("st+is-from-user?");
 		public static SymbolAtom z124479 = SymbolTable.getSymbol("set-parameters-list");
 		public static SymbolAtom z124481 = SymbolTable.getSymbol("z124481");
 		public static SymbolAtom z124489 = SymbolTable.getSymbol("trans");
@@ -111,8 +120,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		public static SymbolAtom z124809 = SymbolTable.getSymbol("$long");
 		public static SymbolAtom z124911 = SymbolTable.getSymbol("$double");
 		public static SymbolAtom z125009 = SymbolTable.getSymbol("%unresolved");
-		public static SymbolAtom z125021 = SymbolTable.getSymbol("z125021");
+		public static SymbolAtom z125021 = SymbolTable.getSymbol("dimensions");
 		public static SymbolAtom z125079 = SymbolTable.getSymbol("callxoperator");
 		public static SymbolAtom VjPrimitiveType = SymbolTable.getSymbol("vj-primitive-type");
+		public static SymbolAtom PercentArray = SymbolTable.getSymbol("%array");
+		public static SymbolAtom Arrow = SymbolTable.getSymbol("->");
 	}
 }
