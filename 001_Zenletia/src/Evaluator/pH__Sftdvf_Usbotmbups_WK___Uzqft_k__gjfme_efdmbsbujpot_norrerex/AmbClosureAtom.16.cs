@@ -78,7 +78,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		// Closure 4, trans of a declaration that closure 3 does not split: the body the ifmethod
 		// labels and the methods no other piece calls point to. The modifiers, declarations and
 		// type are copied to the names those methods read and set (new-modifiers,
-		// new-field-decls, basic-type, type-dims); EvaluateTypeOperands splits an array type;
+		// new-field-decls, basic-type, type-dims); EvaluateTypeOperands splits an array type,
+		// and new-field-decls are the declarations through closure 13, which adds the type's
+		// dimensions to each (type-dims has no other reader);
 		// the static scope is saved in old-static-scope while RunSecondaryRule's answer holds;
 		// labels 759-764 put the default access in front when no access modifier is given
 		// outside a function (the module's (not *inside-function*) test) and interface;
@@ -90,10 +92,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		{
 			InternalFunction cons = (InternalFunction)Compound.consFunc;
 			env.defineVariable(SymbolRegistry.NewModifiersSymbol, env.lookupVariable(SymbolRegistry.ModifiersSymbol)).forceAllSolutions();
-			env.defineVariable(SymbolRegistry.NewFieldDeclsSymbol, env.lookupVariable(SymbolRegistry.FieldDeclsSymbol)).forceAllSolutions();
 			env.defineVariable(SymbolRegistry.BasicTypeSymbol, env.lookupVariable(SymbolRegistry.TypeSymbol)).forceAllSolutions();
 			env.defineVariable(SymbolRegistry.TypeDimsSymbol, JavaTypeNames.Zero).forceAllSolutions();
 			EvaluateTypeOperands(env, globals).forceAllSolutions();
+			env.defineVariable(SymbolRegistry.NewFieldDeclsSymbol, env.lookupVariable(SymbolRegistry.MapSegmentSymbol).apply(new AmbClosureAtom(13, env, globals).cross(cons, env.lookupVariable(SymbolRegistry.FieldDeclsSymbol).cross(cons, Compound.nil)), null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolRegistry.OldStaticScopeSymbol, env.lookupVariable(SymbolRegistry.InsideStaticScopeSymbol)).forceAllSolutions();
 			env.setVariable(SymbolRegistry.InsideStaticScopeSymbol, RunSecondaryRule(env, globals)).forceAllSolutions();
 			env.lookupVariable(SymbolRegistry.InsideFunctionSymbol).flatmap(new ifinternalfunction(760, 759, this, env, globals)).flatmap(new ifinternalfunction(762, 761, this, env, globals)).flatmap(new ifinternalfunction(764, 763, this, env, globals)).forceAllSolutions();
