@@ -86,6 +86,31 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void AClassWithArraysTranslatesItsArrayTypesCreationsAndAccesses()
+        {
+            // examples/src/Grid.ast: public class Grid { private int[] cells; private int totals[];
+            // public Grid(int size) { cells = new int[size]; totals = new int[] {1, 2}; }
+            // public int sum(int[] values) { int[] copy = new int[3]; int total = values[0] + copy[1];
+            // cells[0] = total; return totals[1]; } }
+            Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends)"
+                + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
+                + " (%method \"Grid\" (%constructor) (%args (%variable (%var \"size\") (%integer)))"
+                + " (%seq (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2))))"
+                + " (%public) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"sum\" (%integer) (%args (%variable (%var \"values\") (%array (%integer) 1)))"
+                + " (%seq (%fields-decl (%array (%integer) 1) (%field-decl \"copy\" (%new-array (%integer) 3 0)))"
+                + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
+                + " (%= (%array-access (%id \"cells\") 0) (%id \"total\")) (%return (%array-access (%id \"totals\") 1)))"
+                + " (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                Migrate("Grid", new Engine(), "csharp"));
+            string vb7 = Migrate("Grid", new Engine());
+            Assert.Contains(" (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\"))", vb7);
+            Assert.Contains(" (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1)))", vb7);
+            Assert.Contains(" (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))", vb7);
+            Assert.Contains(" (%= (%array-access (%id \"cells\") 0) (%id \"total\")) (%return (%array-access (%id \"totals\") 1))", vb7);
+        }
+
+        [Fact]
         public void AMigrationWithProfilingOnWritesTheProfilersResults()
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));

@@ -69,5 +69,20 @@ namespace Zenletia.Tests.Program
             Assert.Equal("(%seq (%while (%false) (%seq (%return 0)) (%embedded-comments [] [])))",
                 Translate(program, "(-> ($block ($while #f ($block ($return 0)))))"));
         }
+
+        [Fact]
+        public void AnArrayTypeAndAnArrayAccessTranslateAndAnAccessHasTheElementType()
+        {
+            mainclass program = Started();
+            Assert.Equal("(%array (%id \"Point\") 2)", Translate(program, "(-> ($array ($id \"Point\") 2))"));
+            // The grammar rules make an array of arrays one array, and one of no dimension its type.
+            Assert.Equal("(%array (%integer) 3)", Translate(program, "(-> ($array ($array ($integer) 1) 2))"));
+            Assert.Equal("(%integer)", Translate(program, "(-> ($array ($integer) 0))"));
+            // a[i][j + 1] is one access with two indexes.
+            Assert.Equal("(%array-access (%id \"a\") (%id \"i\") (%+ (%id \"j\") 1))",
+                Translate(program, "(-> ($array-access ($array-access ($id \"a\") ($id \"i\")) ($+ ($id \"j\") 1)))"));
+            Assert.Equal("($array ($integer) 1)", Translate(program, "(get-type ($array-access ($new-array ($integer) 2 (${} (${} 1))) 0))"));
+            Assert.Equal("($integer)", Translate(program, "(get-type ($array-access ($new-array ($integer) 2 (${} (${} 1))) 0 1))"));
+        }
     }
 }
