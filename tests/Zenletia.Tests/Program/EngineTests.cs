@@ -90,8 +90,8 @@ namespace Zenletia.Tests.Program
         {
             // examples/src/Grid.ast: public class Grid { private int[] cells; private int totals[];
             // public Grid(int size) { cells = new int[size]; totals = new int[] {1, 2}; }
-            // public int sum(int[] values) { int[] copy = new int[3]; int total = values[0] + copy[1];
-            // cells[0] = total; return totals[1]; } }
+            // public int sum(int[] values) { int[] copy = new int[3]; int[][] table = new int[2][3];
+            // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; } }
             Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends)"
                 + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
                 + " (%method \"Grid\" (%constructor) (%args (%variable (%var \"size\") (%integer)))"
@@ -99,15 +99,21 @@ namespace Zenletia.Tests.Program
                 + " (%public) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"sum\" (%integer) (%args (%variable (%var \"values\") (%array (%integer) 1)))"
                 + " (%seq (%fields-decl (%array (%integer) 1) (%field-decl \"copy\" (%new-array (%integer) 3 0)))"
+                + " (%temp-block (%fields-decl (%array (%integer) 2) (%field-decl \"table\" (%new-array (%integer) 2 1)))"
+                + " (%for [(%fields-decl (%integer) (%field-decl \"i\" 0))] (%< (%id \"i\") 2) (%pos++ (%id \"i\"))"
+                + " (%seq (%= (%array-access (%id \"table\") (%id \"i\")) (%new-array (%integer) 3 0))) (%embedded-comments [] [])))"
                 + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
-                + " (%= (%array-access (%id \"cells\") 0) (%id \"total\")) (%return (%array-access (%id \"totals\") 1)))"
-                + " (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
+                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Grid", new Engine(), "csharp"));
+            // Under vb7 the types, the initializer form and the accesses translate; a creation with
+            // a size is left to a ReDim that no rule makes yet (the README's "Still missing").
             string vb7 = Migrate("Grid", new Engine());
             Assert.Contains(" (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\"))", vb7);
             Assert.Contains(" (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1)))", vb7);
             Assert.Contains(" (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))", vb7);
-            Assert.Contains(" (%= (%array-access (%id \"cells\") 0) (%id \"total\")) (%return (%array-access (%id \"totals\") 1))", vb7);
+            Assert.Contains(" (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
+                + " (%return (%array-access (%id \"totals\") 1))", vb7);
         }
 
         [Fact]
