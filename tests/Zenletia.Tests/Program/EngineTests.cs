@@ -78,10 +78,17 @@ namespace Zenletia.Tests.Program
         public void AStaticMethodWithOperatorsTranslatesForCsharp()
         {
             // examples/src/Calc.ast: public static int add(int a, int b) { if (a > 0) return a + b; else return (b + 1); }
+            // public static int mix(int a, int b, boolean f, Object o) { int r = (a - b) * a / b % 7; r += a << 2;
+            //   r = r | b & 1; if (!f && o instanceof String || a > b) r = f ? a : b; return r ^ 1; }
             Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Calc\" (%public) (%extends)"
                 + " (%method \"add\" (%integer) (%args (%variable (%var \"a\") (%integer)) (%variable (%var \"b\") (%integer)))"
                 + " (%seq (%if (%> (%id \"a\") 0) (%seq (%return (%+ (%id \"a\") (%id \"b\")))) (%seq (%return (%paren (%+ (%id \"b\") 1)))) (%embedded-comments [] [] [])))"
-                + " (%public) (%static) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                + " (%public) (%static) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"mix\" (%integer) (%args (%variable (%var \"a\") (%integer)) (%variable (%var \"b\") (%integer)) (%variable (%var \"f\") (%boolean)) (%variable (%var \"o\") (%id \"Object\")))"
+                + " (%seq (%fields-decl (%integer) (%field-decl \"r\" (%% (%/ (%* (%paren (%- (%id \"a\") (%id \"b\"))) (%id \"a\")) (%id \"b\")) 7)))"
+                + " (%+= (%id \"r\") (%paren (%<< (%id \"a\") 2))) (%= (%id \"r\") (%bit-or (%id \"r\") (%bit-and (%id \"b\") 1)))"
+                + " (%if (%or (%and (%! (%id \"f\")) (%is (%id \"o\") (%id \"String\"))) (%> (%id \"a\") (%id \"b\"))) (%seq (%= (%id \"r\") (%? (%id \"f\") (%id \"a\") (%id \"b\")))) (%embedded-comments [] [] []))"
+                + " (%return (%bit-xor (%id \"r\") 1))) (%public) (%static) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Calc", new Engine(), "csharp"));
         }
 
@@ -117,6 +124,30 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void ComAndDllDirectivesTranslateForBothLanguages()
+        {
+            // examples/src/ComFoo.ast: a COM class (a wrapper of a COM class, which the rules comment out
+            // with an upgrade note) and its COM method; a registered COM class with a COM method; a COM
+            // struct; a DLL struct with a struct-mapped String field; a native method imported from a DLL
+            // and called from another method.
+            string vb7 = Migrate("ComFoo", new Engine());
+            Assert.StartsWith("[(%unit (%namespace) (%imports (%import \"System.Runtime.InteropServices\"))"
+                + " (%class \"ComFoo\" (%public) (%extends) (%upgrade-todo 1141 \"ComFoo\") (%/* (%com-method 100 \"\") (%method \"getValue\"", vb7);
+            Assert.Contains(" (%temp-block (%com-register \"Sample.ComBar\") (%com-class) (%class \"ComBar\" (%public) (%extends)"
+                + " (%com-method 1 \"PreserveSig\") (%method \"reset\" (%void)", vb7);
+            Assert.Contains(" (%temp-block (%com-struct \"LayoutKind.Sequential\" \"CharSet=CharSet.Auto\" \"8\") (%class \"ComPoint\"", vb7);
+            Assert.Contains(" (%temp-block (%dll-struct \"CharSet:=CharSet.Auto\" \"4\") (%class \"Rect\" (%public) (%extends)"
+                + " (%dll-structmap \"0\" \"UnmanagedType.ByValTStr\" (%= (%id \"SizeConst\") 32) [(%fields-decl (%public) (%id \"String\") (%field-decl \"name\"))])", vb7);
+            Assert.Contains(" (%dll-import \"USER32\" \"CharSet:=CharSet.Auto\" (%= (%id \"EntryPoint\") \"MessageBoxA\") (%= (%id \"SetLastError\") (%true))"
+                + " (%method \"messageBox\" (%integer) (%args (%variable (%byval) (%var \"hwnd\") (%integer)) (%variable (%byval) (%var \"text\") (%id \"String\"))) (%seq) (%public) (%shared) (%native)", vb7);
+            Assert.Contains(" (%method \"show\" (%integer) (%args) (%seq (%return (%call (%id \"messageBox\") (%param 0 \"hi\"))))", vb7);
+            string csharp = Migrate("ComFoo", new Engine(), "csharp");
+            Assert.Contains(" (%temp-block (%dll-struct \"CharSet=CharSet.Auto\" \"4\") (%class \"Rect\"", csharp);
+            Assert.Contains(" (%dll-import \"USER32\" \"CharSet=CharSet.Auto\" (%= (%id \"EntryPoint\") \"MessageBoxA\") (%= (%id \"SetLastError\") (%true))"
+                + " (%method \"messageBox\" (%integer) (%args (%variable (%var \"hwnd\") (%integer)) (%variable (%var \"text\") (%id \"String\"))) (%public) (%static) (%extern)", csharp);
+        }
+
+        [Fact]
         public void FieldInitializersAndInitializerBlocksMoveIntoTheInitBlockTheConstructorCalls()
         {
             // examples/src/Bag.ast: private ArrayList items = new ArrayList(); examples/src/Tally.ast:
@@ -131,6 +162,20 @@ namespace Zenletia.Tests.Program
                 + initBlock + "(%= (%id \"start\") (%call (%id \"compute\") (%param))) (%= (%id \"count\") (%id \"start\")) (%pos++ (%id \"runs\")))", tally);
             Assert.Contains(" (%fields-decl (%private) (%static) (%integer) (%field-decl \"start\")) (%fields-decl (%private) (%static) (%integer) (%field-decl \"runs\"))", tally);
             Assert.Contains(" (%method \"Tally\" () (%args) (%seq (%seq (%= (%id \"runs\") 0))) (%static) (%embedded-comments []))", tally);
+        }
+
+        [Fact]
+        public void AnImportAnInterfaceAndAnAnonymousClassTranslate()
+        {
+            // examples/src/Shapes.ast: import java.util.Vector; interface Shape { int SIDES = 4; int area(); }
+            // public class Shapes { private Vector all; public Shape unit() { return new Shape() { public int area() { return 1; } }; } }
+            string translated = Migrate("Shapes", new Engine());
+            Assert.StartsWith("[(%unit (%namespace) (%imports (%import \"Vector = java.util.Vector\"))"
+                + " (%temp-block (%structure (%friend) \"Shape_Fields\" (%seq (%fields-decl (%public) (%readonly) (%shared) (%integer) (%field-decl \"SIDES\" 4))))"
+                + " (%interface \"Shape\" (%extends) (%friend) (%seq (%upgrade-todo 1045 \"Shape\" \"Shape_Fields\") (%method \"area\" (%integer) (%args)", translated);
+            Assert.Contains(" (%class \"AnonymousClassShape\" (%public) (%extends) (%implements (%id \"Shape\"))", translated);
+            Assert.Contains(" (%method \"area\" (%integer) (%args) (%seq (%return 1)) (%public) (%overridable)", translated);
+            Assert.Contains(" (%method \"unit\" (%id \"Shape\") (%args) (%seq (%return (%new (%call (%id \"AnonymousClassShape\") (%param (%id \"Me\"))))))", translated);
         }
 
         [Fact]
