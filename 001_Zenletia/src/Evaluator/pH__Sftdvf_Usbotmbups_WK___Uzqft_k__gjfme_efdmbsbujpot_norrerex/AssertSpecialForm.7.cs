@@ -24,9 +24,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		public Flowable z111917(Sexp arg, Environment env, Globals globals) => ReduceCondition(arg, env, globals);
 
 		// Tests on the initializer and the current class feeding the if-pairs 872/871, 870/869,
-		// 844/843 and 866/865.
-		public Flowable CollectCallbacks(Environment env, Globals globals) => MatchInitializerNewArray(env, globals);
-		public Flowable IsSegmentInitializer(Environment env, Globals globals) => MatchInitializerDollarBrace(env, globals);
+		// 844/843 and 866/865. 872 sends the initializer (-> INIT DIMS TYPE), the form ${}'s trans
+		// takes (MatchConstructor's trans sends it so); 870 sends (-> INIT ($id NAME)), the form of
+		// $new-array's trans with the array's reference, and CheckResult's new-array test then puts
+		// the assignment ahead of the post-statements that trans adds.
+		public Flowable CollectCallbacks(Environment env, Globals globals) => MatchInitializerDollarBrace(env, globals);
+		public Flowable IsSegmentInitializer(Environment env, Globals globals) => MatchInitializerNewArray(env, globals);
 		public Flowable TestInitializerForm(Environment env, Globals globals) => MatchInitializerCall(env, globals);
 		public Flowable ComputeTempInsideVisualClass(Environment env, Globals globals) => MatchCurrentClassDecl(env, globals);
 
