@@ -81,6 +81,16 @@ namespace Zenletia.JLCA.LogicRules {
 				result = env.lookupVariable(SymbolCatalog.Segment).apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil,null,globals);
 				break;
 
+			case 1817: 
+				// get-redim answers a segment of one (%redim REF SIZE) for the first magnitude; it
+				// goes ahead of the post-statements, which size the inner arrays.
+				result = env.setVariable(SymbolCatalog.PostStatements2,env.lookupVariable(SymbolCatalog.Segment).apply(env.lookupVariable(SymbolCatalog.GetRedim).apply(env.lookupVariable(SymbolCatalog.ArrayRef).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(SymbolCatalog.Magnitudes).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(SymbolCatalog.NExtraDimensions).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))),null,globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,env.lookupVariable(SymbolCatalog.PostStatements2).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)),null,globals));
+				break;
+
+			case 1818: 
+				result = Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil;
+				break;
+
 			case 1795: 
 				result = env.lookupVariable(SymbolCatalog.Arrow).apply(env.lookupVariable(SymbolCatalog.FirstMag).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals);
 				break;
@@ -185,6 +195,9 @@ namespace Zenletia.JLCA.LogicRules {
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)(env.defineVariable(SymbolCatalog.PostStatements,(env.lookupVariable(SymbolCatalog.EmptySegmentPredicate).apply(env.lookupVariable(SymbolCatalog.SegmentRest).apply(env.lookupVariable(SymbolCatalog.Magnitudes).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil),null,globals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(1798,1797,this,env,globals)))))).forceAllSolutions();
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)(env.defineVariable(SymbolCatalog.PostStatements2,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))).forceAllSolutions();
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)(env.defineVariable(SymbolCatalog.Result,BuildExpansion(env,globals)))).forceAllSolutions();
+			// Outside C# the grammar rules take the %new-array out of the assignment or the
+			// declaration that holds it, and the array is sized by a ReDim instead (label 1817).
+			AddRedim(env,globals).forceAllSolutions();
 			// This builds a chain of decisions. ReduceCondition (label 5) throws when
 			// InsideFunction is still symbolic. A FALSE value goes on to test whether
 			// BlockNewArrays equals zero. Any other value passes through unchanged. The outcome
@@ -198,6 +211,17 @@ namespace Zenletia.JLCA.LogicRules {
 			)
 			.flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(1806,1805,this,env,globals)).forceAllSolutions();
 			return env.lookupVariable(SymbolCatalog.Result);
+		}
+
+		/// <summary>
+		/// get-redim, the message this type defines beside array-init and that nothing sent: the
+		/// grammar rules drop (%= X (%new-array ...)) and the %new-array initializer of a
+		/// %field-decl under vb7, the only %redim the program builds is get-redim's, and ArrayRef,
+		/// which the C# path leaves () for one magnitude, is always a variable here (EvaluateQuery
+		/// gives a new array outside C# a temporary). It takes array-init's arguments.
+		/// </summary>
+		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable AddRedim(Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
+			return env.lookupVariable(SymbolCatalog.EqualPredicate).apply(env.lookupVariable(SymbolCatalog.TlSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,env.lookupVariable(SymbolCatalog.CSharp).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)),null,globals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(1818,1817,this,env,globals));
 		}
 
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable ReduceCondition(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp arg,Zenletia.Kablok.Runtime.evaluator.environments.Environment env,Zenletia.Kablok.Runtime.evaluator.Globals globals) {
