@@ -69,6 +69,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 			ContinueConstructor2.DefineContinue(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarContinue,env,globals).forceAllSolutions();
 			ReturnConstructor.DefineReturn(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarReturn,env,globals).forceAllSolutions();
 			env.defineVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.GetBlankLines,new RuleClosure4(3,env,globals)).forceAllSolutions();
+			// The blank line before and after a header or footer comment is optional: when it is
+			// absent the grouping rules (RuleClosure3) bind only its flag (blank-lines1? to
+			// blank-lines4?) and still read the line, which get-blank-lines takes only when the flag
+			// is true; the lines start as ().
+			env.defineVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.BlankLines1,Compound.nil).forceAllSolutions();
+			env.defineVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.BlankLines2,Compound.nil).forceAllSolutions();
+			env.defineVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.BlankLines3,Compound.nil).forceAllSolutions();
+			env.defineVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.BlankLines4,Compound.nil).forceAllSolutions();
 			new InterleavingProperty(env,globals).forceAllSolutions();
 			new PatternMatchForm(env,globals).forceAllSolutions();
 			new DeclarationPatternForm(env,globals).forceAllSolutions();
