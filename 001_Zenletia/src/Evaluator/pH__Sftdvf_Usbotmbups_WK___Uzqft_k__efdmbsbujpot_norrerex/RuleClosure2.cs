@@ -121,7 +121,7 @@ break;
       env.defineVariable(SymbolNames.RenamedLongName,env.lookupVariable(SymbolNames.RenameIfNeeded).apply(
 env.lookupVariable(SymbolNames.LongName).cross(Compound.consFunc,     env.lookupVariable(SymbolNames.TypeName).cross(Compound.consFunc,env.lookupVariable(SymbolNames.LongName).cross(Compound.consFunc,env.lookupVariable(SymbolNames.AllClasses).flatmap(
 new ifinternalfunction(628,627,this,env,globals)
-).cross(Compound.consFunc,Compound.nil)))).cross(Compound.consFunc,Compound.nil)
+).cross(Compound.consFunc,Compound.nil))))
 ,(Flowable)null,globals)).forceAllSolutions();
       // System imports map to the empty segment, so they produce no output.
       return env.lookupVariable(SymbolNames.StIsSystemImport).apply(env.lookupVariable(SymbolNames.LongName).cross(Compound.consFunc,Compound.nil),(Flowable)null,globals).flatmap(
