@@ -85,8 +85,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			if (ClosureCount > 3)
 				env.defineVariable(Keywords.z124489, MakeClosure(3, env, globals));
 			// A primitive type is its own type (get-type-of asks it), knows its complete name (the
-			// method rules' get-type-info asks it) and has handle 0, no symbol-table entry (the
-			// parameter-name rules' " 0" for a type with none); the state and getters are
+			// method rules' get-type-info asks it) and has as handle its code among the program's
+			// primitive types (byte 1 ... void 9, bound by JLCA/Definitions/BootstrapFile.cs under
+			// the type's name: the symbol table's handle->type reads it back, the translation rules'
+			// type-exp? compares a type's handle with them, the parameter-name rules write it after
+			// the method's name), another form 0; the state and getters are
 			// PairTypeConstructor.DefineStateVariables' ones, its type set as DefineCoreFunctions does.
 			if (CompleteName == null)
 				return;
@@ -94,11 +97,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 			// (JLCA/Closures5/RelationClosure2.AddTypeForVar) read the handle slot of a variable's
 			// type of that type and send append-names (which only reference types answer) to any other,
 			// while the method rules test the same type object for vj-type.
-			if (System.Array.IndexOf(PrimitiveForms, functor) >= 0)
+			bool primitive = System.Array.IndexOf(PrimitiveForms, functor) >= 0;
+			if (primitive)
 				env.declareType(Keywords.VjPrimitiveType);
 			((Sexp)env.defineVariable(Keywords.z124423, env.lookupVariable(Keywords.m24484))).forceAllSolutions();
 			((Sexp)env.defineVariable(Keywords.m24424, new ListStreamClosure(0, env, globals))).forceAllSolutions();
-			((Sexp)env.defineVariable(Keywords.m24430, TypeStrings.INT_ZERO)).forceAllSolutions();
+			((Sexp)env.defineVariable(Keywords.m24430, primitive ? env.lookupVariable(Zenletia.Kablok.Runtime.parser.SymbolTable.getSymbol(functor.ToString().Substring(1))) : TypeStrings.INT_ZERO)).forceAllSolutions();
 			((Sexp)env.defineVariable(Keywords.z124431, CompleteName)).forceAllSolutions();
 			((Sexp)env.defineVariable(Keywords.z124439, new ListStreamClosure(1, env, globals))).forceAllSolutions();
 			env.defineVariable(Keywords.m24446, new ListStreamClosure(3, env, globals));
