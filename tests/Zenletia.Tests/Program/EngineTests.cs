@@ -36,16 +36,24 @@ namespace Zenletia.Tests.Program
             finally { Directory.Delete(target, true); }
         }
 
-        /// <summary>Runs entry-point on one file of examples/src/ and answers its translation.</summary>
+        /// <summary>Runs the front end's migrate-project (entry-point on the project) on one file of
+        /// examples/src/ and answers its translation.</summary>
         static string Migrate(string name, Engine engine, string language = "vb7")
+        {
+            string mapsCounter;
+            return Migrate(name, engine, language, out mapsCounter);
+        }
+
+        static string Migrate(string name, Engine engine, string language, out string mapsCounter)
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(target);
             try
             {
                 engine.Eval(File.ReadAllText(Example("host.kbl")));
-                engine.Eval("(entry-point " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"" + name + "\"))");
+                engine.Eval("(migrate-project " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"" + name + "\"))");
                 Assert.Null(engine.GetFatalErrorString());
+                mapsCounter = File.ReadAllText(Path.Combine(target, "maps counter.txt")).Replace("\r", "");
                 return File.ReadAllText(Path.Combine(target, name + ".pl"));
             }
             finally { Directory.Delete(target, true); }
@@ -57,7 +65,8 @@ namespace Zenletia.Tests.Program
             // examples/src/Counter.ast: public final class Counter extends Base implements Shape, with
             // four fields (of a primitive and of a class type, a static one with an initializer, a constant), a
             // constructor and three methods, one with a parameter and a local variable, whose bodies create, cast,
-            // assign, call (on a field and on this), loop, branch and return.
+            // assign, call (on a field and on this), loop, branch and return. The class is final, so its methods
+            // are not Overridable; the parameter step is a reserved word of Visual Basic, renamed with its uses.
             string translated = Migrate("Counter", new Engine());
             Assert.StartsWith("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\"))", translated);
             Assert.Contains(" (%fields-decl (%private) (%integer) (%field-decl \"count\"))"
@@ -68,10 +77,42 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%= (%id \"list\") (%new (%call (%id \"ArrayList\") (%param))))"
                 + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param)) (%call (%dot (%id \"Me\") \"add\") (%param 2))"
                 + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] []))"
-                + " (%for (%= (%id \"i\") 0) (%true) (%pos++ (%id \"i\")) (%seq (%return)) (%embedded-comments [] [])) (%return)) (%public) (%overridable)", translated);
-            Assert.Contains(" (%method \"add\" (%integer) (%args (%variable (%byval) (%var \"step\") (%integer)))"
-                + " (%seq (%fields-decl (%integer) (%field-decl \"previous\" 1)) (%= (%id \"count\") (%id \"step\")) (%= (%id \"total\") (%dot (%id \"list\") \"length\")) (%return (%id \"previous\"))) (%public) (%overridable)", translated);
-            Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%dot (%id \"Me\") \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable)", translated);
+                + " (%for (%= (%id \"i\") 0) (%true) (%pos++ (%id \"i\")) (%seq (%return)) (%embedded-comments [] [])) (%return)) (%public) (%embedded-comments [])", translated);
+            Assert.Contains(" (%method \"add\" (%integer) (%args (%variable (%byval) (%var \"step_Renamed\") (%integer)))"
+                + " (%seq (%fields-decl (%integer) (%field-decl \"previous\" 1)) (%= (%id \"count\") (%id \"step_Renamed\")) (%= (%id \"total\") (%dot (%id \"list\") \"length\")) (%return (%id \"previous\"))) (%public) (%embedded-comments [])", translated);
+            Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%dot (%id \"Me\") \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%embedded-comments [])", translated);
+        }
+
+        [Fact]
+        public void CallsOnLibraryTypesTranslateThroughTheirMaps()
+        {
+            // examples/src/Library.ast imports java.util.Vector, java.util.Hashtable and com.ms.com.Variant, holds a
+            // field of each and calls v.size(), h.clone() and x.getObject(): the front end knows each field's type,
+            // so each call reaches its map, under either language; the imports of the library are dropped.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string counted;
+                string translated = Migrate("Library", new Engine(), language, out counted);
+                Assert.Contains(" (%fields-decl (%private) (%id \"System.Object\") (%field-decl \"x\"))", translated);
+                Assert.Contains(" (%dot (%id \"v\") \"Count\")", translated);
+                Assert.Contains(" (%cast (%id \"Hashtable\") (%call (%dot (%id \"h\") \"Clone\") (%param)))", translated);
+                Assert.Contains(" (%return (%== (%id \"x\") (%id \"v\")))", translated);
+                Assert.DoesNotContain("%import \"", translated.Replace("(%import \"System\")", ""));
+                Assert.Contains("java.util.Vector.size 1\n", counted);
+                Assert.Contains("java.util.Hashtable.clone 1\n", counted);
+                Assert.Contains("com.ms.com.Variant.getObject 1\n", counted);
+            }
+        }
+
+        [Fact]
+        public void AMemberNamedByAReservedWordOfTheTargetIsRenamedWithItsUses()
+        {
+            // Library's field end is a reserved word of Visual Basic, not of C#.
+            string vb = Migrate("Library", new Engine(), "vb7");
+            Assert.Contains(" (%fields-decl (%private) (%integer) (%field-decl \"end_Renamed\"))", vb);
+            Assert.Contains(" (%seq (%= (%id \"end_Renamed\") (%dot (%id \"v\") \"Count\")) (%return (%id \"end_Renamed\")))", vb);
+            string cs = Migrate("Library", new Engine(), "csharp");
+            Assert.Contains(" (%seq (%= (%id \"end\") (%dot (%id \"v\") \"Count\")) (%return (%id \"end\")))", cs);
         }
 
         [Fact]
