@@ -119,6 +119,11 @@ namespace Zenletia.JLCA.Evaluation
 
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtMap,new RuleClosure8(1,env,globals))).forceAllSolutions();
 
+			// The status of the last map applied, which RuleClosure2 sets (() when the map
+			// rewrote, not-map when it did not) and the invocation and new-call rules compare with
+			// not-map after asking for a map: before any map of the migration it is ().
+			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Symbols.MtLastMapStatus,Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)).forceAllSolutions();
+
 			// The joker type function is declared before the joker environments are built, so
 			// those environments can refer to it.
 			DefineTypeConstructor.DeclareTypeFunction(Symbols.JokerToken,env,globals).forceAllSolutions();
