@@ -179,8 +179,9 @@ namespace Zenletia.Tests.Program
         {
             // examples/src/Shapes.ast: import java.util.Vector; interface Shape { int SIDES = 4; int area(); }
             // public class Shapes { private Vector all; public Shape unit() { return new Shape() { public int area() { return 1; } }; } }
+            // The front end calls java.util.Vector an import of the Java library (a system import), which gives no %import.
             string translated = Migrate("Shapes", new Engine());
-            Assert.StartsWith("[(%unit (%namespace) (%imports (%import \"Vector = java.util.Vector\"))"
+            Assert.StartsWith("[(%unit (%namespace) (%imports)"
                 + " (%temp-block (%structure (%friend) \"Shape_Fields\" (%seq (%fields-decl (%public) (%readonly) (%shared) (%integer) (%field-decl \"SIDES\" 4))))"
                 + " (%interface \"Shape\" (%extends) (%friend) (%seq (%upgrade-todo 1045 \"Shape\" \"Shape_Fields\") (%method \"area\" (%integer) (%args)", translated);
             Assert.Contains(" (%class \"AnonymousClassShape\" (%public) (%extends) (%implements (%id \"Shape\"))", translated);
