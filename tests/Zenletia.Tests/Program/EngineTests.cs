@@ -134,6 +134,37 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void AClassWithArraysTranslatesItsArrayTypesCreationsAndAccesses()
+        {
+            // examples/src/Grid.ast: public class Grid { private int[] cells; private int totals[];
+            // public Grid(int size) { cells = new int[size]; totals = new int[] {1, 2}; }
+            // public int sum(int[] values) { int[] copy = new int[3]; int[][] table = new int[2][3];
+            // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; } }
+            Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends)"
+                + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
+                + " (%method \"Grid\" (%constructor) (%args (%variable (%var \"size\") (%integer)))"
+                + " (%seq (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2))))"
+                + " (%public) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"sum\" (%integer) (%args (%variable (%var \"values\") (%array (%integer) 1)))"
+                + " (%seq (%fields-decl (%array (%integer) 1) (%field-decl \"copy\" (%new-array (%integer) 3 0)))"
+                + " (%temp-block (%fields-decl (%array (%integer) 2) (%field-decl \"table\" (%new-array (%integer) 2 1)))"
+                + " (%for [(%fields-decl (%integer) (%field-decl \"i\" 0))] (%< (%id \"i\") 2) (%pos++ (%id \"i\"))"
+                + " (%seq (%= (%array-access (%id \"table\") (%id \"i\")) (%new-array (%integer) 3 0))) (%embedded-comments [] [])))"
+                + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
+                + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
+                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                Migrate("Grid", new Engine(), "csharp"));
+            // Under vb7 the types, the initializer form and the accesses translate; a creation with
+            // a size is left to a ReDim that no rule makes yet (the README's "Still missing").
+            string vb7 = Migrate("Grid", new Engine());
+            Assert.Contains(" (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\"))", vb7);
+            Assert.Contains(" (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1)))", vb7);
+            Assert.Contains(" (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))", vb7);
+            Assert.Contains(" (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
+                + " (%return (%array-access (%id \"totals\") 1))", vb7);
+        }
+
+        [Fact]
         public void ComAndDllDirectivesTranslateForBothLanguages()
         {
             // examples/src/ComFoo.ast: a COM class (a wrapper of a COM class, which the rules comment out
@@ -175,6 +206,26 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void TrySwitchLabelledLoopAndDoTranslateForBothLanguages()
+        {
+            // examples/src/Flow.ast: try { a = 1; } catch (Exception e) { return; } finally { a = 2; }
+            // switch (a) { case 1: break; case 2: return; default: a = 0; }
+            // outer: while (a > 0) { if (a == 1) { break outer; } a++; continue outer; }  do { a++; } while (a < 10);
+            string vb = Migrate("Flow", new Engine());
+            Assert.Contains("(%seq (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
+                + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments []))"
+                + " (%switch (%id \"a\") (%seq (%case 1 (%seq-transition (%break)) (%embedded-comments [])) (%case 2 (%seq-transition (%return)) (%embedded-comments []))"
+                + " (%default (%seq-transition (%= (%id \"a\") 0)) (%embedded-comments))) (%embedded-comments [] []))"
+                + " (%temp-block (%while (%> (%id \"a\") 0) (%seq (%if (%== (%id \"a\") 1) (%seq (%break \"outer\")) (%embedded-comments [] [] [])) (%pos++ (%id \"a\"))"
+                + " (%continue \"outer\") (%label \"outer\")) (%embedded-comments [] [])) (%upgrade-todo 1011 \"Label\" \"outer_brk\") (%label \"outer_brk\" (%embedded-comments [])) (%blank-line 1))"
+                + " (%do (%seq (%pos++ (%id \"a\"))) (%< (%id \"a\") 10) (%embedded-comments [] [] [])))", vb);
+            string cs = Migrate("Flow", new Engine(), "csharp");
+            Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [] [] []))", cs);
+            Assert.Contains(" (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments)))", cs);
+            Assert.Contains(" (%continue \"outer\") (%upgrade-todo 1014 \"outer\") (%label \"outer\" (%embedded-comments [])) (%null-statement))", cs);
+        }
+
+        [Fact]
         public void AnImportAnInterfaceAndAnAnonymousClassTranslate()
         {
             // examples/src/Shapes.ast: import java.util.Vector; interface Shape { int SIDES = 4; int area(); }
@@ -187,6 +238,37 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%class \"AnonymousClassShape\" (%public) (%extends) (%implements (%id \"Shape\"))", translated);
             Assert.Contains(" (%method \"area\" (%integer) (%args) (%seq (%return 1)) (%public) (%overridable)", translated);
             Assert.Contains(" (%method \"unit\" (%id \"Shape\") (%args) (%seq (%return (%new (%call (%id \"AnonymousClassShape\") (%param (%id \"Me\"))))))", translated);
+        }
+
+        [Fact]
+        public void AJspPageClassWritesItsCodeBehindWithTheMethodItsMarkerMoves()
+        {
+            // examples/src/Page.ast: a ($jsp) class whose method holds the marker comment
+            // "/*jsp@aspxBeginMethod*/ greeting_BODY" and, after it, the block that becomes that method.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(target);
+                try
+                {
+                    Engine engine = new Engine();
+                    engine.Eval(File.ReadAllText(Example("host.kbl")));
+                    engine.Eval("(entry-point " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Page\"))");
+                    Assert.Null(engine.GetFatalErrorString());
+                    Assert.Contains("(%class \"Page\" (%public) (%extends) (%fields-decl (%private) (%integer) (%field-decl \"visits\"))"
+                        + " (%method \"show\" (%void) (%args) (%seq (%temp-block) (%temp-block) (%return))", File.ReadAllText(Path.Combine(target, "Page.pl")));
+                    string codeBehind = File.ReadAllText(Path.Combine(target, "Page.pl.cb"));
+                    Assert.StartsWith("(%unit (%namespace \"Sample\") (%imports (%import \"System\")) (%class \"Page\" (%public) (%extends (%id \"System.Web.UI.Page\"))"
+                        + " (%constant-expression \"#region Web Form Designer generated code\")", codeBehind);
+                    Assert.Contains(" (%method \"InitializeComponent\" (%void) (%args) (%embedded-comments) (%seq [(%+= (%dot (%dot (%id \"this\") \"greeting\") \"Body\")"
+                        + " (%new (%call (%dot (%id \"Support\") \"EventHandler\") (%param (%dot (%id \"this\") \"greeting_BODY\")))))]) (%private))", codeBehind);
+                    Assert.Contains(" (%call (%id \"InitializeComponent\") (%param)) (%call (%dot (%id \"base\") \"OnInit\") (%param (%id \"e\")))) (%protected) (%override))", codeBehind);
+                    Assert.EndsWith(" (%constant-expression \"#endregion\") (%blank-line 1) [] [(%method \"greeting_BODY\" (%void)"
+                        + " (%args (%variable (%byval) (%var \"sender\") (%id \"object\")) (%variable (%byval) (%var \"e\") (%id \"System.EventArgs\")))"
+                        + " (%embedded-comments) (%seq (%pos++ (%id \"visits\")) (%return)) (%private))]))", codeBehind);
+                }
+                finally { Directory.Delete(target, true); }
+            }
         }
 
         [Fact]
