@@ -299,8 +299,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 	}
 
 	/// <summary>
-	/// Special forms registered by plain construction, like SequenceForm under m24400; their rules
-	/// are not in the sources, so they match nothing and the next rule is tried.
+	/// A special form registered by plain construction, like SequenceForm under m24400; its rule
+	/// is not in the sources, so it matches nothing and the next rule is tried.
 	/// </summary>
 	public class LetForm : Property
 	{
@@ -318,19 +318,30 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__uzqft_norrerex
 		}
 	}
 
+	/// <summary>
+	/// vj-type takes a reference (vj-reference: a class named by $id or $dot): the module's name
+	/// list names vj-reference, which no other code of the module reads; the method rules take a
+	/// vj-type that is an ($id name) and fall back to its name when its complete name is empty
+	/// (the method-declaration functions' SelectBranch), and ask get-type-info, which takes only a
+	/// vj-type, of an array's element type, a class as often as a primitive (String[]); written as
+	/// JLCA/LogicRules' TypeMatcher makes every reference a vj-expression. Nothing shows whether
+	/// this or LetForm held it.
+	/// </summary>
 	public class BeginForm : Property
 	{
 		public BeginForm(Environment e, Globals g)
 		{
 			this.env = e;
 			this.globals = g;
-			this.type = Keywords.m24400;
-			this.env.defineVariable(Keywords.m24400, this);
+			this.type = Keywords.m25080;
+			this.env.defineVariable(Keywords.m25080, this);
 		}
 
 		public override Flowable smatch(Sexp exp, Environment env, Globals globals)
 		{
-			return KStream.theEmptyStream;
+			if (!Zenletia.Kablok.Runtime.matcher.AMHelper.isType(TypeNames.VJ_DASHreference, exp, env, globals))
+				return KStream.theEmptyStream;
+			return PairFrame.nil;
 		}
 	}
 
