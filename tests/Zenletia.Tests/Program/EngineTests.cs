@@ -137,14 +137,21 @@ namespace Zenletia.Tests.Program
         public void AClassWithArraysTranslatesItsArrayTypesCreationsAndAccesses()
         {
             // examples/src/Grid.ast: public class Grid { private int[] cells; private int totals[];
+            // private int[] slots = new int[3]; private int[] ones = {1, 1};
             // public Grid(int size) { cells = new int[size]; totals = new int[] {1, 2}; }
             // public int sum(int[] values) { int[] copy = new int[3]; int[][] table = new int[2][3];
-            // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; } }
-            Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends)"
+            // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; }
+            // public String first(String[] names) { return names[0]; } }
+            // The field initializers move into InitBlock; under vb7 an array created with a size is
+            // sized by a ReDim of its reference (the size less one) in place of the assignment.
+            Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends) (%method \"Grid\" (%args)"
+                + " (%seq (%call (%id \"InitBlock\") (%param))) (%public)) (%method \"InitBlock\" (%void) (%args)"
+                + " (%seq (%= (%id \"slots\") (%new-array (%integer) 3 0)) (%= (%id \"ones\") (%new-array (%integer) 1 (%{} 1 1)))) (%private) (%embedded-comments []))"
                 + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
+                + " (%upgrade-todo 1005 \"slots\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"slots\"))"
+                + " (%upgrade-todo 1005 \"ones\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"ones\"))"
                 + " (%method \"Grid\" (%constructor) (%args (%variable (%var \"size\") (%integer)))"
-                + " (%seq (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2))))"
-                + " (%public) (%embedded-comments []) (%embedded-comments []))"
+                + " (%seq (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))) (%public) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"sum\" (%integer) (%args (%variable (%var \"values\") (%array (%integer) 1)))"
                 + " (%seq (%fields-decl (%array (%integer) 1) (%field-decl \"copy\" (%new-array (%integer) 3 0)))"
                 + " (%temp-block (%fields-decl (%array (%integer) 2) (%field-decl \"table\" (%new-array (%integer) 2 1)))"
@@ -152,16 +159,29 @@ namespace Zenletia.Tests.Program
                 + " (%seq (%= (%array-access (%id \"table\") (%id \"i\")) (%new-array (%integer) 3 0))) (%embedded-comments [] [])))"
                 + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
                 + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
-                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"first\" (%id \"String\") (%args (%variable (%var \"names\") (%array (%id \"String\") 1))) (%seq"
+                + " (%return (%array-access (%id \"names\") 0))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Grid", new Engine(), "csharp"));
-            // Under vb7 the types, the initializer form and the accesses translate; a creation with
-            // a size is left to a ReDim that no rule makes yet (the README's "Still missing").
-            string vb7 = Migrate("Grid", new Engine());
-            Assert.Contains(" (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\"))", vb7);
-            Assert.Contains(" (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1)))", vb7);
-            Assert.Contains(" (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))", vb7);
-            Assert.Contains(" (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
-                + " (%return (%array-access (%id \"totals\") 1))", vb7);
+            Assert.Equal("[(%unit (%namespace) (%imports) (%class \"Grid\" (%public) (%extends) (%method \"Grid\" (%args) (%seq (%call (%id \"InitBlock\") (%param))) (%public))"
+                + " (%method \"InitBlock\" (%void) (%args)"
+                + " (%seq (%temp-block) (%vb-redim (%id \"slots\") 2) (%= (%id \"ones\") (%new-array (%integer) 1 (%{} 1 1)))) (%private) (%embedded-comments []))"
+                + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
+                + " (%upgrade-todo 1005 \"slots\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"slots\"))"
+                + " (%upgrade-todo 1005 \"ones\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"ones\"))"
+                + " (%method \"Grid\" (%constructor) (%args (%variable (%byval) (%var \"size\") (%integer)))"
+                + " (%seq (%temp-block (%temp-block) (%vb-redim (%id \"cells\") (%- (%id \"size\") 1))) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))) (%public) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"sum\" (%integer) (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1))) (%seq"
+                + " (%temp-block (%fields-decl (%array (%integer) 1) (%field-decl \"copy\")) (%vb-redim (%id \"copy\") 2))"
+                + " (%temp-block (%fields-decl (%array (%integer) 2) (%field-decl \"table\")) (%vb-redim (%id \"table\") 1)"
+                + " (%for [(%fields-decl (%integer) (%field-decl \"i\" 0))] (%< (%id \"i\") 2) (%pos++ (%id \"i\"))"
+                + " (%seq (%temp-block (%temp-block) (%vb-redim (%array-access (%id \"table\") (%id \"i\")) 2))) (%embedded-comments [] [])))"
+                + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
+                + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
+                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"first\" (%id \"String\") (%args (%variable (%byval) (%var \"names\") (%array (%id \"String\") 1))) (%seq"
+                + " (%return (%array-access (%id \"names\") 0))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                Migrate("Grid", new Engine()));
         }
 
         [Fact]
