@@ -168,12 +168,12 @@ namespace Zenletia.JLCA.StreamClosures
 			Frame aenv = PairFrame.nil;
 			if ((answer = MatchTargetText(text, aenv, env, globals)) != KStream.theEmptyStream)
 			{
-				env = env.adjoin((Frame) (Compound) answer.getHead());
+				env = env.adjoin((Frame) answer.getHead());
 				return env.lookupVariable(SymbolCatalog.ListToString).apply(env.lookupVariable(SymbolCatalog.Segment).cross(Compound.appendFunc, Compound.nil), null, globals);
 			}
 			else if ((answer = BindTargetItem(text, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{
-				env = env.adjoin((Frame) (Compound) answer.getHead());
+				env = env.adjoin((Frame) answer.getHead());
 				return env.lookupVariable(SymbolCatalog.Item);
 			}
 			else
@@ -445,7 +445,7 @@ namespace Zenletia.JLCA.StreamClosures
 			if (matchresult != KStream.theEmptyStream)
 			{
 				Flowable rslt = null;
-				rslt = TestIsCapital(env.adjoin((Frame) (Compound) matchresult), globals);
+				rslt = TestIsCapital(env.adjoin((Frame) matchresult), globals);
 				if (rslt == KStream.theEmptyStream)
 					rslt = KStream.theEmptyStream;
 				else if (rslt.isSingletonStream())
@@ -590,12 +590,12 @@ namespace Zenletia.JLCA.StreamClosures
 			Frame aenv = PairFrame.nil;
 			if ((answer = MatchIsPatternText(text, aenv, env, globals)) != KStream.theEmptyStream)
 			{
-				env = env.adjoin((Frame) (Compound) answer.getHead());
+				env = env.adjoin((Frame) answer.getHead());
 				return env.lookupVariable(SymbolCatalog.ListToString).apply(env.lookupVariable(SymbolCatalog.Segment).cross(Compound.appendFunc, Compound.nil), null, globals);
 			}
 			else if ((answer = BindIsPatternItem(text, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{
-				env = env.adjoin((Frame) (Compound) answer.getHead());
+				env = env.adjoin((Frame) answer.getHead());
 				return env.lookupVariable(SymbolCatalog.Item);
 			}
 			else
@@ -874,7 +874,7 @@ namespace Zenletia.JLCA.StreamClosures
 			if (matchresult != KStream.theEmptyStream)
 			{
 				Flowable rslt = null;
-				rslt = TestGetCapital(env.adjoin((Frame) (Compound) matchresult), globals);
+				rslt = TestGetCapital(env.adjoin((Frame) matchresult), globals);
 				if (rslt == KStream.theEmptyStream)
 					rslt = KStream.theEmptyStream;
 				else if (rslt.isSingletonStream())
@@ -1040,12 +1040,12 @@ namespace Zenletia.JLCA.StreamClosures
 			// space that leads to a successful close.
 			if ((answer = MatchGetPatternText(text, aenv, env, globals)) != KStream.theEmptyStream)
 			{
-				env = env.adjoin((Frame) (Compound) answer.getHead());
+				env = env.adjoin((Frame) answer.getHead());
 				return env.lookupVariable(SymbolCatalog.ListToString).apply(env.lookupVariable(SymbolCatalog.Segment).cross(Compound.appendFunc, Compound.nil), null, globals);
 			}
 			else if ((answer = BindGetPatternItem(text, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 			{
-				env = env.adjoin((Frame) (Compound) answer.getHead());
+				env = env.adjoin((Frame) answer.getHead());
 				return env.lookupVariable(SymbolCatalog.Item);
 			}
 			else
@@ -1268,7 +1268,7 @@ namespace Zenletia.JLCA.StreamClosures
 					               (Environment) state[3], (Globals) state[4]);
 					break;
 				case 4:
-					result = MatchGetPatternSegment((Compound) state[0], (Frame) (Compound) arg, (Environment) state[1], (Globals) state[2]);
+					result = MatchGetPatternSegment((Compound) state[0], (Frame) arg, (Environment) state[1], (Globals) state[2]);
 					break;
 				case 5:
 					result = CheckGetCondition(arg, (Environment) state[0], (Globals) state[1]);
@@ -1286,18 +1286,18 @@ namespace Zenletia.JLCA.StreamClosures
 						return KStream.theEmptyStream;
 					break;
 				case 8:
-					result = MatchGetRest((Compound) state[0], (Frame) (Compound) arg, (Environment) state[1],
+					result = MatchGetRest((Compound) state[0], (Frame) arg, (Environment) state[1],
 					                (Globals) state[2]);
 					break;
 				case 9:
-					result = BindGetMethodName((Compound) state[0], (Frame) (Compound) arg, (Environment) state[1],
+					result = BindGetMethodName((Compound) state[0], (Frame) arg, (Environment) state[1],
 					                 (Globals) state[2]);
 					break;
 				case 10:
 					// env here is the closure's captured environment, not one from state. The
 					// result is kept in the shared InternalFunction.addjoinresult slot before it
 					// is used.
-					InternalFunction.addjoinresult = env.adjoin((Frame) (Compound) arg.getHead());
+					InternalFunction.addjoinresult = env.adjoin((Frame) arg.getHead());
 					result = EvaluateGet(InternalFunction.addjoinresult, (Globals) state[0]);
 					break;
 				case 11:
@@ -1315,7 +1315,7 @@ namespace Zenletia.JLCA.StreamClosures
 					                 (Environment) state[3], (Globals) state[4]);
 					break;
 				case 15:
-					result = MatchIsPatternSegment((Compound) state[0], (Frame) (Compound) arg, (Environment) state[1],
+					result = MatchIsPatternSegment((Compound) state[0], (Frame) arg, (Environment) state[1],
 					                 (Globals) state[2]);
 					break;
 				case 16:
@@ -1331,15 +1331,15 @@ namespace Zenletia.JLCA.StreamClosures
 						return KStream.theEmptyStream;
 					break;
 				case 19:
-					result = MatchIsRest((Compound) state[0], (Frame) (Compound) arg, (Environment) state[1],
+					result = MatchIsRest((Compound) state[0], (Frame) arg, (Environment) state[1],
 					               (Globals) state[2]);
 					break;
 				case 20:
-					result = BindIsMethodName((Compound) state[0], (Frame) (Compound) arg, (Environment) state[1],
+					result = BindIsMethodName((Compound) state[0], (Frame) arg, (Environment) state[1],
 					               (Globals) state[2]);
 					break;
 				case 21:
-					InternalFunction.addjoinresult = env.adjoin((Frame) (Compound) arg.getHead());
+					InternalFunction.addjoinresult = env.adjoin((Frame) arg.getHead());
 					result = EvaluateIs(InternalFunction.addjoinresult, (Globals) state[0]);
 					break;
 				case 22:
@@ -1357,7 +1357,7 @@ namespace Zenletia.JLCA.StreamClosures
 					                                      (Environment) state[3], (Globals) state[4]);
 					break;
 				case 26:
-					result = MatchTargetSegment((Compound) state[0], (Frame) (Compound) arg, (Environment) state[1],
+					result = MatchTargetSegment((Compound) state[0], (Frame) arg, (Environment) state[1],
 					                   (Globals) state[2]);
 					break;
 			}
@@ -1395,17 +1395,17 @@ namespace Zenletia.JLCA.StreamClosures
 				case 3:
 					matchresult = MatchIsCharArgument(args, env, globals);
 					if (matchresult != KStream.theEmptyStream)
-						result = DowncaseIsChar(env.adjoin((Frame) (Compound) matchresult.getHead()), globals);
+						result = DowncaseIsChar(env.adjoin((Frame) matchresult.getHead()), globals);
 					break;
 				case 1:
 					matchresult = MatchGetCharArgument(args, env, globals);
 					if (matchresult != KStream.theEmptyStream)
-						result = DowncaseGetChar(env.adjoin((Frame) (Compound) matchresult.getHead()), globals);
+						result = DowncaseGetChar(env.adjoin((Frame) matchresult.getHead()), globals);
 					break;
 				case 4:
 					matchresult = MatchTargetArgument(args, env, globals);
 					if (matchresult != KStream.theEmptyStream)
-						result = EvaluateTarget(env.adjoin((Frame) (Compound) matchresult.getHead()), globals);
+						result = EvaluateTarget(env.adjoin((Frame) matchresult.getHead()), globals);
 					break;
 				case 2:
 					matchresult = MatchIsArguments(args, env, globals);
@@ -1415,7 +1415,7 @@ namespace Zenletia.JLCA.StreamClosures
 						// instead flatmaps every match lazily through call label 21, so later
 						// solutions are evaluated only when the stream is forced.
 						if (exp != SymbolCatalog.StreamRequest)
-							result = EvaluateIs(env.adjoin((Frame) (Compound) matchresult.getHead()), globals);
+							result = EvaluateIs(env.adjoin((Frame) matchresult.getHead()), globals);
 						else
 						{
 							Flowable stream = matchresult;
@@ -1436,7 +1436,7 @@ namespace Zenletia.JLCA.StreamClosures
 						// Same split as the is rule. Label 10 adjoins each frame to the closure's
 						// own env and runs EvaluateGet once per solution.
 						if (exp != SymbolCatalog.StreamRequest)
-							result = EvaluateGet(env.adjoin((Frame) (Compound) matchresult.getHead()), globals);
+							result = EvaluateGet(env.adjoin((Frame) matchresult.getHead()), globals);
 						else
 						{
 							Flowable stream = matchresult;

@@ -142,11 +142,13 @@ namespace Zenletia.JLCA.StreamClosures
         /// The steps run in a fixed order. Condition streams are forced before and after
         /// ResultVariable is defined, and forceAllSolutions drives each chain to completion so its
         /// effects happen at that point rather than lazily. The rule built in this method carries
-        /// TRUE, TRUE as its flags, which neither pattern method accepts.
+        /// TRUE, TRUE as its flags, which neither pattern method accepts. The condition is the
+        /// profiling flag of every clause's profiling steps (m52520); ConditionVariable is the
+        /// local is-property's guards test.
         /// </summary>
         public Flowable ExecuteRuleQuery(Environment env, Globals globals)
         {
-            env.lookupVariable(SymbolCatalog.ConditionVariable)
+            env.lookupVariable(SymbolCatalog.m52520)
                .flatmap(new ifinternalfunction(4186, 4185, this, env, globals))
                .flatmap(new ifinternalfunction(4188, 4187, this, env, globals))
                .forceAllSolutions();
@@ -178,7 +180,7 @@ namespace Zenletia.JLCA.StreamClosures
                                            null, globals))).forceAllSolutions();
             // This chain runs after ResultVariable is defined, so its continuations can see the
             // new value.
-            env.lookupVariable(SymbolCatalog.ConditionVariable)
+            env.lookupVariable(SymbolCatalog.m52520)
                .flatmap(new ifinternalfunction(4190, 4189, this, env, globals))
                .flatmap(new ifinternalfunction(4192, 4191, this, env, globals))
                .forceAllSolutions();

@@ -77,9 +77,9 @@ namespace Zenletia.JLCA.StreamClosures
 			
 		}
 		public Flowable BuildLookupQuery(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) { 
-			// The lookup is called with a two-element list, (InputVar PairFirstVar), built by
-			// consing onto nil.
-			return env.lookupVariable(SymbolCatalog.LookupFunction).apply(env.lookupVariable(SymbolCatalog.InputVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.PairFirstVar).cross(Compound.consFunc, Compound.nil)), null, globals);
+			// The class's name and the field's are compared as the sibling clauses compare two
+			// members' names (m53042); LookupFunction is the epair of SolveRelation's key.
+			return env.lookupVariable(SymbolCatalog.m53042).apply(env.lookupVariable(SymbolCatalog.InputVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.PairFirstVar).cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 		public Flowable BindInput(Sexp exp, Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) { 
 			cframe = cframe.addBinding(new Binding(SymbolCatalog.InputVar,(Flowable)exp));
@@ -177,12 +177,15 @@ namespace Zenletia.JLCA.StreamClosures
 		public Flowable BindRemainder(Compound exp, Compound iseg, Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) { cframe = cframe.addBinding(new Binding(SymbolCatalog.PairRestSegmentVar, new SegmentAtom(exp, Compound.nil))); return cframe; }
 		public Flowable RunQuery(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) { 
 			// Forcing all solutions makes the emit call run eagerly for its side effect. Otherwise
-			// the lazy stream would be dropped unevaluated before the result is built.
-			env.lookupVariable(SymbolCatalog.EmitFunction).apply(env.lookupVariable(SymbolCatalog.JoinFunction).apply(env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PrefixVar).cross(Compound.consFunc, ((Sexp)RuntimeConstants.DotText).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.PairFirstVar).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ContextVar).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.TargetVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PairFirstVar).cross(Compound.consFunc, ((Sexp)RuntimeConstants.RenamedFieldSuffix).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals).forceAllSolutions();
-			// Builds HeadVar, LeadingVar, an ArgumentsFunctor call over Operand, Input and the
-			// three triple parts, and RestSegmentVar, all appended in that order. The built form
-			// is passed with SecondArgVar to ResultFunction.
-			return env.lookupVariable(SymbolCatalog.ResultFunction).apply(env.lookupVariable(SymbolCatalog.BuildFunction).apply(env.lookupVariable(SymbolCatalog.HeadVar).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.LeadingVar).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.ArgumentsFunctor).apply(env.lookupVariable(SymbolCatalog.OperandVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.InputVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.TripleFirstVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.TripleSecondVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.TripleThirdVar).cross(Compound.consFunc, Compound.nil))))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.RestSegmentVar).cross(Compound.appendFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.SecondArgVar).cross(Compound.consFunc, Compound.nil)), null, globals);
+			// the lazy stream would be dropped unevaluated before the result is built. The entry is
+			// the one the sibling clauses record for a field (RunQueryPlan): (epair Class.field
+			// expression-name); JoinFunction and ContextVar stand for string-append and the
+			// renaming table in the other rules that read them.
+			env.lookupVariable(SymbolCatalog.EmitFunction).apply(env.lookupVariable(SymbolCatalog.m52800).apply(env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PrefixVar).cross(Compound.consFunc, ((Sexp)RuntimeConstants.DotText).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.PairFirstVar).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.z153143).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.TargetVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ConcatFunction).apply(env.lookupVariable(SymbolCatalog.PairFirstVar).cross(Compound.consFunc, ((Sexp)RuntimeConstants.RenamedFieldSuffix).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals).forceAllSolutions();
+			// Rebuilds the ($block ...) the matcher took apart (BodySegment, DisjunctSegment, the
+			// class, RestSegmentVar) without the fields-decl, and passes it with the class name
+			// (SingletonVar) to ResultFunction, as RunQueryPlan does.
+			return env.lookupVariable(SymbolCatalog.ResultFunction).apply(env.lookupVariable(SymbolCatalog.m53082).apply(env.lookupVariable(SymbolCatalog.BodySegment).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.DisjunctSegment).cross(Compound.appendFunc, env.lookupVariable(SymbolCatalog.ArgumentsFunctor).apply(env.lookupVariable(SymbolCatalog.OperandVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.InputVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.TripleFirstVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.TripleSecondVar).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.TripleThirdVar).cross(Compound.consFunc, Compound.nil))))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.RestSegmentVar).cross(Compound.appendFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.SingletonVar).cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 		public Flowable BindTwoArgs(Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals) { 
 			Frame cframe = PairFrame.nil;

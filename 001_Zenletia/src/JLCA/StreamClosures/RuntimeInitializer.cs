@@ -22,6 +22,11 @@ using Zenletia.Kablok.Runtime.evaluator.streams;
 			// Each definition is forced to completion straight away, so a failure stops start-up
 			// at that clause and later clauses are never registered.
 			BuildNilFlow(env, globals).forceAllSolutions();
+			// no_prop, the value the property rules put in *property-table* for a name that is no
+			// property (compare-properties-and-merge's last clause, is-property's guards; the method
+			// rules read it too), is defined nowhere; its readers compare the table's value with the
+			// symbol itself (SegmentMatchClosure, the invocation rules), so it is bound to itself.
+			env.defineVariable(SymbolCatalog.NoProp, SymbolCatalog.NoProp).forceAllSolutions();
 			// Several closures share the same symbol, so changing the order here changes the order
 			// in which the clauses for that symbol are registered. Each closure is told apart by
 			// its class and the index it is given.
