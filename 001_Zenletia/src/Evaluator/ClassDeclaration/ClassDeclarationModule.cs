@@ -21,10 +21,6 @@ namespace Zenletia.Evaluator.ClassDeclaration
 			// forceAllSolutions runs the returned flowable to completion, so every side effect
 			// happens before the next step.
 			LoadDeclarations(env, globals).forceAllSolutions();
-			// The searches a class's pre-process runs (ConflictSearchAtom says on what evidence).
-			env.defineVariable(SymbolCatalog.SearchConflictWithCallbackSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ConflictSearchAtom(0, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.ServletFindTokenSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ConflictSearchAtom(1, env, globals)).forceAllSolutions();
-			env.defineVariable(SymbolCatalog.SearchConflictNamesSymbol, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbujpo_norrerex.ConflictSearchAtom(2, env, globals)).forceAllSolutions();
 			// The members a class body gets between its inner classes and its instance blocks
 			// (QueryClosure.3), called with no arguments and bound nowhere: where an interface body
 			// puts its anonymous-classes (declarations2), which nothing of this module gathers for a

@@ -21,9 +21,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 	/// the parent class's method of that name and parameters (st+get-method-handle's three-argument
 	/// form), or 0 when there is no parent class. Its first argument (0 at the one call) is not
 	/// read: nothing shows what it carries.
-	/// 1 filter-property-modifiers (modifiers...): the caller keeps the answer as
-	/// property-modifiers, the modifiers of a property record (epair modifiers type get? set?);
-	/// nothing shows which modifiers a property drops, so it answers them all, as a segment.
 	/// 2 catch-set-get-is-methods (new-name new-mods type new-params params body override-mod
 	/// header footer), called by the standard method translation (RuleClosure 1026): a true answer
 	/// makes the method's own translation an empty temp block (1032), as when the method is
@@ -33,9 +30,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 	/// event counterpart (RuleClosure 1014, for methods without the delegate modifier): a method
 	/// caught as an event's add or remove method gives an empty temp block (1020); for the same
 	/// reason it answers #f.
-	/// 4 is-property-candidate? (name-char-codes flag), asked by the method pre-process of a name
-	/// longer than three characters (RuleClosure2 1098) before the property records are made
-	/// (1104): as no accessor is caught as a property (2), no name is a candidate: it answers #f.
+	/// filter-property-modifiers and is-property-candidate?, which the method pre-process also calls,
+	/// are the rules of the StreamClosures module (RuntimeInitializer).
 	/// Thin evidence: nothing in the repository shows these functions' own rules.
 	/// </summary>
 	public class MethodRulesClosure : ClosureAtom
@@ -68,7 +64,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 
 		/// <summary>
 		/// 0 binds the parent class handle, name and params (four arguments, the first not
-		/// bound); 1 to 4 take any arguments. A failed match ends as in the module's other closures.
+		/// bound); 2 and 3 take any arguments. A failed match ends as in the module's other closures.
 		/// </summary>
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
@@ -83,13 +79,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 						result = FindParentMethod(env.adjoin((Frame)frames.getHead()), globals);
 					}
 					break;
-				case 1:
-					frames = PairFrame.nil;
-					result = env.lookupVariable(TranslationSymbols.Segment).apply(args, null, globals);
-					break;
 				case 2:
 				case 3:
-				case 4:
 					frames = PairFrame.nil;
 					result = Globals.FALSE;
 					break;
