@@ -239,8 +239,10 @@ namespace Zenletia.Evaluator
 			((Sexp) env.defineVariable(LanguageSymbols.TempPropertiesConflictsSymbol, env.lookupVariable(LanguageSymbols.PropertiesConflictsSymbol))).forceAllSolutions();
 			env.lookupVariable(LanguageSymbols.ResolveConflictsSymbol).apply(env.lookupVariable(LanguageSymbols.TempPropertiesConflictsSymbol).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) null, globals).forceAllSolutions();
 			env.lookupVariable(LanguageSymbols.ResolveConflictsSymbol).apply(env.lookupVariable(LanguageSymbols.PropertiesConflictsSymbol).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) null, globals).forceAllSolutions();
-			// The value of this method is whatever setVariable returns.
-			return env.setVariable(LanguageSymbols.PropertiesConflictsSymbol, (Flowable) Compound.nil);
+			// The value of this method is whatever setVariable returns. The list is reset to the empty
+			// segment, the value resolve-conflicts' last clause takes (SyntaxClosure 3) and cons-segment
+			// adds to; () matched none of its clauses, so a second migration stopped here.
+			return env.setVariable(LanguageSymbols.PropertiesConflictsSymbol, env.lookupVariable(LanguageSymbols.SegmentSymbol).apply(Compound.nil, null, globals));
 		}
 		
 		public Flowable BindSingleTerm(Compound exp, Environment env, Globals globals)
