@@ -406,7 +406,7 @@ namespace Zenletia.JLCA.StreamClosures
         public static SymbolAtom m52854 = SymbolTable.getSymbol("$void");
         public static SymbolAtom m52856 = SymbolTable.getSymbol("segment-length");
         public static SymbolAtom m52896 = SymbolTable.getSymbol("$boolean");
-        public static SymbolAtom m52900 = SymbolTable.getSymbol("m52900");
+        public static SymbolAtom m52900 = SymbolTable.getSymbol("compare-properties-and-merge");
         public static SymbolAtom m53026 = SymbolTable.getSymbol("search-conflict-names");
         public static SymbolAtom m53034 = SymbolTable.getSymbol("m53034");
         public static SymbolAtom m53042 = SymbolTable.getSymbol("string=?");
