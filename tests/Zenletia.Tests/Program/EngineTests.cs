@@ -116,6 +116,88 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void MembersOfOneNameAreRenamedAGetSetPairIsMergedAndASecondMigrationRunsInTheSameEngine()
+        {
+            // examples/src/Base.ast: fields end, Value, value, size and text, methods size(), Next(),
+            // getLabel() and setLabel(String); Child.ast: class Child extends Base, writing end and
+            // calling Next() and size() on a Base. The field size takes the name of the method size()
+            // (search-conflict-names): it is renamed, with its use; names are compared as written, so
+            // Value and value stay; end and Next are reserved words of Visual Basic only. The pair
+            // getLabel/setLabel is one property label with both accessors. Two migrations, one Engine.
+            Engine engine = new Engine();
+            engine.Eval(File.ReadAllText(Example("host.kbl")));
+            string[] vb = MigrateProject(engine, "vb7", "(write-file \"{0}label.txt\" (gethash \"Base.label\" *property-table*))");
+            Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end_Renamed\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
+                + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", vb[0]);
+            Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%return (%id \"size_Renamed_Field\")))", vb[0]);
+            Assert.Contains(" (%method \"Next_Renamed\" (%void) (%args) (%seq (%= (%id \"Value\") (%id \"value\")))", vb[0]);
+            Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next_Renamed\") (%param)) (%= (%id \"end_Renamed\") 1)"
+                + " (%= (%dot (%id \"other\") \"end_Renamed\") (%call (%dot (%id \"other\") \"size\") (%param))))", vb[1]);
+            Assert.Equal("(epair [($public)] \"\" #t #t)", vb[2]);
+            string[] cs = MigrateProject(engine, "csharp", null);
+            Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
+                + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", cs[0]);
+            Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next\") (%param)) (%= (%id \"end\") 1)", cs[1]);
+        }
+
+        [Fact]
+        public void EachKindOfMemberPairIsRenamedAndEachKindOfAccessorRecorded()
+        {
+            // search-conflict-names: a field and a method named as their class, an inner class then a
+            // method of its name, a field then a class, a class then a field, a method then a field;
+            // search-conflict-with-callback: a class whose parent is com.ms.dll.Callback; the property
+            // rules: an is/set pair, a lone getter, an abstract getter, a lone setter, and a getter with a
+            // parameter and one returning void, which are no property.
+            string src = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N")) + "/", target = src + "out/";
+            Directory.CreateDirectory(target);
+            try
+            {
+                string m = "($method-decl ($$modifiers ($public){0}) ({1}) \"{2}\" ($$param-list{3}) ($$throws) ($block ($return)))";
+                string f = "($fields-decl ($$modifiers ($public)) ($integer) ($field-decl \"{0}\" 0))", c = "($class-decl ($$modifiers ($public)) \"{0}\" ($extends{1}) ($$implements) ($block{2}))";
+                Func<string, string, string> unit = (name, body) => "(segment ($unit \"" + name + "\" [] [] ($$imports) " + string.Format(c, name, "", " " + body) + "))";
+                File.WriteAllText(src + "Thing.ast", unit("Thing", string.Format(f, "Thing") + string.Format(m, "", "$void", "Thing", "") + string.Format(c, "Inner", "", "")
+                    + string.Format(m, "", "$void", "Inner", "") + string.Format(f, "Box") + string.Format(c, "Box", "", "") + string.Format(c, "Crate", "", "")
+                    + string.Format(f, "Crate") + string.Format(m, "", "$void", "run", "") + string.Format(f, "run")));
+                File.WriteAllText(src + "Cb.ast", "(segment ($unit \"Cb\" [] [] ($$imports) " + string.Format(c, "Cb", " ($id \"com.ms.dll.Callback\")", "") + "))");
+                File.WriteAllText(src + "Props.ast", unit("Props", string.Format(m, "", "$boolean", "isReady", "") + string.Format(m, "", "$void", "setReady", " ($param ($boolean) \"r\")")
+                    + string.Format(m, "", "$integer", "getCount", "") + string.Format(m, " ($abstract)", "$integer", "getSize", "") + string.Format(m, "", "$void", "setOnly", " ($param ($integer) \"v\")")
+                    + string.Format(m, "", "$integer", "getAt", " ($param ($integer) \"i\")") + string.Format(m, "", "$void", "getNothing", "")));
+                Engine engine = new Engine();
+                engine.Eval(File.ReadAllText(Example("host.kbl")));
+                engine.Eval("(migrate-project csharp \"" + src + "\" \"" + target + "\" \"Sample\" \"\" (list \"Thing\" \"Cb\" \"Props\"))");
+                engine.Eval("(write-file \"" + target + "properties.txt\" (hashtable->segment *property-table*))");
+                Assert.Null(engine.GetFatalErrorString());
+                string thing = File.ReadAllText(target + "Thing.pl");
+                foreach (string part in new[] { "(%field-decl \"Thing_Renamed_Field\")", "(%method \"Thing_Renamed_Method\" (%void)", "(%class \"Inner_Renamed_Class\"",
+                    "(%method \"Inner\" (%void)", "(%field-decl \"Box_Renamed_Field\")", "(%class \"Box\"", "(%class \"Crate\"", "(%field-decl \"Crate_Renamed_Field\")",
+                    "(%method \"run\" (%void)", "(%field-decl \"run_Renamed_Field\")" })
+                    Assert.Contains(part, thing);
+                Assert.Contains("(%class \"Cb_Class\" (%public) (%extends (%id \"com.ms.dll.Callback\"))", File.ReadAllText(target + "Cb.pl"));
+                Assert.Equal("[(\"Props.ready\" (epair [($public)] ($boolean) #t #t)) (\"Props.count\" (epair [($public)] ($integer) #t #f))"
+                    + " (\"Props.size\" (epair [($public)] ($integer) #t #f)) (\"Props.only\" (epair [($public)] ($integer) #f #t)) (\"Props.at\" no_prop) (\"Props.nothing\" no_prop)]",
+                    File.ReadAllText(target + "properties.txt"));
+            }
+            finally { Directory.Delete(src, true); }
+        }
+
+        /// <summary>migrate-project on Base and Child, then the given program text ({0} the target
+        /// folder); answers Base.pl, Child.pl and the label.txt that text may write.</summary>
+        static string[] MigrateProject(Engine engine, string language, string after)
+        {
+            string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(target);
+            try
+            {
+                engine.Eval("(migrate-project " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Base\" \"Child\"))");
+                if (after != null) engine.Eval(string.Format(after, target));
+                Assert.Null(engine.GetFatalErrorString());
+                string label = Path.Combine(target, "label.txt");
+                return new[] { File.ReadAllText(Path.Combine(target, "Base.pl")), File.ReadAllText(Path.Combine(target, "Child.pl")), File.Exists(label) ? File.ReadAllText(label) : null };
+            }
+            finally { Directory.Delete(target, true); }
+        }
+
+        [Fact]
         public void AStaticMethodWithOperatorsTranslatesForCsharp()
         {
             // examples/src/Calc.ast: public static int add(int a, int b) { if (a > 0) return a + b; else return (b + 1); }
