@@ -28,6 +28,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_nor
 			SameLineConstructor.DefineSameLine(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarSameLine,env,globals).forceAllSolutions();
 			BlankLineConstructor.DefineBlankLine(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarBlankLine,env,globals).forceAllSolutions();
 			LineCommentConstructor.DefineLineComment(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarLineComment,env,globals).forceAllSolutions();
+			// The page markers' rule (AspxMarkerConstructor says on what evidence), after the plain
+			// line comment's, so that it is tried first. The move modes it sends are the symbols
+			// themselves, the values the statement control's object binds them to and compares.
+			env.defineVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.Move,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.Move).forceAllSolutions();
+			env.defineVariable(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DontMove,pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DontMove).forceAllSolutions();
+			AspxMarkerConstructor.DefineAspxMarker(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarLineComment,MigrationAtoms.AspxBeginAtom,1,env,globals).forceAllSolutions();
+			AspxMarkerConstructor.DefineAspxMarker(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarLineComment,MigrationAtoms.AspxEndCommentAtom,2,env,globals).forceAllSolutions();
+			AspxMarkerConstructor.DefineAspxMarker(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarLineComment,MigrationAtoms.AspxAddErrorCodeAtom,3,env,globals).forceAllSolutions();
 			PatternTypeConstructor.DefineTypeSymbol(pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfout1_norrerex.TransformSymbols.DollarDocComment,env,globals).forceAllSolutions();
 			// Three constructors are registered under DollarCommentOpen. Keep all three and keep
 			// their order, since each adds a definition to the same symbol.
