@@ -244,7 +244,9 @@ namespace Zenletia.Tests.Program
         public void AJspPageClassWritesItsCodeBehindWithTheMethodItsMarkerMoves()
         {
             // examples/src/Page.ast: a ($jsp) class whose method holds the marker comment
-            // "/*jsp@aspxBeginMethod*/ greeting_BODY" and, after it, the block that becomes that method.
+            // "/*jsp@aspxBeginMethod*/ greeting_BODY" and, after it, the block that becomes that method;
+            // then "/*jsp@aspxBegin*/", int hits = 1; visits++; "/*jsp@aspxEnd*/" (the two statements move
+            // to the code-behind) and "/*jsp@aspxAddErrorCode*/" (the page's error handler).
             foreach (string language in new[] { "vb7", "csharp" })
             {
                 string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
@@ -256,16 +258,21 @@ namespace Zenletia.Tests.Program
                     engine.Eval("(entry-point " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Page\"))");
                     Assert.Null(engine.GetFatalErrorString());
                     Assert.Contains("(%class \"Page\" (%public) (%extends) (%fields-decl (%private) (%integer) (%field-decl \"visits\"))"
-                        + " (%method \"show\" (%void) (%args) (%seq (%temp-block) (%temp-block) (%return))", File.ReadAllText(Path.Combine(target, "Page.pl")));
+                        + " (%method \"show\" (%void) (%args) (%seq (%temp-block) (%temp-block) (%temp-block) (%temp-block) (%temp-block) (%temp-block) (%temp-block) (%return))",
+                        File.ReadAllText(Path.Combine(target, "Page.pl")));
                     string codeBehind = File.ReadAllText(Path.Combine(target, "Page.pl.cb"));
                     Assert.StartsWith("(%unit (%namespace \"Sample\") (%imports (%import \"System\")) (%class \"Page\" (%public) (%extends (%id \"System.Web.UI.Page\"))"
                         + " (%constant-expression \"#region Web Form Designer generated code\")", codeBehind);
                     Assert.Contains(" (%method \"InitializeComponent\" (%void) (%args) (%embedded-comments) (%seq [(%+= (%dot (%dot (%id \"this\") \"greeting\") \"Body\")"
-                        + " (%new (%call (%dot (%id \"Support\") \"EventHandler\") (%param (%dot (%id \"this\") \"greeting_BODY\")))))]) (%private))", codeBehind);
+                        + " (%new (%call (%dot (%id \"Support\") \"EventHandler\") (%param (%dot (%id \"this\") \"greeting_BODY\")))))"
+                        + " (%+= (%dot (%id \"this\") \"Error\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%id \"this\") \"Page_Error\")))))]) (%private))", codeBehind);
                     Assert.Contains(" (%call (%id \"InitializeComponent\") (%param)) (%call (%dot (%id \"base\") \"OnInit\") (%param (%id \"e\")))) (%protected) (%override))", codeBehind);
-                    Assert.EndsWith(" (%constant-expression \"#endregion\") (%blank-line 1) [] [(%method \"greeting_BODY\" (%void)"
-                        + " (%args (%variable (%byval) (%var \"sender\") (%id \"object\")) (%variable (%byval) (%var \"e\") (%id \"System.EventArgs\")))"
-                        + " (%embedded-comments) (%seq (%pos++ (%id \"visits\")) (%return)) (%private))]))", codeBehind);
+                    string handlerArgs = " (%args (%variable (%byval) (%var \"sender\") (%id \"object\")) (%variable (%byval) (%var \"e\") (%id \"System.EventArgs\")))";
+                    Assert.EndsWith(" (%constant-expression \"#endregion\") (%blank-line 1)"
+                        + " [(%temp-block) (%fields-decl (%integer) (%field-decl \"hits\" 1)) (%pos++ (%id \"visits\"))]"
+                        + " [(%method \"greeting_BODY\" (%void)" + handlerArgs + " (%embedded-comments) (%seq (%pos++ (%id \"visits\")) (%return)) (%private))"
+                        + " (%method \"Page_Error\" (%void)" + handlerArgs
+                        + " (%embedded-comments) (%seq (%call (%dot (%id \"Server\") \"Execute\") (%param (%id \"ErrorPage\")))) (%private))]))", codeBehind);
                 }
                 finally { Directory.Delete(target, true); }
             }
