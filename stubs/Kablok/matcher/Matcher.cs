@@ -113,8 +113,9 @@ namespace Zenletia.Kablok.Runtime.matcher
     {
         /// <summary>Whether exp is of the type: made by that type's constructor or declaring the
         /// type in its own environment (a primitive type form is vj-type and vj-primitive-type), a
-        /// list headed by the type whose arguments that constructor accepts, or an atom that a
-        /// property bound under the type accepts (vj-constant takes a plain number or string).</summary>
+        /// list headed by the type whose arguments that constructor accepts, or a value that a
+        /// property bound under the type accepts (vj-constant takes a plain number or string,
+        /// break-statement-trans a translated (%break), net-modifier a (%public)).</summary>
         public static bool isType(Sexp type, Sexp exp, Environment env, Globals globals)
         {
             return isType((SymbolAtom)type, exp, env, globals);
@@ -125,7 +126,7 @@ namespace Zenletia.Kablok.Runtime.matcher
             if (exp == null) return false;
             TypedExpression t = exp as TypedExpression;
             if (t != null && (t.constructor.type == type || t.methods != null && t.methods.declaresType(type) || t.getExpression() is Compound && ((Compound)t.getExpression()).car == type)) return true;
-            if (t == null && !(exp is Compound))
+            if (t == null)
             {
                 Flowable defs = env.find(type) ?? KStream.theEmptyStream;
                 if (defs is Clauses) defs = ((Clauses)defs).Definitions;
