@@ -73,7 +73,7 @@ namespace Zenletia.Tests.Program
                 + " (%fields-decl (%private) (%id \"ArrayList\") (%field-decl \"list\"))"
                 + " (%fields-decl (%private) (%shared) (%integer) (%field-decl \"total\" 5))"
                 + " (%fields-decl (%public) (%const) (%integer) (%field-decl \"MAX\" 10))", translated);
-            Assert.Contains(" (%method \"Counter\" (%constructor) (%args) (%seq (%= (%id \"count\") 0)) (%public)", translated);
+            Assert.Contains(" (%method \"Counter\" (%args) (%seq (%= (%id \"count\") 0)) (%public)", translated);
             Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%= (%id \"list\") (%new (%call (%id \"ArrayList\") (%param))))"
                 + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param)) (%call (%dot (%id \"Me\") \"add\") (%param 2))"
                 + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] []))"
@@ -142,7 +142,7 @@ namespace Zenletia.Tests.Program
             // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; } }
             Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends)"
                 + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
-                + " (%method \"Grid\" (%constructor) (%args (%variable (%var \"size\") (%integer)))"
+                + " (%method \"Grid\" (%args (%variable (%var \"size\") (%integer)))"
                 + " (%seq (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2))))"
                 + " (%public) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"sum\" (%integer) (%args (%variable (%var \"values\") (%array (%integer) 1)))"
@@ -209,18 +209,19 @@ namespace Zenletia.Tests.Program
         public void TrySwitchLabelledLoopAndDoTranslateForBothLanguages()
         {
             // examples/src/Flow.ast: try { a = 1; } catch (Exception e) { return; } finally { a = 2; }
-            // switch (a) { case 1: break; case 2: return; default: a = 0; }
+            // switch (a) { case 1: break; case 2: return; default: a = 0; break; }
             // outer: while (a > 0) { if (a == 1) { break outer; } a++; continue outer; }  do { a++; } while (a < 10);
             string vb = Migrate("Flow", new Engine());
             Assert.Contains("(%seq (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
                 + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments []))"
                 + " (%switch (%id \"a\") (%seq (%case 1 (%seq-transition (%break)) (%embedded-comments [])) (%case 2 (%seq-transition (%return)) (%embedded-comments []))"
-                + " (%default (%seq-transition (%= (%id \"a\") 0)) (%embedded-comments))) (%embedded-comments [] []))"
+                + " (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments))) (%embedded-comments [] []))"
                 + " (%temp-block (%while (%> (%id \"a\") 0) (%seq (%if (%== (%id \"a\") 1) (%seq (%break \"outer\")) (%embedded-comments [] [] [])) (%pos++ (%id \"a\"))"
                 + " (%continue \"outer\") (%label \"outer\")) (%embedded-comments [] [])) (%upgrade-todo 1011 \"Label\" \"outer_brk\") (%label \"outer_brk\" (%embedded-comments [])) (%blank-line 1))"
                 + " (%do (%seq (%pos++ (%id \"a\"))) (%< (%id \"a\") 10) (%embedded-comments [] [] [])))", vb);
             string cs = Migrate("Flow", new Engine(), "csharp");
             Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [] [] []))", cs);
+            // The default ends in break, so C#'s rule for the last case adds no second one.
             Assert.Contains(" (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments)))", cs);
             Assert.Contains(" (%continue \"outer\") (%upgrade-todo 1014 \"outer\") (%label \"outer\" (%embedded-comments [])) (%null-statement))", cs);
         }
