@@ -5,20 +5,33 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 {
 	/// <summary>
 	/// Quoted constants of this module's rules that the constant list above does not hold.
+	/// The module's first-commit constants (Encapsulaci_n__Funciones_.java.cs) are 46, as many as
+	/// the closures' distinct Builtins references; those on catch-set-get-is-methods' path
+	/// (SymbolCatalog says how that closure was found) are given the values of the ones whose role
+	/// their use shows, the same strings and characters: the profiler's head printing
+	/// ((format () "~A" '(...)) read back as a quote, an open paren or bracket, the functor up to a
+	/// space, and a close paren or bracket: QuoteChar, OpenParen/OpenBracket, SpaceChar,
+	/// CloseParen/CloseBracket, AestheticFormat); the accessor prefixes SetName, IsName and GetName
+	/// (the getter is the accessor whose property-classification is "get" or "is", as the method
+	/// rules test it; "set" is the one left); EmptyString for a member of an interface with no
+	/// parent (the method rules' EvaluateOrMatch answers the empty string there; also the
+	/// is-dotnet-non-virtual-method rule's name of a parameter type it cannot name); ValueName and
+	/// ValueRenamedName for a setter's parameter, renamed to value as the method rules' mapped
+	/// property does (RuleClosure3.8).
 	/// </summary>
 	public partial class Builtins
 	{
-		public static SymbolAtom m50642 = SymbolTable.getSymbol("m50642");
-		public static SymbolAtom m50650 = SymbolTable.getSymbol("m50650");
-		public static SymbolAtom m50666 = SymbolTable.getSymbol("m50666");
-		public static SymbolAtom m50756 = SymbolTable.getSymbol("m50756");
+		public static CharacterAtom m50642 = new CharacterAtom('(');
+		public static CharacterAtom m50650 = new CharacterAtom(')');
+		public static CharacterAtom m50666 = new CharacterAtom(' ');
+		public static StringAtom m50756 = new StringAtom("set");
 		/// <summary>
 		/// The .NET table's "not virtual" answer (IsVirtualMethod/IsVirtualProperty answer 1, 0 or -1); the
 		/// rule answers true, and its caller records the method as non-virtual, when the answer equals it.
 		/// </summary>
 		public static IntegerAtom m50758 = new IntegerAtom(0);
-		public static SymbolAtom m50784 = SymbolTable.getSymbol("m50784");
-		public static SymbolAtom m50808 = SymbolTable.getSymbol("m50808");
+		public static StringAtom m50784 = new StringAtom("");
+		public static StringAtom m50808 = new StringAtom("value_Renamed");
 		public static SymbolAtom m50854 = SymbolTable.getSymbol("m50854");
 		public static SymbolAtom m50864 = SymbolTable.getSymbol("m50864");
 		public static SymbolAtom m50866 = SymbolTable.getSymbol("m50866");
@@ -36,18 +49,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		/// space, so the parameters read " Type Type" after the method name.
 		/// </summary>
 		public static StringAtom m51038 = new StringAtom(" ");
-		public static SymbolAtom z150631 = SymbolTable.getSymbol("z150631");
-		public static SymbolAtom z150643 = SymbolTable.getSymbol("z150643");
-		public static SymbolAtom z150651 = SymbolTable.getSymbol("z150651");
-		public static SymbolAtom z150677 = SymbolTable.getSymbol("z150677");
+		public static StringAtom z150631 = new StringAtom("~A");
+		public static CharacterAtom z150643 = new CharacterAtom('[');
+		public static CharacterAtom z150651 = new CharacterAtom(']');
+		public static CharacterAtom z150677 = new CharacterAtom('\'');
 		/// <summary>
 		/// Joins class and member in the names this module builds: (string-append class "." name ...), as
 		/// IsVirtualMethod reads "Class.Method ParamType ...".
 		/// </summary>
 		public static StringAtom z150691 = new StringAtom(".");
-		public static SymbolAtom z150757 = SymbolTable.getSymbol("z150757");
-		public static SymbolAtom z150759 = SymbolTable.getSymbol("z150759");
-		public static SymbolAtom z150809 = SymbolTable.getSymbol("z150809");
+		public static StringAtom z150757 = new StringAtom("is");
+		public static StringAtom z150759 = new StringAtom("get");
+		public static StringAtom z150809 = new StringAtom("value");
 		public static SymbolAtom z150853 = SymbolTable.getSymbol("z150853");
 		public static SymbolAtom z150867 = SymbolTable.getSymbol("z150867");
 		public static SymbolAtom z150875 = SymbolTable.getSymbol("z150875");

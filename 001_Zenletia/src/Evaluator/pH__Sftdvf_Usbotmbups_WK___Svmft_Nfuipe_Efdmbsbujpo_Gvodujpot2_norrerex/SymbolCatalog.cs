@@ -8,62 +8,106 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// is-dotnet-non-virtual-method (TemplateClosure) are names that Evaluator/Symbols/SymbolCatalog.cs,
 	/// a spelled list of this module's names (with is-dotnet-non-virtual-method, *dotnet-symbol-table*,
 	/// get-left-side, %variable, ...), holds; the comment on each gives the role that picks it.
+	/// The loader binds closure 0 under z150623, 1 under z150847 and 4 under z150987; their argument
+	/// patterns are those of the three functions that name list holds and the method rules call
+	/// (method RuleClosure 1026, 1014 and MethodRulesClosure): catch-set-get-is-methods (nine:
+	/// new-name new-mods type new-params params body override-mod header footer),
+	/// catch-add-remove-methods (seven: new-name params new-mods body override-mod header footer,
+	/// sharing six fields with closure 0) and get-parent-method-handle&amp;modifier (four, the last
+	/// params). z150623 and the globals, tags, messages and constants on closure 0's path are
+	/// spelled from that name list, each by the role its call shows, matched to the same call in
+	/// the method rules (nfuipe_efdmbsbujpo RuleClosure, RuleClosure2, RuleClosure3.7/3.8):
+	/// - the profiling steps (if *is-profiling?* and *is-profiling-get-set?*, start-block /
+	///   finish-block on *profiler* with the head as (format () "~A" ...) prints it, the functor
+	///   joined by string), profiler-result as the other modules' same steps;
+	/// - the guard (not (null? *current-class-ref*)) and (is-property-candidate? (string->numbers
+	///   new-name) #t), the method pre-process's own call (RuleClosure2 1098);
+	/// - the record (gethash (string-append *current-class-name* "." (-> *current-method*
+	///   property-name)) *property-table*), the key the pre-process puts (1083/1089): no_prop, or
+	///   (epair mods type get? set?) as compare-properties-and-merge and build-property take it;
+	///   a no_prop accessor of a user-control class (-> *current-class* user-control-class, the
+	///   class object's flag) outside an interface gets the pre-process's warning form
+	///   ((-> *statements-control* add-pre-stats) (print-warning logm-...-1209));
+	/// - the accessor's part: the body, or (segment (%nothing)) for a member without one (in an
+	///   interface, %abstract or %extern), then (%embedded-comments (segment header pre-stats)
+	///   footer) as RuleClosure3.8 builds a mapped property's accessor; the pre-stats are those
+	///   apply-changes of *statements-control* puts before a (%null-statement) in its (%temp-block
+	///   ...); a setter's body through change-var-name, its ($param type name) renamed to "value"
+	///   (as 3.8 does), and "value_Renamed" back to "value"; its type the new parameter's type of
+	///   (%variable name type), else (-> (get-type (segment-first params))) as RuleClosure does;
+	/// - the modifiers: in an interface, (%new-modifier) and the modifiers less %internal when
+	///   st+get-method-handle finds the member in the parent named by (-> *current-interface*
+	///   interface-extends) = ($extends ($id parent)), else none (the method rules' 1001-1004 and
+	///   EvaluateOrMatch); otherwise the override modifier and the modifiers, %virtual dropped for
+	///   %static or an override, added when neither it, an override nor %private is there, as they
+	///   stand for %abstract, through segment-includes?, segment-minus, segment-flatten and
+	///   empty-segment?; %virtual dropped in a class st+is-final? answers for (RuleClosure3 1140);
+	/// - the getter (property-classification "get" or "is", RuleClosure2's 1074-1076 test) fills
+	///   the record's get slot, a setter its set slot; (puthash key *property-table* record), and
+	///   the key added once to *property-declarations*, which build-property (class-declaration
+	///   functions RuleClosure2) turns into (%property mods name type (%args) (%get-property ...)
+	///   (%set-property ...)) at the class's end. st+get-property-of-class and m50752 are the
+	///   closure's look-up of the other accessor, whose answer nothing reads.
+	/// Thin evidence: %static and %private (the two modifiers left for the two tests; which is
+	/// which is chosen by the numbering of first use, branches before conditions as in the rest
+	/// of the closure); %nothing (the tag left for a body-less accessor; %args goes to closure 1's
+	/// event form). The locals keep their own names.
 	/// </summary>
 	public class SymbolCatalog
 	{
-		public static SymbolAtom m50626 = SymbolTable.getSymbol("m50626");
-		public static SymbolAtom m50630 = SymbolTable.getSymbol("m50630");
+		public static SymbolAtom m50626 = SymbolTable.getSymbol("start-block");
+		public static SymbolAtom m50630 = SymbolTable.getSymbol("format");
 		public static SymbolAtom m50632 = SymbolTable.getSymbol("m50632");
 		public static SymbolAtom m50634 = SymbolTable.getSymbol("m50634");
 		public static SymbolAtom m50636 = SymbolTable.getSymbol("m50636");
 		public static SymbolAtom m50638 = SymbolTable.getSymbol("m50638");
 		public static SymbolAtom m50640 = SymbolTable.getSymbol("m50640");
 		public static SymbolAtom m50676 = SymbolTable.getSymbol("m50676");
-		public static SymbolAtom m50680 = SymbolTable.getSymbol("m50680");
-		public static SymbolAtom m50684 = SymbolTable.getSymbol("m50684");
-		public static SymbolAtom m50688 = SymbolTable.getSymbol("m50688");
-		public static SymbolAtom m50690 = SymbolTable.getSymbol("m50690");
-		public static SymbolAtom m50692 = SymbolTable.getSymbol("m50692");
-		public static SymbolAtom m50694 = SymbolTable.getSymbol("m50694");
-		public static SymbolAtom m50700 = SymbolTable.getSymbol("m50700");
-		public static SymbolAtom m50702 = SymbolTable.getSymbol("m50702");
-		public static SymbolAtom m50704 = SymbolTable.getSymbol("m50704");
-		public static SymbolAtom m50706 = SymbolTable.getSymbol("m50706");
+		public static SymbolAtom m50680 = SymbolTable.getSymbol("string");
+		public static SymbolAtom m50684 = SymbolTable.getSymbol("*is-profiling?*");
+		public static SymbolAtom m50688 = SymbolTable.getSymbol("gethash");
+		public static SymbolAtom m50690 = SymbolTable.getSymbol("*current-class-name*");
+		public static SymbolAtom m50692 = SymbolTable.getSymbol("property-name");
+		public static SymbolAtom m50694 = SymbolTable.getSymbol("*property-table*");
+		public static SymbolAtom m50700 = SymbolTable.getSymbol("add-pre-stats");
+		public static SymbolAtom m50702 = SymbolTable.getSymbol("print-warning");
+		public static SymbolAtom m50704 = SymbolTable.getSymbol("user-control-class");
+		public static SymbolAtom m50706 = SymbolTable.getSymbol("*inside-interface*");
 		public static SymbolAtom m50708 = SymbolTable.getSymbol("m50708");
 		public static SymbolAtom m50710 = SymbolTable.getSymbol("m50710");
-		public static SymbolAtom m50720 = SymbolTable.getSymbol("m50720");
+		public static SymbolAtom m50720 = SymbolTable.getSymbol("%abstract");
 		public static SymbolAtom m50722 = SymbolTable.getSymbol("m50722");
-		public static SymbolAtom m50724 = SymbolTable.getSymbol("m50724");
+		public static SymbolAtom m50724 = SymbolTable.getSymbol("%null-statement");
 		// closure 0 compares the table's 1/0/-1 answer with 0, closure 1 a parameter's type with a primitive node, ClosureDispatchAtom.2 a handle with 0.
 		public static SymbolAtom m50730 = SymbolTable.getSymbol("equal?");
 		public static SymbolAtom m50736 = SymbolTable.getSymbol("m50736");
 		public static SymbolAtom m50746 = SymbolTable.getSymbol("m50746");
 		public static SymbolAtom m50752 = SymbolTable.getSymbol("m50752");
-		public static SymbolAtom m50754 = SymbolTable.getSymbol("m50754");
+		public static SymbolAtom m50754 = SymbolTable.getSymbol("get-handle");
 		public static SymbolAtom m50760 = SymbolTable.getSymbol("m50760");
-		public static SymbolAtom m50762 = SymbolTable.getSymbol("m50762");
-		public static SymbolAtom m50764 = SymbolTable.getSymbol("m50764");
-		public static SymbolAtom m50768 = SymbolTable.getSymbol("m50768");
-		public static SymbolAtom m50770 = SymbolTable.getSymbol("m50770");
-		public static SymbolAtom m50774 = SymbolTable.getSymbol("m50774");
+		public static SymbolAtom m50762 = SymbolTable.getSymbol("%virtual");
+		public static SymbolAtom m50764 = SymbolTable.getSymbol("empty-segment?");
+		public static SymbolAtom m50768 = SymbolTable.getSymbol("%static");
+		public static SymbolAtom m50770 = SymbolTable.getSymbol("%internal");
+		public static SymbolAtom m50774 = SymbolTable.getSymbol("interface-extends");
 		public static SymbolAtom m50776 = SymbolTable.getSymbol("m50776");
-		public static SymbolAtom m50782 = SymbolTable.getSymbol("m50782");
-		public static SymbolAtom m50786 = SymbolTable.getSymbol("m50786");
+		public static SymbolAtom m50782 = SymbolTable.getSymbol("$extends");
+		public static SymbolAtom m50786 = SymbolTable.getSymbol("puthash");
 		public static SymbolAtom m50788 = SymbolTable.getSymbol("m50788");
 		public static SymbolAtom m50790 = SymbolTable.getSymbol("m50790");
 		public static SymbolAtom m50794 = SymbolTable.getSymbol("m50794");
 		// closure 1 matches a mapped parameter; the maps write new parameters as (%variable (%byval) (%var name) type).
 		public static SymbolAtom m50798 = SymbolTable.getSymbol("%variable");
 		public static SymbolAtom m50800 = SymbolTable.getSymbol("m50800");
-		public static SymbolAtom m50804 = SymbolTable.getSymbol("m50804");
-		public static SymbolAtom m50806 = SymbolTable.getSymbol("m50806");
+		public static SymbolAtom m50804 = SymbolTable.getSymbol("->");
+		public static SymbolAtom m50806 = SymbolTable.getSymbol("segment-first");
 		public static SymbolAtom m50816 = SymbolTable.getSymbol("m50816");
-		public static SymbolAtom m50820 = SymbolTable.getSymbol("m50820");
+		public static SymbolAtom m50820 = SymbolTable.getSymbol("$param");
 		public static SymbolAtom m50822 = SymbolTable.getSymbol("m50822");
 		public static SymbolAtom m50832 = SymbolTable.getSymbol("m50832");
-		public static SymbolAtom m50838 = SymbolTable.getSymbol("m50838");
-		public static SymbolAtom m50842 = SymbolTable.getSymbol("m50842");
-		public static SymbolAtom m50844 = SymbolTable.getSymbol("m50844");
+		public static SymbolAtom m50838 = SymbolTable.getSymbol("property-classification");
+		public static SymbolAtom m50842 = SymbolTable.getSymbol("string->numbers");
+		public static SymbolAtom m50844 = SymbolTable.getSymbol("finish-block");
 		public static SymbolAtom m50860 = SymbolTable.getSymbol("m50860");
 		public static SymbolAtom m50882 = SymbolTable.getSymbol("m50882");
 		public static SymbolAtom m50888 = SymbolTable.getSymbol("m50888");
@@ -105,54 +149,54 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		// closure 0's fourth argument, the caller's "property"/"method" marker.
 		public static SymbolAtom m51082 = SymbolTable.getSymbol("property-or-method?");
 		public static SymbolAtom m51086 = SymbolTable.getSymbol("callxoperator");
-		public static SymbolAtom z150623 = SymbolTable.getSymbol("z150623");
-		public static SymbolAtom z150627 = SymbolTable.getSymbol("z150627");
+		public static SymbolAtom z150623 = SymbolTable.getSymbol("catch-set-get-is-methods");
+		public static SymbolAtom z150627 = SymbolTable.getSymbol("*profiler*");
 		public static SymbolAtom z150633 = SymbolTable.getSymbol("z150633");
 		public static SymbolAtom z150635 = SymbolTable.getSymbol("z150635");
 		public static SymbolAtom z150637 = SymbolTable.getSymbol("z150637");
 		public static SymbolAtom z150639 = SymbolTable.getSymbol("z150639");
 		public static SymbolAtom z150665 = SymbolTable.getSymbol("z150665");
 		public static SymbolAtom z150681 = SymbolTable.getSymbol("z150681");
-		public static SymbolAtom z150683 = SymbolTable.getSymbol("z150683");
+		public static SymbolAtom z150683 = SymbolTable.getSymbol("*is-profiling-get-set?*");
 		public static SymbolAtom z150685 = SymbolTable.getSymbol("z150685");
 		public static SymbolAtom z150687 = SymbolTable.getSymbol("z150687");
 		// closure 0 joins class, ".", method name and parameter texts into one name string (IsVirtualMethod reads "Class.Method ParamType ..."); the same call with "." in ClosureDispatchAtom.5/.8.
 		public static SymbolAtom z150689 = SymbolTable.getSymbol("string-append");
-		public static SymbolAtom z150693 = SymbolTable.getSymbol("z150693");
-		public static SymbolAtom z150697 = SymbolTable.getSymbol("z150697");
-		public static SymbolAtom z150701 = SymbolTable.getSymbol("z150701");
-		public static SymbolAtom z150703 = SymbolTable.getSymbol("z150703");
-		public static SymbolAtom z150705 = SymbolTable.getSymbol("z150705");
+		public static SymbolAtom z150693 = SymbolTable.getSymbol("*current-method*");
+		public static SymbolAtom z150697 = SymbolTable.getSymbol("no_prop");
+		public static SymbolAtom z150701 = SymbolTable.getSymbol("*statements-control*");
+		public static SymbolAtom z150703 = SymbolTable.getSymbol("logm-method-not-converted-to-property-1209");
+		public static SymbolAtom z150705 = SymbolTable.getSymbol("*current-class*");
 		public static SymbolAtom z150707 = SymbolTable.getSymbol("z150707");
 		public static SymbolAtom z150709 = SymbolTable.getSymbol("z150709");
-		public static SymbolAtom z150713 = SymbolTable.getSymbol("z150713");
+		public static SymbolAtom z150713 = SymbolTable.getSymbol("epair");
 		public static SymbolAtom z150715 = SymbolTable.getSymbol("z150715");
-		public static SymbolAtom z150719 = SymbolTable.getSymbol("z150719");
-		public static SymbolAtom z150721 = SymbolTable.getSymbol("z150721");
-		public static SymbolAtom z150723 = SymbolTable.getSymbol("z150723");
+		public static SymbolAtom z150719 = SymbolTable.getSymbol("segment-includes?");
+		public static SymbolAtom z150721 = SymbolTable.getSymbol("%extern");
+		public static SymbolAtom z150723 = SymbolTable.getSymbol("apply-changes");
 		public static SymbolAtom z150725 = SymbolTable.getSymbol("z150725");
-		public static SymbolAtom z150749 = SymbolTable.getSymbol("z150749");
-		public static SymbolAtom z150751 = SymbolTable.getSymbol("z150751");
-		public static SymbolAtom z150753 = SymbolTable.getSymbol("z150753");
-		public static SymbolAtom z150755 = SymbolTable.getSymbol("z150755");
-		public static SymbolAtom z150761 = SymbolTable.getSymbol("z150761");
-		public static SymbolAtom z150763 = SymbolTable.getSymbol("z150763");
-		public static SymbolAtom z150765 = SymbolTable.getSymbol("z150765");
-		public static SymbolAtom z150769 = SymbolTable.getSymbol("z150769");
-		public static SymbolAtom z150771 = SymbolTable.getSymbol("z150771");
-		public static SymbolAtom z150775 = SymbolTable.getSymbol("z150775");
-		public static SymbolAtom z150779 = SymbolTable.getSymbol("z150779");
-		public static SymbolAtom z150785 = SymbolTable.getSymbol("z150785");
-		public static SymbolAtom z150789 = SymbolTable.getSymbol("z150789");
+		public static SymbolAtom z150749 = SymbolTable.getSymbol("%temp-block");
+		public static SymbolAtom z150751 = SymbolTable.getSymbol("segment");
+		public static SymbolAtom z150753 = SymbolTable.getSymbol("st+get-property-of-class");
+		public static SymbolAtom z150755 = SymbolTable.getSymbol("*current-class-ref*");
+		public static SymbolAtom z150761 = SymbolTable.getSymbol("segment-flatten");
+		public static SymbolAtom z150763 = SymbolTable.getSymbol("%private");
+		public static SymbolAtom z150765 = SymbolTable.getSymbol("segment-minus");
+		public static SymbolAtom z150769 = SymbolTable.getSymbol("%new-modifier");
+		public static SymbolAtom z150771 = SymbolTable.getSymbol("st+get-method-handle");
+		public static SymbolAtom z150775 = SymbolTable.getSymbol("*current-interface*");
+		public static SymbolAtom z150779 = SymbolTable.getSymbol("$id");
+		public static SymbolAtom z150785 = SymbolTable.getSymbol("st+is-final?");
+		public static SymbolAtom z150789 = SymbolTable.getSymbol("%nothing");
 		public static SymbolAtom z150795 = SymbolTable.getSymbol("z150795");
-		public static SymbolAtom z150805 = SymbolTable.getSymbol("z150805");
-		public static SymbolAtom z150807 = SymbolTable.getSymbol("z150807");
+		public static SymbolAtom z150805 = SymbolTable.getSymbol("get-type");
+		public static SymbolAtom z150807 = SymbolTable.getSymbol("change-var-name");
 		public static SymbolAtom z150815 = SymbolTable.getSymbol("z150815");
 		public static SymbolAtom z150817 = SymbolTable.getSymbol("z150817");
-		public static SymbolAtom z150835 = SymbolTable.getSymbol("z150835");
-		public static SymbolAtom z150839 = SymbolTable.getSymbol("z150839");
-		public static SymbolAtom z150841 = SymbolTable.getSymbol("z150841");
-		public static SymbolAtom z150843 = SymbolTable.getSymbol("z150843");
+		public static SymbolAtom z150835 = SymbolTable.getSymbol("%embedded-comments");
+		public static SymbolAtom z150839 = SymbolTable.getSymbol("*property-declarations*");
+		public static SymbolAtom z150841 = SymbolTable.getSymbol("is-property-candidate?");
+		public static SymbolAtom z150843 = SymbolTable.getSymbol("null?");
 		public static SymbolAtom z150847 = SymbolTable.getSymbol("z150847");
 		public static SymbolAtom z150851 = SymbolTable.getSymbol("z150851");
 		public static SymbolAtom z150863 = SymbolTable.getSymbol("z150863");

@@ -21,15 +21,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 	/// the parent class's method of that name and parameters (st+get-method-handle's three-argument
 	/// form), or 0 when there is no parent class. Its first argument (0 at the one call) is not
 	/// read: nothing shows what it carries.
-	/// 2 catch-set-get-is-methods (new-name new-mods type new-params params body override-mod
-	/// header footer), called by the standard method translation (RuleClosure 1026): a true answer
-	/// makes the method's own translation an empty temp block (1032), as when the method is
-	/// caught as a property accessor; a false one lets the method form be built (1008). Nothing
-	/// shows how a property is built from the accessors, so no method is caught: it answers #f.
+	/// catch-set-get-is-methods, which the standard method translation calls (RuleClosure 1026),
+	/// is closure 0 of the Gvodujpot2 module, which its loader binds (its SymbolCatalog says how
+	/// it was found); a true answer makes the method's own translation an empty temp block (1032).
 	/// 3 catch-add-remove-methods (new-name params new-mods body override-mod header footer), its
 	/// event counterpart (RuleClosure 1014, for methods without the delegate modifier): a method
-	/// caught as an event's add or remove method gives an empty temp block (1020); for the same
-	/// reason it answers #f.
+	/// caught as an event's add or remove method gives an empty temp block (1020). It answers #f:
+	/// its rule is that module's closure 1, whose path is not spelled yet.
 	/// filter-property-modifiers and is-property-candidate?, which the method pre-process also calls,
 	/// are the rules of the StreamClosures module (RuntimeInitializer).
 	/// Thin evidence: nothing in the repository shows these functions' own rules.
@@ -64,7 +62,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 
 		/// <summary>
 		/// 0 binds the parent class handle, name and params (four arguments, the first not
-		/// bound); 2 and 3 take any arguments. A failed match ends as in the module's other closures.
+		/// bound); 3 takes any arguments. A failed match ends as in the module's other closures.
 		/// </summary>
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
 		{
@@ -79,7 +77,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 						result = FindParentMethod(env.adjoin((Frame)frames.getHead()), globals);
 					}
 					break;
-				case 2:
 				case 3:
 					frames = PairFrame.nil;
 					result = Globals.FALSE;

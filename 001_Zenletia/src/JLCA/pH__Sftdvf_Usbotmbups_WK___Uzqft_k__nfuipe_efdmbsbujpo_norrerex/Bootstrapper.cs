@@ -38,10 +38,9 @@ namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_n
 			// The rules apply NotMapArrow to no arguments and match the node it heads
 			// (RuleClosure3.9); bound to itself, applied it builds that node, as a tag does.
 			env.defineVariable(TranslationSymbols.NotMapArrow, TranslationSymbols.NotMapArrow).forceAllSolutions();
-			// The parent-method search the method pre-process calls, and the accessor and event catches
-			// of the method translation (MethodRulesClosure).
+			// The parent-method search the method pre-process calls, and the event catch of the method
+			// translation (MethodRulesClosure); the accessor catch is the Gvodujpot2 module's closure.
 			env.defineVariable(TranslationSymbols.GetParentMethodHandleAndModifier, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.MethodRulesClosure(0, env, globals)).forceAllSolutions();
-			env.defineVariable(TranslationSymbols.CatchSetGetIsMethods, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.MethodRulesClosure(2, env, globals)).forceAllSolutions();
 			env.defineVariable(TranslationSymbols.CatchAddRemoveMethods, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.MethodRulesClosure(3, env, globals)).forceAllSolutions();
 			return 1;
 		}
