@@ -38,6 +38,16 @@ namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_n
 			// The rules apply NotMapArrow to no arguments and match the node it heads
 			// (RuleClosure3.9); bound to itself, applied it builds that node, as a tag does.
 			env.defineVariable(TranslationSymbols.NotMapArrow, TranslationSymbols.NotMapArrow).forceAllSolutions();
+			// So are the nodes of a declaration map: the rules apply >>old-params to a method's
+			// parameters and hand the node to the map (RuleClosure3.3), which answers a node built by
+			// >>new-decl of >>new-mods and >>new-params (the AWT special maps, JLCA/Closures6) that the
+			// rules match; new-decl is the marker the mapped method's translation ends with
+			// (RuleClosure3.6), compared as not-map is (RuleClosure.4), and bound to itself as not-map is.
+			env.defineVariable(TranslationSymbols.OldParamsArrow, TranslationSymbols.OldParamsArrow).forceAllSolutions();
+			env.defineVariable(TranslationSymbols.NewDeclArrow, TranslationSymbols.NewDeclArrow).forceAllSolutions();
+			env.defineVariable(TranslationSymbols.NewModsArrow, TranslationSymbols.NewModsArrow).forceAllSolutions();
+			env.defineVariable(TranslationSymbols.NewParamsArrow, TranslationSymbols.NewParamsArrow).forceAllSolutions();
+			env.defineVariable(TranslationSymbols.NewDecl, TranslationSymbols.NewDecl).forceAllSolutions();
 			// The parent-method search, the property-modifier filter and the property-candidate test
 			// the method pre-process calls, and the accessor and event catches of the method
 			// translation (MethodRulesClosure).
