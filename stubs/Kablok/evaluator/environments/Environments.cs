@@ -36,15 +36,19 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
         Flowable getValue(SymbolAtom name);
     }
 
-    /// <summary>A frame as a chain of bindings; PairFrame.nil is the empty frame every match starts from.</summary>
-    public class PairFrame : Sexp, Frame
+    /// <summary>A frame as a chain of bindings; PairFrame.nil is the empty frame every match starts from.
+    /// It is a Compound, as the rules cast a match's solution to one before they adjoin its head
+    /// (the method module's RuleClosure3.6, JLCA/StreamClosures' QueryClosure); it is equal to itself only.</summary>
+    public class PairFrame : Compound, Frame
     {
         public static readonly PairFrame nil = new PairFrame(null, null);
 
         private readonly Binding binding;
         private readonly PairFrame next;
 
-        private PairFrame(Binding binding, PairFrame next) { this.binding = binding; this.next = next; }
+        private PairFrame(Binding binding, PairFrame next) : base(null, null) { this.binding = binding; this.next = next; }
+
+        public override bool equalp(Sexp other) { return ReferenceEquals(this, other); }
 
         public Frame addBinding(Binding b) { return new PairFrame(b, this); }
 
