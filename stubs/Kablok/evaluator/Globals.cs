@@ -74,6 +74,9 @@ namespace Zenletia.Kablok.Runtime.evaluator
             // A value (a typed expression's slot sent as a message, e.g. a primitive type's
             // complete-name) applied to no arguments answers itself.
             else if (args == Compound.nil && f is Atom && !(f is TypedExpression)) r = f;
+            // A name applied to arguments builds the list it heads, as a symbol does: the AWT rules
+            // apply a method's name to its parameters and match the list it makes (awt-method?).
+            else if (f is StringAtom) r = new Compound(f, args);
             else throw new Zenletia.Kablok.Runtime.utils.SystemRuntimeException("Not a function: " + f);
             return r == null ? KStream.theEmptyStream : KStream.Force(r);
         }
