@@ -52,8 +52,11 @@ namespace Zenletia.Kablok.Runtime.parser.sexpressions.atoms
             for (int i = value.Length - 1; i >= 0; i--) r = new Compound(new CharacterAtom(value[i]), r);
             return r;
         }
-        public override bool equalp(Sexp other) { return other is StringAtom && ((StringAtom)other).value == value; }
-        public override int GetHashCode() { return value.GetHashCode(); }
+        /// <summary>Text compared without regard to case, as equalp compares strings: the listeners table
+        /// (the AWT table-events module) keys each listener method capitalised (TextValueChanged) and
+        /// is asked with the method's name (textValueChanged); so are some keys of the AWT special maps.</summary>
+        public override bool equalp(Sexp other) { return other is StringAtom && string.Equals(((StringAtom)other).value, value, System.StringComparison.OrdinalIgnoreCase); }
+        public override int GetHashCode() { return System.StringComparer.OrdinalIgnoreCase.GetHashCode(value); }
         public override string ToString() { return Printer.Quote(value); }
     }
 
