@@ -96,6 +96,10 @@ namespace Zenletia.Evaluator.Invocations
             // This is the last definition step. Anything defined here can rely on the earlier two
             // being complete.
             RuleTypeConstructor.DefineInstance(SymbolNames.DollarCall, env, globals).forceAllSolutions();
+            // The rules apply WithoutMapArrow to no arguments and hand the node (>>without-map) to the
+            // translation of a call's method reference (labels 2246, 2251, 2253), as the method
+            // module's >>not-map: bound to itself, applied it builds that node, as a tag does.
+            env.defineVariable(SymbolNames.WithoutMapArrow, SymbolNames.WithoutMapArrow).forceAllSolutions();
             // The return value is 1 whatever happened above. A failing Define surfaces only as an
             // exception, never through this value.
             return 1;
