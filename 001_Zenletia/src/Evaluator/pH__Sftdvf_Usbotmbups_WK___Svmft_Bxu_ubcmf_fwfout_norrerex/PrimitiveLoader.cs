@@ -65,6 +65,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_n
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols.ListenersTable, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)new global::PredicatePrimitives(0, env, globals))).forceAllSolutions();
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols.ListenersTable, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)new global::PredicatePrimitives(1, env, globals))).forceAllSolutions();
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols.ListenersTable, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)new global::PredicatePrimitives(2, env, globals))).forceAllSolutions();
+			// The listeners table's rules answer an event the target has no counterpart for as the
+			// node (event-missing name) (PatternMatchClosure, RuleClosure, WindowEventRules), which
+			// process-listeners matches to warn of it (JLCA/AwtEventHandling RuleClosure.3): bound to
+			// itself, applied it builds that node, as a tag does.
+			env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols.EventMissing, Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols.EventMissing).forceAllSolutions();
 			// The only exit from the method, so it returns 1 only when every registration above
 			// has finished without throwing. Any failure surfaces as an exception instead of a
 			// different return value.
