@@ -36,16 +36,24 @@ namespace Zenletia.Tests.Program
             finally { Directory.Delete(target, true); }
         }
 
-        /// <summary>Runs entry-point on one file of examples/src/ and answers its translation.</summary>
+        /// <summary>Runs the front end's migrate-project (entry-point on the project) on one file of
+        /// examples/src/ and answers its translation.</summary>
         static string Migrate(string name, Engine engine, string language = "vb7")
+        {
+            string mapsCounter;
+            return Migrate(name, engine, language, out mapsCounter);
+        }
+
+        static string Migrate(string name, Engine engine, string language, out string mapsCounter)
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(target);
             try
             {
                 engine.Eval(File.ReadAllText(Example("host.kbl")));
-                engine.Eval("(entry-point " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"" + name + "\"))");
+                engine.Eval("(migrate-project " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"" + name + "\"))");
                 Assert.Null(engine.GetFatalErrorString());
+                mapsCounter = File.ReadAllText(Path.Combine(target, "maps counter.txt")).Replace("\r", "");
                 return File.ReadAllText(Path.Combine(target, name + ".pl"));
             }
             finally { Directory.Delete(target, true); }
@@ -57,7 +65,8 @@ namespace Zenletia.Tests.Program
             // examples/src/Counter.ast: public final class Counter extends Base implements Shape, with
             // four fields (of a primitive and of a class type, a static one with an initializer, a constant), a
             // constructor and three methods, one with a parameter and a local variable, whose bodies create, cast,
-            // assign, call (on a field and on this), loop, branch and return.
+            // assign, call (on a field and on this), loop, branch and return. The class is final, so its methods
+            // are not Overridable; the parameter step is a reserved word of Visual Basic, renamed with its uses.
             string translated = Migrate("Counter", new Engine());
             Assert.StartsWith("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable) (%extends (%id \"Base\")) (%implements (%id \"Shape\"))", translated);
             Assert.Contains(" (%fields-decl (%private) (%integer) (%field-decl \"count\"))"
@@ -68,10 +77,42 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%= (%id \"list\") (%new (%call (%id \"ArrayList\") (%param))))"
                 + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param)) (%call (%dot (%id \"Me\") \"add\") (%param 2))"
                 + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] []))"
-                + " (%for (%= (%id \"i\") 0) (%true) (%pos++ (%id \"i\")) (%seq (%return)) (%embedded-comments [] [])) (%return)) (%public) (%overridable)", translated);
-            Assert.Contains(" (%method \"add\" (%integer) (%args (%variable (%byval) (%var \"step\") (%integer)))"
-                + " (%seq (%fields-decl (%integer) (%field-decl \"previous\" 1)) (%= (%id \"count\") (%id \"step\")) (%= (%id \"total\") (%dot (%id \"list\") \"length\")) (%return (%id \"previous\"))) (%public) (%overridable)", translated);
-            Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%dot (%id \"Me\") \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%overridable)", translated);
+                + " (%for (%= (%id \"i\") 0) (%true) (%pos++ (%id \"i\")) (%seq (%return)) (%embedded-comments [] [])) (%return)) (%public) (%embedded-comments [])", translated);
+            Assert.Contains(" (%method \"add\" (%integer) (%args (%variable (%byval) (%var \"step_Renamed\") (%integer)))"
+                + " (%seq (%fields-decl (%integer) (%field-decl \"previous\" 1)) (%= (%id \"count\") (%id \"step_Renamed\")) (%= (%id \"total\") (%dot (%id \"list\") \"length\")) (%return (%id \"previous\"))) (%public) (%embedded-comments [])", translated);
+            Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%if (%true) (%seq (%return (%dot (%id \"Me\") \"count\"))) (%seq (%return 0)) (%embedded-comments [] [] []))) (%public) (%embedded-comments [])", translated);
+        }
+
+        [Fact]
+        public void CallsOnLibraryTypesTranslateThroughTheirMaps()
+        {
+            // examples/src/Library.ast imports java.util.Vector, java.util.Hashtable and com.ms.com.Variant, holds a
+            // field of each and calls v.size(), h.clone() and x.getObject(): the front end knows each field's type,
+            // so each call reaches its map, under either language; the imports of the library are dropped.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string counted;
+                string translated = Migrate("Library", new Engine(), language, out counted);
+                Assert.Contains(" (%fields-decl (%private) (%id \"System.Object\") (%field-decl \"x\"))", translated);
+                Assert.Contains(" (%dot (%id \"v\") \"Count\")", translated);
+                Assert.Contains(" (%cast (%id \"Hashtable\") (%call (%dot (%id \"h\") \"Clone\") (%param)))", translated);
+                Assert.Contains(" (%return (%== (%id \"x\") (%id \"v\")))", translated);
+                Assert.DoesNotContain("%import \"", translated.Replace("(%import \"System\")", ""));
+                Assert.Contains("java.util.Vector.size 1\n", counted);
+                Assert.Contains("java.util.Hashtable.clone 1\n", counted);
+                Assert.Contains("com.ms.com.Variant.getObject 1\n", counted);
+            }
+        }
+
+        [Fact]
+        public void AMemberNamedByAReservedWordOfTheTargetIsRenamedWithItsUses()
+        {
+            // Library's field end is a reserved word of Visual Basic, not of C#.
+            string vb = Migrate("Library", new Engine(), "vb7");
+            Assert.Contains(" (%fields-decl (%private) (%integer) (%field-decl \"end_Renamed\"))", vb);
+            Assert.Contains(" (%seq (%= (%id \"end_Renamed\") (%dot (%id \"v\") \"Count\")) (%return (%id \"end_Renamed\")))", vb);
+            string cs = Migrate("Library", new Engine(), "csharp");
+            Assert.Contains(" (%seq (%= (%id \"end\") (%dot (%id \"v\") \"Count\")) (%return (%id \"end\")))", cs);
         }
 
         [Fact]
@@ -93,6 +134,61 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void AClassWithArraysTranslatesItsArrayTypesCreationsAndAccesses()
+        {
+            // examples/src/Grid.ast: public class Grid { private int[] cells; private int totals[];
+            // public Grid(int size) { cells = new int[size]; totals = new int[] {1, 2}; }
+            // public int sum(int[] values) { int[] copy = new int[3]; int[][] table = new int[2][3];
+            // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; } }
+            Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends)"
+                + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
+                + " (%method \"Grid\" (%constructor) (%args (%variable (%var \"size\") (%integer)))"
+                + " (%seq (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2))))"
+                + " (%public) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"sum\" (%integer) (%args (%variable (%var \"values\") (%array (%integer) 1)))"
+                + " (%seq (%fields-decl (%array (%integer) 1) (%field-decl \"copy\" (%new-array (%integer) 3 0)))"
+                + " (%temp-block (%fields-decl (%array (%integer) 2) (%field-decl \"table\" (%new-array (%integer) 2 1)))"
+                + " (%for [(%fields-decl (%integer) (%field-decl \"i\" 0))] (%< (%id \"i\") 2) (%pos++ (%id \"i\"))"
+                + " (%seq (%= (%array-access (%id \"table\") (%id \"i\")) (%new-array (%integer) 3 0))) (%embedded-comments [] [])))"
+                + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
+                + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
+                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                Migrate("Grid", new Engine(), "csharp"));
+            // Under vb7 the types, the initializer form and the accesses translate; a creation with
+            // a size is left to a ReDim that no rule makes yet (the README's "Still missing").
+            string vb7 = Migrate("Grid", new Engine());
+            Assert.Contains(" (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\"))", vb7);
+            Assert.Contains(" (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1)))", vb7);
+            Assert.Contains(" (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))", vb7);
+            Assert.Contains(" (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
+                + " (%return (%array-access (%id \"totals\") 1))", vb7);
+        }
+
+        [Fact]
+        public void ComAndDllDirectivesTranslateForBothLanguages()
+        {
+            // examples/src/ComFoo.ast: a COM class (a wrapper of a COM class, which the rules comment out
+            // with an upgrade note) and its COM method; a registered COM class with a COM method; a COM
+            // struct; a DLL struct with a struct-mapped String field; a native method imported from a DLL
+            // and called from another method.
+            string vb7 = Migrate("ComFoo", new Engine());
+            Assert.StartsWith("[(%unit (%namespace) (%imports (%import \"System.Runtime.InteropServices\"))"
+                + " (%class \"ComFoo\" (%public) (%extends) (%upgrade-todo 1141 \"ComFoo\") (%/* (%com-method 100 \"\") (%method \"getValue\"", vb7);
+            Assert.Contains(" (%temp-block (%com-register \"Sample.ComBar\") (%com-class) (%class \"ComBar\" (%public) (%extends)"
+                + " (%com-method 1 \"PreserveSig\") (%method \"reset\" (%void)", vb7);
+            Assert.Contains(" (%temp-block (%com-struct \"LayoutKind.Sequential\" \"CharSet=CharSet.Auto\" \"8\") (%class \"ComPoint\"", vb7);
+            Assert.Contains(" (%temp-block (%dll-struct \"CharSet:=CharSet.Auto\" \"4\") (%class \"Rect\" (%public) (%extends)"
+                + " (%dll-structmap \"0\" \"UnmanagedType.ByValTStr\" (%= (%id \"SizeConst\") 32) [(%fields-decl (%public) (%id \"String\") (%field-decl \"name\"))])", vb7);
+            Assert.Contains(" (%dll-import \"USER32\" \"CharSet:=CharSet.Auto\" (%= (%id \"EntryPoint\") \"MessageBoxA\") (%= (%id \"SetLastError\") (%true))"
+                + " (%method \"messageBox\" (%integer) (%args (%variable (%byval) (%var \"hwnd\") (%integer)) (%variable (%byval) (%var \"text\") (%id \"String\"))) (%seq) (%public) (%shared) (%native)", vb7);
+            Assert.Contains(" (%method \"show\" (%integer) (%args) (%seq (%return (%call (%id \"messageBox\") (%param 0 \"hi\"))))", vb7);
+            string csharp = Migrate("ComFoo", new Engine(), "csharp");
+            Assert.Contains(" (%temp-block (%dll-struct \"CharSet=CharSet.Auto\" \"4\") (%class \"Rect\"", csharp);
+            Assert.Contains(" (%dll-import \"USER32\" \"CharSet=CharSet.Auto\" (%= (%id \"EntryPoint\") \"MessageBoxA\") (%= (%id \"SetLastError\") (%true))"
+                + " (%method \"messageBox\" (%integer) (%args (%variable (%var \"hwnd\") (%integer)) (%variable (%var \"text\") (%id \"String\"))) (%public) (%static) (%extern)", csharp);
+        }
+
+        [Fact]
         public void FieldInitializersAndInitializerBlocksMoveIntoTheInitBlockTheConstructorCalls()
         {
             // examples/src/Bag.ast: private ArrayList items = new ArrayList(); examples/src/Tally.ast:
@@ -107,6 +203,79 @@ namespace Zenletia.Tests.Program
                 + initBlock + "(%= (%id \"start\") (%call (%id \"compute\") (%param))) (%= (%id \"count\") (%id \"start\")) (%pos++ (%id \"runs\")))", tally);
             Assert.Contains(" (%fields-decl (%private) (%static) (%integer) (%field-decl \"start\")) (%fields-decl (%private) (%static) (%integer) (%field-decl \"runs\"))", tally);
             Assert.Contains(" (%method \"Tally\" () (%args) (%seq (%seq (%= (%id \"runs\") 0))) (%static) (%embedded-comments []))", tally);
+        }
+
+        [Fact]
+        public void TrySwitchLabelledLoopAndDoTranslateForBothLanguages()
+        {
+            // examples/src/Flow.ast: try { a = 1; } catch (Exception e) { return; } finally { a = 2; }
+            // switch (a) { case 1: break; case 2: return; default: a = 0; }
+            // outer: while (a > 0) { if (a == 1) { break outer; } a++; continue outer; }  do { a++; } while (a < 10);
+            string vb = Migrate("Flow", new Engine());
+            Assert.Contains("(%seq (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
+                + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments []))"
+                + " (%switch (%id \"a\") (%seq (%case 1 (%seq-transition (%break)) (%embedded-comments [])) (%case 2 (%seq-transition (%return)) (%embedded-comments []))"
+                + " (%default (%seq-transition (%= (%id \"a\") 0)) (%embedded-comments))) (%embedded-comments [] []))"
+                + " (%temp-block (%while (%> (%id \"a\") 0) (%seq (%if (%== (%id \"a\") 1) (%seq (%break \"outer\")) (%embedded-comments [] [] [])) (%pos++ (%id \"a\"))"
+                + " (%continue \"outer\") (%label \"outer\")) (%embedded-comments [] [])) (%upgrade-todo 1011 \"Label\" \"outer_brk\") (%label \"outer_brk\" (%embedded-comments [])) (%blank-line 1))"
+                + " (%do (%seq (%pos++ (%id \"a\"))) (%< (%id \"a\") 10) (%embedded-comments [] [] [])))", vb);
+            string cs = Migrate("Flow", new Engine(), "csharp");
+            Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [] [] []))", cs);
+            Assert.Contains(" (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments)))", cs);
+            Assert.Contains(" (%continue \"outer\") (%upgrade-todo 1014 \"outer\") (%label \"outer\" (%embedded-comments [])) (%null-statement))", cs);
+        }
+
+        [Fact]
+        public void AnImportAnInterfaceAndAnAnonymousClassTranslate()
+        {
+            // examples/src/Shapes.ast: import java.util.Vector; interface Shape { int SIDES = 4; int area(); }
+            // public class Shapes { private Vector all; public Shape unit() { return new Shape() { public int area() { return 1; } }; } }
+            // The front end calls java.util.Vector an import of the Java library (a system import), which gives no %import.
+            string translated = Migrate("Shapes", new Engine());
+            Assert.StartsWith("[(%unit (%namespace) (%imports)"
+                + " (%temp-block (%structure (%friend) \"Shape_Fields\" (%seq (%fields-decl (%public) (%readonly) (%shared) (%integer) (%field-decl \"SIDES\" 4))))"
+                + " (%interface \"Shape\" (%extends) (%friend) (%seq (%upgrade-todo 1045 \"Shape\" \"Shape_Fields\") (%method \"area\" (%integer) (%args)", translated);
+            Assert.Contains(" (%class \"AnonymousClassShape\" (%public) (%extends) (%implements (%id \"Shape\"))", translated);
+            Assert.Contains(" (%method \"area\" (%integer) (%args) (%seq (%return 1)) (%public) (%overridable)", translated);
+            Assert.Contains(" (%method \"unit\" (%id \"Shape\") (%args) (%seq (%return (%new (%call (%id \"AnonymousClassShape\") (%param (%id \"Me\"))))))", translated);
+        }
+
+        [Fact]
+        public void AJspPageClassWritesItsCodeBehindWithTheMethodItsMarkerMoves()
+        {
+            // examples/src/Page.ast: a ($jsp) class whose method holds the marker comment
+            // "/*jsp@aspxBeginMethod*/ greeting_BODY" and, after it, the block that becomes that method;
+            // then "/*jsp@aspxBegin*/", int hits = 1; visits++; "/*jsp@aspxEnd*/" (the two statements move
+            // to the code-behind) and "/*jsp@aspxAddErrorCode*/" (the page's error handler).
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(target);
+                try
+                {
+                    Engine engine = new Engine();
+                    engine.Eval(File.ReadAllText(Example("host.kbl")));
+                    engine.Eval("(entry-point " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Page\"))");
+                    Assert.Null(engine.GetFatalErrorString());
+                    Assert.Contains("(%class \"Page\" (%public) (%extends) (%fields-decl (%private) (%integer) (%field-decl \"visits\"))"
+                        + " (%method \"show\" (%void) (%args) (%seq (%temp-block) (%temp-block) (%temp-block) (%temp-block) (%temp-block) (%temp-block) (%temp-block) (%return))",
+                        File.ReadAllText(Path.Combine(target, "Page.pl")));
+                    string codeBehind = File.ReadAllText(Path.Combine(target, "Page.pl.cb"));
+                    Assert.StartsWith("(%unit (%namespace \"Sample\") (%imports (%import \"System\")) (%class \"Page\" (%public) (%extends (%id \"System.Web.UI.Page\"))"
+                        + " (%constant-expression \"#region Web Form Designer generated code\")", codeBehind);
+                    Assert.Contains(" (%method \"InitializeComponent\" (%void) (%args) (%embedded-comments) (%seq [(%+= (%dot (%dot (%id \"this\") \"greeting\") \"Body\")"
+                        + " (%new (%call (%dot (%id \"Support\") \"EventHandler\") (%param (%dot (%id \"this\") \"greeting_BODY\")))))"
+                        + " (%+= (%dot (%id \"this\") \"Error\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%id \"this\") \"Page_Error\")))))]) (%private))", codeBehind);
+                    Assert.Contains(" (%call (%id \"InitializeComponent\") (%param)) (%call (%dot (%id \"base\") \"OnInit\") (%param (%id \"e\")))) (%protected) (%override))", codeBehind);
+                    string handlerArgs = " (%args (%variable (%byval) (%var \"sender\") (%id \"object\")) (%variable (%byval) (%var \"e\") (%id \"System.EventArgs\")))";
+                    Assert.EndsWith(" (%constant-expression \"#endregion\") (%blank-line 1)"
+                        + " [(%temp-block) (%fields-decl (%integer) (%field-decl \"hits\" 1)) (%pos++ (%id \"visits\"))]"
+                        + " [(%method \"greeting_BODY\" (%void)" + handlerArgs + " (%embedded-comments) (%seq (%pos++ (%id \"visits\")) (%return)) (%private))"
+                        + " (%method \"Page_Error\" (%void)" + handlerArgs
+                        + " (%embedded-comments) (%seq (%call (%dot (%id \"Server\") \"Execute\") (%param (%id \"ErrorPage\")))) (%private))]))", codeBehind);
+                }
+                finally { Directory.Delete(target, true); }
+            }
         }
 
         [Fact]
