@@ -69,11 +69,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 		}
 
 		/// <summary>
-		/// TransParam: the translated parameters; their rule is not known, so Params pass through.
+		/// TransParam: the translated parameters, the arrow of Params, as label 2255 gives a call
+		/// its parameters; ContinueQuery puts them (through closure 18) in the rebuilt call.
 		/// </summary>
 		public Flowable EvaluateNegation(Environment env, Globals globals)
 		{
-			return env.lookupVariable(SymbolNames.Params);
+			return env.lookupVariable(SymbolNames.Arrow).apply(env.lookupVariable(SymbolNames.Params).cross(Compound.consFunc, Compound.nil), null, globals);
 		}
 
 		/// <summary>
