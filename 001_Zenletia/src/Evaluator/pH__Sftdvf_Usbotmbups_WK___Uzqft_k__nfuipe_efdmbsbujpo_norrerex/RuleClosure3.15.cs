@@ -24,14 +24,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 				return PairFrame.nil.addBinding(new Binding(TranslationSymbols.Tl, (Flowable)exp.car));
 			return KStream.theEmptyStream;
 		}
-		// Branches 1148/1147 of the InsideInterface test.
+		// Branches 1148/1147 of cut-override's InsideInterface test. Outside an interface the mapped
+		// modifiers (NewMapMods) are kept (label 1129) or lose the override marker (label 1130, the
+		// module's pair of labels that no piece creates) as should-cut-override answers, the test the
+		// method pre-process makes of its own modifiers (RuleClosure.4's ForceEmptyRules).
 		public Flowable EvaluateThenBranch(Environment env, Globals globals)
 		{
 			return Compound.nil;
 		}
 		public Flowable EvaluateElseBranch(Environment env, Globals globals)
 		{
-			return Compound.nil;
+			return env.lookupVariable(TranslationSymbols.ShouldCutOverride).apply(Compound.nil, null, globals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(1130, 1129, this, env, globals));
 		}
 		// First clause of EvaluateClauses: fails so the next clause is tried.
 		public Flowable CheckPrimaryFunctor(Sexp exp, Frame cframe, Environment env, Globals globals)
