@@ -279,6 +279,68 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void AFramesListenersBecomeEventHandlersAndTheTextListenerIsWiredToTheControlsEvent()
+        {
+            // examples/src/Win.ast: class Win extends Frame implements ActionListener, TextListener, with
+            // Button b and TextField t, b.addActionListener(this), t.addTextListener(this), actionPerformed
+            // and textValueChanged. Each listener method becomes a .NET handler (sender, EventArgs) through
+            // the AWT special maps; t's registration becomes its TextChanged event wired to the handler
+            // (the listeners table, keyed TextValueChanged, asked for textValueChanged); no map knows
+            // addActionListener, which stays a call with its argument translated.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string me = language == "vb7" ? "Me" : "this";
+                string translated = Migrate("Win", new Engine(), language);
+                Assert.Contains(" (%temp-block (%upgrade-todo 1095 \"Method\" \"java.awt.Button.addActionListener\") (%call (%dot (%id \"b\") \"addActionListener\") (%param (%id \"" + me + "\"))))", translated);
+                Assert.Contains(" (%temp-block (%temp-block) (%+= (%dot (%id \"t\") \"TextChanged\") (%new (%call (%id \"System.EventHandler\") (%param (%dot (%id \"" + me + "\") \"textValueChanged\"))))))", translated);
+                string handler = " (%void) (%args (%variable (%byval) (%var \"event_sender\") (%id \"System.Object\")) (%variable (%byval) (%var \"e\") (%id \"System.EventArgs\")))";
+                Assert.Contains(" (%method \"actionPerformed\"" + handler + " (%seq (%temp-block (%upgrade-todo 1095 \"Method\" \"java.awt.Frame.setTitle\") (%call (%id \"setTitle\") (%param \"clicked\")))) (%public)", translated);
+                Assert.Contains(" (%method \"textValueChanged\"" + handler + " (%seq (%temp-block (%upgrade-todo 1095 \"Method\" \"java.awt.Frame.setTitle\") (%upgrade-todo 1095 \"Method\" \"java.awt.TextComponent.getText\")"
+                    + " (%call (%id \"setTitle\") (%param (%call (%dot (%id \"t\") \"getText\") (%param)))))) (%public)", translated);
+            }
+        }
+
+        [Fact]
+        public void AnAppletStartsAndStopsOnTheFormsEventsAndAnswersItsParameters()
+        {
+            // examples/src/Hello.ast: class Hello extends Applet, whose init reads getParameter("msg"). The
+            // constructor's InitBlock wires Load and Disposed to handlers that call init and start, and stop;
+            // the parameter the code asks for gets a field, a property and a case of getParameter.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string translated = Migrate("Hello", new Engine(), language);
+                Assert.Contains("(%imports (%import \"System\") (%import \"System.Collections\") (%import \"System.ComponentModel\") (%import \"System.Drawing\") (%import \"System.Data\") (%import \"System.Windows.Forms\"))", translated);
+                Assert.Contains(" (%method \"InitBlock\" (%void) (%args) (%seq (%+= (%dot (%this) \"Load\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%this) \"Hello_StartEventHandler\")))))"
+                    + " (%+= (%dot (%this) \"Disposed\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%this) \"Hello_StopEventHandler\")))))) (%private)", translated);
+                string args = " (%args (%variable (%var \"sender\") (%dot (%id \"System\") \"Object\")) (%variable (%var \"e\") (%dot (%id \"System\") \"EventArgs\")))";
+                Assert.Contains(" (%method \"Hello_StartEventHandler\" (%void)" + args + " (%seq (%call (%id \"init\") (%param)) (%call (%id \"start\") (%param))) (%private)", translated);
+                Assert.Contains(" (%method \"Hello_StopEventHandler\" (%void)" + args + " (%seq (%call (%id \"stop\") (%param))) (%private)", translated);
+                Assert.Contains(" (%fields-decl (%private) (%id \"String\") (%field-decl \"msgVar\")) (%property (%public) \"msg\" (%id \"String\") (%args)"
+                    + " (%get-property (%seq (%return (%id \"msgVar\")))) (%set-property (%seq (%= (%id \"msgVar\") (%id \"value\")))))"
+                    + " (%method \"getParameter\" (%id \"String\") (%args (%variable (%var \"paramName\") (%dot (%id \"System\") \"String\")))"
+                    + " (%seq (%switch (%id \"paramName\") (%seq (%case \"msg\" (%seq-transition (%return (%id \"msg\"))) (%embedded-comments []))"
+                    + " (%default (%seq-transition (%return (%null))) (%embedded-comments [])) (%embedded-comments [] [])))) (%public)", translated);
+            }
+        }
+
+        [Fact]
+        public void AServletBecomesAPageWithItsDesignerRegion()
+        {
+            // examples/src/Srv.ast: class Srv extends HttpServlet with doGet. The class is marked for review
+            // (1198) and gets the Web Form designer region: InitializeComponent wiring Load to Page_Load, and
+            // OnInit calling it and the base's OnInit.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string translated = Migrate("Srv", new Engine(), language);
+                Assert.Contains(" (%temp-block (%upgrade-todo 1198) (%class \"Srv\" (%public) (%extends (%id \"HttpServlet\")) (%constant-expression \"#region Web Form Designer generated code\")", translated);
+                Assert.Contains(" (%method \"InitializeComponent\" (%void) (%args) (%seq (%+= (%dot (%id \"this\") \"Load\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%id \"this\") \"Page_Load\")))))) (%private))"
+                    + " (%method \"OnInit\" (%void) (%args (%variable (%byval) (%var \"e\") (%id \"System.EventArgs\"))) (%seq (%// \"\") (%// \"CODEGEN: This call is required by the ASP.NET Web Form Designer.\") (%// \"\")"
+                    + " (%call (%id \"InitializeComponent\") (%param)) (%call (%dot (%id \"base\") \"OnInit\") (%param (%id \"e\")))) (%protected) (%override)) (%constant-expression \"#endregion\")", translated);
+                Assert.Contains(" (%method \"doGet\" (%void)", translated);
+            }
+        }
+
+        [Fact]
         public void AMigrationWithProfilingOnWritesTheProfilersResults()
         {
             string results = Path.Combine(System.Environment.CurrentDirectory, "profiling.txt");
