@@ -113,9 +113,10 @@ namespace Zenletia.Kablok.Runtime.matcher
     {
         /// <summary>Whether exp is of the type: made by that type's constructor or declaring the
         /// type in its own environment (a primitive type form is vj-type and vj-primitive-type), a
-        /// list headed by the type whose arguments that constructor accepts, or an atom or a node
-        /// that a property bound under the type accepts (vj-constant takes a plain number or string,
-        /// vj-names-reference an ($id name) node).</summary>
+        /// list headed by the type whose arguments that constructor accepts, or any value that a
+        /// property bound under the type accepts (vj-constant takes a plain number or string,
+        /// vj-names-reference an ($id name) node, break-statement-trans a translated (%break),
+        /// net-modifier a (%public)).</summary>
         public static bool isType(Sexp type, Sexp exp, Environment env, Globals globals)
         {
             return isType((SymbolAtom)type, exp, env, globals);
@@ -126,15 +127,12 @@ namespace Zenletia.Kablok.Runtime.matcher
             if (exp == null) return false;
             TypedExpression t = exp as TypedExpression;
             if (t != null && (t.constructor.type == type || t.methods != null && t.methods.declaresType(type) || t.getExpression() is Compound && ((Compound)t.getExpression()).car == type)) return true;
-            if (!(exp is Compound))
+            Flowable defs = env.find(type) ?? KStream.theEmptyStream;
+            if (defs is Clauses) defs = ((Clauses)defs).Definitions;
+            for (Flowable s = defs; s != KStream.theEmptyStream; s = s.getTail())
             {
-                Flowable defs = env.find(type) ?? KStream.theEmptyStream;
-                if (defs is Clauses) defs = ((Clauses)defs).Definitions;
-                for (Flowable s = defs; s != KStream.theEmptyStream; s = s.getTail())
-                {
-                    Property p = s.getHead() as Property;
-                    if (p != null && p.smatch(exp, p.env ?? env, globals) != KStream.theEmptyStream) return true;
-                }
+                Property p = s.getHead() as Property;
+                if (p != null && p.smatch(exp, p.env ?? env, globals) != KStream.theEmptyStream) return true;
             }
             Compound c = exp as Compound;
             if (c == null || c == Compound.nil || c.car != type) return false;

@@ -73,7 +73,7 @@ namespace Zenletia.Tests.Program
                 + " (%fields-decl (%private) (%id \"ArrayList\") (%field-decl \"list\"))"
                 + " (%fields-decl (%private) (%shared) (%integer) (%field-decl \"total\" 5))"
                 + " (%fields-decl (%public) (%const) (%integer) (%field-decl \"MAX\" 10))", translated);
-            Assert.Contains(" (%method \"Counter\" (%constructor) (%args) (%seq (%= (%id \"count\") 0)) (%public)", translated);
+            Assert.Contains(" (%method \"Counter\" (%args) (%seq (%= (%id \"count\") 0)) (%public)", translated);
             Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%= (%id \"list\") (%new (%call (%id \"ArrayList\") (%param))))"
                 + " (%= (%id \"count\") (%cast (%integer) (%id \"total\"))) (%call (%dot (%id \"list\") \"clear\") (%param)) (%call (%dot (%id \"Me\") \"add\") (%param 2))"
                 + " (%while (%paren (%true)) (%seq (%pos++ (%id \"count\"))) (%embedded-comments [] []))"
@@ -116,6 +116,88 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void MembersOfOneNameAreRenamedAGetSetPairIsMergedAndASecondMigrationRunsInTheSameEngine()
+        {
+            // examples/src/Base.ast: fields end, Value, value, size and text, methods size(), Next(),
+            // getLabel() and setLabel(String); Child.ast: class Child extends Base, writing end and
+            // calling Next() and size() on a Base. The field size takes the name of the method size()
+            // (search-conflict-names): it is renamed, with its use; names are compared as written, so
+            // Value and value stay; end and Next are reserved words of Visual Basic only. The pair
+            // getLabel/setLabel is one property label with both accessors. Two migrations, one Engine.
+            Engine engine = new Engine();
+            engine.Eval(File.ReadAllText(Example("host.kbl")));
+            string[] vb = MigrateProject(engine, "vb7", "(write-file \"{0}label.txt\" (gethash \"Base.label\" *property-table*))");
+            Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end_Renamed\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
+                + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", vb[0]);
+            Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%return (%id \"size_Renamed_Field\")))", vb[0]);
+            Assert.Contains(" (%method \"Next_Renamed\" (%void) (%args) (%seq (%= (%id \"Value\") (%id \"value\")))", vb[0]);
+            Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next_Renamed\") (%param)) (%= (%id \"end_Renamed\") 1)"
+                + " (%= (%dot (%id \"other\") \"end_Renamed\") (%call (%dot (%id \"other\") \"size\") (%param))))", vb[1]);
+            Assert.Equal("(epair [($public)] \"\" #t #t)", vb[2]);
+            string[] cs = MigrateProject(engine, "csharp", null);
+            Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
+                + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", cs[0]);
+            Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next\") (%param)) (%= (%id \"end\") 1)", cs[1]);
+        }
+
+        [Fact]
+        public void EachKindOfMemberPairIsRenamedAndEachKindOfAccessorRecorded()
+        {
+            // search-conflict-names: a field and a method named as their class, an inner class then a
+            // method of its name, a field then a class, a class then a field, a method then a field;
+            // search-conflict-with-callback: a class whose parent is com.ms.dll.Callback; the property
+            // rules: an is/set pair, a lone getter, an abstract getter, a lone setter, and a getter with a
+            // parameter and one returning void, which are no property.
+            string src = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N")) + "/", target = src + "out/";
+            Directory.CreateDirectory(target);
+            try
+            {
+                string m = "($method-decl ($$modifiers ($public){0}) ({1}) \"{2}\" ($$param-list{3}) ($$throws) ($block ($return)))";
+                string f = "($fields-decl ($$modifiers ($public)) ($integer) ($field-decl \"{0}\" 0))", c = "($class-decl ($$modifiers ($public)) \"{0}\" ($extends{1}) ($$implements) ($block{2}))";
+                Func<string, string, string> unit = (name, body) => "(segment ($unit \"" + name + "\" [] [] ($$imports) " + string.Format(c, name, "", " " + body) + "))";
+                File.WriteAllText(src + "Thing.ast", unit("Thing", string.Format(f, "Thing") + string.Format(m, "", "$void", "Thing", "") + string.Format(c, "Inner", "", "")
+                    + string.Format(m, "", "$void", "Inner", "") + string.Format(f, "Box") + string.Format(c, "Box", "", "") + string.Format(c, "Crate", "", "")
+                    + string.Format(f, "Crate") + string.Format(m, "", "$void", "run", "") + string.Format(f, "run")));
+                File.WriteAllText(src + "Cb.ast", "(segment ($unit \"Cb\" [] [] ($$imports) " + string.Format(c, "Cb", " ($id \"com.ms.dll.Callback\")", "") + "))");
+                File.WriteAllText(src + "Props.ast", unit("Props", string.Format(m, "", "$boolean", "isReady", "") + string.Format(m, "", "$void", "setReady", " ($param ($boolean) \"r\")")
+                    + string.Format(m, "", "$integer", "getCount", "") + string.Format(m, " ($abstract)", "$integer", "getSize", "") + string.Format(m, "", "$void", "setOnly", " ($param ($integer) \"v\")")
+                    + string.Format(m, "", "$integer", "getAt", " ($param ($integer) \"i\")") + string.Format(m, "", "$void", "getNothing", "")));
+                Engine engine = new Engine();
+                engine.Eval(File.ReadAllText(Example("host.kbl")));
+                engine.Eval("(migrate-project csharp \"" + src + "\" \"" + target + "\" \"Sample\" \"\" (list \"Thing\" \"Cb\" \"Props\"))");
+                engine.Eval("(write-file \"" + target + "properties.txt\" (hashtable->segment *property-table*))");
+                Assert.Null(engine.GetFatalErrorString());
+                string thing = File.ReadAllText(target + "Thing.pl");
+                foreach (string part in new[] { "(%field-decl \"Thing_Renamed_Field\")", "(%method \"Thing_Renamed_Method\" (%void)", "(%class \"Inner_Renamed_Class\"",
+                    "(%method \"Inner\" (%void)", "(%field-decl \"Box_Renamed_Field\")", "(%class \"Box\"", "(%class \"Crate\"", "(%field-decl \"Crate_Renamed_Field\")",
+                    "(%method \"run\" (%void)", "(%field-decl \"run_Renamed_Field\")" })
+                    Assert.Contains(part, thing);
+                Assert.Contains("(%class \"Cb_Class\" (%public) (%extends (%id \"com.ms.dll.Callback\"))", File.ReadAllText(target + "Cb.pl"));
+                Assert.Equal("[(\"Props.ready\" (epair [($public)] ($boolean) #t #t)) (\"Props.count\" (epair [($public)] ($integer) #t #f))"
+                    + " (\"Props.size\" (epair [($public)] ($integer) #t #f)) (\"Props.only\" (epair [($public)] ($integer) #f #t)) (\"Props.at\" no_prop) (\"Props.nothing\" no_prop)]",
+                    File.ReadAllText(target + "properties.txt"));
+            }
+            finally { Directory.Delete(src, true); }
+        }
+
+        /// <summary>migrate-project on Base and Child, then the given program text ({0} the target
+        /// folder); answers Base.pl, Child.pl and the label.txt that text may write.</summary>
+        static string[] MigrateProject(Engine engine, string language, string after)
+        {
+            string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(target);
+            try
+            {
+                engine.Eval("(migrate-project " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Base\" \"Child\"))");
+                if (after != null) engine.Eval(string.Format(after, target));
+                Assert.Null(engine.GetFatalErrorString());
+                string label = Path.Combine(target, "label.txt");
+                return new[] { File.ReadAllText(Path.Combine(target, "Base.pl")), File.ReadAllText(Path.Combine(target, "Child.pl")), File.Exists(label) ? File.ReadAllText(label) : null };
+            }
+            finally { Directory.Delete(target, true); }
+        }
+
+        [Fact]
         public void AStaticMethodWithOperatorsTranslatesForCsharp()
         {
             // examples/src/Calc.ast: public static int add(int a, int b) { if (a > 0) return a + b; else return (b + 1); }
@@ -137,14 +219,20 @@ namespace Zenletia.Tests.Program
         public void AClassWithArraysTranslatesItsArrayTypesCreationsAndAccesses()
         {
             // examples/src/Grid.ast: public class Grid { private int[] cells; private int totals[];
+            // private int[] slots = new int[3]; private int[] ones = {1, 1};
             // public Grid(int size) { cells = new int[size]; totals = new int[] {1, 2}; }
             // public int sum(int[] values) { int[] copy = new int[3]; int[][] table = new int[2][3];
-            // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; } }
-            Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends)"
+            // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; }
+            // public String first(String[] names) { return names[0]; } }
+            // The field initializers move into InitBlock, which the constructor calls first; under vb7 an array created with a size is
+            // sized by a ReDim of its reference (the size less one) in place of the assignment.
+            Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends) (%method \"InitBlock\" (%void) (%args)"
+                + " (%seq (%= (%id \"slots\") (%new-array (%integer) 3 0)) (%= (%id \"ones\") (%new-array (%integer) 1 (%{} 1 1)))) (%private) (%embedded-comments []))"
                 + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
-                + " (%method \"Grid\" (%constructor) (%args (%variable (%var \"size\") (%integer)))"
-                + " (%seq (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2))))"
-                + " (%public) (%embedded-comments []) (%embedded-comments []))"
+                + " (%upgrade-todo 1005 \"slots\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"slots\"))"
+                + " (%upgrade-todo 1005 \"ones\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"ones\"))"
+                + " (%method \"Grid\" (%args (%variable (%var \"size\") (%integer)))"
+                + " (%seq (%call (%id \"InitBlock\") (%param)) (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))) (%public) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"sum\" (%integer) (%args (%variable (%var \"values\") (%array (%integer) 1)))"
                 + " (%seq (%fields-decl (%array (%integer) 1) (%field-decl \"copy\" (%new-array (%integer) 3 0)))"
                 + " (%temp-block (%fields-decl (%array (%integer) 2) (%field-decl \"table\" (%new-array (%integer) 2 1)))"
@@ -152,16 +240,29 @@ namespace Zenletia.Tests.Program
                 + " (%seq (%= (%array-access (%id \"table\") (%id \"i\")) (%new-array (%integer) 3 0))) (%embedded-comments [] [])))"
                 + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
                 + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
-                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"first\" (%id \"String\") (%args (%variable (%var \"names\") (%array (%id \"String\") 1))) (%seq"
+                + " (%return (%array-access (%id \"names\") 0))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Grid", new Engine(), "csharp"));
-            // Under vb7 the types, the initializer form and the accesses translate; a creation with
-            // a size is left to a ReDim that no rule makes yet (the README's "Still missing").
-            string vb7 = Migrate("Grid", new Engine());
-            Assert.Contains(" (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\"))", vb7);
-            Assert.Contains(" (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1)))", vb7);
-            Assert.Contains(" (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))", vb7);
-            Assert.Contains(" (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
-                + " (%return (%array-access (%id \"totals\") 1))", vb7);
+            Assert.Equal("[(%unit (%namespace) (%imports) (%class \"Grid\" (%public) (%extends)"
+                + " (%method \"InitBlock\" (%void) (%args)"
+                + " (%seq (%temp-block) (%vb-redim (%id \"slots\") 2) (%= (%id \"ones\") (%new-array (%integer) 1 (%{} 1 1)))) (%private) (%embedded-comments []))"
+                + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
+                + " (%upgrade-todo 1005 \"slots\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"slots\"))"
+                + " (%upgrade-todo 1005 \"ones\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"ones\"))"
+                + " (%method \"Grid\" (%args (%variable (%byval) (%var \"size\") (%integer)))"
+                + " (%seq (%call (%id \"InitBlock\") (%param)) (%temp-block (%temp-block) (%vb-redim (%id \"cells\") (%- (%id \"size\") 1))) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))) (%public) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"sum\" (%integer) (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1))) (%seq"
+                + " (%temp-block (%fields-decl (%array (%integer) 1) (%field-decl \"copy\")) (%vb-redim (%id \"copy\") 2))"
+                + " (%temp-block (%fields-decl (%array (%integer) 2) (%field-decl \"table\")) (%vb-redim (%id \"table\") 1)"
+                + " (%for [(%fields-decl (%integer) (%field-decl \"i\" 0))] (%< (%id \"i\") 2) (%pos++ (%id \"i\"))"
+                + " (%seq (%temp-block (%temp-block) (%vb-redim (%array-access (%id \"table\") (%id \"i\")) 2))) (%embedded-comments [] [])))"
+                + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
+                + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
+                + " (%return (%array-access (%id \"totals\") 1))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"first\" (%id \"String\") (%args (%variable (%byval) (%var \"names\") (%array (%id \"String\") 1))) (%seq"
+                + " (%return (%array-access (%id \"names\") 0))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                Migrate("Grid", new Engine()));
         }
 
         [Fact]
@@ -209,18 +310,19 @@ namespace Zenletia.Tests.Program
         public void TrySwitchLabelledLoopAndDoTranslateForBothLanguages()
         {
             // examples/src/Flow.ast: try { a = 1; } catch (Exception e) { return; } finally { a = 2; }
-            // switch (a) { case 1: break; case 2: return; default: a = 0; }
+            // switch (a) { case 1: break; case 2: return; default: a = 0; break; }
             // outer: while (a > 0) { if (a == 1) { break outer; } a++; continue outer; }  do { a++; } while (a < 10);
             string vb = Migrate("Flow", new Engine());
             Assert.Contains("(%seq (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
                 + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments []))"
                 + " (%switch (%id \"a\") (%seq (%case 1 (%seq-transition (%break)) (%embedded-comments [])) (%case 2 (%seq-transition (%return)) (%embedded-comments []))"
-                + " (%default (%seq-transition (%= (%id \"a\") 0)) (%embedded-comments))) (%embedded-comments [] []))"
+                + " (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments))) (%embedded-comments [] []))"
                 + " (%temp-block (%while (%> (%id \"a\") 0) (%seq (%if (%== (%id \"a\") 1) (%seq (%break \"outer\")) (%embedded-comments [] [] [])) (%pos++ (%id \"a\"))"
                 + " (%continue \"outer\") (%label \"outer\")) (%embedded-comments [] [])) (%upgrade-todo 1011 \"Label\" \"outer_brk\") (%label \"outer_brk\" (%embedded-comments [])) (%blank-line 1))"
                 + " (%do (%seq (%pos++ (%id \"a\"))) (%< (%id \"a\") 10) (%embedded-comments [] [] [])))", vb);
             string cs = Migrate("Flow", new Engine(), "csharp");
             Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [] [] []))", cs);
+            // The default ends in break, so C#'s rule for the last case adds no second one.
             Assert.Contains(" (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments)))", cs);
             Assert.Contains(" (%continue \"outer\") (%upgrade-todo 1014 \"outer\") (%label \"outer\" (%embedded-comments [])) (%null-statement))", cs);
         }
