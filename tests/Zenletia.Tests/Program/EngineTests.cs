@@ -135,6 +135,8 @@ namespace Zenletia.Tests.Program
                 + " (%= (%dot (%id \"other\") \"end_Renamed\") (%call (%dot (%id \"other\") \"size\") (%param))))", vb[1]);
             Assert.Equal("(epair [($public)] \"\" #t #t)", vb[2]);
             string[] cs = MigrateProject(engine, "csharp", null);
+            // C#'s reserved words tell case apart: the class Base is not base.
+            Assert.Contains("(%class \"Base\" (%public)", cs[0]);
             Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
                 + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", cs[0]);
             Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next\") (%param)) (%= (%id \"end\") 1)", cs[1]);
