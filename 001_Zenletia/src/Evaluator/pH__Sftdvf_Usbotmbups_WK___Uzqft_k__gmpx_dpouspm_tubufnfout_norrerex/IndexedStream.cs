@@ -31,8 +31,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 		/// <summary>
 		/// Translates the switch bound in env. It works out the switch type, rewrites the
 		/// statements, and builds the result with the embedded comments added at the end.
+		/// The vb7 switch, which no file held, is this rule with use-gotos-for-cases-vb (its
+		/// thirteen clauses, in the translation rules 2 module, take and give the same
+		/// (%seq cases...), a falling-through case's (%goto-next) made a goto to a label) and
+		/// without TranslateCases, which gives the last case of a C# switch its break: a vb7 case
+		/// ends without one.
 		/// </summary>
-		public Flowable TranslateSwitch(Environment env, Globals globals)
+		public Flowable TranslateSwitch(Environment env, Globals globals, bool vb7 = false)
 		{
 			((Sexp)env.defineVariable(StatementSymbols.SwitchType, env.lookupVariable(StatementSymbols.GetType).apply(env.lookupVariable(StatementSymbols.Expression).cross(Compound.consFunc, Compound.nil),null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(StatementSymbols.PastCurrentSwitchType, env.lookupVariable(StatementSymbols.CurrentSwitchType))).forceAllSolutions();
@@ -41,45 +46,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 			env.setVariable(StatementSymbols.CurrentSwitchType, env.lookupVariable(StatementSymbols.SwitchType)).forceAllSolutions();
 			// The translated cases go to use-gotos-for-cases-cs as one (%seq cases...), the form
 			// its clauses take and TranslateCases reads back.
-			((Sexp)env.defineVariable(StatementSymbols.ResultStats, env.lookupVariable(StatementSymbols.UseGotosForCasesCs).apply(env.lookupVariable(StatementSymbols.PercentSeq).apply(env.lookupVariable(StatementSymbols.ArrowAtom).apply(
+			((Sexp)env.defineVariable(StatementSymbols.ResultStats, env.lookupVariable(vb7 ? StatementSymbols.UseGotosForCasesVb : StatementSymbols.UseGotosForCasesCs).apply(env.lookupVariable(StatementSymbols.PercentSeq).apply(env.lookupVariable(StatementSymbols.ArrowAtom).apply(
 								env.lookupVariable(StatementSymbols.SwitchStatements).cross(Compound.consFunc, Compound.nil),null, globals).cross(Compound.appendFunc, Compound.nil),null, globals).cross(Compound.consFunc, Compound.nil),null, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(StatementSymbols.Result, env.lookupVariable(StatementSymbols.PercentSwitch).apply(
 							env.lookupVariable(StatementSymbols.ArrowAtom).apply(
 								env.lookupVariable(StatementSymbols.Expression).cross(Compound.consFunc, Compound.nil),null,
-								globals).cross(Compound.consFunc, TranslateCases(env, globals).cross(Compound.appendFunc,
+								globals).cross(Compound.consFunc, (vb7 ? env.lookupVariable(StatementSymbols.ResultStats) : TranslateCases(env, globals)).cross(vb7 ? Compound.consFunc : Compound.appendFunc,
 								env.lookupVariable(StatementSymbols.ArrowAtom).apply(
 									env.lookupVariable(StatementSymbols.GetEmbeddedComments).apply(Compound.nil,null, globals).cross(
 										Compound.consFunc, Compound.nil),null, globals).cross(Compound.consFunc,
 										Compound.nil))),null, globals))).forceAllSolutions();
 			// Restores the saved type. This must stay after Result is built and before the return,
 			// or an enclosing switch would see this switch's type.
-			env.setVariable(StatementSymbols.CurrentSwitchType, env.lookupVariable(StatementSymbols.PastCurrentSwitchType)).forceAllSolutions();
-			return env.lookupVariable(StatementSymbols.Result);
-		}
-		/// <summary>
-		/// The vb7 switch, which no file held, written from TranslateSwitch and from what
-		/// use-gotos-for-cases-vb takes: the same switch type kept in *current-switch-type* while
-		/// the cases translate, the translated cases handed to use-gotos-for-cases-vb as one
-		/// (%seq cases...) (its thirteen clauses, in the translation rules 2 module, take and give
-		/// that form, a falling-through case's (%goto-next) made a goto to a label), and the
-		/// result placed as the switch's body. TranslateCases, which gives the last case of a C#
-		/// switch its break, is the csharp rule's alone: a vb7 case ends without one.
-		/// </summary>
-		public Flowable TranslateSwitchVb(Environment env, Globals globals)
-		{
-			((Sexp)env.defineVariable(StatementSymbols.SwitchType, env.lookupVariable(StatementSymbols.GetType).apply(env.lookupVariable(StatementSymbols.Expression).cross(Compound.consFunc, Compound.nil),null, globals))).forceAllSolutions();
-			((Sexp)env.defineVariable(StatementSymbols.PastCurrentSwitchType, env.lookupVariable(StatementSymbols.CurrentSwitchType))).forceAllSolutions();
-			env.setVariable(StatementSymbols.CurrentSwitchType, env.lookupVariable(StatementSymbols.SwitchType)).forceAllSolutions();
-			((Sexp)env.defineVariable(StatementSymbols.ResultStats, env.lookupVariable(StatementSymbols.UseGotosForCasesVb).apply(env.lookupVariable(StatementSymbols.PercentSeq).apply(env.lookupVariable(StatementSymbols.ArrowAtom).apply(
-								env.lookupVariable(StatementSymbols.SwitchStatements).cross(Compound.consFunc, Compound.nil),null, globals).cross(Compound.appendFunc, Compound.nil),null, globals).cross(Compound.consFunc, Compound.nil),null, globals))).forceAllSolutions();
-			((Sexp)env.defineVariable(StatementSymbols.Result, env.lookupVariable(StatementSymbols.PercentSwitch).apply(
-							env.lookupVariable(StatementSymbols.ArrowAtom).apply(
-								env.lookupVariable(StatementSymbols.Expression).cross(Compound.consFunc, Compound.nil),null,
-								globals).cross(Compound.consFunc, env.lookupVariable(StatementSymbols.ResultStats).cross(Compound.consFunc,
-								env.lookupVariable(StatementSymbols.ArrowAtom).apply(
-									env.lookupVariable(StatementSymbols.GetEmbeddedComments).apply(Compound.nil,null, globals).cross(
-										Compound.consFunc, Compound.nil),null, globals).cross(Compound.consFunc,
-										Compound.nil))),null, globals))).forceAllSolutions();
 			env.setVariable(StatementSymbols.CurrentSwitchType, env.lookupVariable(StatementSymbols.PastCurrentSwitchType)).forceAllSolutions();
 			return env.lookupVariable(StatementSymbols.Result);
 		}
@@ -1442,11 +1420,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 				if (expandem!=KStream.theEmptyStream)
 					result=TranslateSwitch(env.adjoin(((Frame) expandem.getHead())), globals);
 				else {
-					// The vb7 trans (TranslateSwitchVb), which no file held; the switch type's loader
+					// The vb7 trans (TranslateSwitch for vb7), which no file held; the switch type's loader
 					// (SegmentPatternType) registers this one closure as the trans.
 					expandem=MatchCSharpArgs(args, StatementSymbols.Vb7, env, globals);
 					if (expandem!=KStream.theEmptyStream)
-						result=TranslateSwitchVb(env.adjoin(((Frame) expandem.getHead())), globals);
+						result=TranslateSwitch(env.adjoin(((Frame) expandem.getHead())), globals, true);
 				}
 				break;
 			case 1:
