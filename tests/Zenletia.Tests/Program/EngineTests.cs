@@ -123,23 +123,34 @@ namespace Zenletia.Tests.Program
             // calling Next() and size() on a Base. The field size takes the name of the method size()
             // (search-conflict-names): it is renamed, with its use; names are compared as written, so
             // Value and value stay; end and Next are reserved words of Visual Basic only. The pair
-            // getLabel/setLabel is one property label with both accessors. Two migrations, one Engine.
+            // getLabel/setLabel is one property label whose accessors are their bodies, setLabel's
+            // parameter read as value (catch-set-get-is-methods, build-property). Two migrations, one Engine.
             Engine engine = new Engine();
             engine.Eval(File.ReadAllText(Example("host.kbl")));
-            string[] vb = MigrateProject(engine, "vb7", "(write-file \"{0}label.txt\" (gethash \"Base.label\" *property-table*))");
+            string[] vb = MigrateProject(engine, "vb7");
             Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end_Renamed\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
                 + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", vb[0]);
             Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%return (%id \"size_Renamed_Field\")))", vb[0]);
             Assert.Contains(" (%method \"Next_Renamed\" (%void) (%args) (%seq (%= (%id \"Value\") (%id \"value\")))", vb[0]);
             Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next_Renamed\") (%param)) (%= (%id \"end_Renamed\") 1)"
                 + " (%= (%dot (%id \"other\") \"end_Renamed\") (%call (%dot (%id \"other\") \"size\") (%param))))", vb[1]);
-            Assert.Equal("(epair [($public)] \"\" #t #t)", vb[2]);
-            string[] cs = MigrateProject(engine, "csharp", null);
+            string property = " (%property ({0}) (%public) \"label\" (%id \"String\") (%args) (%get-property (%seq (%return (%id \"text\"))) (%embedded-comments [] []))"
+                + " (%set-property (%seq (%= (%id \"text\") (%id \"value\"))) (%embedded-comments [] [])))";
+            Assert.Contains("(%class \"Base\" (%public) (%extends)" + string.Format(property, "%overridable") + " (%fields-decl", vb[0]);
+            Assert.DoesNotContain("Label\"", vb[0]);
+            string[] cs = MigrateProject(engine, "csharp");
             // C#'s reserved words tell case apart: the class Base is not base.
             Assert.Contains("(%class \"Base\" (%public)", cs[0]);
             Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
                 + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", cs[0]);
             Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next\") (%param)) (%= (%id \"end\") 1)", cs[1]);
+            // *property-table* keeps an Engine's records, and the second pre-process finds label's
+            // (vb7 accessors) unlike its own: the csharp property comes from an Engine of its own.
+            Engine fresh = new Engine();
+            fresh.Eval(File.ReadAllText(Example("host.kbl")));
+            cs = MigrateProject(fresh, "csharp");
+            Assert.Contains("(%class \"Base\" (%public) (%extends)" + string.Format(property, "%virtual") + " (%fields-decl", cs[0]);
+            Assert.DoesNotContain("Label\"", cs[0]);
         }
 
         [Fact]
@@ -149,7 +160,8 @@ namespace Zenletia.Tests.Program
             // method of its name, a field then a class, a class then a field, a method then a field;
             // search-conflict-with-callback: a class whose parent is com.ms.dll.Callback; the property
             // rules: an is/set pair, a lone getter, an abstract getter, a lone setter, and a getter with a
-            // parameter and one returning void, which are no property.
+            // parameter and one returning void, which are no property; each accessor's translation fills
+            // its slot of the record (an abstract one has no body).
             string src = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N")) + "/", target = src + "out/";
             Directory.CreateDirectory(target);
             try
@@ -175,26 +187,24 @@ namespace Zenletia.Tests.Program
                     "(%method \"run\" (%void)", "(%field-decl \"run_Renamed_Field\")" })
                     Assert.Contains(part, thing);
                 Assert.Contains("(%class \"Cb_Class\" (%public) (%extends (%id \"com.ms.dll.Callback\"))", File.ReadAllText(target + "Cb.pl"));
-                Assert.Equal("[(\"Props.ready\" (epair [($public)] ($boolean) #t #t)) (\"Props.count\" (epair [($public)] ($integer) #t #f))"
-                    + " (\"Props.size\" (epair [($public)] ($integer) #t #f)) (\"Props.only\" (epair [($public)] ($integer) #f #t)) (\"Props.at\" no_prop) (\"Props.nothing\" no_prop)]",
-                    File.ReadAllText(target + "properties.txt"));
+                string body = "[(%seq (%return)) (%embedded-comments [] [])]";
+                Assert.Equal("[(\"Props.ready\" (epair [(%virtual) (%public)] (%boolean) " + body + " " + body + ")) (\"Props.count\" (epair [(%virtual) (%public)] (%integer) " + body + " #f))"
+                    + " (\"Props.size\" (epair [(%public) (%abstract)] (%integer) [(%nothing) (%embedded-comments [] [])] #f)) (\"Props.only\" (epair [(%virtual) (%public)] (%integer) #f " + body + "))"
+                    + " (\"Props.at\" no_prop) (\"Props.nothing\" no_prop)]", File.ReadAllText(target + "properties.txt"));
             }
             finally { Directory.Delete(src, true); }
         }
 
-        /// <summary>migrate-project on Base and Child, then the given program text ({0} the target
-        /// folder); answers Base.pl, Child.pl and the label.txt that text may write.</summary>
-        static string[] MigrateProject(Engine engine, string language, string after)
+        /// <summary>migrate-project on Base and Child; answers Base.pl and Child.pl.</summary>
+        static string[] MigrateProject(Engine engine, string language)
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(target);
             try
             {
                 engine.Eval("(migrate-project " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Base\" \"Child\"))");
-                if (after != null) engine.Eval(string.Format(after, target));
                 Assert.Null(engine.GetFatalErrorString());
-                string label = Path.Combine(target, "label.txt");
-                return new[] { File.ReadAllText(Path.Combine(target, "Base.pl")), File.ReadAllText(Path.Combine(target, "Child.pl")), File.Exists(label) ? File.ReadAllText(label) : null };
+                return new[] { File.ReadAllText(Path.Combine(target, "Base.pl")), File.ReadAllText(Path.Combine(target, "Child.pl")) };
             }
             finally { Directory.Delete(target, true); }
         }
