@@ -20,7 +20,7 @@ namespace Zenletia.Tests.Program
             "find-default-values", "maps-add-pre-stats", "%pos++", "*rename-var-env*", "*awt-change-unit-env*",
             "double-last-name", "use-gotos-for-cases-vb", "*new-var-counters-local*", "$array-access", "m43552",
             "*find-volatiles-env*", "listeners-table", "process-listeners", "add-attribute-to-properties",
-            "apply-applet-declarations", "rename-in-case-params", "z150623", "to-field-decl", "search-conflict-names",
+            "apply-applet-declarations", "rename-in-case-params", "catch-set-get-is-methods", "to-field-decl", "search-conflict-names",
             "translate-params", "*local-renaming-env*", "*awt-special-maps-table*", "smap+modif-method",
             "*code-behind-manager*",
             "compare-segments", "resolve-conflicts", "resolve-access-modifiers-conflicts", "pre-process-object",
