@@ -30,7 +30,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 	/// its rule is that module's closure 1, whose path is not spelled yet.
 	/// filter-property-modifiers and is-property-candidate?, which the method pre-process also calls,
 	/// are the rules of the StreamClosures module (RuntimeInitializer).
-	/// Thin evidence: nothing in the repository shows these functions' own rules.
+	/// Thin evidence: 0 and 3 stand in for the Gvodujpot2 module's closures 4 and 1 (bound by its
+	/// loader under names its holder does not spell yet).
 	/// </summary>
 	public class MethodRulesClosure : ClosureAtom
 	{
