@@ -19,7 +19,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// the method rules (nfuipe_efdmbsbujpo RuleClosure, RuleClosure2, RuleClosure3.7/3.8):
 	/// - the profiling steps (if *is-profiling?* and *is-profiling-get-set?*, start-block /
 	///   finish-block on *profiler* with the head as (format () "~A" ...) prints it, the functor
-	///   joined by string), profiler-result as the other modules' same steps;
+	///   joined by string), as the other modules' same steps;
 	/// - the guard (not (null? *current-class-ref*)) and (is-property-candidate? (string->numbers
 	///   new-name) #t), the method pre-process's own call (RuleClosure2 1098);
 	/// - the record (gethash (string-append *current-class-name* "." (-> *current-method*
@@ -38,11 +38,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// - the modifiers: in an interface, (%new-modifier) and the modifiers less %internal when
 	///   st+get-method-handle finds the member in the parent named by (-> *current-interface*
 	///   interface-extends) = ($extends ($id parent)), else none (the method rules' 1001-1004 and
-	///   EvaluateOrMatch); otherwise the override modifier and the modifiers, %virtual dropped for
-	///   %static or an override, added when neither it, an override nor %private is there, as they
-	///   stand for %abstract, through segment-includes?, segment-minus, segment-flatten and
-	///   empty-segment?; %virtual dropped in a class st+is-final? answers for (RuleClosure3 1140);
-	/// - the getter (property-classification "get" or "is", RuleClosure2's 1074-1076 test) fills
+	///   EvaluateOrMatch, RuleClosure.4); otherwise the override modifier and the modifiers: as
+	///   they stand for %abstract, with %virtual dropped for %static, else %virtual added when
+	///   neither it, an override nor %private is there (segment-includes?, segment-minus,
+	///   segment-flatten, empty-segment?); %virtual dropped in a class st+is-final? answers for
+	///   (RuleClosure3 1140, globals.RuleClosure3.cs);
+	/// - the getter (property-classification "get" or "is", the pre-process's EvaluateBranch) fills
 	///   the record's get slot, a setter its set slot; (puthash key *property-table* record), and
 	///   the key added once to *property-declarations*, which build-property (class-declaration
 	///   functions RuleClosure2) turns into (%property mods name type (%args) (%get-property ...)
