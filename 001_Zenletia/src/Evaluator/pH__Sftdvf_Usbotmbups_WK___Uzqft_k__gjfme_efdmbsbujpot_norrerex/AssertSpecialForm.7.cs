@@ -30,16 +30,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		// the assignment ahead of the post-statements that trans adds.
 		public Flowable CollectCallbacks(Environment env, Globals globals) => MatchInitializerDollarBrace(env, globals);
 		public Flowable IsSegmentInitializer(Environment env, Globals globals) => MatchInitializerNewArray(env, globals);
-		public Flowable TestInitializerForm(Environment env, Globals globals) => MatchInitializerCall(env, globals);
+		// 850 (TestInitializerForm), in the static chain, keeps a $new-array initializer out of
+		// RunAppendRules, whose (-> INIT) is $new-array's trans without a reference: it is left
+		// to TranslateInitializer, which sends (-> VALUE ($id NAME)) (911), and that trans, in the
+		// static scope, moves the assignment and its post-statements into the static blocks
+		// itself and answers (), so the field is declared without it (914). Then-branch 860 of
+		// the static-final test (EvaluateJspDeclaration) is the $call test: a static final field
+		// set by a call is moved as a static one is. The five tests were called by these names
+		// and the five matchers of AssertSpecialForm.5.cs were called by none; the call matcher
+		// stands right after CheckStaticFinalCondition (860's caller) there, and the second
+		// $new-array matcher right before TestHeadMatch, the test 850 goes on to (846).
+		public Flowable TestInitializerForm(Environment env, Globals globals) => MatchInitializerNewArrayExpression(env, globals);
 		public Flowable ComputeTempInsideVisualClass(Environment env, Globals globals) => MatchCurrentClassDecl(env, globals);
-
-		/// <summary>
-		/// Then-branch 860 of the static-final test, a condition for continuation 2; its test is
-		/// not known, so it answers FALSE like its else-branch 859.
-		/// </summary>
-		public Flowable EvaluateJspDeclaration(Environment env, Globals globals)
-		{
-			return Globals.FALSE;
-		}
+		public Flowable EvaluateJspDeclaration(Environment env, Globals globals) => MatchInitializerCall(env, globals);
 	}
 }
