@@ -84,7 +84,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		// the static scope is saved in old-static-scope while RunSecondaryRule's answer holds;
 		// labels 759-764 put the default access in front when no access modifier is given
 		// outside a function (the module's (not *inside-function*) test) and interface;
-		// ResolveQueryGoal applies the static/final rules; closure 12 builds each group of
+		// ResolveQueryGoal applies the static/final rules, each of its clauses setting only the
+		// flag it is about (a static declaration *has-static-modifier*, one without static
+		// *has-final-modifier* from *inside-function*), so the three flags start FALSE for each
+		// declaration, as TranslateFieldDeclaration reads them as facts of the declaration it
+		// translates (ClearFinalAndLogDeclarations resets *has-final-modifier* for the same
+		// reason); closure 12 builds each group of
 		// group-decls. Not placed, for want of their place in the order: EvaluateRuleQuery,
 		// EvaluateLookup, EvaluateAndSetVariable and the final-modifier warnings of
 		// AmbClosureAtom.6.cs; labels 809/810, whose test is nowhere, give temp either way.
@@ -98,6 +103,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 			env.defineVariable(SymbolRegistry.NewFieldDeclsSymbol, env.lookupVariable(SymbolRegistry.MapSegmentSymbol).apply(new AmbClosureAtom(13, env, globals).cross(cons, env.lookupVariable(SymbolRegistry.FieldDeclsSymbol).cross(cons, Compound.nil)), null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolRegistry.OldStaticScopeSymbol, env.lookupVariable(SymbolRegistry.InsideStaticScopeSymbol)).forceAllSolutions();
 			env.setVariable(SymbolRegistry.InsideStaticScopeSymbol, RunSecondaryRule(env, globals)).forceAllSolutions();
+			env.setVariable(SymbolRegistry.HasStaticModifierSymbol, Globals.FALSE).forceAllSolutions();
+			env.setVariable(SymbolRegistry.HasFinalModifierSymbol, Globals.FALSE).forceAllSolutions();
+			env.setVariable(SymbolRegistry.HasStaticFinalModifierSymbol, Globals.FALSE).forceAllSolutions();
 			env.lookupVariable(SymbolRegistry.InsideFunctionSymbol).flatmap(new ifinternalfunction(760, 759, this, env, globals)).flatmap(new ifinternalfunction(762, 761, this, env, globals)).flatmap(new ifinternalfunction(764, 763, this, env, globals)).forceAllSolutions();
 			ResolveQueryGoal(env, globals).forceAllSolutions();
 			env.defineVariable(SymbolRegistry.TempSymbol, env.lookupVariable(SymbolRegistry.MapSegmentSymbol).apply(new AmbClosureAtom(12, env, globals).cross(cons, env.lookupVariable(SymbolRegistry.GroupDeclsSymbol).apply(env.lookupVariable(SymbolRegistry.NewFieldDeclsSymbol).cross(cons, Compound.nil), null, globals).cross(cons, Compound.nil)), null, globals)).forceAllSolutions();
