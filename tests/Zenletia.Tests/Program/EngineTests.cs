@@ -221,18 +221,20 @@ namespace Zenletia.Tests.Program
         public void AClassWithArraysTranslatesItsArrayTypesCreationsAndAccesses()
         {
             // examples/src/Grid.ast: public class Grid { private int[] cells; private int totals[];
-            // private int[] slots = new int[3]; private int[] ones = {1, 1};
+            // private int[] slots = new int[3]; private int[] ones = {1, 1}; private static int[] cache = new int[4];
             // public Grid(int size) { cells = new int[size]; totals = new int[] {1, 2}; }
             // public int sum(int[] values) { int[] copy = new int[3]; int[][] table = new int[2][3];
             // int total = values[0] + copy[1]; table[1][2] = total; cells[0] = table[1][2]; return totals[1]; }
             // public String first(String[] names) { return names[0]; } }
             // The field initializers move into InitBlock, which the constructor calls first; under vb7 an array created with a size is
-            // sized by a ReDim of its reference (the size less one) in place of the assignment.
+            // sized by a ReDim of its reference (the size less one) in place of the assignment. The static field's creation
+            // moves into the static constructor (under vb7 with the note that it moved).
             Assert.Equal("[(%unit (%namespace) (%imports (%import \"System\")) (%class \"Grid\" (%public) (%extends) (%method \"InitBlock\" (%void) (%args)"
                 + " (%seq (%= (%id \"slots\") (%new-array (%integer) 3 0)) (%= (%id \"ones\") (%new-array (%integer) 1 (%{} 1 1)))) (%private) (%embedded-comments []))"
                 + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
                 + " (%upgrade-todo 1005 \"slots\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"slots\"))"
                 + " (%upgrade-todo 1005 \"ones\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"ones\"))"
+                + " (%fields-decl (%private) (%static) (%array (%integer) 1) (%field-decl \"cache\"))"
                 + " (%method \"Grid\" (%args (%variable (%var \"size\") (%integer)))"
                 + " (%seq (%call (%id \"InitBlock\") (%param)) (%= (%id \"cells\") (%new-array (%integer) (%id \"size\") 0)) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))) (%public) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"sum\" (%integer) (%args (%variable (%var \"values\") (%array (%integer) 1)))"
@@ -244,7 +246,8 @@ namespace Zenletia.Tests.Program
                 + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
                 + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"first\" (%id \"String\") (%args (%variable (%var \"names\") (%array (%id \"String\") 1))) (%seq"
-                + " (%return (%array-access (%id \"names\") 0))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                + " (%return (%array-access (%id \"names\") 0))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"Grid\" () (%args) (%seq (%= (%id \"cache\") (%new-array (%integer) 4 0))) (%static) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Grid", new Engine(), "csharp"));
             Assert.Equal("[(%unit (%namespace) (%imports) (%class \"Grid\" (%public) (%extends)"
                 + " (%method \"InitBlock\" (%void) (%args)"
@@ -252,6 +255,7 @@ namespace Zenletia.Tests.Program
                 + " (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"cells\")) (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"totals\"))"
                 + " (%upgrade-todo 1005 \"slots\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"slots\"))"
                 + " (%upgrade-todo 1005 \"ones\" \"method\" \"InitBlock\") (%fields-decl (%private) (%array (%integer) 1) (%field-decl \"ones\"))"
+                + " (%upgrade-todo 1005 \"cache\" \"static method\" \"Grid\") (%fields-decl (%private) (%shared) (%array (%integer) 1) (%field-decl \"cache\"))"
                 + " (%method \"Grid\" (%args (%variable (%byval) (%var \"size\") (%integer)))"
                 + " (%seq (%call (%id \"InitBlock\") (%param)) (%temp-block (%temp-block) (%vb-redim (%id \"cells\") (%- (%id \"size\") 1))) (%= (%id \"totals\") (%new-array (%integer) 1 (%{} 1 2)))) (%public) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"sum\" (%integer) (%args (%variable (%byval) (%var \"values\") (%array (%integer) 1))) (%seq"
@@ -263,7 +267,8 @@ namespace Zenletia.Tests.Program
                 + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
                 + " (%return (%array-access (%id \"totals\") 1))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"first\" (%id \"String\") (%args (%variable (%byval) (%var \"names\") (%array (%id \"String\") 1))) (%seq"
-                + " (%return (%array-access (%id \"names\") 0))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
+                + " (%return (%array-access (%id \"names\") 0))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments []))"
+                + " (%method \"Grid\" () (%args) (%seq (%temp-block) (%vb-redim (%id \"cache\") 3)) (%static) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Grid", new Engine()));
         }
 
@@ -296,6 +301,7 @@ namespace Zenletia.Tests.Program
         {
             // examples/src/Bag.ast: private ArrayList items = new ArrayList(); examples/src/Tally.ast:
             // private static int start = compute(); static { runs = 0; } { count = start; runs++; }
+            // The static field's initializer moves into the static constructor, ahead of the static block.
             string initBlock = " (%method \"InitBlock\" (%void) (%args) (%seq ";
             string bag = Migrate("Bag", new Engine());
             Assert.Contains("(%class \"Bag\" (%public) (%extends) (%method \"Bag\" (%args) (%seq (%call (%id \"InitBlock\") (%param))) (%public))"
@@ -303,9 +309,9 @@ namespace Zenletia.Tests.Program
                 + " (%upgrade-todo 1005 \"items\" \"method\" \"InitBlock\") (%fields-decl (%private) (%id \"ArrayList\") (%field-decl \"items\"))", bag);
             string tally = Migrate("Tally", new Engine(), "csharp");
             Assert.Contains("(%class \"Tally\" (%public) (%extends) (%method \"Tally\" (%args) (%seq (%call (%id \"InitBlock\") (%param))) (%public))"
-                + initBlock + "(%= (%id \"start\") (%call (%id \"compute\") (%param))) (%= (%id \"count\") (%id \"start\")) (%pos++ (%id \"runs\")))", tally);
-            Assert.Contains(" (%fields-decl (%private) (%static) (%integer) (%field-decl \"start\")) (%fields-decl (%private) (%static) (%integer) (%field-decl \"runs\"))", tally);
-            Assert.Contains(" (%method \"Tally\" () (%args) (%seq (%seq (%= (%id \"runs\") 0))) (%static) (%embedded-comments []))", tally);
+                + initBlock + "(%= (%id \"count\") (%id \"start\")) (%pos++ (%id \"runs\")))", tally);
+            Assert.Contains(" (%upgrade-todo 1005 \"start\" \"static method\" \"Tally\") (%fields-decl (%private) (%static) (%integer) (%field-decl \"start\")) (%fields-decl (%private) (%static) (%integer) (%field-decl \"runs\"))", tally);
+            Assert.Contains(" (%method \"Tally\" () (%args) (%seq (%= (%id \"start\") (%call (%id \"compute\") (%param))) (%seq (%= (%id \"runs\") 0))) (%static) (%embedded-comments []))", tally);
         }
 
         [Fact]
