@@ -17,7 +17,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// parent (the method rules' EvaluateOrMatch answers the empty string there; also the
 	/// is-dotnet-non-virtual-method rule's name of a parameter type it cannot name); ValueName and
 	/// ValueRenamedName for a setter's parameter, renamed to value as the method rules' mapped
-	/// property does (RuleClosure3.8).
+	/// property does (RuleClosure3.8). The 19 on the paths of closures 1 and 4 are the 19 left:
+	/// the character codes of "remove" and "add" (Number114, 101, 109, 111, 118; 97, 100), of O,
+	/// n, A and Z (Number79, 110, 65, 90) that closure 1 matches a name's characters with, and
+	/// Number304, the one code left, as the other letter it takes after "On"; AddOnPrefix and
+	/// RemoveOnPrefix, the other accessor's name it asks for; EventHandlerName, the event's type;
+	/// DisposeName, DisposedName and ComponentInterfaceName, the IComponent event's name; MinusOne,
+	/// closure 4's access of no method.
 	/// </summary>
 	public partial class Builtins
 	{
@@ -32,18 +38,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static IntegerAtom m50758 = new IntegerAtom(0);
 		public static StringAtom m50784 = new StringAtom("");
 		public static StringAtom m50808 = new StringAtom("value_Renamed");
-		public static SymbolAtom m50854 = SymbolTable.getSymbol("m50854");
-		public static SymbolAtom m50864 = SymbolTable.getSymbol("m50864");
-		public static SymbolAtom m50866 = SymbolTable.getSymbol("m50866");
-		public static SymbolAtom m50874 = SymbolTable.getSymbol("m50874");
-		public static SymbolAtom m50876 = SymbolTable.getSymbol("m50876");
-		public static SymbolAtom m50878 = SymbolTable.getSymbol("m50878");
-		public static SymbolAtom m50890 = SymbolTable.getSymbol("m50890");
-		public static SymbolAtom m50904 = SymbolTable.getSymbol("m50904");
-		public static SymbolAtom m50908 = SymbolTable.getSymbol("m50908");
-		public static SymbolAtom m50950 = SymbolTable.getSymbol("m50950");
-		public static SymbolAtom m50958 = SymbolTable.getSymbol("m50958");
-		public static SymbolAtom m50996 = SymbolTable.getSymbol("m50996");
+		public static IntegerAtom m50854 = new IntegerAtom(111);
+		public static IntegerAtom m50864 = new IntegerAtom(90);
+		public static IntegerAtom m50866 = new IntegerAtom(65);
+		public static IntegerAtom m50874 = new IntegerAtom(110);
+		public static IntegerAtom m50876 = new IntegerAtom(118);
+		public static IntegerAtom m50878 = new IntegerAtom(114);
+		public static StringAtom m50890 = new StringAtom("addOn");
+		public static StringAtom m50904 = new StringAtom("com.ms.wfc.core.IComponent");
+		public static StringAtom m50908 = new StringAtom("EventHandler");
+		public static IntegerAtom m50950 = new IntegerAtom(97);
+		public static StringAtom m50958 = new StringAtom("removeOn");
+		public static IntegerAtom m50996 = new IntegerAtom(-1);
 		/// <summary>
 		/// Put before a class-typed parameter's name; the primitive type names below carry the same leading
 		/// space, so the parameters read " Type Type" after the method name.
@@ -61,13 +67,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static StringAtom z150757 = new StringAtom("is");
 		public static StringAtom z150759 = new StringAtom("get");
 		public static StringAtom z150809 = new StringAtom("value");
-		public static SymbolAtom z150853 = SymbolTable.getSymbol("z150853");
-		public static SymbolAtom z150867 = SymbolTable.getSymbol("z150867");
-		public static SymbolAtom z150875 = SymbolTable.getSymbol("z150875");
-		public static SymbolAtom z150877 = SymbolTable.getSymbol("z150877");
-		public static SymbolAtom z150901 = SymbolTable.getSymbol("z150901");
-		public static SymbolAtom z150905 = SymbolTable.getSymbol("z150905");
-		public static SymbolAtom z150949 = SymbolTable.getSymbol("z150949");
+		public static IntegerAtom z150853 = new IntegerAtom(79);
+		public static IntegerAtom z150867 = new IntegerAtom(304);
+		public static IntegerAtom z150875 = new IntegerAtom(101);
+		public static IntegerAtom z150877 = new IntegerAtom(109);
+		public static StringAtom z150901 = new StringAtom("Disposed");
+		public static StringAtom z150905 = new StringAtom("Dispose");
+		public static IntegerAtom z150949 = new IntegerAtom(100);
 		/// <summary>
 		/// A primitive parameter's .NET type name, with its leading space, answered for the primitive node
 		/// tested just before it (SymbolCatalog m51074 ... m51056); the same strings as the module's

@@ -10,7 +10,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// get-left-side, %variable, ...), holds; the comment on each gives the role that picks it.
 	/// The loader binds closure 0 under z150623, 1 under z150847 and 4 under z150987; their argument
 	/// patterns are those of the three functions that name list holds and the method rules call
-	/// (method RuleClosure 1026, 1014 and MethodRulesClosure): catch-set-get-is-methods (nine:
+	/// (method RuleClosure 1026, 1014 and RuleClosure2's DefineBindings): catch-set-get-is-methods (nine:
 	/// new-name new-mods type new-params params body override-mod header footer),
 	/// catch-add-remove-methods (seven: new-name params new-mods body override-mod header footer,
 	/// sharing six fields with closure 0) and get-parent-method-handle&amp;modifier (four, the last
@@ -53,6 +53,44 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// which is chosen by the numbering of first use, branches before conditions as in the rest
 	/// of the closure); %nothing (the tag left for a body-less accessor; %args goes to closure 1's
 	/// event form). The locals keep their own names.
+	/// The name list holds 168 names, as many as this holder's fields, each field one name. Of the
+	/// 82 names no field held, the 29 that are no clause's local name are the 29 globals, tags and
+	/// functions closures 1 and 4 read, each spelled by the role its call shows:
+	/// - closure 4, get-parent-method-handle&amp;modifier (old-handle class-handle method-name
+	///   params), which RuleClosure2's DefineBindings calls with 0 and keeps as the parent method:
+	///   the method of that name and params in the class (st+get-method-handle, as closure 1 calls
+	///   it); with none, one not of the user's code (st+is-from-user?) or a private one (its access,
+	///   st+get-access-modifier-id of st+get-type-modifiers as DefineBindings reads the parent's,
+	///   equal to access-private; -1 for none, the method rules' start value) it answers the handle
+	///   it was given, else it asks again of the parent of that method's class, named by
+	///   (-&gt; (st+get-parent (st+get-type-handle (get-left-side (st+get-complete-name h))))
+	///   get-handle), as RelationClosure and the class-declaration functions name a class from a
+	///   member's complete name and st+get-parent answers the class object: the topmost method of
+	///   the user's code that the method overrides;
+	/// - closure 1, catch-add-remove-methods: the name's characters (string-&gt;numbers) matched as
+	///   add or remove, O or o, n, and a letter from A to Z (&gt;= and &lt;=) or the one other code
+	///   the constants hold; the event's name the rest of the letters (string of map-segment
+	///   integer-&gt;char); the class of the other accessor (st+get-event-of-class, the one function
+	///   of the list taking a class handle and a name, as closure 0 asks st+get-property-of-class)
+	///   compared with the class and 0; the modifiers as closure 0's, with %override when the other
+	///   accessor is in a parent; the event (%event mods name (%id "EventHandler") (%args)
+	///   (%add-event ...) (%remove-event ...)): the method's own part its body with the parameter
+	///   renamed to value (change-var-name, rename-if-needed with method-name as RuleClosure3.8
+	///   calls it), %nothing in an interface or when abstract; the other accessor's part empty
+	///   when that accessor is in the class (ins-user-event-decl joins the two) or in an
+	///   interface, (%seq) when it is nowhere, and (%seq (%+= (%dot (-&gt; ($super)) name)
+	///   (%id "value"))) (%-= for remove) when the method overrides or that accessor is in a
+	///   parent; the event's name "Disposed" for "Dispose" in a class that implements
+	///   (st+implements?, st+get-type-handle-complete) com.ms.wfc.core.IComponent; the event put in
+	///   *event-declarations* through ins-user-event-decl (its two arguments as the sibling
+	///   module's fourth clause binds them), which the class rules emit at the class's end.
+	/// Thin evidence: st+get-type-handle for closure 4 and st+get-type-handle-complete for closure 1
+	/// (the two left for the two look-ups, chosen by the same call elsewhere: RelationClosure's
+	/// (st+get-type-handle (get-left-side ...)), Evaluation RuleClosure5's (st+implements? h
+	/// (st+get-type-handle-complete name))); &gt;= and &lt;= (either pairing with 65 and 90 tests
+	/// the same). m50906 is also closure 4's third parameter (a local of the same name). The other
+	/// 53 fields keep their own names: 51 are the clauses' locals (their parameters, matched parts
+	/// and defined values), m51018 and z151035 are read nowhere.
 	/// </summary>
 	public class SymbolCatalog
 	{
@@ -113,20 +151,20 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom m50882 = SymbolTable.getSymbol("m50882");
 		public static SymbolAtom m50888 = SymbolTable.getSymbol("m50888");
 		public static SymbolAtom m50892 = SymbolTable.getSymbol("m50892");
-		public static SymbolAtom m50894 = SymbolTable.getSymbol("m50894");
-		public static SymbolAtom m50898 = SymbolTable.getSymbol("m50898");
-		public static SymbolAtom m50900 = SymbolTable.getSymbol("m50900");
-		public static SymbolAtom m50902 = SymbolTable.getSymbol("m50902");
-		public static SymbolAtom m50906 = SymbolTable.getSymbol("m50906");
-		public static SymbolAtom m50910 = SymbolTable.getSymbol("m50910");
-		public static SymbolAtom m50912 = SymbolTable.getSymbol("m50912");
-		public static SymbolAtom m50914 = SymbolTable.getSymbol("m50914");
+		public static SymbolAtom m50894 = SymbolTable.getSymbol("%override");
+		public static SymbolAtom m50898 = SymbolTable.getSymbol("ins-user-event-decl");
+		public static SymbolAtom m50900 = SymbolTable.getSymbol("rename-if-needed");
+		public static SymbolAtom m50902 = SymbolTable.getSymbol("st+implements?");
+		public static SymbolAtom m50906 = SymbolTable.getSymbol("method-name");
+		public static SymbolAtom m50910 = SymbolTable.getSymbol("%add-event");
+		public static SymbolAtom m50912 = SymbolTable.getSymbol("%+=");
+		public static SymbolAtom m50914 = SymbolTable.getSymbol("$super");
 		public static SymbolAtom m50960 = SymbolTable.getSymbol("m50960");
 		public static SymbolAtom m50992 = SymbolTable.getSymbol("m50992");
-		public static SymbolAtom m50994 = SymbolTable.getSymbol("m50994");
-		public static SymbolAtom m50998 = SymbolTable.getSymbol("m50998");
-		public static SymbolAtom m51000 = SymbolTable.getSymbol("m51000");
-		public static SymbolAtom m51006 = SymbolTable.getSymbol("m51006");
+		public static SymbolAtom m50994 = SymbolTable.getSymbol("st+get-access-modifier-id");
+		public static SymbolAtom m50998 = SymbolTable.getSymbol("st+get-type-handle");
+		public static SymbolAtom m51000 = SymbolTable.getSymbol("st+get-complete-name");
+		public static SymbolAtom m51006 = SymbolTable.getSymbol("st+is-from-user?");
 		// turns the left side (the source class name) into the migrated class name the .NET table knows (class-declaration functions, SpecialFormClosure 4).
 		public static SymbolAtom m51012 = SymbolTable.getSymbol("get-migrated-class-name");
 		// closure 0's second argument, the caller's NewMapName.
@@ -198,38 +236,38 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z150839 = SymbolTable.getSymbol("*property-declarations*");
 		public static SymbolAtom z150841 = SymbolTable.getSymbol("is-property-candidate?");
 		public static SymbolAtom z150843 = SymbolTable.getSymbol("null?");
-		public static SymbolAtom z150847 = SymbolTable.getSymbol("z150847");
+		public static SymbolAtom z150847 = SymbolTable.getSymbol("catch-add-remove-methods");
 		public static SymbolAtom z150851 = SymbolTable.getSymbol("z150851");
-		public static SymbolAtom z150863 = SymbolTable.getSymbol("z150863");
-		public static SymbolAtom z150865 = SymbolTable.getSymbol("z150865");
+		public static SymbolAtom z150863 = SymbolTable.getSymbol("<=");
+		public static SymbolAtom z150865 = SymbolTable.getSymbol(">=");
 		public static SymbolAtom z150873 = SymbolTable.getSymbol("z150873");
 		// applied to (closure 1, the parameters); its result is appended, as the method-declaration rules' (map-segment closure Params) is.
 		public static SymbolAtom z150883 = SymbolTable.getSymbol("map-segment");
-		public static SymbolAtom z150885 = SymbolTable.getSymbol("z150885");
-		public static SymbolAtom z150889 = SymbolTable.getSymbol("z150889");
+		public static SymbolAtom z150885 = SymbolTable.getSymbol("integer->char");
+		public static SymbolAtom z150889 = SymbolTable.getSymbol("st+get-event-of-class");
 		public static SymbolAtom z150891 = SymbolTable.getSymbol("z150891");
 		public static SymbolAtom z150893 = SymbolTable.getSymbol("z150893");
-		public static SymbolAtom z150897 = SymbolTable.getSymbol("z150897");
-		public static SymbolAtom z150899 = SymbolTable.getSymbol("z150899");
-		public static SymbolAtom z150903 = SymbolTable.getSymbol("z150903");
+		public static SymbolAtom z150897 = SymbolTable.getSymbol("*event-declarations*");
+		public static SymbolAtom z150899 = SymbolTable.getSymbol("%event");
+		public static SymbolAtom z150903 = SymbolTable.getSymbol("st+get-type-handle-complete");
 		// a class type in a mapped parameter, e.g. (%id "System.Object") in 003's maps; ClosureDispatchAtom.5 and .cs build (%id <string>) with it.
 		public static SymbolAtom z150907 = SymbolTable.getSymbol("%id");
-		public static SymbolAtom z150909 = SymbolTable.getSymbol("z150909");
-		public static SymbolAtom z150911 = SymbolTable.getSymbol("z150911");
-		public static SymbolAtom z150913 = SymbolTable.getSymbol("z150913");
-		public static SymbolAtom z150917 = SymbolTable.getSymbol("z150917");
+		public static SymbolAtom z150909 = SymbolTable.getSymbol("%args");
+		public static SymbolAtom z150911 = SymbolTable.getSymbol("%seq");
+		public static SymbolAtom z150913 = SymbolTable.getSymbol("%dot");
+		public static SymbolAtom z150917 = SymbolTable.getSymbol("%remove-event");
 		public static SymbolAtom z150957 = SymbolTable.getSymbol("z150957");
 		public static SymbolAtom z150959 = SymbolTable.getSymbol("z150959");
-		public static SymbolAtom z150981 = SymbolTable.getSymbol("z150981");
-		public static SymbolAtom z150987 = SymbolTable.getSymbol("z150987");
+		public static SymbolAtom z150981 = SymbolTable.getSymbol("%-=");
+		public static SymbolAtom z150987 = SymbolTable.getSymbol("get-parent-method-handle&modifier");
 		public static SymbolAtom z150991 = SymbolTable.getSymbol("z150991");
 		public static SymbolAtom z150993 = SymbolTable.getSymbol("z150993");
-		public static SymbolAtom z150995 = SymbolTable.getSymbol("z150995");
-		public static SymbolAtom z150997 = SymbolTable.getSymbol("z150997");
+		public static SymbolAtom z150995 = SymbolTable.getSymbol("st+get-type-modifiers");
+		public static SymbolAtom z150997 = SymbolTable.getSymbol("st+get-parent");
 		// applied to the method's complete name before "." and the method name, as RuleClosure2's (get-left-side (st+get-complete-name handle)) "." name.
 		public static SymbolAtom z150999 = SymbolTable.getSymbol("get-left-side");
 		public static SymbolAtom z151001 = SymbolTable.getSymbol("z151001");
-		public static SymbolAtom z151005 = SymbolTable.getSymbol("z151005");
+		public static SymbolAtom z151005 = SymbolTable.getSymbol("access-private");
 		// its one caller (method declaration RuleClosure2.ProcessSequence) passes four arguments as this closure binds them and records the method as non-virtual when it answers true.
 		public static SymbolAtom z151009 = SymbolTable.getSymbol("is-dotnet-non-virtual-method");
 		// the name string closure 0 builds and hands to IsVirtualMethod/IsVirtualProperty.

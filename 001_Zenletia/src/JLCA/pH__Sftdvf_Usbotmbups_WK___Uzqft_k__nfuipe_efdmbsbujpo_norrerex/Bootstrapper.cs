@@ -48,10 +48,6 @@ namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_n
 			env.defineVariable(TranslationSymbols.NewModsArrow, TranslationSymbols.NewModsArrow).forceAllSolutions();
 			env.defineVariable(TranslationSymbols.NewParamsArrow, TranslationSymbols.NewParamsArrow).forceAllSolutions();
 			env.defineVariable(TranslationSymbols.NewDecl, TranslationSymbols.NewDecl).forceAllSolutions();
-			// The parent-method search the method pre-process calls, and the event catch of the method
-			// translation (MethodRulesClosure); the accessor catch is the Gvodujpot2 module's closure.
-			env.defineVariable(TranslationSymbols.GetParentMethodHandleAndModifier, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.MethodRulesClosure(0, env, globals)).forceAllSolutions();
-			env.defineVariable(TranslationSymbols.CatchAddRemoveMethods, new Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_norrerex.MethodRulesClosure(3, env, globals)).forceAllSolutions();
 			return 1;
 		}
 		
