@@ -195,6 +195,24 @@ namespace Zenletia.Tests.Program
             finally { Directory.Delete(src, true); }
         }
 
+        [Fact]
+        public void AnAddOnAndARemoveOnMethodBecomeTheAccessorsOfAnEvent()
+        {
+            // examples/src/Ticker.ast: addOnTick(EventHandler h) and removeOnTick(EventHandler h), caught by
+            // catch-add-remove-methods as the add and remove accessors of the event Tick, their parameter read as
+            // value; removeOnly, whose letter after "On" is not a capital, stays a method.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string translated = Migrate("Ticker", new Engine(), language);
+                string nothing = language == "vb7" ? "(%nothing)" : "(%null)";
+                Assert.Contains(" (%event (" + (language == "vb7" ? "%overridable" : "%virtual") + ") (%public) \"Tick\" (%id \"EventHandler\") (%args)"
+                    + " (%add-event (%seq (%= (%id \"handler\") (%id \"value\"))) (%embedded-comments [] []))", translated);
+                Assert.Contains(" (%remove-event (%seq (%= (%id \"handler\") " + nothing + ")) (%embedded-comments [] []))", translated);
+                Assert.Contains(" (%method \"removeOnly\" (%void) (%args) (%seq (%= (%id \"handler\") " + nothing + "))", translated);
+                Assert.DoesNotContain("OnTick", translated);
+            }
+        }
+
         /// <summary>migrate-project on Base and Child; answers Base.pl and Child.pl.</summary>
         static string[] MigrateProject(Engine engine, string language)
         {
