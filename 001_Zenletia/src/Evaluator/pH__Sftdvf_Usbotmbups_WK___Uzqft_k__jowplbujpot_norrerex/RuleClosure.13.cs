@@ -2,12 +2,15 @@ using Zenletia.Kablok.Runtime.evaluator;
 using Zenletia.Kablok.Runtime.evaluator.environments;
 using Environment = Zenletia.Kablok.Runtime.evaluator.environments.Environment;
 using Zenletia.Kablok.Runtime.evaluator.streams;
+using Zenletia.Kablok.Runtime.exceptions;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
 using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
+using Zenletia.Kablok.Runtime.utils;
 namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_norrerex
 {
+	using SexpConstants = Zenletia.Evaluator.Invocations.SexpConstants;
 	/// <summary>
 	/// Entry points of RuleClosure that the other pieces call under the names below; most are the
 	/// pieces' own methods under their descriptive names.
@@ -39,7 +42,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 		// Then-branch 2266 of the parameter test: the parameter cast.
 		public Flowable EvaluateQuery(Environment env, Globals globals) => EvaluateParamCast(env, globals);
 
-		// Closure 10 is created nowhere; it answers like its twin closure 9.
+		// Closure 10, created by ApplyOutputForm, answers like its twin closure 9 (z120335's).
 		public Flowable BindListArguments(Compound exp, Environment env, Globals globals) => BindSoleElement(exp, env, globals);
 		public Flowable EvaluateListArguments(Environment env, Globals globals) => ApplyToList(env, globals);
 
@@ -104,40 +107,66 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 			return Compound.nil;
 		}
 
-		// Patterns of ExecuteQueryChain and EvaluateRuleDefinition whose forms are not known:
-		// they fail so that the next clause is tried.
-		public Flowable MatchEquations(Sexp exp, Frame cframe, Environment env, Globals globals)
-		{
-			return KStream.theEmptyStream;
-		}
-		public Flowable MatchInitialization(Sexp exp, Frame cframe, Environment env, Globals globals)
-		{
-			return KStream.theEmptyStream;
-		}
-		public Flowable MatchOutputForm(Sexp exp, Frame cframe, Environment env, Globals globals)
-		{
-			return KStream.theEmptyStream;
-		}
-		public Flowable ApplyOutputForm(Environment env, Globals globals)
-		{
-			return Globals.FALSE;
-		}
+		// The patterns of EvaluateRuleDefinition and ExecuteQueryChain are the pieces' matchers that
+		// nothing else calls, in the order of their continuation and if labels. MatchEquations:
+		// EvaluateCompound2 (labels 0-3, if 2171/2172, ahead of ProcessAssertions' 2173), which
+		// alone binds the-method-name that ProcessAssertions and ExecuteQueryChain read.
+		public Flowable MatchEquations(Sexp exp, Frame cframe, Environment env, Globals globals) => MatchCheckedExpression(exp, cframe, env, globals);
+		// Chain clause 1, "set" and a capital (Match: labels 4-8, if 2177/2178); its label-14 test
+		// is the property-table test Evaluate (labels 9-12, if 2179-2186, closure 7), ahead of its
+		// body InitializeRules (if 2187-2194, closure 8).
+		public Flowable MatchInitialization(Sexp exp, Frame cframe, Environment env, Globals globals) => Match(exp, cframe, env, globals);
+		public Flowable z120279(Environment env, Globals globals) => Evaluate(env, globals);
+		// Chain clause 2, "get" and a capital (MatchLetterSegment: labels 15-19, if 2195/2196).
+		public Flowable MatchOutputForm(Sexp exp, Frame cframe, Environment env, Globals globals) => MatchLetterSegment(exp, cframe, env, globals);
 
-		// Guards of labels 14 and 25: they keep the frame.
-		public Flowable z120279(Environment env, Globals globals)
-		{
-			return Globals.TRUE;
-		}
+		/// <summary>
+		/// Label 25's test of the "get" clause, in no file: written as Evaluate, the "set" clause's
+		/// test, and ExecuteQuery, the "is" clause's, with the pieces only it can own: closure 9
+		/// (created nowhere else), labels 20-23 and if 2197-2204, the ifmethod's copies of
+		/// 2179-2186. True when the method is ActiveX or *property-table* holds the property.
+		/// </summary>
 		public Flowable z120335(Environment env, Globals globals)
 		{
-			return Globals.TRUE;
+			env.defineVariable(SymbolNames.TempName, env.lookupVariable(SymbolNames.StringName).apply(env.lookupVariable(SymbolNames.MapSegment).apply(new RuleClosure(9, env, globals).cross(Compound.consFunc, env.lookupVariable(SymbolNames.Segment).apply(env.lookupVariable(SymbolNames.FirstLetter).cross(Compound.consFunc, env.lookupVariable(SymbolNames.RestLetters).cross(Compound.appendFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.appendFunc, Compound.nil), null, globals)).forceAllSolutions();
+			env.defineVariable(SymbolNames.PropLeftSide, env.lookupVariable(SymbolNames.GetLeftSide).apply(MUtils.theexecuting(new Compound(SymbolNames.GetCompleteName, Compound.nil), env.lookupVariable(SymbolNames.MethodRef)).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals)).forceAllSolutions();
+			env.lookupVariable(SymbolNames.NullCheck).apply(env.lookupVariable(SymbolNames.CurrentClassRef).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(2198, 2197, this, env, globals)).flatmap(new ifinternalfunction(2200, 2199, this, env, globals)).flatmap(new ifinternalfunction(2202, 2201, this, env, globals)).forceAllSolutions();
+			env.defineVariable(SymbolNames.HashResult, env.lookupVariable(SymbolNames.GetHash).apply(env.lookupVariable(SymbolNames.StringAppend).apply(env.lookupVariable(SymbolNames.PropLeftSide).cross(Compound.consFunc, SexpConstants.DotSeparator.cross(Compound.consFunc, env.lookupVariable(SymbolNames.TempName).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolNames.PropertyTable).cross(Compound.consFunc, Compound.nil)), null, globals)).forceAllSolutions();
+			return env.lookupVariable(SymbolNames.StIsActivex).apply(MUtils.theexecuting(new Compound(SymbolNames.GetHandle, Compound.nil), env.lookupVariable(SymbolNames.MethodRef)).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new GenericInternalFunction(this, 23, new object[] { env, globals }));
 		}
 
-		// Condition reductions of labels 20 to 23, as ReduceConstant (label 15).
+		// Condition reductions of labels 20 to 23, z120335's, as 9 to 12 are Evaluate's: 20 and 22
+		// keep the constant (TestCondition), 21 is CheckNullCondition, 23 CheckHashCondition.
 		public Flowable m20334(Sexp arg, Environment env, Globals globals) => ReduceConstant(arg, env, globals);
-		public Flowable z120333(Sexp arg, Environment env, Globals globals) => ReduceConstant(arg, env, globals);
 		public Flowable m20332(Sexp arg, Environment env, Globals globals) => ReduceConstant(arg, env, globals);
-		public Flowable z120331(Sexp arg, Environment env, Globals globals) => ReduceConstant(arg, env, globals);
+		public Flowable z120333(Sexp arg, Environment env, Globals globals)
+		{
+			if (arg.symbolicP())
+				throw new UnknownErrorException("Condition not reducible to constant");
+			if (arg == Globals.FALSE)
+				return env.lookupVariable(SymbolNames.NullCheck).apply(env.lookupVariable(SymbolNames.HashResult).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new GenericInternalFunction(this, 20, new object[] { env, globals }));
+			return arg;
+		}
+		public Flowable z120331(Sexp arg, Environment env, Globals globals)
+		{
+			if (arg.symbolicP())
+				throw new UnknownErrorException("Condition not reducible to constant");
+			if (arg == Globals.FALSE)
+				return env.lookupVariable(SymbolNames.EqualCheck).apply(env.lookupVariable(SymbolNames.HashResult).cross(Compound.consFunc, SymbolNames.NoProp.cross(Compound.consFunc, Compound.nil)), null, globals).flatmap(new GenericInternalFunction(this, 21, new object[] { env, globals })).flatmap(new ifinternalfunction(2204, 2203, this, env, globals)).flatmap(new GenericInternalFunction(this, 22, new object[] { env, globals }));
+			return arg;
+		}
+
+		/// <summary>
+		/// Body of the "get" clause, in no file: written as InitializeRules, the "set" clause's body,
+		/// less its assignment: TempPropName from closure 10 (created nowhere else), then if
+		/// 2206/2205 on st+is-activex, as InitializeRules' 2188/2187; 2205 renames MethodRef to
+		/// TempPropName, as 2187 does.
+		/// </summary>
+		public Flowable ApplyOutputForm(Environment env, Globals globals)
+		{
+			env.defineVariable(SymbolNames.TempPropName, env.lookupVariable(SymbolNames.StringName).apply(env.lookupVariable(SymbolNames.MapSegment).apply(new RuleClosure(10, env, globals).cross(Compound.consFunc, env.lookupVariable(SymbolNames.Segment).apply(env.lookupVariable(SymbolNames.FirstLetter).cross(Compound.consFunc, env.lookupVariable(SymbolNames.RestLetters).cross(Compound.appendFunc, Compound.nil)), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.appendFunc, Compound.nil), null, globals)).forceAllSolutions();
+			return env.lookupVariable(SymbolNames.StIsActivex).apply(MUtils.theexecuting(new Compound(SymbolNames.GetHandle, Compound.nil), env.lookupVariable(SymbolNames.MethodRef)).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(2206, 2205, this, env, globals));
+		}
 
 		// Continuations 60 and 62 (tail of a segment pattern) and 61 (next split): the tail must
 		// be empty, and no further split is offered.
