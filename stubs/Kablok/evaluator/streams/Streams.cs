@@ -59,8 +59,9 @@ namespace Zenletia.Kablok.Runtime.evaluator.streams
                 Flowable r = f.applyTo(s.getHead());
                 if (r == null) r = theEmptyStream;
                 Flowable rest = s.getTail();
+                // The last element's result stands alone, as a single expression's does.
                 if (r != theEmptyStream)
-                    return Append(r, () => rest.flatmap(f));
+                    return rest == theEmptyStream ? Force(r) : Append(r, () => rest.flatmap(f));
                 s = rest;
             }
             return theEmptyStream;
