@@ -120,11 +120,13 @@ namespace Zenletia.Tests.Program
         {
             // examples/src/Base.ast: fields end, Value, value, size and text, methods size(), Next(),
             // getLabel() and setLabel(String); Child.ast: class Child extends Base, writing end and
-            // calling Next() and size() on a Base. The field size takes the name of the method size()
-            // (search-conflict-names): it is renamed, with its use; names are compared as written, so
-            // Value and value stay; end and Next are reserved words of Visual Basic only. The pair
-            // getLabel/setLabel is one property label whose accessors are their bodies, setLabel's
-            // parameter read as value (catch-set-get-is-methods, build-property). Two migrations, one Engine.
+            // calling Next(), size(), setLabel("x") and getLabel() on a Base. The field size takes the
+            // name of the method size() (search-conflict-names): it is renamed, with its use; names are
+            // compared as written, so Value and value stay; end and Next are reserved words of Visual
+            // Basic only. The pair getLabel/setLabel is one property label whose accessors are their
+            // bodies, setLabel's parameter read as value (catch-set-get-is-methods, build-property);
+            // the calls of the accessors are uses of the property, named from the call as the
+            // invocation rules build it (an assignment to it, a read of it). Two migrations, one Engine.
             Engine engine = new Engine();
             engine.Eval(File.ReadAllText(Example("host.kbl")));
             string[] vb = MigrateProject(engine, "vb7");
@@ -133,7 +135,9 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%return (%id \"size_Renamed_Field\")))", vb[0]);
             Assert.Contains(" (%method \"Next_Renamed\" (%void) (%args) (%seq (%= (%id \"Value\") (%id \"value\")))", vb[0]);
             Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next_Renamed\") (%param)) (%= (%id \"end_Renamed\") 1)"
-                + " (%= (%dot (%id \"other\") \"end_Renamed\") (%call (%dot (%id \"other\") \"size\") (%param))))", vb[1]);
+                + " (%= (%dot (%id \"other\") \"end_Renamed\") (%call (%dot (%id \"other\") \"size\") (%param)))", vb[1]);
+            string uses = " (%= (%dot (%id \"other\") \"Label\") \"x\") (%fields-decl (%id \"String\") (%field-decl \"s\" (%dot (%id \"other\") \"Label\"))))";
+            Assert.Contains(uses, vb[1]);
             string property = " (%property ({0}) (%public) \"label\" (%id \"String\") (%args) (%get-property (%seq (%return (%id \"text\"))) (%embedded-comments [] []))"
                 + " (%set-property (%seq (%= (%id \"text\") (%id \"value\"))) (%embedded-comments [] [])))";
             Assert.Contains("(%class \"Base\" (%public) (%extends)" + string.Format(property, "%overridable") + " (%fields-decl", vb[0]);
@@ -151,6 +155,7 @@ namespace Zenletia.Tests.Program
             cs = MigrateProject(fresh, "csharp");
             Assert.Contains("(%class \"Base\" (%public) (%extends)" + string.Format(property, "%virtual") + " (%fields-decl", cs[0]);
             Assert.DoesNotContain("Label\"", cs[0]);
+            Assert.Contains(uses, cs[1]);
         }
 
         [Fact]
@@ -191,6 +196,32 @@ namespace Zenletia.Tests.Program
                 Assert.Equal("[(\"Props.ready\" (epair [(%virtual) (%public)] (%boolean) " + body + " " + body + ")) (\"Props.count\" (epair [(%virtual) (%public)] (%integer) " + body + " #f))"
                     + " (\"Props.size\" (epair [(%public) (%abstract)] (%integer) [(%nothing) (%embedded-comments [] [])] #f)) (\"Props.only\" (epair [(%virtual) (%public)] (%integer) #f " + body + "))"
                     + " (\"Props.at\" no_prop) (\"Props.nothing\" no_prop)]", File.ReadAllText(target + "properties.txt"));
+            }
+            finally { Directory.Delete(src, true); }
+        }
+
+        [Fact]
+        public void ACallOfAnAccessorIsAPropertyUseOnlyWhereThePropertyTableHoldsTheProperty()
+        {
+            // The invocation rules' get, set and is clauses: a call of an accessor of a recorded
+            // property is its use (the set clause an assignment); getAt(int) and setMany(int, int)
+            // are recorded as no_prop, so their calls stay calls (the property-table tests).
+            string src = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N")) + "/", target = src + "out/";
+            Directory.CreateDirectory(target);
+            try
+            {
+                string m = "($method-decl ($$modifiers ($public)) ({0}) \"{1}\" ($$param-list{2}) ($$throws) ($block ($return{3})))";
+                File.WriteAllText(src + "Acc.ast", "(segment ($unit \"Acc\" [] [] ($$imports) ($class-decl ($$modifiers ($public)) \"Acc\" ($extends) ($$implements) ($block"
+                    + string.Format(m, "$integer", "getCount", "", " 0") + string.Format(m, "$void", "setCount", " ($param ($integer) \"c\")", "") + string.Format(m, "$boolean", "isReady", "", " #t")
+                    + string.Format(m, "$integer", "getAt", " ($param ($integer) \"i\")", " 0") + string.Format(m, "$void", "setMany", " ($param ($integer) \"a\") ($param ($integer) \"b\")", "")
+                    + "($method-decl ($$modifiers ($public)) ($void) \"run\" ($$param-list) ($$throws) ($block ($call ($id \"setCount\") ($call ($id \"getCount\")))"
+                    + " ($if ($call ($id \"isReady\")) ($block ($return))) ($call ($id \"getAt\") 1) ($call ($id \"setMany\") 1 2)))))))");
+                Engine engine = new Engine();
+                engine.Eval(File.ReadAllText(Example("host.kbl")));
+                engine.Eval("(migrate-project csharp \"" + src + "\" \"" + target + "\" \"Sample\" \"\" (list \"Acc\"))");
+                Assert.Null(engine.GetFatalErrorString());
+                Assert.Contains("(%seq (%= (%id \"Count\") (%id \"Count\")) (%if (%id \"Ready\") (%seq (%return)) (%embedded-comments [] [] []))"
+                    + " (%call (%id \"getAt\") (%param 1)) (%call (%id \"setMany\") (%param 1 2)))", File.ReadAllText(target + "Acc.pl"));
             }
             finally { Directory.Delete(src, true); }
         }
