@@ -95,7 +95,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 			return cframe.addBinding(new Binding(SymbolNames.Rest, new SegmentAtom(args.cdr.cdr, Compound.nil)));
 		}
 
-		// Else-branch 2206 of the property rename: MethodRef as it stands.
+		// Then-branch 2206 of the get clause's ActiveX test (ApplyOutputForm), where the set clause
+		// has RunRules (2188); no file shows its form: MethodRef as it stands.
 		public Flowable EvaluateRename(Environment env, Globals globals)
 		{
 			return env.lookupVariable(SymbolNames.MethodRef);
