@@ -9,6 +9,7 @@ using Zenletia.Kablok.Runtime.utils;
 using static Zenletia.Kablok.Runtime.evaluator.Globals;
 using static Zenletia.Kablok.Runtime.matcher.MUtils;
 using SymbolTableDotNet = Zenletia.JLCA.SymbolTableDotNet;
+using GlobalVarSymbols = Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrerex.SymbolConstants;
 
 namespace Zenletia.Evaluator
 {
@@ -183,6 +184,13 @@ namespace Zenletia.Evaluator
 					null, globals).cross(Compound.consFunc, Compound.nil),
 				null, globals).forceAllSolutions();
 			env.setVariable(LanguageSymbols.UsingAdoSymbol, FALSE).forceAllSolutions();
+			// The tables a migration fills start empty at each one (the globals' loader makes them
+			// once): what pre-processing records (properties, renamings, method modifiers, maps to
+			// non-virtual methods, AWT special methods, callback renamings, possible default values)
+			// and the maps' hits that entry-point writes.
+			foreach (SymbolAtom table in new[] { GlobalVarSymbols.PropertyTable, GlobalVarSymbols.RenamingTable, GlobalVarSymbols.MethodModifiersTable, GlobalVarSymbols.MapToNonVirtualMethods,
+				GlobalVarSymbols.AwtSpecialMethods, GlobalVarSymbols.CallbackChanged, GlobalVarSymbols.PossibleDefaultValues, GlobalVarSymbols.MapsCounter })
+				env.setVariable(table, env.lookupVariable(GlobalVarSymbols.MakeHash).apply(Compound.nil, null, globals)).forceAllSolutions();
 			env.lookupVariable(LanguageSymbols.EqualSymbol).apply(
 				env.lookupVariable(LanguageSymbols.TargetLanguageSymbol).cross(Compound.consFunc,
 					env.lookupVariable(LanguageSymbols.Vb7Symbol).cross(Compound.consFunc, Compound.nil)),

@@ -126,7 +126,8 @@ namespace Zenletia.Tests.Program
             // Basic only. The pair getLabel/setLabel is one property label whose accessors are their
             // bodies, setLabel's parameter read as value (catch-set-get-is-methods, build-property);
             // the calls of the accessors are uses of the property, named from the call as the
-            // invocation rules build it (an assignment to it, a read of it). Two migrations, one Engine.
+            // invocation rules build it (an assignment to it, a read of it). Three migrations, one
+            // Engine: each starts with the tables the previous one filled empty (init-migration).
             Engine engine = new Engine();
             engine.Eval(File.ReadAllText(Example("host.kbl")));
             string[] vb = MigrateProject(engine, "vb7");
@@ -142,17 +143,13 @@ namespace Zenletia.Tests.Program
                 + " (%set-property (%seq (%= (%id \"text\") (%id \"value\"))) (%embedded-comments [] [])))";
             Assert.Contains("(%class \"Base\" (%public) (%extends)" + string.Format(property, "%overridable") + " (%fields-decl", vb[0]);
             Assert.DoesNotContain("Label\"", vb[0]);
+            Assert.Equal(vb, MigrateProject(engine, "vb7"));
             string[] cs = MigrateProject(engine, "csharp");
             // C#'s reserved words tell case apart: the class Base is not base.
             Assert.Contains("(%class \"Base\" (%public)", cs[0]);
             Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
                 + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", cs[0]);
             Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next\") (%param)) (%= (%id \"end\") 1)", cs[1]);
-            // *property-table* keeps an Engine's records, and the second pre-process finds label's
-            // (vb7 accessors) unlike its own: the csharp property comes from an Engine of its own.
-            Engine fresh = new Engine();
-            fresh.Eval(File.ReadAllText(Example("host.kbl")));
-            cs = MigrateProject(fresh, "csharp");
             Assert.Contains("(%class \"Base\" (%public) (%extends)" + string.Format(property, "%virtual") + " (%fields-decl", cs[0]);
             Assert.DoesNotContain("Label\"", cs[0]);
             Assert.Contains(uses, cs[1]);
