@@ -185,9 +185,9 @@ namespace Zenletia.Evaluator
 				null, globals).forceAllSolutions();
 			env.setVariable(LanguageSymbols.UsingAdoSymbol, FALSE).forceAllSolutions();
 			// The tables a migration fills start empty at each one (the globals' loader makes them
-			// once): what pre-processing records (properties, renamings, method modifiers, maps to
-			// non-virtual methods, AWT special methods, callback renamings, possible default values)
-			// and the maps' hits that entry-point writes.
+			// once): the records the rules keep across its files (properties, renamings, method
+			// modifiers, maps to non-virtual methods, AWT special methods, callback renamings,
+			// possible default values) and the maps' hits that entry-point writes.
 			foreach (SymbolAtom table in new[] { GlobalVarSymbols.PropertyTable, GlobalVarSymbols.RenamingTable, GlobalVarSymbols.MethodModifiersTable, GlobalVarSymbols.MapToNonVirtualMethods,
 				GlobalVarSymbols.AwtSpecialMethods, GlobalVarSymbols.CallbackChanged, GlobalVarSymbols.PossibleDefaultValues, GlobalVarSymbols.MapsCounter })
 				env.setVariable(table, env.lookupVariable(GlobalVarSymbols.MakeHash).apply(Compound.nil, null, globals)).forceAllSolutions();
