@@ -519,7 +519,9 @@ namespace Zenletia.Tests.Program
                 Engine engine = new Engine();
                 engine.Eval("(set! *is-profiling?* #t)");
                 Assert.StartsWith("[(%unit (%namespace) (%imports) (%class \"Counter\" (%public) (%notinheritable)", Migrate("Counter", engine));
-                Assert.StartsWith("Total time: ", File.ReadAllText(results));
+                string text = File.ReadAllText(results);
+                Assert.StartsWith("Total time: ", text);
+                Assert.Contains("\n$class-decl: 1 calls, 0:0:0:", text);
             }
             finally { File.Delete(results); }
         }

@@ -12,12 +12,22 @@ namespace Zenletia.JLCA.Profiling
 	using LanguageSymbols = Zenletia.Evaluator.LanguageSymbols;
 
 	/// <summary>
-	/// The names of this module's loader. ChargeCurrentBlock, which nothing in the program spells,
-	/// is its field's own name; ProfilerType is the profiler's tag in the global variables' holder.
+	/// The names of this module's loader. ChargeCurrentBlock, TotalTime, NameText and the results'
+	/// pattern names (Results to Seconds), which nothing in the program spells, are their fields'
+	/// own names; ProfilerType is the profiler's tag in the global variables' holder.
 	/// </summary>
 	public class ProfilerSymbols
 	{
 		public static SymbolAtom ChargeCurrentBlock = SymbolTable.getSymbol("ChargeCurrentBlock");
+		public static SymbolAtom TotalTime = SymbolTable.getSymbol("TotalTime");
+		public static SymbolAtom NameText = SymbolTable.getSymbol("NameText");
+		public static SymbolAtom Results = SymbolTable.getSymbol("Results");
+		public static SymbolAtom BlockName = SymbolTable.getSymbol("BlockName");
+		public static SymbolAtom Calls = SymbolTable.getSymbol("Calls");
+		public static SymbolAtom Days = SymbolTable.getSymbol("Days");
+		public static SymbolAtom Hours = SymbolTable.getSymbol("Hours");
+		public static SymbolAtom Minutes = SymbolTable.getSymbol("Minutes");
+		public static SymbolAtom Seconds = SymbolTable.getSymbol("Seconds");
 		public static SymbolAtom Profiler = SymbolTable.getSymbol("*profiler*");
 		public static SymbolAtom ProfilerType = SymbolTable.getSymbol(">>profiler");
 		public static SymbolAtom IsProfilingMaps = SymbolTable.getSymbol("*is-profiling-maps?*");
@@ -38,10 +48,14 @@ namespace Zenletia.JLCA.Profiling
 		/// one. z1293 is called with a time alone and with a time, FALSE and (): RuleClosure2 1
 		/// takes the time and calls it again with FALSE and (), which RuleClosure2 2 takes; that
 		/// one charges the time and pops the block stack, so it is what finish-block (setup 3)
-		/// ends in. write-results gives z1343 one list: RuleClosure2 3 is the last one-argument
-		/// clause. Setup 2 charges the time to the open block without closing it. write-results
-		/// calls m316 with no arguments: RuleClosure 0 is the module's one closure that takes none
-		/// (the total time's text); m208 is given a block's record and a time: RuleClosure 2 takes
+		/// ends in. Setup 2 charges the time to the open block without closing it. write-results
+		/// writes the text z1343 makes of m316's results (ProfileResultsClosure 1 and 0, which say
+		/// on what evidence); RuleClosure 0, the module's one closure that takes no arguments,
+		/// gives the total's line under TotalTime, and RuleClosure2 3, which turns its one
+		/// argument into its text, gives a block's name under NameText. m148, to which a
+		/// finish-block given a true second argument adds a (%profile-lookup NAME TIME) (RuleClosure2
+		/// label 6, its one reader, appends to it), starts as the empty segment, as reset starts
+		/// the table and the block stack. m208 is given a block's record and a time: RuleClosure 2 takes
 		/// two and adds them field by field (RuleClosure 3 through map-segment), the time parsed by
 		/// m164, RuleClosure 1, the one-argument clause that splits a time's text into a record.
 		/// *profiler* is the object the drivers send the four messages to (its tag, >>profiler, is
@@ -61,13 +75,16 @@ namespace Zenletia.JLCA.Profiling
 			((Sexp)env.defineVariable(RuleSymbols.z1225, new RuleClosure2(0, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(RuleSymbols.z1293, new RuleClosure2(1, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(RuleSymbols.z1293, new RuleClosure2(2, env, globals))).forceAllSolutions();
-			((Sexp)env.defineVariable(RuleSymbols.z1343, new RuleClosure2(3, env, globals))).forceAllSolutions();
-			((Sexp)env.defineVariable(RuleSymbols.m316, new RuleClosure(0, env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(ProfilerSymbols.NameText, new RuleClosure2(3, env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(ProfilerSymbols.TotalTime, new RuleClosure(0, env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(RuleSymbols.m316, new ProfileResultsClosure(0, env, globals))).forceAllSolutions();
+			((Sexp)env.defineVariable(RuleSymbols.z1343, new ProfileResultsClosure(1, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(RuleSymbols.m164, new RuleClosure(1, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(RuleSymbols.m208, new RuleClosure(2, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(RuleSymbols.m150, new ProfilerClock(0, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(RuleSymbols.m152, new ProfilerClock(1, env, globals))).forceAllSolutions();
 			((Sexp)env.defineVariable(RuleSymbols.m146, new StringAtom("profiling.txt"))).forceAllSolutions();
+			((Sexp)env.defineVariable(RuleSymbols.m148, new SegmentAtom(Compound.nil, Compound.nil))).forceAllSolutions();
 			((Sexp)env.defineVariable(RuleSymbols.z1139, new SegmentAtom(new Compound(new IntegerAtom(1), new Compound(new IntegerAtom(0), new Compound(new IntegerAtom(0), new Compound(new IntegerAtom(0), new Compound(new IntegerAtom(0), Compound.nil))))), Compound.nil))).forceAllSolutions();
 			((Sexp)env.defineVariable(ProfilerSymbols.IsProfilingMaps, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(ProfilerSymbols.IsProfilingGetSet, Globals.FALSE)).forceAllSolutions();
