@@ -24,9 +24,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 	///   at the end of the loop's body, the target of a continue. So 1 is continue references
 	///   alone, 2 break references alone, 3 both: a continue counts 1, a break 2.
 	/// - change-label-name label new-label-name code (ConjunctionClosure.3/.7, Rules'
-	///   ConjunctionClosure): the code with the label of that name, a (%label label ...) statement
-	///   in it, named new-label-name instead; the references the search counted are left as they
-	///   are, since the labels the rules put for them keep the label's own name.
+	///   ConjunctionClosure): the code as it is. Every rule puts the (%label label ...) that the
+	///   references the search counted jump to under the label's own name, and the vb7 continue
+	///   rule (ConjunctionClosure.7) sends the loop with that label already in its body: renaming
+	///   it would leave the continue naming a label that is nowhere. Nothing else shows a name to
+	///   change (the plainest).
 	/// </summary>
 	public class LabelSearch : TypeConstructor
 	{
@@ -84,7 +86,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 				return env.lookupVariable(SymbolCatalog.SearchResult);
 			}
 			if (closureid == 1 && length == 3)
-				return Rename(args.car, args.cdr.car, args.cdr.cdr.car);
+				return args.cdr.cdr.car;
 			if (exp == SymbolCatalog.CallXOperator)
 				return KStream.theEmptyStream;
 			if (exp is SymbolAtom)
@@ -113,25 +115,6 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 			for (; list != Compound.nil; list = list.cdr)
 				found |= References(label, list.car);
 			return found;
-		}
-
-		/// <summary>
-		/// code with each (%label label ...) in it given name as its label.
-		/// </summary>
-		private static Sexp Rename(Sexp label, Sexp name, Sexp code)
-		{
-			if (code is SegmentAtom)
-			{
-				Compound elements = ((SegmentAtom)code).segmentValue();
-				Compound renamed = (Compound)Rename(label, name, elements);
-				return new SegmentAtom(renamed, Compound.nil);
-			}
-			Compound list = code as Compound;
-			if (list == null || list == Compound.nil)
-				return code;
-			if (list.car.equalp(SymbolCatalog.LabelKeyword) && list.cdr != Compound.nil && list.cdr.car.equalp(label))
-				return new Compound(list.car, new Compound(name, list.cdr.cdr));
-			return new Compound(Rename(label, name, list.car), (Compound)Rename(label, name, list.cdr));
 		}
 	}
 }
