@@ -1005,9 +1005,21 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
             return BindOperandHeadRange(exp,exp,cframe,env,globals);
         }
 
+        /// <summary>
+        /// Code3 leaves out the last case's trailing (GotoNext) run, its fall off the switch's end,
+        /// as the rules that move the default behind a last case leave out its GotoN
+        /// (PatternClosure.3, SegmentMatchClosure.2): behind it the moved default would take it.
+        /// </summary>
         public Flowable BindOperandHeadRange(Compound exp, Compound iseg, Frame cframe, Environment env, Globals globals)
         {
-            return cframe.addBinding(new Binding (TranslatorSymbols.Code3,new SegmentAtom(exp,Compound.nil)));
+            Compound end=exp;
+            for (Compound rest=exp; rest!=Compound.nil; rest=rest.cdr)
+            {
+                Sexp gotoNext=WfeHelper.wfeFunctorCheckExpression(rest.car, TranslatorSymbols.GotoNext);
+                if (gotoNext==null || ((Compound)gotoNext).cdr!=Compound.nil)
+                    end=rest.cdr;
+            }
+            return cframe.addBinding(new Binding (TranslatorSymbols.Code3,new SegmentAtom(exp,end)));
         }
 
         public Flowable CheckOperandHeadSexp(Sexp exp, Frame cframe, Environment env, Globals globals)
