@@ -420,6 +420,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 					return BuildMatcherPattern(InternalFunction.addjoinresult, ((Globals) (state[0])));
 				}
 				
+				case 70: 
+				{
+					InternalFunction.addjoinresult = env.adjoin(((Frame) (arg.getHead()))); 
+					return BuildDefaultGotoSegment(InternalFunction.addjoinresult, ((Globals) (state[0])));
+				}
+				
 				default: 
 				{
 					// No matching label; null is returned rather than an empty stream, so a caller

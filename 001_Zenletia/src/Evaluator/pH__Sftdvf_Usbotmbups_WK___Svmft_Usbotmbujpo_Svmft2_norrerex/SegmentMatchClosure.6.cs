@@ -17,7 +17,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 	public partial class SegmentMatchClosure:ClosureAtom
 	{
 		/// <summary>
-		/// Dispatches on closureid to one rule; ids other than 0 to 3 leave op null, skip the
+		/// Dispatches on closureid to one rule; ids other than 0 to 4 leave op null, skip the
 		/// empty-stream branch and return null.
 		/// </summary>
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
@@ -27,6 +27,17 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 			Flowable op = null;
 			switch (this.closureid)
 			{
+				// Closure 4: closure 0's match with the Default in place of the next Case.
+				case 4:  op = MatchSingleElement(args, this.env, globals);
+					if (op != KStream.theEmptyStream)
+					{
+						if (exp != TranslatorSymbols.CallXOperator)
+							ret = BuildDefaultGotoSegment(this.env.adjoin((Frame)op.getHead()), globals);
+						else
+							ret = op.flatmap(new GenericInternalFunction(this, 70, new System.Object[]{globals}));
+					}
+					break;
+					
 				case 3:  op = Match(args, this.env, globals);
 					if (op != KStream.theEmptyStream)
 					{

@@ -173,9 +173,18 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 				return MatchNextCaseValue(exp.car, cframe, env, globals).flatmap(new GenericInternalFunction(this, 7, new object[] { exp.cdr, env, globals }));
 			return KStream.theEmptyStream;
 		}
-		/// <summary>The next Case: its first argument is Val2, then label 6 splits off RestVal.</summary>
+		/// <summary>
+		/// The next Case: its first argument is Val2, then label 6 splits off RestVal. Closure 4
+		/// takes the Default here: (Default (SeqTransition Code2...) EmbeddedComments2...).
+		/// </summary>
 		public Flowable MatchNextCaseValue(Sexp exp, Frame cframe, Environment env, Globals globals)
 		{
+			if (closureid == 4)
+			{
+				if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, TranslatorSymbols.Default)) == null)
+					return KStream.theEmptyStream;
+				return MatchRestValCode2(((Compound)exp).cdr, cframe, env, globals);
+			}
 			if ((exp = WfeHelper.wfeFunctorCheckExpression(exp, TranslatorSymbols.Case)) == null || ((Compound)exp).cdr == Compound.nil)
 				return KStream.theEmptyStream;
 			Compound args = ((Compound)exp).cdr;
@@ -279,6 +288,23 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 		{
 			env.defineVariable(TranslatorSymbols.GenLabel, env.lookupVariable(TranslatorSymbols.GetNewLabel).apply(Compound.nil, null, globals)).forceAllSolutions();
 			return env.lookupVariable(TranslatorSymbols.UseGotosForCasesVb).apply(env.lookupVariable(TranslatorSymbols.Seq).apply(env.lookupVariable(TranslatorSymbols.S1).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.Case).apply(env.lookupVariable(TranslatorSymbols.Val1).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.SeqTransition).apply(env.lookupVariable(TranslatorSymbols.Code1).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.Goto).apply(env.lookupVariable(TranslatorSymbols.CaseLabel).apply(env.lookupVariable(TranslatorSymbols.GenLabel).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.S3).cross(Compound.appendFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.EmbeddedComments1).cross(Compound.appendFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.Blank).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.Case).apply(env.lookupVariable(TranslatorSymbols.Val2).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.RestVal).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.SeqTransition).apply(env.lookupVariable(TranslatorSymbols.PrintWarning).apply(env.lookupVariable(TranslatorSymbols.LogNewCodeGenerated).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.IdsLabelToken).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.GenLabel).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.Label).apply(env.lookupVariable(TranslatorSymbols.GenLabel).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.EmbeddedCommentsToken).apply(env.lookupVariable(TranslatorSymbols.Segment).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.BlankLine).apply(AtomConstants.OneAtom.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.Code2).cross(Compound.appendFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.EmbeddedComments2).cross(Compound.appendFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.S2).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.Case).apply(env.lookupVariable(TranslatorSymbols.Val3).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.SeqTransition).apply(env.lookupVariable(TranslatorSymbols.Code3).cross(Compound.appendFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.EmbeddedComments3).cross(Compound.appendFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.Blank2).cross(Compound.appendFunc, Compound.nil))))))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals);
+		}
+
+		/// <summary>
+		/// Body of closure 4 (apply case 4, label 70), a case falling into the default wherever the
+		/// default stands: (Seq S1... (Case Val1... (SeqTransition Code1... (GotoNext) S3...)
+		/// EmbeddedComments1...) Blank... (Default (SeqTransition Code2...) EmbeddedComments2...) S2...).
+		/// Written for this project: no clause took it. PatternMatchClosure 3 (RunMatchProgram), for
+		/// a default that ends the switch, asks the default to repeat the case's EmbeddedComments,
+		/// which a default's never do (a case's hold one segment per value), and is tried after the
+		/// rules that move a default behind the cases (SyntaxRuleClosure 0, PatternClosure 1-3),
+		/// which leave the case falling into the next one. Loaded after those, this clause places
+		/// the goto first; its tree is RunMatchProgram's with closure 0's S2 after the Default.
+		/// </summary>
+		public Flowable BuildDefaultGotoSegment(Environment env, Globals globals)
+		{
+			env.defineVariable(TranslatorSymbols.GenLabel, env.lookupVariable(TranslatorSymbols.GetNewLabel).apply(Compound.nil, null, globals)).forceAllSolutions();
+			return env.lookupVariable(TranslatorSymbols.UseGotosForCasesVb).apply(env.lookupVariable(TranslatorSymbols.Seq).apply(env.lookupVariable(TranslatorSymbols.S1).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.Case).apply(env.lookupVariable(TranslatorSymbols.Val1).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.SeqTransition).apply(env.lookupVariable(TranslatorSymbols.Code1).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.Goto).apply(env.lookupVariable(TranslatorSymbols.GenLabel).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.BlankLine).apply(AtomConstants.OneAtom.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.S3).cross(Compound.appendFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.EmbeddedComments1).cross(Compound.appendFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.Blank).cross(Compound.appendFunc, env.lookupVariable(TranslatorSymbols.Default).apply(env.lookupVariable(TranslatorSymbols.SeqTransition).apply(env.lookupVariable(TranslatorSymbols.PrintWarning).apply(env.lookupVariable(TranslatorSymbols.LogNewCodeGenerated).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.IdsLabelToken).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.GenLabel).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.Label).apply(env.lookupVariable(TranslatorSymbols.GenLabel).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.EmbeddedCommentsToken).apply(env.lookupVariable(TranslatorSymbols.Segment).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.BlankLine).apply(AtomConstants.OneAtom.cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.Code2).cross(Compound.appendFunc, Compound.nil)))), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.EmbeddedComments2).cross(Compound.appendFunc, Compound.nil)), null, globals).cross(Compound.consFunc, env.lookupVariable(TranslatorSymbols.S2).cross(Compound.appendFunc, Compound.nil))))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals);
 		}
 	}
 }

@@ -77,6 +77,9 @@ public class EnvironmentInitializer: FileBase
         env.defineVariable(TranslatorSymbols.UseGotosForCasesVb, new PatternClosure(2, env, globals)).forceAllSolutions();
         env.defineVariable(TranslatorSymbols.UseGotosForCasesVb, new PatternClosure(3, env, globals)).forceAllSolutions();
         env.defineVariable(TranslatorSymbols.UseGotosForCasesVb, new SyntaxRuleClosure(0, env, globals)).forceAllSolutions();
+        // Written for this project: a case falling into the default, tried before the clauses above
+        // move the default behind the cases (SegmentMatchClosure.missing.cs).
+        env.defineVariable(TranslatorSymbols.UseGotosForCasesVb, new SegmentMatchClosure(4, env, globals)).forceAllSolutions();
         // From here the definitions switch from UseGotosForCasesVb to UseGotosForCasesCs, while
         // the closure type continues its 0 to 3 run across both symbols.
         env.defineVariable(TranslatorSymbols.UseGotosForCasesCs, new SyntaxRuleClosure(1, env, globals)).forceAllSolutions();

@@ -32,7 +32,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gmpx_dpouspm_tu
 		/// Translates the switch bound in env. It works out the switch type, rewrites the
 		/// statements, and builds the result with the embedded comments added at the end.
 		/// The vb7 switch, which no file held, is this rule with use-gotos-for-cases-vb (its
-		/// thirteen clauses, in the translation rules 2 module, take and give the same
+		/// fourteen clauses, in the translation rules 2 module, take and give the same
 		/// (%seq cases...), a falling-through case's (%goto-next) made a goto to a label) and
 		/// without TranslateCases, which gives the last case of a C# switch its break: a vb7 case
 		/// ends without one.
