@@ -379,6 +379,8 @@ namespace Zenletia.Tests.Program
             // examples/src/Flow.ast: try { a = 1; } catch (Exception e) { return; } finally { a = 2; }
             // switch (a) { case 1: break; case 2: return; default: a = 0; break; }
             // outer: while (a > 0) { if (a == 1) { break outer; } a++; continue outer; }  do { a++; } while (a < 10);
+            // and jump(int n): loops that only continue to their labels, a for (scan), a while (skip) and a do (again),
+            // and switch (n) { case 3: r = 1; break; case 4: r = 2; default: r += 5; }
             string vb = Migrate("Flow", new Engine());
             Assert.Contains("(%seq (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
                 + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments []))"
@@ -387,11 +389,22 @@ namespace Zenletia.Tests.Program
                 + " (%temp-block (%while (%> (%id \"a\") 0) (%seq (%if (%== (%id \"a\") 1) (%seq (%break \"outer\")) (%embedded-comments [] [] [])) (%pos++ (%id \"a\"))"
                 + " (%continue \"outer\") (%label \"outer\")) (%embedded-comments [] [])) (%upgrade-todo 1011 \"Label\" \"outer_brk\") (%label \"outer_brk\" (%embedded-comments [])) (%blank-line 1))"
                 + " (%do (%seq (%pos++ (%id \"a\"))) (%< (%id \"a\") 10) (%embedded-comments [] [] [])))", vb);
+            // A continue to a label jumps to the label put at the end of the loop's body, under the label's name.
+            Assert.Contains(" (%seq (%if (%== (%id \"i\") 2) (%seq (%continue \"scan\")) (%embedded-comments [] [] [])) (%*= (%id \"r\") 2) (%label \"scan\" (%embedded-comments [])))", vb);
+            Assert.Contains(" (%+= (%id \"r\") 1) (%label \"skip\" (%embedded-comments [])))", vb);
+            Assert.Contains(" (%-= (%id \"r\") 1) (%label \"again\" (%embedded-comments []))) (%< (%id \"n\") 3)", vb);
+            // A case falling into the default jumps to a label put at the default's start.
+            Assert.Contains(" (%case 4 (%seq-transition (%= (%id \"r\") 2) (%goto \"Generate_label4\") (%blank-line 1)) (%embedded-comments []))"
+                + " (%default (%seq-transition (%upgrade-todo 1011 \"Label\" \"Generate_label4\") (%label \"Generate_label4\" (%embedded-comments [])) (%blank-line 1)"
+                + " (%+= (%id \"r\") 5)) (%embedded-comments))", vb);
+            Assert.DoesNotContain("goto-next", vb);
             string cs = Migrate("Flow", new Engine(), "csharp");
             Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [] [] []))", cs);
             // The default ends in break, so C#'s rule for the last case adds no second one.
             Assert.Contains(" (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments)))", cs);
             Assert.Contains(" (%continue \"outer\") (%upgrade-todo 1014 \"outer\") (%label \"outer\" (%embedded-comments [])) (%null-statement))", cs);
+            Assert.Contains(" (%continue \"scan\")) (%embedded-comments [] [] [])) (%*= (%id \"r\") 2) (%upgrade-todo 1014 \"scan\") (%label \"scan\" (%embedded-comments [])) (%null-statement))", cs);
+            Assert.Contains(" (%case 4 (%seq-transition (%= (%id \"r\") 2) (%goto (%default))) (%embedded-comments [])) (%default (%seq-transition (%+= (%id \"r\") 5) (%break)) (%embedded-comments))", cs);
         }
 
         [Fact]
