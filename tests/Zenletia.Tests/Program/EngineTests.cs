@@ -380,7 +380,7 @@ namespace Zenletia.Tests.Program
             // switch (a) { case 1: break; case 2: return; default: a = 0; break; }
             // outer: while (a > 0) { if (a == 1) { break outer; } a++; continue outer; }  do { a++; } while (a < 10);
             // and jump(int n): loops that only continue to their labels, a for (scan), a while (skip) and a do (again),
-            // and switch (n) { case 3: r = 1; break; case 4: r = 2; default: r += 5; }
+            // switch (n) { case 3: r = 1; break; case 4: r = 2; default: r += 5; } and switch (r) { case 1: n = 1; default: n += 5; case 2: n = 2; }
             string vb = Migrate("Flow", new Engine());
             Assert.Contains("(%seq (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
                 + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments []))"
@@ -397,6 +397,12 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%case 4 (%seq-transition (%= (%id \"r\") 2) (%goto \"Generate_label4\") (%blank-line 1)) (%embedded-comments []))"
                 + " (%default (%seq-transition (%upgrade-todo 1011 \"Label\" \"Generate_label4\") (%label \"Generate_label4\" (%embedded-comments [])) (%blank-line 1)"
                 + " (%+= (%id \"r\") 5)) (%embedded-comments))", vb);
+            // A default in the middle goes last with the label of the case falling into it; the case it falls into gets a
+            // label, and the last case, which falls off the end, no goto.
+            Assert.Contains("(%switch (%id \"r\") (%seq (%case 1 (%seq-transition (%= (%id \"n\") 1) (%goto \"Generate_label5\") (%blank-line 1)) (%embedded-comments []))"
+                + " (%case 2 (%seq-transition (%upgrade-todo 1011 \"Label\" \"Generate_label6\") (%label \"Generate_label6\" (%embedded-comments [])) (%blank-line 1) (%= (%id \"n\") 2)) (%embedded-comments []))"
+                + " (%default (%seq-transition (%upgrade-todo 1011 \"Label\" \"Generate_label5\") (%label \"Generate_label5\" (%embedded-comments [])) (%blank-line 1) (%+= (%id \"n\") 5)"
+                + " (%goto (%case-label \"Generate_label6\"))) (%embedded-comments)))", vb);
             Assert.DoesNotContain("goto-next", vb);
             string cs = Migrate("Flow", new Engine(), "csharp");
             Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [] [] []))", cs);
@@ -405,6 +411,8 @@ namespace Zenletia.Tests.Program
             Assert.Contains(" (%continue \"outer\") (%upgrade-todo 1014 \"outer\") (%label \"outer\" (%embedded-comments [])) (%null-statement))", cs);
             Assert.Contains(" (%continue \"scan\")) (%embedded-comments [] [] [])) (%*= (%id \"r\") 2) (%upgrade-todo 1014 \"scan\") (%label \"scan\" (%embedded-comments [])) (%null-statement))", cs);
             Assert.Contains(" (%case 4 (%seq-transition (%= (%id \"r\") 2) (%goto (%default))) (%embedded-comments [])) (%default (%seq-transition (%+= (%id \"r\") 5) (%break)) (%embedded-comments))", cs);
+            Assert.Contains(" (%case 1 (%seq-transition (%= (%id \"n\") 1) (%goto (%default))) (%embedded-comments [])) (%default (%seq-transition (%+= (%id \"n\") 5) (%goto (%case-label 2))) (%embedded-comments))"
+                + " (%case 2 (%seq-transition (%= (%id \"n\") 2) (%break)) (%embedded-comments []))", cs);
         }
 
         [Fact]
