@@ -49,7 +49,9 @@ namespace Zenletia.Kablok.Runtime.evaluator
     {
         /// <summary>One function: it is called as it is. Several (the clauses of a name defined more
         /// than once, newest first): each is called with the call operator, under which a clause whose
-        /// arguments do not match answers the empty stream, and the first that answers wins.</summary>
+        /// arguments do not match answers the empty stream, and the first that answers gives its first
+        /// solution: under the call operator a compiled clause runs its body on every frame its match
+        /// answers (each split of a segment pattern), where called alone it takes the first.</summary>
         public static Flowable applyAll(Flowable fns, Compound args, Flowable exp, Globals globals)
         {
             fns = KStream.Force(fns);
@@ -58,7 +60,7 @@ namespace Zenletia.Kablok.Runtime.evaluator
             for (Flowable s = fns; s != KStream.theEmptyStream; s = s.getTail())
             {
                 Flowable r = applyOne(s.getHead(), args, SymbolTable.CallXOperator, globals);
-                if (r != KStream.theEmptyStream) return r;
+                if (r != KStream.theEmptyStream) return r.getHead();
             }
             return ClosureAtom.Fail(exp);
         }

@@ -335,14 +335,16 @@ namespace Zenletia.Tests.Program
         public void ComAndDllDirectivesTranslateForBothLanguages()
         {
             // examples/src/ComFoo.ast: a COM class (a wrapper of a COM class, which the rules comment out
-            // with an upgrade note) and its COM method; a registered COM class with a COM method; a COM
-            // struct; a DLL struct with a struct-mapped String field; a native method imported from a DLL
-            // and called from another method.
+            // with an upgrade note) and its COM method; a registered COM class with two COM methods, each
+            // given its directive once and put in the order of their vtable offsets; a COM struct; a DLL
+            // struct with a struct-mapped String field; a native method imported from a DLL and called from
+            // another method.
             string vb7 = Migrate("ComFoo", new Engine());
             Assert.StartsWith("[(%unit (%namespace) (%imports (%import \"System.Runtime.InteropServices\"))"
                 + " (%class \"ComFoo\" (%public) (%extends) (%upgrade-todo 1141 \"ComFoo\") (%/* (%com-method 100 \"\") (%method \"getValue\"", vb7);
             Assert.Contains(" (%temp-block (%com-register \"Sample.ComBar\") (%com-class) (%class \"ComBar\" (%public) (%extends)"
-                + " (%com-method 1 \"PreserveSig\") (%method \"reset\" (%void)", vb7);
+                + " (%com-method 1 \"PreserveSig\") (%method \"reset\" (%void) (%args) (%seq (%return)) (%public) (%overridable) (%embedded-comments []) (%embedded-comments []))"
+                + " (%com-method 2 \"\") (%method \"count\" (%integer) (%args) (%seq (%return 0)) (%public) (%overridable) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))", vb7);
             Assert.Contains(" (%temp-block (%com-struct \"LayoutKind.Sequential\" \"CharSet=CharSet.Auto\" \"8\") (%class \"ComPoint\"", vb7);
             Assert.Contains(" (%temp-block (%dll-struct \"CharSet:=CharSet.Auto\" \"4\") (%class \"Rect\" (%public) (%extends)"
                 + " (%dll-structmap \"0\" \"UnmanagedType.ByValTStr\" (%= (%id \"SizeConst\") 32) [(%fields-decl (%public) (%id \"String\") (%field-decl \"name\"))])", vb7);

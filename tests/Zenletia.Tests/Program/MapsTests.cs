@@ -30,8 +30,9 @@ namespace Zenletia.Tests.Program
                 Assert.Equal("(%array-access \"f\" 2)", program.evaluate("((utils-get-map \"java.text.FieldPosition.getField\") ($call ($dot \"f\" \"getField\")))").ToString());
                 // 008: a Win32 structure's constructor becomes a new of the support class's twin.
                 Assert.Equal("(%new (%call (%dot (%id \"Support\") \"GENERIC_MAPPING\") (%param)))", program.evaluate("((utils-get-map \"com_ms_win32_GENERIC_MAPPING_GENERIC_MAPPING\") ($call ($dot \"x\" \"GENERIC_MAPPING\")))").ToString());
-                // A callback's constructor declares a temporary of its call's type, ($void), a primitive type.
-                Assert.Equal("(%new (%call (%dot (%id \"Support\") \"MIDIINPROC\") (%param (%dot (%id \"temp2\") \"callback\"))))", program.evaluate("((utils-get-map \"com_ms_win32_MIDIINPROC_MIDIINPROC\") ($call ($dot \"x\" \"MIDIINPROC\")))").ToString());
+                // A callback's constructor declares a temporary of its call's type, ($void), a primitive type:
+                // one, the first of the migration.
+                Assert.Equal("(%new (%call (%dot (%id \"Support\") \"MIDIINPROC\") (%param (%dot (%id \"temp\") \"callback\"))))", program.evaluate("((utils-get-map \"com_ms_win32_MIDIINPROC_MIDIINPROC\") ($call ($dot \"x\" \"MIDIINPROC\")))").ToString());
                 // A map that warns: the log entry is (epair 1174 entry), made into an upgrade note.
                 Assert.Equal("(%id \"System.IO.StreamWriter\")", program.evaluate("((utils-get-map \"com_ms_wfc_io_TextWriter\") ($dot \"x\" \"TextWriter\"))").ToString());
                 Assert.Equal("(%upgrade-todo 1174 \"a\")", program.evaluate("(print-warning logm-binary-file-load-different-1174 \"a\")").ToString());
