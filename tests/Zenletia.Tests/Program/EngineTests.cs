@@ -84,6 +84,16 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void ASuperCallInAConstructorIsTheInitializerInCsharpAndAMyBaseCallInVb7()
+        {
+            // examples/src/Dog.ast: class Dog extends Animal, whose constructor Dog(int n) calls super(n).
+            Assert.Contains(" (%method \"Dog\" (%args (%variable (%var \"n\") (%integer))) (%seq) (%public) (%call (%id \"base\") (%param (%id \"n\")))",
+                Migrate("Dog", new Engine(), "csharp"));
+            Assert.Contains(" (%method \"Dog\" (%args (%variable (%byval) (%var \"n\") (%integer))) (%seq (%call (%id \"MyBase\") (%param (%id \"n\")))) (%public)",
+                Migrate("Dog", new Engine()));
+        }
+
+        [Fact]
         public void CallsOnLibraryTypesTranslateThroughTheirMaps()
         {
             // examples/src/Library.ast imports java.util.Vector, java.util.Hashtable and com.ms.com.Variant, holds a
