@@ -95,10 +95,10 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 		public static StringAtom AppletVarBaseName = new StringAtom("isActiveVar");
 		/// <summary>
 		/// Name of the sender parameter that the AWT event methods pass on (*global-sender*, as the
-		/// %id of a %param in the invocation rules), the "sender" of the code-behind and applet
-		/// rules' event handlers.
+		/// %id of a %param in the invocation rules): the listener methods' sender parameter, as the
+		/// AWT special maps name it (EventNameMappings.EventSenderName, "event_sender").
 		/// </summary>
-		public static StringAtom GlobalSenderName = new StringAtom("sender");
+		public static StringAtom GlobalSenderName = new StringAtom("event_sender");
 
 		/// <summary>What the label search answers when a label has no references: none of its kinds.</summary>
 		public static IntegerAtom NoReferences = new IntegerAtom(0L);
