@@ -129,20 +129,22 @@ namespace Zenletia.Tests.Program
             // invocation rules build it (an assignment to it, a read of it). Two migrations, one Engine.
             Engine engine = new Engine();
             engine.Eval(File.ReadAllText(Example("host.kbl")));
-            string[] vb = MigrateProject(engine, "vb7");
+            string[] vb = MigrateProject(engine, "vb7", "Base", "Child");
             Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end_Renamed\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
                 + " (%fields-decl (%public) (%integer) (%field-decl \"value\")) (%fields-decl (%protected) (%integer) (%field-decl \"size_Renamed_Field\"))", vb[0]);
             Assert.Contains(" (%method \"size\" (%integer) (%args) (%seq (%return (%id \"size_Renamed_Field\")))", vb[0]);
             Assert.Contains(" (%method \"Next_Renamed\" (%void) (%args) (%seq (%= (%id \"Value\") (%id \"value\")))", vb[0]);
             Assert.Contains(" (%seq (%call (%dot (%id \"other\") \"Next_Renamed\") (%param)) (%= (%id \"end_Renamed\") 1)"
                 + " (%= (%dot (%id \"other\") \"end_Renamed\") (%call (%dot (%id \"other\") \"size\") (%param)))", vb[1]);
-            string uses = " (%= (%dot (%id \"other\") \"Label\") \"x\") (%fields-decl (%id \"String\") (%field-decl \"s\" (%dot (%id \"other\") \"Label\"))))";
+            string uses = " (%= (%dot (%id \"other\") \"Label\") \"x\")"
+                + " (%temp-block (%upgrade-todo 1095 \"Class\" \"java.lang.String\") (%fields-decl (%id \"String\") (%field-decl \"s\" (%dot (%id \"other\") \"Label\")))))";
             Assert.Contains(uses, vb[1]);
-            string property = " (%property ({0}) (%public) \"label\" (%id \"String\") (%args) (%get-property (%seq (%return (%id \"text\"))) (%embedded-comments [] []))"
-                + " (%set-property (%seq (%= (%id \"text\") (%id \"value\"))) (%embedded-comments [] [])))";
+            string note = "(%upgrade-todo 1095 \"Class\" \"java.lang.String\")";
+            string property = " (%property ({0}) (%public) \"label\" (%id \"String\") (%args) (%get-property (%seq (%return (%id \"text\"))) (%embedded-comments [" + note + "] []))"
+                + " (%set-property (%seq (%= (%id \"text\") (%id \"value\"))) (%embedded-comments [" + note + "] [])))";
             Assert.Contains("(%class \"Base\" (%public) (%extends)" + string.Format(property, "%overridable") + " (%fields-decl", vb[0]);
             Assert.DoesNotContain("Label\"", vb[0]);
-            string[] cs = MigrateProject(engine, "csharp");
+            string[] cs = MigrateProject(engine, "csharp", "Base", "Child");
             // C#'s reserved words tell case apart: the class Base is not base.
             Assert.Contains("(%class \"Base\" (%public)", cs[0]);
             Assert.Contains(" (%fields-decl (%public) (%integer) (%field-decl \"end\")) (%fields-decl (%public) (%integer) (%field-decl \"Value\"))"
@@ -152,7 +154,7 @@ namespace Zenletia.Tests.Program
             // (vb7 accessors) unlike its own: the csharp property comes from an Engine of its own.
             Engine fresh = new Engine();
             fresh.Eval(File.ReadAllText(Example("host.kbl")));
-            cs = MigrateProject(fresh, "csharp");
+            cs = MigrateProject(fresh, "csharp", "Base", "Child");
             Assert.Contains("(%class \"Base\" (%public) (%extends)" + string.Format(property, "%virtual") + " (%fields-decl", cs[0]);
             Assert.DoesNotContain("Label\"", cs[0]);
             Assert.Contains(uses, cs[1]);
@@ -245,15 +247,15 @@ namespace Zenletia.Tests.Program
         }
 
         /// <summary>migrate-project on Base and Child; answers Base.pl and Child.pl.</summary>
-        static string[] MigrateProject(Engine engine, string language)
+        static string[] MigrateProject(Engine engine, string language, params string[] names)
         {
             string target = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(target);
             try
             {
-                engine.Eval("(migrate-project " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"Base\" \"Child\"))");
+                engine.Eval("(migrate-project " + language + " \"" + Example("src") + "/\" \"" + target + "\" \"Sample\" \"\" (list \"" + string.Join("\" \"", names) + "\"))");
                 Assert.Null(engine.GetFatalErrorString());
-                return new[] { File.ReadAllText(Path.Combine(target, "Base.pl")), File.ReadAllText(Path.Combine(target, "Child.pl")) };
+                return Array.ConvertAll(names, name => File.ReadAllText(Path.Combine(target, name + ".pl")));
             }
             finally { Directory.Delete(target, true); }
         }
@@ -268,10 +270,11 @@ namespace Zenletia.Tests.Program
                 + " (%method \"add\" (%integer) (%args (%variable (%var \"a\") (%integer)) (%variable (%var \"b\") (%integer)))"
                 + " (%seq (%if (%> (%id \"a\") 0) (%seq (%return (%+ (%id \"a\") (%id \"b\")))) (%seq (%return (%paren (%+ (%id \"b\") 1)))) (%embedded-comments [] [] [])))"
                 + " (%public) (%static) (%embedded-comments []) (%embedded-comments []))"
-                + " (%method \"mix\" (%integer) (%args (%variable (%var \"a\") (%integer)) (%variable (%var \"b\") (%integer)) (%variable (%var \"f\") (%boolean)) (%variable (%var \"o\") (%id \"Object\")))"
+                + " (%upgrade-todo 1095 \"Class\" \"java.lang.Object\") (%method \"mix\" (%integer) (%args (%variable (%var \"a\") (%integer)) (%variable (%var \"b\") (%integer)) (%variable (%var \"f\") (%boolean)) (%variable (%var \"o\") (%id \"Object\")))"
                 + " (%seq (%fields-decl (%integer) (%field-decl \"r\" (%% (%/ (%* (%paren (%- (%id \"a\") (%id \"b\"))) (%id \"a\")) (%id \"b\")) 7)))"
                 + " (%+= (%id \"r\") (%paren (%<< (%id \"a\") 2))) (%= (%id \"r\") (%bit-or (%id \"r\") (%bit-and (%id \"b\") 1)))"
-                + " (%if (%or (%and (%! (%id \"f\")) (%is (%id \"o\") (%id \"String\"))) (%> (%id \"a\") (%id \"b\"))) (%seq (%= (%id \"r\") (%? (%id \"f\") (%id \"a\") (%id \"b\")))) (%embedded-comments [] [] []))"
+                + " (%temp-block (%upgrade-todo 1095 \"Class\" \"java.lang.String\") (%if (%or (%and (%! (%id \"f\")) (%is (%id \"o\") (%id \"String\"))) (%> (%id \"a\") (%id \"b\")))"
+                + " (%seq (%= (%id \"r\") (%? (%id \"f\") (%id \"a\") (%id \"b\")))) (%embedded-comments [] [] [])))"
                 + " (%return (%bit-xor (%id \"r\") 1))) (%public) (%static) (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Calc", new Engine(), "csharp"));
         }
@@ -304,7 +307,7 @@ namespace Zenletia.Tests.Program
                 + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
                 + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
                 + " (%return (%array-access (%id \"totals\") 1))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments []))"
-                + " (%method \"first\" (%id \"String\") (%args (%variable (%var \"names\") (%array (%id \"String\") 1))) (%seq"
+                + " (%upgrade-todo 1095 \"Class\" \"java.lang.String\") (%method \"first\" (%id \"String\") (%args (%variable (%var \"names\") (%array (%id \"String\") 1))) (%seq"
                 + " (%return (%array-access (%id \"names\") 0))) (%public) (%virtual) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"Grid\" () (%args) (%seq (%= (%id \"cache\") (%new-array (%integer) 4 0))) (%static) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Grid", new Engine(), "csharp"));
@@ -325,7 +328,7 @@ namespace Zenletia.Tests.Program
                 + " (%fields-decl (%integer) (%field-decl \"total\" (%+ (%array-access (%id \"values\") 0) (%array-access (%id \"copy\") 1))))"
                 + " (%= (%array-access (%id \"table\") 1 2) (%id \"total\")) (%= (%array-access (%id \"cells\") 0) (%array-access (%id \"table\") 1 2))"
                 + " (%return (%array-access (%id \"totals\") 1))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments []))"
-                + " (%method \"first\" (%id \"String\") (%args (%variable (%byval) (%var \"names\") (%array (%id \"String\") 1))) (%seq"
+                + " (%upgrade-todo 1095 \"Class\" \"java.lang.String\") (%method \"first\" (%id \"String\") (%args (%variable (%byval) (%var \"names\") (%array (%id \"String\") 1))) (%seq"
                 + " (%return (%array-access (%id \"names\") 0))) (%public) (%overridable) (%embedded-comments []) (%embedded-comments []))"
                 + " (%method \"Grid\" () (%args) (%seq (%temp-block) (%vb-redim (%id \"cache\") 3)) (%static) (%embedded-comments [])) (%embedded-comments [])))]",
                 Migrate("Grid", new Engine()));
@@ -345,7 +348,7 @@ namespace Zenletia.Tests.Program
                 + " (%com-method 1 \"PreserveSig\") (%method \"reset\" (%void)", vb7);
             Assert.Contains(" (%temp-block (%com-struct \"LayoutKind.Sequential\" \"CharSet=CharSet.Auto\" \"8\") (%class \"ComPoint\"", vb7);
             Assert.Contains(" (%temp-block (%dll-struct \"CharSet:=CharSet.Auto\" \"4\") (%class \"Rect\" (%public) (%extends)"
-                + " (%dll-structmap \"0\" \"UnmanagedType.ByValTStr\" (%= (%id \"SizeConst\") 32) [(%fields-decl (%public) (%id \"String\") (%field-decl \"name\"))])", vb7);
+                + " (%upgrade-todo 1095 \"Class\" \"java.lang.String\") (%dll-structmap \"0\" \"UnmanagedType.ByValTStr\" (%= (%id \"SizeConst\") 32) [(%fields-decl (%public) (%id \"String\") (%field-decl \"name\"))])", vb7);
             Assert.Contains(" (%dll-import \"USER32\" \"CharSet:=CharSet.Auto\" (%= (%id \"EntryPoint\") \"MessageBoxA\") (%= (%id \"SetLastError\") (%true))"
                 + " (%method \"messageBox\" (%integer) (%args (%variable (%byval) (%var \"hwnd\") (%integer)) (%variable (%byval) (%var \"text\") (%id \"String\"))) (%seq) (%public) (%shared) (%native)", vb7);
             Assert.Contains(" (%method \"show\" (%integer) (%args) (%seq (%return (%call (%id \"messageBox\") (%param 0 \"hi\"))))", vb7);
@@ -380,15 +383,15 @@ namespace Zenletia.Tests.Program
             // switch (a) { case 1: break; case 2: return; default: a = 0; break; }
             // outer: while (a > 0) { if (a == 1) { break outer; } a++; continue outer; }  do { a++; } while (a < 10);
             string vb = Migrate("Flow", new Engine());
-            Assert.Contains("(%seq (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
-                + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments []))"
+            Assert.Contains("(%seq (%temp-block (%upgrade-todo 1095 \"Class\" \"java.lang.Exception\") (%try (%seq (%= (%id \"a\") 1)) (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)))"
+                + " (%finally (%seq (%= (%id \"a\") 2)) (%embedded-comments [] [])) (%embedded-comments [])))"
                 + " (%switch (%id \"a\") (%seq (%case 1 (%seq-transition (%break)) (%embedded-comments [])) (%case 2 (%seq-transition (%return)) (%embedded-comments []))"
                 + " (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments))) (%embedded-comments [] []))"
                 + " (%temp-block (%while (%> (%id \"a\") 0) (%seq (%if (%== (%id \"a\") 1) (%seq (%break \"outer\")) (%embedded-comments [] [] [])) (%pos++ (%id \"a\"))"
                 + " (%continue \"outer\") (%label \"outer\")) (%embedded-comments [] [])) (%upgrade-todo 1011 \"Label\" \"outer_brk\") (%label \"outer_brk\" (%embedded-comments [])) (%blank-line 1))"
                 + " (%do (%seq (%pos++ (%id \"a\"))) (%< (%id \"a\") 10) (%embedded-comments [] [] [])))", vb);
             string cs = Migrate("Flow", new Engine(), "csharp");
-            Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [] [] []))", cs);
+            Assert.Contains(" (%catch (%variable (%var \"e\") (%id \"Exception\")) (%seq (%return)) (%embedded-comments [(%upgrade-todo 1095 \"Class\" \"java.lang.Exception\")] [] []))", cs);
             // The default ends in break, so C#'s rule for the last case adds no second one.
             Assert.Contains(" (%default (%seq-transition (%= (%id \"a\") 0) (%break)) (%embedded-comments)))", cs);
             Assert.Contains(" (%continue \"outer\") (%upgrade-todo 1014 \"outer\") (%label \"outer\" (%embedded-comments [])) (%null-statement))", cs);
@@ -507,6 +510,77 @@ namespace Zenletia.Tests.Program
                     + " (%call (%id \"InitializeComponent\") (%param)) (%call (%dot (%id \"base\") \"OnInit\") (%param (%id \"e\")))) (%protected) (%override)) (%constant-expression \"#endregion\")", translated);
                 Assert.Contains(" (%method \"doGet\" (%void)", translated);
             }
+        }
+
+        [Fact]
+        public void MembersOfLibraryTypesThatTheCodeCallsReachTheirMaps()
+        {
+            // examples/src/Lists.ast: import java.util.Vector; import java.util.*; fields Vector list, Hashtable table,
+            // StringBuffer buf; list.setSize(3); table.values(); return table.contains(s); buf.replace(0, 1, "x");
+            // System.out.close(); return buf.substring(from). Each member is its type's (Hashtable through the import
+            // on demand, StringBuffer and System through java.lang), so the map of each is applied.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string mapsCounter;
+                string translated = Migrate("Lists", new Engine(), language, out mapsCounter);
+                foreach (string map in new[] { "java.util.Vector.setSize", "java.util.Hashtable.values", "java.util.Hashtable.contains",
+                                               "java.lang.StringBuffer.replace", "java.io.PrintStream.close", "java.lang.StringBuffer.substring" })
+                    Assert.Contains(map + " 1\n", mapsCounter);
+                Assert.Contains(" (%return (%call (%dot (%id \"table\") \"Contains\") (%param (%id \"s\"))))", translated);
+                Assert.Contains(" (%call (%dot (%dot (%id \"System\") \"out\") \"Close\") (%param))", translated);
+            }
+        }
+
+        [Fact]
+        public void AListenersEventSourceIsItsSenderParameter()
+        {
+            // examples/src/Clicker.ast: class Clicker extends Frame implements ActionListener, with save = new Button("Save")
+            // and actionPerformed(ActionEvent ev) { if (ev.getSource() == save) setTitle("saved"); }. getSource is
+            // EventObject's, and becomes the handler's sender parameter; the library's constructor is asked for.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string translated = Migrate("Clicker", new Engine(), language);
+                Assert.Contains(" (%temp-block (%upgrade-todo 1095 \"Constructor\" \"java.awt.Button.Button\") (%= (%id \"save\") (%new (%call (%id \"Button\") (%param \"Save\")))))", translated);
+                Assert.Contains(" (%var \"event_sender\") (%id \"System.Object\")) (%variable (%byval) (%var \"ev\") (%id \"System.EventArgs\")))"
+                    + " (%seq (%temp-block (%upgrade-todo 1171 \"java.util.EventObject.getSource\") (%if (%== (%id \"event_sender\") (%id \"save\"))", translated);
+            }
+        }
+
+        [Fact]
+        public void AnAppletsLifeCycleAndAServletsMethodsOverrideTheLibrarysAndAPropertyTakesAFreeName()
+        {
+            // examples/src/Board.ast: class Board extends Applet with fields caption and delay, init (reading
+            // getParameter("caption") and getParameter("delay")), start, stop and destroy; examples/src/Form.ast: class
+            // Form extends HttpServlet with doGet and doPost, calling response.setHeader, request.getParameter,
+            // response.sendRedirect and request.getRequestURI. Each method overrides the library's as init and doGet do;
+            // the parameters' properties take names the class does not declare.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string hides = language == "vb7" ? " (%public) (%shadows)" : " (%public) (%new-modifier)";
+                string board = Migrate("Board", new Engine(), language);
+                Assert.Contains(" (%method \"" + (language == "vb7" ? "stop_Renamed" : "stop") + "\" (%void) (%args) (%seq)" + hides, board);
+                Assert.Contains(" (%method \"destroy\" (%void) (%args) (%seq)" + hides, board);
+                Assert.Contains(" (%property (%public) \"caption1\" (%id \"String\")", board);
+                Assert.Contains(" (%case \"delay\" (%seq-transition (%return (%id \"delay1\")))", board);
+                string form = Migrate("Form", new Engine(), language);
+                Assert.Contains(" (%temp-block (%upgrade-todo 1095 \"Method\" \"javax.servlet.http.HttpServletResponse.setHeader\")", form);
+                Assert.Contains(" (%upgrade-todo 1095 \"Method\" \"javax.servlet.ServletRequest.getParameter\")", form);
+                Assert.Contains(" (%temp-block (%upgrade-todo 1095 \"Method\" \"javax.servlet.http.HttpServletResponse.sendRedirect\")"
+                    + " (%upgrade-todo 1095 \"Method\" \"javax.servlet.http.HttpServletRequest.getRequestURI\")", form);
+                Assert.EndsWith(" \"getRequestURI\") (%param))))))" + hides + " (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))))]", form);
+            }
+        }
+
+        [Fact]
+        public void AClassOfAProjectPackageIsImportedByItsPackage()
+        {
+            // examples/src/Lib.ast: package org.acme.util; class Lib. examples/src/App.ast: package org.acme.app; import
+            // org.acme.util.Lib; import org.acme.util.*; a field Lib h and calls h.help() and Lib.twice(4). Both imports
+            // name the project's package, so the rules keep them.
+            Engine engine = new Engine();
+            engine.Eval(File.ReadAllText(Example("host.kbl")));
+            Assert.Contains("(%imports (%import \"Lib = org.acme.util.Lib\") (%import \"org.acme.util\"))", MigrateProject(engine, "vb7", "Lib", "App")[1]);
+            Assert.Contains("(%imports (%import \"System\") (%import \"Lib = org.acme.util.Lib\") (%import \"org.acme.util\"))", MigrateProject(engine, "csharp", "Lib", "App")[1]);
         }
 
         [Fact]

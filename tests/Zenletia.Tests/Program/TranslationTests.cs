@@ -67,7 +67,9 @@ namespace Zenletia.Tests.Program
             Assert.Equal("(%- (%id \"a\") (%* 2 (%id \"b\")))", Translate(program, "(-> ($- ($id \"a\") ($* 2 ($id \"b\"))))"));
             Assert.Equal("(%or (%and (%true) (%! (%id \"f\"))) (%false))", Translate(program, "(-> ($or ($and #t ($! ($id \"f\"))) #f))"));
             Assert.Equal("(%bit-xor (%id \"a\") (%bit-not (%id \"b\")))", Translate(program, "(-> ($bit-xor ($id \"a\") ($bit-not ($id \"b\"))))"));
-            Assert.Equal("(%? (%is (%id \"o\") (%id \"String\")) 1 2)", Translate(program, "(-> ($? ($instanceof ($id \"o\") ($id \"String\")) 1 2))"));
+            // A type the stand-in knows no facts of: a library type (String) sends the rules to its map, and
+            // no migration has loaded the maps here.
+            Assert.Equal("(%? (%is (%id \"o\") (%id \"Shape\")) 1 2)", Translate(program, "(-> ($? ($instanceof ($id \"o\") ($id \"Shape\")) 1 2))"));
             program.evaluate("(set! *target-language* 'csharp)");
             Assert.Equal("(%% (%paren (%>> (%id \"a\") 1)) 2)", Translate(program, "(-> ($% ($>> ($id \"a\") 1) 2))"));
         }
