@@ -582,14 +582,15 @@ namespace Zenletia.Tests.Program
             // examples/src/Board.ast: class Board extends Applet with fields caption and delay, init (reading
             // getParameter("caption") and getParameter("delay")), start, stop and destroy; examples/src/Form.ast: class
             // Form extends HttpServlet with doGet and doPost, calling response.setHeader, request.getParameter,
-            // response.sendRedirect and request.getRequestURI. Each method overrides the library's as init and doGet do;
+            // response.sendRedirect and request.getRequestURI. Each method overrides the library's as init and doGet do
+            // (no map of these methods is in the repository, so none is a non-virtual map's new method);
             // the parameters' properties take names the class does not declare.
             foreach (string language in new[] { "vb7", "csharp" })
             {
-                string hides = language == "vb7" ? " (%public) (%shadows)" : " (%public) (%new-modifier)";
+                string overrides = language == "vb7" ? " (%public) (%overrides)" : " (%public) (%override)";
                 string board = Migrate("Board", new Engine(), language);
-                Assert.Contains(" (%method \"" + (language == "vb7" ? "stop_Renamed" : "stop") + "\" (%void) (%args) (%seq)" + hides, board);
-                Assert.Contains(" (%method \"destroy\" (%void) (%args) (%seq)" + hides, board);
+                Assert.Contains(" (%method \"" + (language == "vb7" ? "stop_Renamed" : "stop") + "\" (%void) (%args) (%seq)" + overrides, board);
+                Assert.Contains(" (%method \"destroy\" (%void) (%args) (%seq)" + overrides, board);
                 Assert.Contains(" (%property (%public) \"caption1\" (%id \"String\")", board);
                 Assert.Contains(" (%case \"delay\" (%seq-transition (%return (%id \"delay1\")))", board);
                 string form = Migrate("Form", new Engine(), language);
@@ -597,7 +598,7 @@ namespace Zenletia.Tests.Program
                 Assert.Contains(" (%upgrade-todo 1095 \"Method\" \"javax.servlet.ServletRequest.getParameter\")", form);
                 Assert.Contains(" (%temp-block (%upgrade-todo 1095 \"Method\" \"javax.servlet.http.HttpServletResponse.sendRedirect\")"
                     + " (%upgrade-todo 1095 \"Method\" \"javax.servlet.http.HttpServletRequest.getRequestURI\")", form);
-                Assert.EndsWith(" \"getRequestURI\") (%param))))))" + hides + " (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))))]", form);
+                Assert.EndsWith(" \"getRequestURI\") (%param))))))" + overrides + " (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))))]", form);
             }
         }
 

@@ -121,7 +121,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 				
 				
 				case 7:
-					__result__ = MatchExpression((Sexp) (state[0]), (Frame) (state[1]), (Environment) (state[2]), (Globals) (state[3]));
+					// EvaluateInterleaved's alternative after the private form: the static form.
+					__result__ = DispatchMatch((Sexp) (state[0]), (Frame) (state[1]), (Environment) (state[2]), (Globals) (state[3]));
 					break;
 				
 				
