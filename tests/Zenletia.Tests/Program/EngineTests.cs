@@ -94,6 +94,24 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void AMethodOverridingOneOfItsParentClassOverridesItAndAStaticOneHidesIt()
+        {
+            // examples/src/Zoo.ast: class Dog extends Animal, overriding speak() and legs(int k), hiding the static count()
+            // and declaring sleep(), which is private in Animal.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                bool vb7 = language == "vb7";
+                string translated = Migrate("Zoo", new Engine(), language);
+                string overrides = vb7 ? " (%public) (%overrides)" : " (%public) (%override)";
+                Assert.Contains(" (%method \"speak\" (%void) (%args) (%seq (%return))" + overrides, translated);
+                Assert.Contains(" (%seq (%return 3))" + overrides, translated);
+                Assert.Contains(" (%seq (%return 1)) (%public)" + (vb7 ? " (%shared) (%shadows)" : " (%static) (%new-modifier)"), translated);
+                Assert.EndsWith(" (%method \"sleep\" (%void) (%args) (%seq (%return)) (%public)" + (vb7 ? " (%overridable)" : " (%virtual)")
+                    + " (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]", translated);
+            }
+        }
+
+        [Fact]
         public void CallsOnLibraryTypesTranslateThroughTheirMaps()
         {
             // examples/src/Library.ast imports java.util.Vector, java.util.Hashtable and com.ms.com.Variant, holds a
