@@ -94,6 +94,24 @@ namespace Zenletia.Tests.Program
         }
 
         [Fact]
+        public void AMethodOverridingOneOfItsParentClassOverridesItAndAStaticOneHidesIt()
+        {
+            // examples/src/Zoo.ast: class Dog extends Animal, overriding speak() and legs(int k), hiding the static count()
+            // and declaring sleep(), which is private in Animal.
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                bool vb7 = language == "vb7";
+                string translated = Migrate("Zoo", new Engine(), language);
+                string overrides = vb7 ? " (%public) (%overrides)" : " (%public) (%override)";
+                Assert.Contains(" (%method \"speak\" (%void) (%args) (%seq (%return))" + overrides, translated);
+                Assert.Contains(" (%seq (%return 3))" + overrides, translated);
+                Assert.Contains(" (%seq (%return 1)) (%public)" + (vb7 ? " (%shared) (%shadows)" : " (%static) (%new-modifier)"), translated);
+                Assert.EndsWith(" (%method \"sleep\" (%void) (%args) (%seq (%return)) (%public)" + (vb7 ? " (%overridable)" : " (%virtual)")
+                    + " (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))]", translated);
+            }
+        }
+
+        [Fact]
         public void CallsOnLibraryTypesTranslateThroughTheirMaps()
         {
             // examples/src/Library.ast imports java.util.Vector, java.util.Hashtable and com.ms.com.Variant, holds a
@@ -582,14 +600,15 @@ namespace Zenletia.Tests.Program
             // examples/src/Board.ast: class Board extends Applet with fields caption and delay, init (reading
             // getParameter("caption") and getParameter("delay")), start, stop and destroy; examples/src/Form.ast: class
             // Form extends HttpServlet with doGet and doPost, calling response.setHeader, request.getParameter,
-            // response.sendRedirect and request.getRequestURI. Each method overrides the library's as init and doGet do;
+            // response.sendRedirect and request.getRequestURI. Each method overrides the library's as init and doGet do
+            // (no map of these methods is in the repository, so none is a non-virtual map's new method);
             // the parameters' properties take names the class does not declare.
             foreach (string language in new[] { "vb7", "csharp" })
             {
-                string hides = language == "vb7" ? " (%public) (%shadows)" : " (%public) (%new-modifier)";
+                string overrides = language == "vb7" ? " (%public) (%overrides)" : " (%public) (%override)";
                 string board = Migrate("Board", new Engine(), language);
-                Assert.Contains(" (%method \"" + (language == "vb7" ? "stop_Renamed" : "stop") + "\" (%void) (%args) (%seq)" + hides, board);
-                Assert.Contains(" (%method \"destroy\" (%void) (%args) (%seq)" + hides, board);
+                Assert.Contains(" (%method \"" + (language == "vb7" ? "stop_Renamed" : "stop") + "\" (%void) (%args) (%seq)" + overrides, board);
+                Assert.Contains(" (%method \"destroy\" (%void) (%args) (%seq)" + overrides, board);
                 Assert.Contains(" (%property (%public) \"caption1\" (%id \"String\")", board);
                 Assert.Contains(" (%case \"delay\" (%seq-transition (%return (%id \"delay1\")))", board);
                 string form = Migrate("Form", new Engine(), language);
@@ -597,7 +616,7 @@ namespace Zenletia.Tests.Program
                 Assert.Contains(" (%upgrade-todo 1095 \"Method\" \"javax.servlet.ServletRequest.getParameter\")", form);
                 Assert.Contains(" (%temp-block (%upgrade-todo 1095 \"Method\" \"javax.servlet.http.HttpServletResponse.sendRedirect\")"
                     + " (%upgrade-todo 1095 \"Method\" \"javax.servlet.http.HttpServletRequest.getRequestURI\")", form);
-                Assert.EndsWith(" \"getRequestURI\") (%param))))))" + hides + " (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))))]", form);
+                Assert.EndsWith(" \"getRequestURI\") (%param))))))" + overrides + " (%embedded-comments []) (%embedded-comments [])) (%embedded-comments [])))))]", form);
             }
         }
 
