@@ -29,9 +29,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 	/// *current-class* through insert-class, as the class rules place an inner class. Where the
 	/// class rules gave the class an enclosing instance (enclosinginstance-type, the type of the
 	/// constructor parameter they add), the class is created with this as the first argument.
-	/// Not written, as nothing here reaches them: constructor parameters for a base class's
-	/// constructor arguments (Params; the names show Param1..n from param-list, nparams,
-	/// $constructor) and the outer local variables (*outer-local-vars*).
+	/// A base created with arguments (Params) gets, as the names the holder lists and reads nowhere
+	/// else show (param, nparams, param-list, $constructor, $$param-list, $$throws, $super, get-type),
+	/// a constructor in the class's body: ($method-decl ($$modifiers ($public)) ($constructor) name
+	/// ($$param-list ($param type "param1") …) ($$throws) ($block ($call ($super) ($id "param1") …))),
+	/// each parameter typed by get-type of its argument, handing them to the base's constructor (the
+	/// class rules add the enclosing instance before them, as they do to every constructor).
+	/// Not written, as nothing here reaches them: the outer local variables (*outer-local-vars*).
 	/// </summary>
 	public class DeferredStream : ClosureAtom
 	{
@@ -93,6 +97,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			env.defineVariable(SymbolCatalog.TheTypeHandle, env.lookupVariable(SymbolCatalog.StGetTypeHandleComplete).apply(MUtils.theexecuting(new Compound(SymbolCatalog.GetCompleteName, Compound.nil), env.lookupVariable(SymbolCatalog.MethodRef)).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil), null, globals)).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.ClassExtends, env.lookupVariable(SymbolCatalog.StIsClass).apply(env.lookupVariable(SymbolCatalog.TheTypeHandle).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(1, 2, this, env, globals))).forceAllSolutions();
 			env.defineVariable(SymbolCatalog.ClassImplements, env.lookupVariable(SymbolCatalog.StIsClass).apply(env.lookupVariable(SymbolCatalog.TheTypeHandle).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(3, 4, this, env, globals))).forceAllSolutions();
+			AddConstructor(env, globals);
 			// The class node is built, marked anonymous before its translation, and translated.
 			env.defineVariable(SymbolCatalog.SourceClass, env.lookupVariable(SymbolCatalog.ClassDecl).apply(env.lookupVariable(SymbolCatalog.ModifiersList).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ClassExtends).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ClassImplements).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.Body).cross(Compound.consFunc, Compound.nil))))), null, globals)).forceAllSolutions();
 			MUtils.theexecuting(new Compound(SymbolCatalog.SetAnonymousClass, Compound.nil), env.lookupVariable(SymbolCatalog.SourceClass)).apply(((Sexp)Globals.TRUE).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
@@ -102,6 +107,32 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			// enclosing class's type) is created with this as its first argument.
 			env.defineVariable(SymbolCatalog.NewParams, env.lookupVariable(SymbolCatalog.IsNull).apply(MUtils.theexecuting(new Compound(SymbolCatalog.EnclosingInstanceType, Compound.nil), env.lookupVariable(SymbolCatalog.SourceClass)).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(7, 8, this, env, globals))).forceAllSolutions();
 			return env.lookupVariable(SymbolCatalog.Epair).apply(env.lookupVariable(SymbolCatalog.NewParams).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, Compound.nil)), null, globals);
+		}
+
+		/// <summary>Puts in Body, before its members, the constructor taking the arguments Params.</summary>
+		public void AddConstructor(Environment env, Globals globals)
+		{
+			Compound args = env.lookupVariable(SymbolCatalog.Params).getHead().segmentValue();
+			if (args == Compound.nil) return;
+			Compound paramList = Compound.nil, ids = Compound.nil;
+			for (int nparams = 1; args != Compound.nil; args = args.cdr, nparams++)
+			{
+				StringAtom param = new StringAtom(SymbolCatalog.Param.ToString() + nparams);
+				paramList = Compound.append(paramList, new Compound(Node(env, globals, SymbolCatalog.ParamMarker, env.lookupVariable(SymbolCatalog.GetTypeSymbol).apply(new Compound(args.car, Compound.nil), null, globals).getHead(), param), Compound.nil));
+				ids = Compound.append(ids, new Compound(Node(env, globals, SymbolCatalog.IdSymbol, param), Compound.nil));
+			}
+			Sexp constructor = Node(env, globals, SymbolCatalog.MethodDecl, Node(env, globals, SymbolCatalog.ModifiersList, Node(env, globals, SymbolCatalog.PublicModifier)),
+				Node(env, globals, SymbolCatalog.ConstructorSymbol), env.lookupVariable(SymbolCatalog.NewName).getHead(),
+				env.lookupVariable(SymbolCatalog.DoubleParamList).apply(paramList, null, globals).getHead(), Node(env, globals, SymbolCatalog.ThrowsList),
+				Node(env, globals, SymbolCatalog.BlockMarker, env.lookupVariable(SymbolCatalog.CallMarker).apply(new Compound(Node(env, globals, SymbolCatalog.SuperMarker), ids), null, globals).getHead()));
+			env.setVariable(SymbolCatalog.Body, env.lookupVariable(SymbolCatalog.BlockMarker).apply(new Compound(constructor, WfeHelper.wfeFunctorCheckExpression(env.lookupVariable(SymbolCatalog.Body).getHead(), SymbolCatalog.BlockMarker).cdr), null, globals)).forceAllSolutions();
+		}
+
+		static Sexp Node(Environment env, Globals globals, SymbolAtom tag, params Sexp[] elements)
+		{
+			Compound args = Compound.nil;
+			for (int i = elements.Length - 1; i >= 0; i--) args = new Compound(elements[i], args);
+			return env.lookupVariable(tag).apply(args, null, globals).getHead();
 		}
 
 		public override Flowable apply(Compound args, Flowable exp, Globals globals)
