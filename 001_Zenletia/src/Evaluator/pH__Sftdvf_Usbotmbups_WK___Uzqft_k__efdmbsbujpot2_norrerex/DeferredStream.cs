@@ -29,11 +29,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 	/// *current-class* through insert-class, as the class rules place an inner class. Where the
 	/// class rules gave the class an enclosing instance (enclosinginstance-type, the type of the
 	/// constructor parameter they add), the class is created with this as the first argument.
-	/// A base created with arguments (Params) gets, as the names the holder lists and reads nowhere
-	/// else show (param, nparams, param-list, $constructor, $$param-list, $$throws, $super, get-type),
-	/// a constructor in the class's body: ($method-decl ($$modifiers ($public)) ($constructor) name
+	/// A base created with arguments gets, as the names the holder lists and reads nowhere else show
+	/// (handle->type, param, nparams, param-list, $constructor, $$param-list, $$throws, $super), a
+	/// constructor in the class's body: ($method-decl ($$modifiers ($public)) ($constructor) name
 	/// ($$param-list ($param type "param1") …) ($$throws) ($block ($call ($super) ($id "param1") …))),
-	/// each parameter typed by get-type of its argument, handing them to the base's constructor (the
+	/// taking the types in Params (the callers pass the type handles of the parameters of the base's
+	/// constructor that the creation calls, st+get-original-param-types) and handing them to it (the
 	/// class rules add the enclosing instance before them, as they do to every constructor).
 	/// Not written, as nothing here reaches them: the outer local variables (*outer-local-vars*).
 	/// </summary>
@@ -109,16 +110,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			return env.lookupVariable(SymbolCatalog.Epair).apply(env.lookupVariable(SymbolCatalog.NewParams).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 
-		/// <summary>Puts in Body, before its members, the constructor taking the arguments Params.</summary>
+		/// <summary>Puts in Body, before its members, the constructor taking the parameter types Params.</summary>
 		public void AddConstructor(Environment env, Globals globals)
 		{
-			Compound args = env.lookupVariable(SymbolCatalog.Params).getHead().segmentValue();
-			if (args == Compound.nil) return;
+			Compound types = env.lookupVariable(SymbolCatalog.Params).getHead().segmentValue();
+			if (types == Compound.nil) return;
 			Compound paramList = Compound.nil, ids = Compound.nil;
-			for (int nparams = 1; args != Compound.nil; args = args.cdr, nparams++)
+			for (int nparams = 1; types != Compound.nil; types = types.cdr, nparams++)
 			{
 				StringAtom param = new StringAtom(SymbolCatalog.Param.ToString() + nparams);
-				paramList = Compound.append(paramList, new Compound(Node(env, globals, SymbolCatalog.ParamMarker, env.lookupVariable(SymbolCatalog.GetTypeSymbol).apply(new Compound(args.car, Compound.nil), null, globals).getHead(), param), Compound.nil));
+				paramList = Compound.append(paramList, new Compound(Node(env, globals, SymbolCatalog.ParamMarker, env.lookupVariable(SymbolCatalog.HandleToType).apply(new Compound(types.car, Compound.nil), null, globals).getHead(), param), Compound.nil));
 				ids = Compound.append(ids, new Compound(Node(env, globals, SymbolCatalog.IdSymbol, param), Compound.nil));
 			}
 			Sexp constructor = Node(env, globals, SymbolCatalog.MethodDecl, Node(env, globals, SymbolCatalog.ModifiersList, Node(env, globals, SymbolCatalog.PublicModifier)),
