@@ -102,12 +102,30 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 			// The class node is built, marked anonymous before its translation, and translated.
 			env.defineVariable(SymbolCatalog.SourceClass, env.lookupVariable(SymbolCatalog.ClassDecl).apply(env.lookupVariable(SymbolCatalog.ModifiersList).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ClassExtends).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.ClassImplements).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.Body).cross(Compound.consFunc, Compound.nil))))), null, globals)).forceAllSolutions();
 			MUtils.theexecuting(new Compound(SymbolCatalog.SetAnonymousClass, Compound.nil), env.lookupVariable(SymbolCatalog.SourceClass)).apply(((Sexp)Globals.TRUE).cross(Compound.consFunc, Compound.nil), null, globals).forceAllSolutions();
+			SetEnclosingInstance(env, globals);
 			env.defineVariable(SymbolCatalog.NewResult, env.lookupVariable(SymbolCatalog.Arrow).apply(env.lookupVariable(SymbolCatalog.SourceClass).cross(Compound.consFunc, Compound.nil), null, globals)).forceAllSolutions();
 			env.lookupVariable(SymbolCatalog.InsideInterface).flatmap(new ifinternalfunction(5, 6, this, env, globals)).forceAllSolutions();
 			// A class the class rules gave an enclosing instance (a constructor parameter of the
 			// enclosing class's type) is created with this as its first argument.
 			env.defineVariable(SymbolCatalog.NewParams, env.lookupVariable(SymbolCatalog.IsNull).apply(MUtils.theexecuting(new Compound(SymbolCatalog.EnclosingInstanceType, Compound.nil), env.lookupVariable(SymbolCatalog.SourceClass)).cross(Compound.consFunc, Compound.nil), null, globals).flatmap(new ifinternalfunction(7, 8, this, env, globals))).forceAllSolutions();
 			return env.lookupVariable(SymbolCatalog.Epair).apply(env.lookupVariable(SymbolCatalog.NewParams).cross(Compound.consFunc, env.lookupVariable(SymbolCatalog.NewName).cross(Compound.consFunc, Compound.nil)), null, globals);
+		}
+
+		/// <summary>The base is a member class of a class of the project (Outer.Inner): the class's
+		/// enclosing instance is the base's, of that class (set-enclosinginstance-type, which the holder
+		/// lists and reads nowhere else, the class rules' own message): the $new-dot rule creates it
+		/// with the outer instance first (o.new Inner(){…}: new-calls RelationalClosure,
+		/// BuildAppendRelation), and the class rules hand the enclosing instance on to the base's
+		/// constructor. Any other class keeps the enclosing class as the class rules find it. Thin
+		/// evidence: nothing shows the test; this is the plainest the callers allow.</summary>
+		public void SetEnclosingInstance(Environment env, Globals globals)
+		{
+			string complete = ((StringAtom)MUtils.theexecuting(new Compound(SymbolCatalog.GetCompleteName, Compound.nil), env.lookupVariable(SymbolCatalog.MethodRef)).apply(Compound.nil, null, globals).getHead()).toUnquotedString();
+			if (complete.LastIndexOf('.') < 0) return;
+			StringAtom outer = new StringAtom(complete.Substring(0, complete.LastIndexOf('.')));
+			Flowable handle = env.lookupVariable(SymbolCatalog.StGetTypeHandleComplete).apply(new Compound(outer, Compound.nil), null, globals);
+			if (env.lookupVariable(SymbolCatalog.StIsClass).apply(new Compound(handle.getHead(), Compound.nil), null, globals).getHead() == Globals.FALSE) return;
+			MUtils.theexecuting(new Compound(SymbolCatalog.SetEnclosingInstanceType, Compound.nil), env.lookupVariable(SymbolCatalog.SourceClass)).apply(new Compound(outer, Compound.nil), null, globals).forceAllSolutions();
 		}
 
 		/// <summary>Puts in Body, before its members, the constructor taking the parameter types Params.</summary>
