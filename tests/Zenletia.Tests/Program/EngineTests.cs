@@ -405,8 +405,37 @@ namespace Zenletia.Tests.Program
                 + " (%temp-block (%structure (%friend) \"Shape_Fields\" (%seq (%fields-decl (%public) (%readonly) (%shared) (%integer) (%field-decl \"SIDES\" 4))))"
                 + " (%interface \"Shape\" (%extends) (%friend) (%seq (%upgrade-todo 1045 \"Shape\" \"Shape_Fields\") (%method \"area\" (%integer) (%args)", translated);
             Assert.Contains(" (%class \"AnonymousClassShape\" (%public) (%extends) (%implements (%id \"Shape\"))", translated);
-            Assert.Contains(" (%method \"area\" (%integer) (%args) (%seq (%return 1)) (%public) (%overridable)", translated);
+            Assert.Contains(" (%fields-decl (%private) (%id \"Shapes\") (%field-decl \"enclosingInstance\"))"
+                + " (%property (%public) \"Enclosing_Instance\" (%id \"Shapes\") (%args) (%get-property (%seq (%return (%id \"enclosingInstance\")))))"
+                + " (%method \"area\" (%integer) (%args) (%seq (%return 1)) (%public) (%overridable)", translated);
             Assert.Contains(" (%method \"unit\" (%id \"Shape\") (%args) (%seq (%return (%new (%call (%id \"AnonymousClassShape\") (%param (%id \"Me\"))))))", translated);
+        }
+
+        [Fact]
+        public void AnonymousClassesOfABaseWithArgumentsOfOneInterfaceTwiceAndOfAMemberClassTranslateWhole()
+        {
+            // examples/src/Anons.ast: interface Task; class Pair { Pair(int x, int y) … }; class Outer { public class Inner … };
+            // class Anons { pair() { return new Pair(1, 2) {…}; } first() and second() { return new Task() {…}; } }
+            // class Nested { inner(Outer o) { Object plain = o.new Inner(); Object body = o.new Inner() {…}; } }
+            foreach (string language in new[] { "vb7", "csharp" })
+            {
+                string translated = Migrate("Anons", new Engine(), language);
+                string me = language == "vb7" ? "Me" : "this", byval = language == "vb7" ? "(%byval) " : "";
+                Assert.DoesNotContain("($", translated);
+                Assert.DoesNotContain("~unresolved", translated);
+                Assert.Contains(" (%method \"AnonymousClassPair\" (%args (%variable " + byval + "(%var \"enclosingInstance\") (%id \"Anons\"))"
+                    + " (%variable " + byval + "(%var \"param1\") (%integer)) (%variable " + byval + "(%var \"param2\") (%integer)))"
+                    + " (%seq (%call (%id \"InitBlock\") (%param (%id \"enclosingInstance\")))", translated);
+                Assert.Contains("(%new (%call (%id \"AnonymousClassPair\") (%param (%id \"" + me + "\") 1 2)))", translated);
+                foreach (string name in new[] { "Pair", "Task", "Task1", "Inner" })
+                    Assert.Equal(translated.IndexOf("(%class \"AnonymousClass" + name + "\" "), translated.LastIndexOf("(%class \"AnonymousClass" + name + "\" "));
+                Assert.Contains("(%new (%call (%id \"AnonymousClassTask\") (%param (%id \"" + me + "\"))))", translated);
+                Assert.Contains("(%new (%call (%id \"AnonymousClassTask1\") (%param (%id \"" + me + "\"))))", translated);
+                Assert.Contains(" (%class \"AnonymousClassInner\" (%public) (%extends (%id \"Outer.Inner\"))"
+                    + " (%method \"AnonymousClassInner\" (%args (%variable " + byval + "(%var \"enclosingInstance\") (%id \"Outer\")))", translated);
+                Assert.Contains("(%field-decl \"plain\" (%new (%call (%dot (%id \"Outer\") \"Inner\") (%param (%id \"o\")))))", translated);
+                Assert.Contains("(%field-decl \"body\" (%new (%call (%id \"AnonymousClassInner\") (%param (%id \"o\")))))", translated);
+            }
         }
 
         [Fact]
