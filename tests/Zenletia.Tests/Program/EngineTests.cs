@@ -478,6 +478,7 @@ namespace Zenletia.Tests.Program
                     + " (%variable " + byval + "(%var \"param1\") (%integer)) (%variable " + byval + "(%var \"param2\") (%integer)))"
                     + " (%seq (%call (%id \"InitBlock\") (%param (%id \"enclosingInstance\")))", translated);
                 Assert.Contains("(%new (%call (%id \"AnonymousClassPair\") (%param (%id \"" + me + "\") 1 2)))", translated);
+                Assert.Contains("(%call (%id \"" + (language == "vb7" ? "MyBase" : "base") + "\") (%param (%id \"param1\") (%id \"param2\")))", translated);
                 foreach (string name in new[] { "Pair", "Task", "Task1", "Inner" })
                     Assert.Equal(translated.IndexOf("(%class \"AnonymousClass" + name + "\" "), translated.LastIndexOf("(%class \"AnonymousClass" + name + "\" "));
                 Assert.Contains("(%new (%call (%id \"AnonymousClassTask\") (%param (%id \"" + me + "\"))))", translated);
