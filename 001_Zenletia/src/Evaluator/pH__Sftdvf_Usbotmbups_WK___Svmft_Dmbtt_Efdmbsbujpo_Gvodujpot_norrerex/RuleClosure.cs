@@ -565,7 +565,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 		
 		/// <summary>
 		/// Builds the wrapper as public &lt;ret&gt; &lt;name&gt;(params) with an empty block. The
-		/// Wd calls run only for their side effects, and their results are dropped.
+		/// Wd calls run only for their side effects, and their results are dropped. The declaration
+		/// has the six parts the class and method rules read; a seventh would be taken by the grammar
+		/// rules' $method-decl clause as the return type's extra dimensions.
 		/// </summary>
 		public Flowable BuildAppletMethod(Environment env, Globals globals)
 		{
@@ -578,7 +580,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 			// Params and PName must be reset first, or parameters from an earlier method would
 			// carry over.
 			env.lookupVariable(SymbolConstants.MapSegment).apply(((Sexp) new RuleClosure(3, env, globals)).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.Types).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) null, globals).forceAllSolutions();
-			return env.lookupVariable(SymbolConstants.MethodDeclToken).apply(env.lookupVariable(SymbolConstants.DoubleDollarModifiers).apply(env.lookupVariable(SymbolConstants.PublicToken).apply((Compound) Compound.nil, (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.ReturnValue).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.MethodNameKey).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.DoubleDollarParamList).apply(env.lookupVariable(SymbolConstants.Params).cross((InternalFunction) Compound.appendFunc, (Flowable) Compound.nil), (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.DoubleDollarThrows).apply((Compound) Compound.nil, (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.BlockToken).apply((Compound) Compound.nil, (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.EmbeddedCommentsToken).apply(env.lookupVariable(SymbolConstants.Segment).apply((Compound) Compound.nil, (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil))))))), (Flowable) null, globals);
+			return env.lookupVariable(SymbolConstants.MethodDeclToken).apply(env.lookupVariable(SymbolConstants.DoubleDollarModifiers).apply(env.lookupVariable(SymbolConstants.PublicToken).apply((Compound) Compound.nil, (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.ReturnValue).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.MethodNameKey).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.DoubleDollarParamList).apply(env.lookupVariable(SymbolConstants.Params).cross((InternalFunction) Compound.appendFunc, (Flowable) Compound.nil), (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.DoubleDollarThrows).apply((Compound) Compound.nil, (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.BlockToken).apply((Compound) Compound.nil, (Flowable) null, globals).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)))))), (Flowable) null, globals);
 		}
 		
 		public Flowable MatchTypeArgs(Compound exp, Environment env, Globals globals)
