@@ -477,10 +477,14 @@ namespace Zenletia.Tests.Program
         {
             // examples/src/Hello.ast: class Hello extends Applet, whose init reads getParameter("msg"). The
             // constructor's InitBlock wires Load and Disposed to handlers that call init and start, and stop;
-            // the parameter the code asks for gets a field, a property and a case of getParameter.
+            // the parameter the code asks for gets a field, a property and a case of getParameter. start and stop,
+            // which Hello lacks, are made as empty public methods returning void.
             foreach (string language in new[] { "vb7", "csharp" })
             {
                 string translated = Migrate("Hello", new Engine(), language);
+                Assert.Contains(" (%method \"start\" (%void) (%args) (%seq) (%public)", translated);
+                Assert.Contains(" (%method \"stop\" (%void) (%args) (%seq) (%public)", translated);
+                Assert.DoesNotContain("($", translated);
                 Assert.Contains("(%imports (%import \"System\") (%import \"System.Collections\") (%import \"System.ComponentModel\") (%import \"System.Drawing\") (%import \"System.Data\") (%import \"System.Windows.Forms\"))", translated);
                 Assert.Contains(" (%method \"InitBlock\" (%void) (%args) (%seq (%+= (%dot (%this) \"Load\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%this) \"Hello_StartEventHandler\")))))"
                     + " (%+= (%dot (%this) \"Disposed\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%this) \"Hello_StopEventHandler\")))))) (%private)", translated);
