@@ -554,17 +554,18 @@ namespace Zenletia.Tests.Program
         public void AnAppletStartsAndStopsOnTheFormsEventsAndAnswersItsParameters()
         {
             // examples/src/Hello.ast: class Hello extends Applet, whose init reads getParameter("msg"). The
-            // constructor's InitBlock wires Load and Disposed to handlers that call init and start, and stop;
-            // the parameter the code asks for gets a field, a property and a case of getParameter. start and stop,
-            // which Hello lacks, are made as empty public methods returning void.
+            // constructor's InitBlock sets the made isActive's field and wires Load and Disposed to handlers that call init and start, and stop;
+            // the parameter the code asks for gets a field, a property and a case of getParameter. Applet's methods
+            // Hello lacks (start, stop, getParameterInfo, …) are made as empty public methods of their types.
             foreach (string language in new[] { "vb7", "csharp" })
             {
                 string translated = Migrate("Hello", new Engine(), language);
                 Assert.Contains(" (%method \"start\" (%void) (%args) (%seq) (%public)", translated);
                 Assert.Contains(" (%method \"stop\" (%void) (%args) (%seq) (%public)", translated);
+                Assert.Contains(" (%method \"getParameterInfo\" (%array (%id \"java.lang.String\") 2) (%args) (%seq) (%public)", translated);
                 Assert.DoesNotContain("($", translated);
                 Assert.Contains("(%imports (%import \"System\") (%import \"System.Collections\") (%import \"System.ComponentModel\") (%import \"System.Drawing\") (%import \"System.Data\") (%import \"System.Windows.Forms\"))", translated);
-                Assert.Contains(" (%method \"InitBlock\" (%void) (%args) (%seq (%+= (%dot (%this) \"Load\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%this) \"Hello_StartEventHandler\")))))"
+                Assert.Contains(" (%method \"InitBlock\" (%void) (%args) (%seq (%= (%id \"isActiveVar\") (%id \"true\")) (%+= (%dot (%this) \"Load\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%this) \"Hello_StartEventHandler\")))))"
                     + " (%+= (%dot (%this) \"Disposed\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%this) \"Hello_StopEventHandler\")))))) (%private)", translated);
                 string args = " (%args (%variable (%var \"sender\") (%dot (%id \"System\") \"Object\")) (%variable (%var \"e\") (%dot (%id \"System\") \"EventArgs\")))";
                 Assert.Contains(" (%method \"Hello_StartEventHandler\" (%void)" + args + " (%seq (%call (%id \"init\") (%param)) (%call (%id \"start\") (%param))) (%private)", translated);
