@@ -7,7 +7,8 @@ using Xunit;
 
 namespace Zenletia.Tests.PatchExec
 {
-    /// <summary>An Xvfb display of its own for the runs of a test class.</summary>
+    /// <summary>An Xvfb display of its own for the runs of a test class; it does not reset when its last
+    /// client leaves (-noreset), so a run that connects between two others finds it.</summary>
     public sealed class XvfbDisplay : IDisposable
     {
         readonly Process xvfb;
@@ -15,7 +16,7 @@ namespace Zenletia.Tests.PatchExec
 
         public XvfbDisplay()
         {
-            ProcessStartInfo info = new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1024x768x24 -nolisten tcp");
+            ProcessStartInfo info = new ProcessStartInfo("Xvfb", "-displayfd 1 -screen 0 1024x768x24 -nolisten tcp -noreset");
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             xvfb = Process.Start(info);

@@ -97,13 +97,16 @@ namespace Zenletia.Tests.Program
         public void AMethodOverridingOneOfItsParentClassOverridesItAndAStaticOneHidesIt()
         {
             // examples/src/Zoo.ast: class Dog extends Animal, overriding speak() and legs(int k), hiding the static count()
-            // and declaring sleep(), which is private in Animal.
+            // and declaring sleep(), which is private in Animal; class Keeper extends Thread, overriding run() and declaring
+            // feed(), which Thread does not declare and run calls on a Keeper (peer.feed()).
             foreach (string language in new[] { "vb7", "csharp" })
             {
                 bool vb7 = language == "vb7";
                 string translated = Migrate("Zoo", new Engine(), language);
                 string overrides = vb7 ? " (%public) (%overrides)" : " (%public) (%override)";
                 Assert.Contains(" (%method \"speak\" (%void) (%args) (%seq (%return))" + overrides, translated);
+                Assert.Contains(" (%method \"run\" (%void) (%args) (%seq (%call (%dot (%id \"peer\") \"feed\") (%param)))" + overrides, translated);
+                Assert.Contains(" (%method \"feed\" (%void) (%args) (%seq (%return)) (%public)" + (vb7 ? " (%overridable)" : " (%virtual)"), translated);
                 Assert.Contains(" (%seq (%return 3))" + overrides, translated);
                 Assert.Contains(" (%seq (%return 1)) (%public)" + (vb7 ? " (%shared) (%shadows)" : " (%static) (%new-modifier)"), translated);
                 Assert.EndsWith(" (%method \"sleep\" (%void) (%args) (%seq (%return)) (%public)" + (vb7 ? " (%overridable)" : " (%virtual)")
@@ -238,10 +241,11 @@ namespace Zenletia.Tests.Program
                 string translated = Migrate("Ticker", new Engine(), language);
                 string nothing = language == "vb7" ? "(%nothing)" : "(%null)";
                 Assert.Contains(" (%event (" + (language == "vb7" ? "%overridable" : "%virtual") + ") (%public) \"Tick\" (%id \"EventHandler\") (%args)"
-                    + " (%add-event (%seq (%= (%id \"handler\") (%id \"value\"))) (%embedded-comments [] []))", translated);
-                Assert.Contains(" (%remove-event (%seq (%= (%id \"handler\") " + nothing + ")) (%embedded-comments [] []))", translated);
+                    + " (%add-event (%seq (%= (%id \"handler\") (%id \"value\"))) (%embedded-comments [] []))"
+                    + " (%remove-event (%seq (%= (%id \"handler\") " + nothing + ")) (%embedded-comments [] []))", translated);
                 Assert.Contains(" (%method \"removeOnly\" (%void) (%args) (%seq (%= (%id \"handler\") " + nothing + "))", translated);
                 Assert.DoesNotContain("OnTick", translated);
+                Assert.Equal(translated.IndexOf("(%event "), translated.LastIndexOf("(%event "));
             }
         }
 
@@ -465,7 +469,7 @@ namespace Zenletia.Tests.Program
         [Fact]
         public void AnonymousClassesOfABaseWithArgumentsOfOneInterfaceTwiceAndOfAMemberClassTranslateWhole()
         {
-            // examples/src/Anons.ast: interface Task; class Pair { Pair(int x, int y) … }; class Outer { public class Inner … };
+            // examples/src/Anons.ast: interface Task; class Pair { Pair(int x, int y) … }; class Outer { public class Inner …; make() { return this.new Inner() {…}; } };
             // class Anons { pair() { return new Pair(1, 2) {…}; } first() and second() { return new Task() {…}; } }
             // class Nested { inner(Outer o) { Object plain = o.new Inner(); Object body = o.new Inner() {…}; } }
             foreach (string language in new[] { "vb7", "csharp" })
@@ -479,14 +483,16 @@ namespace Zenletia.Tests.Program
                     + " (%seq (%call (%id \"InitBlock\") (%param (%id \"enclosingInstance\")))", translated);
                 Assert.Contains("(%new (%call (%id \"AnonymousClassPair\") (%param (%id \"" + me + "\") 1 2)))", translated);
                 Assert.Contains("(%call (%id \"" + (language == "vb7" ? "MyBase" : "base") + "\") (%param (%id \"param1\") (%id \"param2\")))", translated);
-                foreach (string name in new[] { "Pair", "Task", "Task1", "Inner" })
+                foreach (string name in new[] { "Pair", "Task", "Task1", "Inner", "Inner1" })
                     Assert.Equal(translated.IndexOf("(%class \"AnonymousClass" + name + "\" "), translated.LastIndexOf("(%class \"AnonymousClass" + name + "\" "));
                 Assert.Contains("(%new (%call (%id \"AnonymousClassTask\") (%param (%id \"" + me + "\"))))", translated);
                 Assert.Contains("(%new (%call (%id \"AnonymousClassTask1\") (%param (%id \"" + me + "\"))))", translated);
-                Assert.Contains(" (%class \"AnonymousClassInner\" (%public) (%extends (%id \"Outer.Inner\"))"
-                    + " (%method \"AnonymousClassInner\" (%args (%variable " + byval + "(%var \"enclosingInstance\") (%id \"Outer\")))", translated);
+                foreach (string name in new[] { "Inner", "Inner1" })
+                    Assert.Contains(" (%class \"AnonymousClass" + name + "\" (%public) (%extends (%id \"Outer.Inner\"))"
+                        + " (%method \"AnonymousClass" + name + "\" (%args (%variable " + byval + "(%var \"enclosingInstance\") (%id \"Outer\")))", translated);
+                Assert.Contains("(%return (%new (%call (%id \"AnonymousClassInner\") (%param (%id \"" + me + "\")))))", translated);
                 Assert.Contains("(%field-decl \"plain\" (%new (%call (%dot (%id \"Outer\") \"Inner\") (%param (%id \"o\")))))", translated);
-                Assert.Contains("(%field-decl \"body\" (%new (%call (%id \"AnonymousClassInner\") (%param (%id \"o\")))))", translated);
+                Assert.Contains("(%field-decl \"body\" (%new (%call (%id \"AnonymousClassInner1\") (%param (%id \"o\")))))", translated);
             }
         }
 
