@@ -67,7 +67,7 @@ namespace Zenletia.JLCA.Closures5
             ((Sexp)env.defineVariable(SymbolTableAtoms.IsFromUserStSymbol, new RuleClosure3(2, env, globals))).forceAllSolutions();
             ((Sexp)env.defineVariable(SymbolTableAtoms.GetTypeHandleCompleteStSymbol, new RuleClosure3(3, env, globals))).forceAllSolutions();
             ((Sexp)env.defineVariable(SymbolTableAtoms.GetTypeHandleStSymbol, new RelationClosure(0, env, globals))).forceAllSolutions();
-            ((Sexp)env.defineVariable(SymbolTableAtoms.GetTypeHandleStSymbol, new RelationClosure(4, env, globals))).forceAllSolutions();
+            ((Sexp)env.defineVariable(SymbolTableAtoms.GetTypeHandleStSymbol, new RelationClosure3(4, env, globals))).forceAllSolutions();
             ((Sexp)env.defineVariable(SymbolTableAtoms.GetMethodHandleStSymbol, new RelationClosure(1, env, globals))).forceAllSolutions();
             ((Sexp)env.defineVariable(SymbolTableAtoms.GetMethodHandleStSymbol, new RelationClosure(2, env, globals))).forceAllSolutions();
             ((Sexp)env.defineVariable(SymbolTableAtoms.IsMethodOverridedSymbol, new RelationClosure(3, env, globals))).forceAllSolutions();

@@ -5,13 +5,13 @@ namespace Zenletia.JLCA.Closures5
 	/// apply runs: 0 binds one name, 1 a name and parameter list, 2 a handle, name and parameter
 	/// list, and 3 a ref, name and parameter list. Each rule binds its arguments, wraps the lookup
 	/// in profiler start and finish blocks, and returns the value stored under
-	/// ProfilerResultSymbol. Rule 4 binds a handle and a name (RunMemberTypeQuery).
+	/// ProfilerResultSymbol.
 	/// </summary>
 	public class RelationClosure
 		: Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
 	{
 		/// <summary>
-		/// Set once by the constructor and read only by apply's dispatch. A value outside 0 to 4
+		/// Set once by the constructor and read only by apply's dispatch. A value outside 0 to 3
 		/// matches no rule, so apply falls through to its fallback handling.
 		/// </summary>
 		private int closureid = 0;
@@ -293,19 +293,6 @@ namespace Zenletia.JLCA.Closures5
 				case (2836):
 				{
 					returns = env.lookupVariable(SymbolTableAtoms.IsProfilingSymbolTableSymbol);
-					break;
-				}
-				// RunMemberTypeQuery's handle is 0: the name alone, as rule 0 looks it up.
-				case (2871):
-				{
-					returns = env.lookupVariable(SymbolTableAtoms.GetTypeHandleStSymbol).apply(env.lookupVariable(SymbolTableAtoms.NameSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals);
-					break;
-				}
-
-				// Otherwise the type of that complete name, the handle's with the name after a dot.
-				case (2872):
-				{
-					returns = env.lookupVariable(SymbolTableAtoms.GetTypeHandleCompleteStSymbol).apply(env.lookupVariable(SymbolTableAtoms.StringAppendSymbol).apply(env.lookupVariable(SymbolTableAtoms.GetCompleteNameStSymbol).apply(env.lookupVariable(SymbolTableAtoms.HandleSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.JLCA.LogicRules.InteropConstants.Dot.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, env.lookupVariable(SymbolTableAtoms.NameSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil))), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals);
 					break;
 				}
 			}
@@ -1119,28 +1106,6 @@ namespace Zenletia.JLCA.Closures5
 			return env.lookupVariable(SymbolTableAtoms.WriteDebugSymbol).apply(env.lookupVariable(SymbolTableAtoms.ProfilerResultSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals);
 		}
 		/// <summary>
-		/// Binder for rule 4: exactly two arguments, a handle and a name.
-		/// </summary>
-		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable BindHandleName(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp)
-		{
-			if (exp.Length() != 2) return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
-			return Zenletia.Kablok.Runtime.evaluator.environments.PairFrame.nil.addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(SymbolTableAtoms.HandleSymbol, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)exp.car)).addBinding(new Zenletia.Kablok.Runtime.evaluator.environments.Binding(SymbolTableAtoms.NameSymbol, (Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)exp.cdr.car));
-		}
-		/// <summary>
-		/// Type-handle lookup by a handle and a name, (st+get-type-handle handle name): the lookup
-		/// ListOperatorAtom.ExpandAssignment hands the handler SelectKeywordHandler picks for a type
-		/// name qualified by an expression or a type (this.Inner: the current class's handle, as
-		/// st+get-var-handle and st+get-method-handle get theirs and ask the front end's complex
-		/// lookups). The front end has no complex type lookup; a member class is known to it by
-		/// its complete name, Outer.Inner, so the type is the one of the handle's complete name
-		/// (st+get-complete-name), a dot and the name (st+get-type-handle-complete, as the rules
-		/// name a class from a complete name); a handle of 0 (no type) leaves the name alone.
-		/// </summary>
-		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable RunMemberTypeQuery(Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
-		{
-			return env.lookupVariable(SymbolTableAtoms.EqualSymbol).apply(env.lookupVariable(SymbolTableAtoms.HandleSymbol).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, QueryAtoms.ZeroInteger.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).flatmap(new Zenletia.Kablok.Runtime.utils.ifinternalfunction(2871, 2872, this, env, globals));
-		}
-		/// <summary>
 		/// Continuation dispatcher for GenericPromise and GenericInternalFunction. Each label must
 		/// match the index passed when the promise or function was created, and each case must read
 		/// state in the order those callers packed it.
@@ -1261,16 +1226,6 @@ namespace Zenletia.JLCA.Closures5
 			Zenletia.Kablok.Runtime.evaluator.streams.Flowable bound = null;
 			switch (closureid)
 			{
-				case (4):
-				{
-					bound = BindHandleName(args);
-					if (bound != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
-					{
-						returns = RunMemberTypeQuery(env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)bound.getHead()), globals);
-					}
-					break;
-				}
-
 				case (3):
 				{
 					// env here is the environment captured by the base ClosureAtom, not anything

@@ -229,8 +229,34 @@ namespace Zenletia.JLCA.Closures5
 				case 2896: 
 					result = env.lookupVariable(SymbolTableAtoms.IsProfilingSymbolTableSymbol); 
 					break;
+				
+				// SolveMemberType's handle is 0: the name alone, as st+get-type-handle's first
+				// clause looks it up.
+				case 2943: 
+					result = env.lookupVariable(SymbolTableAtoms.GetTypeHandleStSymbol).apply(env.lookupVariable(SymbolTableAtoms.NameSymbol).cross(Compound.consFunc, Compound.nil), null, globals); 
+					break;
+				
+				// Otherwise the type of the handle's complete name, a dot and the name.
+				case 2944: 
+					result = env.lookupVariable(SymbolTableAtoms.GetTypeHandleCompleteStSymbol).apply(env.lookupVariable(SymbolTableAtoms.StringAppendSymbol).apply(env.lookupVariable(SymbolTableAtoms.GetCompleteNameStSymbol).apply(env.lookupVariable(SymbolTableAtoms.HandleSymbol).cross(Compound.consFunc, Compound.nil), null, globals).cross(Compound.consFunc, Zenletia.JLCA.LogicRules.InteropConstants.Dot.cross(Compound.consFunc, env.lookupVariable(SymbolTableAtoms.NameSymbol).cross(Compound.consFunc, Compound.nil))), null, globals).cross(Compound.consFunc, Compound.nil), null, globals); 
+					break;
 				}
 			return result;
+		}
+		
+		/// <summary>
+		/// Body for closureid 4, st+get-type-handle's second clause (handle name): the lookup
+		/// ListOperatorAtom.ExpandAssignment hands the handler SelectKeywordHandler picks for a type
+		/// name qualified by an expression or a type (this.Inner: the current class's handle), as
+		/// closure 2 here is st+get-var-handle's and RelationClosure 2 st+get-method-handle's. The
+		/// front end has no complex type lookup; a member class is known to it by its complete name,
+		/// Outer.Inner, so the type is the one of the handle's complete name (st+get-complete-name),
+		/// a dot and the name (st+get-type-handle-complete, as the rules name a class from a complete
+		/// name); a handle of 0 (no type) leaves the name alone.
+		/// </summary>
+		public Flowable SolveMemberType(Environment env, Globals globals)
+		{
+			return env.lookupVariable(SymbolTableAtoms.EqualSymbol).apply(env.lookupVariable(SymbolTableAtoms.HandleSymbol).cross(Compound.consFunc, QueryAtoms.ZeroInteger.cross(Compound.consFunc, Compound.nil)), null, globals).flatmap(new ifinternalfunction(2943, 2944, this, env, globals));
 		}
 		
 		/// <summary>
@@ -487,6 +513,12 @@ namespace Zenletia.JLCA.Closures5
 			Flowable aux = null;
 			switch (closureid)
 			{
+				
+				case 4: 
+					aux = BindTwoArguments(args, env, globals); 
+					if (aux != KStream.theEmptyStream)
+						result = SolveMemberType(env.adjoin((Frame) (aux.getHead())), globals); 
+					break;
 				
 				case 3: 
 					aux = BindSingleExpression(args, env, globals); 
