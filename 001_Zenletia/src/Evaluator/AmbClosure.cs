@@ -269,7 +269,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
             env.lookupVariable(Symbols.m44060).apply(
                 env.lookupVariable(Symbols.m44302).cross((streams::InternalFunction) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,
                     env.lookupVariable(Symbols.z144081).apply(
-                        Evaluate(env, globals).cross((streams::InternalFunction) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,
+                        env.lookupVariable(Symbols.z144305).cross((streams::InternalFunction) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,
                             env.lookupVariable(Symbols.z144793).apply(
                                 env.lookupVariable(Symbols.m43556).cross((streams::InternalFunction) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.appendFunc,
                                     env.lookupVariable(Symbols.m44794).cross((streams::InternalFunction) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc,
