@@ -271,7 +271,7 @@ namespace Zenletia.Evaluator.GlobalVars
 		public static StringAtom STATSTGTypeName = new StringAtom("System.Runtime.InteropServices.STATSTG");
 		public static StringAtom DateTimeFormatInfoTypeName = new StringAtom("System.Globalization.DateTimeFormatInfo");
 		public static StringAtom IOleDataObjectWithIStreamTypeName = new StringAtom("com.ms.wfc.ole32.IOleDataObjectWithIStream");
-		public static StringAtom ImagelistClassName = new StringAtom("com.ms.wfc.ui.ImageList.Imagelist");
+		public static StringAtom ImagelistClassName = new StringAtom("com.ms.wfc.ui.ImageList.ImageList");
 		public static StringAtom D3dLightDescTypeName = new StringAtom("DIRECTLib.D3dLightDesc");
 		public static StringAtom Int32TypeName = new StringAtom("System.Int32");
 		public static StringAtom CommandTypeTypeName = new StringAtom("System.Data.CommandType");
