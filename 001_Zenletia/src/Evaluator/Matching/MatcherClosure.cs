@@ -193,10 +193,10 @@ namespace Zenletia.Evaluator.Matching
 							if ((resultpredicate != Globals.FALSE)) return arg;
 							return KStream.theEmptyStream;
 						}
-						IFlowable theapplyresult_17 = result;
+						IFlowable theapplyresult_17 = resultpredicate;
 						MatcherClosure theclosure_17 = this;
 						int theindex_17 = 4;
-						object[] thestate_17 = new object[]{resultpredicate};
+						object[] thestate_17 = new object[]{arg};
 						IFlowable thepromiseresult_17 = new IGenericInternalFunction(theclosure_17, theindex_17, thestate_17);
 						return theapplyresult_17.flatmap((Zenletia.Kablok.Runtime.evaluator.streams.InternalFunction)thepromiseresult_17);
 					}
