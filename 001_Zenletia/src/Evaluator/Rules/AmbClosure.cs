@@ -49,7 +49,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     // unchanged. A longer stream is flattened through label 1, which keeps or
                     // drops each result.
                     if (temp_f == KStream.theEmptyStream) returnval = KStream.theEmptyStream; else if (temp_f.isSingletonStream()) {if (temp_f != Globals.FALSE) return arg; else return KStream.theEmptyStream; }
-                    else returnval = returnval.flatmap(new GenericInternalFunction(this, 1, temp_f));
+                    else returnval = temp_f.flatmap(new GenericInternalFunction(this, 1, arg));
                     break;
                 }
                 // Same state layout as label 0, with the cdr advancing past the current element.
@@ -68,7 +68,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     // multi-result path continues at label 4.
                     temp_f = RunPredicate(((Environment)state[0]).adjoin((Frame)arg), (Globals)state[(1)]);
                     if (temp_f == KStream.theEmptyStream) returnval = KStream.theEmptyStream; else if (temp_f.isSingletonStream()) {if (temp_f != Globals.FALSE) return arg; else return KStream.theEmptyStream; }
-                    else returnval = returnval.flatmap(new GenericInternalFunction(this, 4, temp_f));
+                    else returnval = temp_f.flatmap(new GenericInternalFunction(this, 4, arg));
                     break;
                 }
                 case 6: returnval = EvaluateInterleaved2(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
@@ -85,7 +85,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     // continues at label 7.
                     temp_f = EvaluateCondition(((Environment)state[0]).adjoin((Frame)arg), (Globals)state[(1)]);
                     if (temp_f == KStream.theEmptyStream) returnval = KStream.theEmptyStream; else if (temp_f.isSingletonStream()) {if (temp_f != Globals.FALSE) return arg; else return KStream.theEmptyStream; }
-                    else returnval = returnval.flatmap(new GenericInternalFunction(this, 7, temp_f));
+                    else returnval = temp_f.flatmap(new GenericInternalFunction(this, 7, arg));
                     break;
                 }
                 // Target of the promise built in label 10. It gets the same four state slots in
@@ -130,7 +130,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     // Same filter scheme as label 2. A multi-result stream continues at label 21.
                     temp_f = m44638(((Environment)state[0]).adjoin((Frame)arg), (Globals)state[(1)]);
                     if (temp_f == KStream.theEmptyStream) returnval = KStream.theEmptyStream; else if (temp_f.isSingletonStream()) {if (temp_f != Globals.FALSE) return arg; else return KStream.theEmptyStream; }
-                    else returnval = returnval.flatmap(new GenericInternalFunction(this, 21, temp_f));
+                    else returnval = temp_f.flatmap(new GenericInternalFunction(this, 21, arg));
                     break;
                 }
                 case 23: returnval = m44642(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
@@ -146,7 +146,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     // Same filter scheme as label 2. A multi-result stream continues at label 24.
                     temp_f = z144663(((Environment)state[0]).adjoin((Frame)arg), (Globals)state[(1)]);
                     if (temp_f == KStream.theEmptyStream) returnval = KStream.theEmptyStream; else if (temp_f.isSingletonStream()) {if (temp_f != Globals.FALSE) return arg; else return KStream.theEmptyStream; }
-                    else returnval = returnval.flatmap(new GenericInternalFunction(this, 24, temp_f));
+                    else returnval = temp_f.flatmap(new GenericInternalFunction(this, 24, arg));
                     break;
                 }
                 case 26: returnval = z144667(((Compound)state[(0)]).cdr, (Compound)state[(1)], (Frame)state[(2)], (Environment)state[(3)], (Globals)state[(4)]); break;
@@ -162,7 +162,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
                     // Same filter scheme as label 2. A multi-result stream continues at label 27.
                     temp_f = m44688(((Environment)state[0]).adjoin((Frame)arg), (Globals)state[(1)]);
                     if (temp_f == KStream.theEmptyStream) returnval = KStream.theEmptyStream; else if (temp_f.isSingletonStream()) {if (temp_f != Globals.FALSE) return arg; else return KStream.theEmptyStream; }
-                    else returnval = returnval.flatmap(new GenericInternalFunction(this, 27, temp_f));
+                    else returnval = temp_f.flatmap(new GenericInternalFunction(this, 27, arg));
                     break;
                 }
                 // Promise target of label 30, reading the same four slots.
