@@ -343,9 +343,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_n
 		
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchFilterTail(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			// Unlike the other rules, the trailing element here is compared with the listener name
-			// ItemStateChangedListener, not with an event name.
-			if ((exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) && ((object) exp.cdr == (object) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) && exp.car.equalp(EventNames.ItemStateChangedListener))
+			// As in the Not rule, the single trailing element must be ItemStateChangedEvent.
+			if ((exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) && ((object) exp.cdr == (object) Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil) && exp.car.equalp(EventNames.ItemStateChangedEvent))
 			{
 				return cframe;
 			}
