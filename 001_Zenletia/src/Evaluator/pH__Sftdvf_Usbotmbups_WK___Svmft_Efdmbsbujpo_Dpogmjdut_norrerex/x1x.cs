@@ -54,8 +54,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Efdmbsbujpo_Dpogmj
         }
 
         /// <summary>
-        /// FieldDeclSymbol is defined three times here; the RuleClosure with id 0 is the last one
-        /// bound.
+        /// FieldDeclSymbol and IdSymbol are each bound to themselves and then to their rule
+        /// closures.
         /// </summary>
         public Flowable DefineFlagFrame(Environment env, Globals globals)
         {
@@ -71,7 +71,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Efdmbsbujpo_Dpogmj
             env.defineVariable(SpecialFormSymbols.SetInfoSymbol, new RuleClosure3(2, env, globals));
             env.defineVariable(SpecialFormSymbols.FieldDeclSymbol, SpecialFormSymbols.FieldDeclSymbol);
             env.defineVariable(SpecialFormSymbols.FieldDeclSymbol, new RuleClosure3(3, env, globals));
-            env.defineVariable(SpecialFormSymbols.FieldDeclSymbol, new RuleClosure(0, env, globals));
+            env.defineVariable(SpecialFormSymbols.IdSymbol, SpecialFormSymbols.IdSymbol);
+            env.defineVariable(SpecialFormSymbols.IdSymbol, new RuleClosure(0, env, globals));
             return env;
         }
 
