@@ -77,7 +77,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				break;
 			case 8:
 				// Label 8 continues a multi-valued condition. A FALSE element maps to the empty
-				// stream. Any other element yields the condition stream that label 9 stored in
+				// stream. Any other element yields the frame that label 9 stored in
 				// state[0].
 				if(arg != (Globals.FALSE)) 
 					retVal=(Flowable)(((Object[])state)[0]); 
@@ -103,9 +103,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				  else
 				    {
 				     // A multi-valued condition defers to label 8, which returns the stored
-				     // condition stream only for elements that are not FALSE. At this point retVal
-				     // is still null, so this call has no receiver stream.
-				     retVal = retVal.flatmap(new GenericInternalFunction(this,8,new Object[]{tmp_144309}));
+				     // frame for each element of the condition stream that is not FALSE.
+				     retVal = tmp_144309.flatmap(new GenericInternalFunction(this,8,new Object[]{arg}));
 				    }
 				}
 				break;
@@ -134,7 +133,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				    }
 				  else
 				    {
-				     retVal = retVal.flatmap(new GenericInternalFunction(this,11,new Object[]{tmp_144327}));
+				     retVal = tmp_144327.flatmap(new GenericInternalFunction(this,11,new Object[]{arg}));
 				    }
 				}
 				break;
@@ -163,7 +162,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				    }
 				  else
 				    {
-				     retVal = retVal.flatmap(new GenericInternalFunction(this,14,new Object[]{tmp_144330}));
+				     retVal = tmp_144330.flatmap(new GenericInternalFunction(this,14,new Object[]{arg}));
 				    }
 				}
 				break;
@@ -226,7 +225,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				    }
 				  else
 				    {
-				     retVal = retVal.flatmap(new GenericInternalFunction(this,27,new Object[]{tmp_144342}));
+				     retVal = tmp_144342.flatmap(new GenericInternalFunction(this,27,new Object[]{arg}));
 				    }
 				}
 				break;
@@ -255,7 +254,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				    }
 				  else
 				    {
-				     retVal = retVal.flatmap(new GenericInternalFunction(this,30,new Object[]{tmp_144355}));
+				     retVal = tmp_144355.flatmap(new GenericInternalFunction(this,30,new Object[]{arg}));
 				    }
 				}
 				break;
@@ -284,7 +283,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Fncfeefe_Dpnnfout_
 				    }
 				  else
 				    {
-				     retVal = retVal.flatmap(new GenericInternalFunction(this,33,new Object[]{tmp_144368}));
+				     retVal = tmp_144368.flatmap(new GenericInternalFunction(this,33,new Object[]{arg}));
 				    }
 				}
 				break;
