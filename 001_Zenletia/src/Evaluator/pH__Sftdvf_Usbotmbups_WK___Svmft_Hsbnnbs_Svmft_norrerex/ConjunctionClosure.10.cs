@@ -386,9 +386,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                           else
                             return KStream.theEmptyStream;
                         else
-                          return returnOut.flatmap(new GenericInternalFunction(this, 
+                          return ansqjoin_4w.flatmap(new GenericInternalFunction(this, 
                                               42, 
-                                              new object[]{ansqjoin_4w}));
+                                              new object[]{arg}));
                     }
                     break;
                 case 44:
@@ -487,9 +487,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
                           else
                             return KStream.theEmptyStream;
                         else
-                          return returnOut.flatmap(new GenericInternalFunction(this, 
+                          return ansqjoin_5w.flatmap(new GenericInternalFunction(this, 
                                               52, 
-                                              new object[]{ansqjoin_5w}));
+                                              new object[]{arg}));
                     }
                     break;
                 case 54:
