@@ -176,12 +176,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Ofx_Wbst_norrerex
 			return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 		}
 		/// <summary>
-		/// Succeeds only when exactly one element is left. The caller passes the remaining
+		/// Succeeds only when no element is left. The caller passes the remaining
 		/// arguments here, so any non-nil remainder means the call had extra arguments.
 		/// </summary>
 		public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchSingleton(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
-			if (exp != Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil && exp.cdr == Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
+			if (exp == Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)
 				return cframe;
 			return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 		}
