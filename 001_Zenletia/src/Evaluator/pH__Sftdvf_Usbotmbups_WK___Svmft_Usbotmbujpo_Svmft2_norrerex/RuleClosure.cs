@@ -384,15 +384,15 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
 					else
 					{
 						// A single non-FALSE result keeps the incoming frame arg as it is.
-						// Multi-valued results are filtered through label 4, which keeps newmr2
-						// itself for each non-FALSE value.
+						// Multi-valued results are filtered through label 4, which keeps the
+						// frame arg for each non-FALSE value.
 						if (newmr2.isSingletonStream())
 						{
 							if ((System.Object) newmr2 != (System.Object) Globals.FALSE)
 								return arg;
 							return KStream.theEmptyStream;
 						}
-						return newmr2.flatmap((InternalFunction) new GenericInternalFunction((DelayedCallInterface) this, 4, new System.Object[]{newmr2}));
+						return newmr2.flatmap((InternalFunction) new GenericInternalFunction((DelayedCallInterface) this, 4, new System.Object[]{arg}));
 					}
 					break;
 				}

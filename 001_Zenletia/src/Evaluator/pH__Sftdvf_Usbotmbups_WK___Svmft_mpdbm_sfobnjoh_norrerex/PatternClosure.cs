@@ -132,7 +132,7 @@ public class PatternClosure : ClosureAtom
 
             case 4312:
 
-                result = env.lookupVariable(SpecialFormSymbols.IsDeclarationInSymbol).apply(env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.OfVarUsedInSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.S1Symbol).cross(Compound.consFunc, Compound.nil))), null, globals);
+                result = env.lookupVariable(SpecialFormSymbols.IsDeclarationInSymbol).apply(env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, ((Sexp)SpecialFormSymbols.OfVarUsedInSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.S1Symbol).cross(Compound.consFunc, Compound.nil))), null, globals);
 
                 break;
 
@@ -660,7 +660,7 @@ public class PatternClosure : ClosureAtom
     {
         // Checks whether Stat is a declaration of a variable used in the bagged S1 prefix.
         return env.lookupVariable(SpecialFormSymbols.IsDeclarationInSymbol).apply(
-            env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.OfVarUsedInSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.BagSymbol).apply(
+            env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, ((Sexp)SpecialFormSymbols.OfVarUsedInSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.BagSymbol).apply(
                 env.lookupVariable(SpecialFormSymbols.S1Symbol).cross(Compound.appendFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)))
                     , null, globals);
 
@@ -790,7 +790,7 @@ public class PatternClosure : ClosureAtom
     public Flowable ApplyPatternRule(Environment env, Globals globals)
     {
         return env.lookupVariable(SpecialFormSymbols.IsDeclarationInSymbol).apply(
-            env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.OfVarUsedInSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.BagSymbol).apply(
+            env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, ((Sexp)SpecialFormSymbols.OfVarUsedInSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.BagSymbol).apply(
                 env.lookupVariable(SpecialFormSymbols.S1Symbol).cross(Compound.appendFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil)))
                     , null, globals);
 
