@@ -202,6 +202,7 @@ namespace Zenletia.Evaluator.TranslationRules
 		public static SymbolAtom MatchesCurrentStatement = SymbolTable.getSymbol("matches-current-statement?");
 		public static SymbolAtom RemoveParenthesis = SymbolTable.getSymbol("remove-parenthesis");
 		public static SymbolAtom PlusAssign = SymbolTable.getSymbol("%+=");
+		public static SymbolAtom DivideAssign = SymbolTable.getSymbol("%/=");
 		public static SymbolAtom PutHash = SymbolTable.getSymbol("puthash");
 		public static SymbolAtom Vars2 = SymbolTable.getSymbol("vars2");
 		public static SymbolAtom Vars1 = SymbolTable.getSymbol("vars1");

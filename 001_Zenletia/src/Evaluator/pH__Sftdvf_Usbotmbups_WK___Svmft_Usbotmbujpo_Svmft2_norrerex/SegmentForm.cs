@@ -74,12 +74,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
             // the deferred alternatives start from the same bindings as the first one.
             var frame = cframe;
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable firstMatch = null;
-            firstMatch = MatchKeyword17(exp, cframe, env, globals);
-            // Only the first alternative is evaluated now. The other sixteen are wrapped in a
+            firstMatch = MatchKeyword18(exp, cframe, env, globals);
+            // Only the first alternative is evaluated now. The other seventeen are wrapped in a
             // promise and combined with interleave, so the stream can yield a result without every
             // keyword test having run first.
             Zenletia.Kablok.Runtime.evaluator.streams.Flowable matchReturn =
-                firstMatch.interleave( new Zenletia.Kablok.Runtime.utils.GenericPromise( this, 15, new object[]{exp, frame, env, globals}));
+                firstMatch.interleave( new Zenletia.Kablok.Runtime.utils.GenericPromise( this, 17, new object[]{exp, frame, env, globals}));
             return matchReturn;
         }
 
@@ -248,12 +248,21 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
             return cframe;
         }
 
+        public Zenletia.Kablok.Runtime.evaluator.streams.Flowable MatchKeyword18(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp exp, Zenletia.Kablok.Runtime.evaluator.environments.Frame cframe, Zenletia.Kablok.Runtime.evaluator.environments.Environment env, Zenletia.Kablok.Runtime.evaluator.Globals globals)
+        {
+            if (!(exp.equalp( TranslatorSymbols.DivideAssign))) {
+                if ((!(exp.typedExpressionp())) || (!((exp.getExpression()).equalp( TranslatorSymbols.DivideAssign))))
+                    return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
+            }
+            return cframe;
+        }
+
         /// <summary>
         /// Dispatch for the promises and continuations created in this class. The label says which
         /// step to resume, and state holds the arguments captured when the promise or continuation
         /// was built. Labels 0 to 15 must stay in step with the MatchKeyword numbering, where label
         /// n calls MatchKeyword(n + 1). Label 16 is the continuation that binds the operands after
-        /// the head has matched.
+        /// the head has matched; label 17 calls MatchKeyword17.
         /// </summary>
         public override Zenletia.Kablok.Runtime.evaluator.streams.Flowable call(int label, object[] state, Zenletia.Kablok.Runtime.parser.sexpressions.Sexp arg)
         {
@@ -355,8 +364,13 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
                         matchReturn = EvaluateSegment((Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound)state[0], (Zenletia.Kablok.Runtime.evaluator.environments.Frame)arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[1], (Zenletia.Kablok.Runtime.evaluator.Globals)state[2]);
                         break;
                     }
+                case 17:
+                    {
+                        matchReturn = MatchKeyword17((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], (Zenletia.Kablok.Runtime.evaluator.environments.Frame)state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[2], (Zenletia.Kablok.Runtime.evaluator.Globals)state[3]).interleave(  new Zenletia.Kablok.Runtime.utils.GenericPromise( this, 15, new object[]{(Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)state[0], (Zenletia.Kablok.Runtime.evaluator.environments.Frame)state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment)state[2], (Zenletia.Kablok.Runtime.evaluator.Globals)state[3]}));
+                        break;
+                    }
             }
-            // For a label outside 0 to 16 no case runs, and null is returned rather than a stream.
+            // For a label outside 0 to 17 no case runs, and null is returned rather than a stream.
             return matchReturn;
         }
         /// <summary>
