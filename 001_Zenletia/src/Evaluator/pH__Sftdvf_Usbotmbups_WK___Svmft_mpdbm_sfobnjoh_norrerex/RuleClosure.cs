@@ -224,7 +224,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_mpdbm_sfobnjoh_nor
 		}
 
 		public Flowable BuildResult(Environment env, Globals globals) {
-			return env.lookupVariable(SpecialFormSymbols.IsDeclarationInSymbol).apply(env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.OfVarUsedInSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.BagSymbol).apply(env.lookupVariable(SpecialFormSymbols.S1Symbol).cross(Compound.appendFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals);
+			return env.lookupVariable(SpecialFormSymbols.IsDeclarationInSymbol).apply(env.lookupVariable(SpecialFormSymbols.StatSymbol).cross(Compound.consFunc, ((Sexp)SpecialFormSymbols.OfVarUsedInSymbol).cross(Compound.consFunc, env.lookupVariable(SpecialFormSymbols.BagSymbol).apply(env.lookupVariable(SpecialFormSymbols.S1Symbol).cross(Compound.appendFunc, Compound.nil), null, globals).cross(Compound.consFunc, Compound.nil))), null, globals);
 		}
 
 		public Flowable BindVariable(Sexp exp, Frame cframe, Environment env, Globals globals) {
