@@ -119,12 +119,12 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 		}
 
 		/// <summary>
-		/// Binds the element at the split point to NewMethodDecl and leaves the remainder for S2;
+		/// Requires the element at the split point to equal NewMethodDecl and leaves the remainder for S2;
 		/// an empty remainder yields the empty stream, so no split can end with the list exhausted.
 		/// </summary>
 		public Flowable ProcessHead(Compound exp, Frame cframe, Environment env, Globals globals)
 		{
-			if (exp != Compound.nil)
+			if (exp != Compound.nil && exp.car.equalp(env.lookupVariable(SymbolCatalog.NewMethodDeclSymbol).getHead()))
 			{
 				cframe = cframe.addBinding(new Binding(SymbolCatalog.NewMethodDeclSymbol, exp.car));
 				exp = exp.cdr;
