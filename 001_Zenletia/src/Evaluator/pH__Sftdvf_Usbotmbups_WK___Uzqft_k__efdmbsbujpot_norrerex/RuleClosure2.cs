@@ -100,7 +100,7 @@ break;
 // A package import without classes gets the wildcard suffix appended to its long name.
 case 626:
 result=env.lookupVariable(SymbolNames.StringAppend).apply(
-env.lookupVariable(SymbolNames.LongName).cross(Compound.consFunc,     (Sexp)KnownNames.WildcardSuffix).cross(Compound.consFunc,Compound.nil)
+env.lookupVariable(SymbolNames.LongName).cross(Compound.consFunc,(     (Sexp)KnownNames.WildcardSuffix).cross(Compound.consFunc,Compound.nil))
 ,(Flowable)null,globals); 
 break;
 
