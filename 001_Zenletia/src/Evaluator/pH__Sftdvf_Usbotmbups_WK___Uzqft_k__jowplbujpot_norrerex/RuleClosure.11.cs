@@ -159,7 +159,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 				case 13: 
 				{
 					
-					// This is the filter named by case 14. state[0] is the continuation captured
+					// This is the filter named by case 14. state[0] is the frame captured
 					// there, so it passes or vanishes as a whole.
 					if (arg != Zenletia.Kablok.Runtime.evaluator.Globals.FALSE)
 						return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) (state[0]));
@@ -199,7 +199,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 								return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 						}
 						else
-							return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) (result)).flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 13, new object[]{ continuation }));
+							return continuation.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 13, new object[]{ arg }));
 					}
 				}
 				
@@ -309,7 +309,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 								return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 						}
 						else
-							return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) (result)).flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 24, new object[]{ continuation }));
+							return continuation.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 24, new object[]{ arg }));
 					}
 				}
 				
@@ -398,7 +398,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 					
 					Zenletia.Kablok.Runtime.evaluator.streams.Flowable continuation = null;
 					// This has the same adjoin-and-test shape, with QueryAll as the test.
-					// Multi-valued results are passed to label 35 together with the continuation.
+					// Multi-valued results are passed to label 35 together with the frame.
 					continuation = this.QueryAll(((Zenletia.Kablok.Runtime.evaluator.environments.Environment) (state[0])).adjoin(((Zenletia.Kablok.Runtime.evaluator.environments.Frame) (arg))), ((Zenletia.Kablok.Runtime.evaluator.Globals) (state[1])));
 					if (continuation == Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
 					{
@@ -414,7 +414,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 								return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 						}
 						else
-							return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) (result)).flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 35, new object[]{ continuation }));
+							return continuation.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 35, new object[]{ arg }));
 					}
 				}
 				
@@ -476,7 +476,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 								return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 						}
 						else
-							return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) (result)).flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 40, new object[]{ continuation }));
+							return continuation.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 40, new object[]{ arg }));
 					}
 				}
 				
@@ -538,7 +538,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 								return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 						}
 						else
-							return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) (result)).flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 45, new object[]{ continuation }));
+							return continuation.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 45, new object[]{ arg }));
 					}
 				}
 				
@@ -600,7 +600,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__jowplbujpot_nor
 								return Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream;
 						}
 						else
-							return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) (result)).flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 50, new object[]{ continuation }));
+							return continuation.flatmap(new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(this, 50, new object[]{ arg }));
 					}
 				}
 				
