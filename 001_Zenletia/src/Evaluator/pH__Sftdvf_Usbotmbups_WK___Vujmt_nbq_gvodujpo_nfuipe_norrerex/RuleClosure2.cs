@@ -139,7 +139,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuip
 
         /// <summary>
         /// A sequence yields its elements as a segment. Any other expression is bound whole and the
-        /// segment function is applied to it with no arguments. The FALSE branch cannot be reached,
+        /// segment function is applied to it. The FALSE branch cannot be reached,
         /// because the second binder never returns the empty stream.
         /// </summary>
         public Flowable TryMatchClauses(Environment env, Globals globals)
@@ -155,7 +155,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_nbq_gvodujpo_nfuip
             else if ((cframe = this.BindExpressionFrame(expr, PairFrame.nil, env, globals)) != KStream.theEmptyStream)
             {
                 env = env.adjoin((Frame) cframe.getHead());
-                return env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(Compound.nil, null, globals);
+                return env.lookupVariable(SymbolAtoms.SegmentSymbol).apply(env.lookupVariable(SymbolAtoms.BdSymbol).cross(Compound.consFunc, Compound.nil), null, globals);
             }
             else
                 return Globals.FALSE;
