@@ -116,7 +116,7 @@ namespace Zenletia.JLCA.Closures2
             return env.lookupVariable(EmptyRecord.error).apply(
                 Placeholder.errorHeader.cross(
                 Compound.consFunc,
-                Placeholder.thirdListItemMessage.cross(Compound.consFunc, Compound.nil)),
+                Placeholder.secondListItemMessage.cross(Compound.consFunc, Compound.nil)),
                 null, globals);
         }
 

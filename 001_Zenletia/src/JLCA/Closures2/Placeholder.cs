@@ -304,6 +304,7 @@ namespace Zenletia.JLCA.Closures2
 		public static SymbolAtom SecondChainFourthTerm = SymbolTable.getSymbol("SecondChainFourthTerm");
 		public static SymbolAtom SecondChainLastTerm = SymbolTable.getSymbol("SecondChainLastTerm");
 		public static SymbolAtom secondChainMessage = SymbolTable.getSymbol("secondChainMessage");
+		public static SymbolAtom secondListItemMessage = SymbolTable.getSymbol("secondListItemMessage");
 		public static SymbolAtom SecondChainSecondTerm = SymbolTable.getSymbol("SecondChainSecondTerm");
 		public static SymbolAtom SecondChainThirdTerm = SymbolTable.getSymbol("SecondChainThirdTerm");
 		public static SymbolAtom secondSelectorMessage = SymbolTable.getSymbol("secondSelectorMessage");
