@@ -72,7 +72,7 @@ namespace Zenletia.JLCA.Closures4
 						}
 					}
 					else
-						return ans.flatmap(new GenericInternalFunction(this, 2, new Object[]{queryStream}));
+						return queryStream.flatmap(new GenericInternalFunction(this, 2, new Object[]{arg}));
 					break;
 				
 				case 4:
@@ -101,7 +101,7 @@ namespace Zenletia.JLCA.Closures4
 						}
 					}
 					else
-						return ans.flatmap(new GenericInternalFunction(this, 4, new Object[]{frameStream}));
+						return frameStream.flatmap(new GenericInternalFunction(this, 4, new Object[]{arg}));
 					break;
 				
 				case 6:
@@ -206,7 +206,7 @@ namespace Zenletia.JLCA.Closures4
 						}
 					}
 					else
-						return ans.flatmap(new GenericInternalFunction(this, 19, new Object[]{stream}));
+						return stream.flatmap(new GenericInternalFunction(this, 19, new Object[]{arg}));
 					break;
 				
 				case 21:
