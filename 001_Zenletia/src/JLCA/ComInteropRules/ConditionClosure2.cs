@@ -244,7 +244,7 @@ namespace Zenletia.JLCA.ComInteropRules
 					// keeps its shape.
 					retvalue =
 					env.lookupVariable(ComSymbols.Segment).apply(
-					((Sexp) Compound.nil).cross(Compound.consFunc, Compound.nil),
+					(Compound) Compound.nil,
 					null, globals);
 					break;
 				case 1432:
