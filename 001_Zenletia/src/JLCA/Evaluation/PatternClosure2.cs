@@ -42,7 +42,7 @@ namespace Zenletia.JLCA.Evaluation {
 			case 3427:
 				// Default-button value, when present: it is rewrapped as a one-element segment.
 				// This runs only when DefButtons is not null after MakeOrExp.
-				returnvalue = env.lookupVariable(Symbols.Segment).apply(env.lookupVariable(Symbols.DefButtons).cross(Compound.consFunc, Compound.nil), null, globals);
+				returnvalue = env.setVariable(Symbols.DefButtons, env.lookupVariable(Symbols.Segment).apply(env.lookupVariable(Symbols.DefButtons).cross(Compound.consFunc, Compound.nil), null, globals));
 				break;
 			case 3428:
 				// Default-button value that MakeOrExp left as null becomes an empty segment, so it
