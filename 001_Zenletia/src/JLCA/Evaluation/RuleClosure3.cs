@@ -473,7 +473,7 @@ namespace Zenletia.JLCA.Evaluation
 								return KStream.theEmptyStream;
 						}
 						else
-							res = res.flatmap(new GenericInternalFunction(this, 2,new object[] {stop}));
+							res = stop.flatmap(new GenericInternalFunction(this, 2,new object[] {arg}));
 					}
 					break;
 				case 4: 
@@ -497,7 +497,7 @@ namespace Zenletia.JLCA.Evaluation
 								return KStream.theEmptyStream;
 						}
 						else
-							res = res.flatmap(new GenericInternalFunction(this, 4,new object[] {flares}));
+							res = flares.flatmap(new GenericInternalFunction(this, 4,new object[] {arg}));
 					}
 					break;
 				case 6: 
