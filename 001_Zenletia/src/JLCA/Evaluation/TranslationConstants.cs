@@ -171,7 +171,7 @@ namespace Zenletia.JLCA.Evaluation
         public static StringAtom SupportClassName = new StringAtom("SupportClass");
         public static StringAtom FormsName = new StringAtom("Forms");
         public static StringAtom PrintWriterType = new StringAtom("java.io.PrintWriter");
-        public static StringAtom PushBackInputStreamType = new StringAtom("java.io.PushBackInputStream");
+        public static StringAtom PushBackInputStreamType = new StringAtom("java.io.PushbackInputStream");
         public static StringAtom YesNoCancelName = new StringAtom("YesNoCancel");
 
         /// <summary>
