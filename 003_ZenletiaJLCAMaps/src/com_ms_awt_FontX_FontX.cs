@@ -68,7 +68,7 @@ return cframe;
 /// </summary>
 public Flowable RewritePatternD( Environment env, Globals globals)
 {
-env.lookupVariable(RuleSymbols.m5124).apply(env.lookupVariable(RuleSymbols.z17061).cross(ConsFunc, Nil), (Flowable) null, globals).forceAllSolutions();
+env.lookupVariable(RuleSymbols.m5016).apply(env.lookupVariable(RuleSymbols.m5124).apply(env.lookupVariable(RuleSymbols.z17061).cross(ConsFunc, Nil), (Flowable) null, globals).cross(ConsFunc, Nil), (Flowable) null, globals).forceAllSolutions();
 var receiver = env.lookupVariable(RuleSymbols.z14975).apply(((Sexp) RuleLiterals.z12121).cross(ConsFunc, Nil), (Flowable) null, globals);
 var member = env.lookupVariable(RuleSymbols.z15127).apply(receiver.cross(ConsFunc, ((Sexp) RuleLiterals.z12203).cross(ConsFunc, Nil)), (Flowable) null, globals);
 var target = env.lookupVariable(RuleSymbols.z15127).apply(member.cross(ConsFunc, ((Sexp) RuleLiterals.z17091).cross(ConsFunc, Nil)), (Flowable) null, globals);
