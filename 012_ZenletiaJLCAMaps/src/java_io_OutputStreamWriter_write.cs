@@ -34,9 +34,10 @@ namespace Zenletia.JLCA.Maps
             Frame cframe = PairFrame.nil;
             // The patterns are tried in a fixed order and the first one that yields a frame wins.
             // The targeted and own three-argument chars patterns come before the string patterns
-            // and never test the buffer's type. Any change to the order, or to the buffer tests,
-            // changes which output a three-argument call gets.
-            if (!ReferenceEquals(rsexp = matchTargetChars(x, cframe, env, globals), KStream.theEmptyStream))
+            // and never test the buffer's type, so each is tried only when its string pattern
+            // fails. Any change to the order, or to the buffer tests, changes which output a
+            // three-argument call gets.
+            if (ReferenceEquals(matchTargetString(x, cframe, env, globals), KStream.theEmptyStream) && !ReferenceEquals(rsexp = matchTargetChars(x, cframe, env, globals), KStream.theEmptyStream))
             {
                 // The winning frame is adjoined so that target, buffer, offset, length and value
                 // can be found by lookupVariable below. Only the head of the match stream is used,
@@ -47,7 +48,7 @@ namespace Zenletia.JLCA.Maps
                 // is added to offset or length.
                 return env.lookupVariable(Symbols.invocation).apply(env.lookupVariable(Symbols.memberAccess).apply(env.lookupVariable(Symbols.expression).apply(env.lookupVariable(Symbols.target).cross(Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).cross(Compound.consFunc, ((Sexp)Literals.writeMethodName).cross(Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals).cross(Compound.consFunc, env.lookupVariable(Symbols.argumentList).apply(env.lookupVariable(Symbols.expression).apply(env.lookupVariable(Symbols.buffer).cross(Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).cross(Compound.consFunc, env.lookupVariable(Symbols.expression).apply(env.lookupVariable(Symbols.offset).cross(Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).cross(Compound.consFunc, env.lookupVariable(Symbols.expression).apply(env.lookupVariable(Symbols.length).cross(Compound.consFunc, (Flowable)Compound.nil), (Flowable)null, globals).cross(Compound.consFunc, (Flowable)Compound.nil))), (Flowable)null, globals).cross(Compound.consFunc, (Flowable)Compound.nil)), (Flowable)null, globals);
             }
-            else if (!ReferenceEquals(rsexp = matchOwnChars(x, cframe, env, globals), KStream.theEmptyStream))
+            else if (ReferenceEquals(matchOwnString(x, cframe, env, globals), KStream.theEmptyStream) && !ReferenceEquals(rsexp = matchOwnChars(x, cframe, env, globals), KStream.theEmptyStream))
             {
                 env = env.adjoin((Frame)rsexp.getHead());
                 // A call with no explicit target becomes a method reference on the enclosing type.
