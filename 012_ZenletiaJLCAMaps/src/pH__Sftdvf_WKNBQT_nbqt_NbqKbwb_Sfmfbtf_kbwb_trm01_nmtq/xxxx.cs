@@ -34,7 +34,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqKbwb_Sfmfbtf_kbwb_trm01_n
         public static readonly SymbolAtom restNitO1 = SymbolTable.getSymbol("%-");
 		public static readonly SymbolAtom equalEqualNitO1 = SymbolTable.getSymbol("%==");
         public static readonly SymbolAtom greaterNitO1 = SymbolTable.getSymbol("%>");
-        public static readonly SymbolAtom greaterEqualNitO1 = SymbolTable.getSymbol("%<=");
+        public static readonly SymbolAtom greaterEqualNitO1 = SymbolTable.getSymbol("%>=");
         public static readonly SymbolAtom lessNitO1 = SymbolTable.getSymbol("%<");
 		public static readonly SymbolAtom operatorNitTypeType = SymbolTable.getSymbol("%=");
         /// <summary>
