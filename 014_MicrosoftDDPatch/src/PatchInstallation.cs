@@ -259,7 +259,8 @@ namespace Microsoft.DDPatch
                 return false;
 
             // check the version
-            Version target = new Version(targetVersion),
+            Version target = new Version(targetVersion.IndexOf('.') < 0 ?
+                    targetVersion + ".0" : targetVersion),
                 product = new Version(productVersion);
             int checks = targetVersion.Split('.').Length;
             if(checks > 0 && product.Major != target.Major)
@@ -341,7 +342,7 @@ namespace Microsoft.DDPatch
                     return false;
 
                 return Convert.ToBoolean(assembly.EntryPoint.Invoke(null,
-                    new object[] { productCode, condData }));
+                    new object[] { new string[] { productCode, condData } }));
             }
         }
 
