@@ -23,9 +23,9 @@ namespace Zenletia.Evaluator.Rules
 		/// <summary>
 		/// Branch bodies for the conditionals. Each test goes through two flatmaps. The first
 		/// flatmap turns the IsEqual result into Globals.TRUE or FALSE, and the second picks a body
-		/// from that. For each ifinternalfunction pair, the second label yields TRUE and the first
-		/// yields FALSE. The later pair then runs its second label on TRUE and its first label
-		/// otherwise.
+		/// from that. An ifinternalfunction runs its first label when the test is not FALSE and its
+		/// second label otherwise; in the first pair the first label yields FALSE and the second
+		/// TRUE, so the later pair runs its first label when the IsEqual test failed.
 		/// </summary>
 		public override Flowable ifmethod(int label, Environment env, Globals globals)
 		{
@@ -146,7 +146,7 @@ namespace Zenletia.Evaluator.Rules
 					k = MigrationAtoms.TrueAtom;
 					break;
 					
-				// ObjectType was empty. A second test on ClassName now chooses between the two
+				// ObjectType was not empty. A second test on ClassName now chooses between the two
 				// object-type queries.
 				case 2459: 
 					k = env.lookupVariable(TransformSymbols.IsEqual).apply(env.lookupVariable(TransformSymbols.ClassName).cross(Compound.consFunc, MigrationAtoms.EmptyStringAtom.cross(Compound.consFunc, Compound.nil)), null, globals).flatmap(new ifinternalfunction(2456, 2455, this, env, globals)).flatmap(new ifinternalfunction(2458, 2457, this, env, globals));

@@ -57,7 +57,7 @@ namespace Zenletia.Evaluator.Statements {
                 // This template is a list of two segments, each built as Segment applied to the
                 // empty list: Segment((Segment(nil) Segment(nil))). The number of nested
                 // Segment(nil) entries sets the arity. Try, Class, Interface, Method and Label
-                // markers give one entry. Catch, If, Do and For give three. The other markers give
+                // markers give one entry. Catch, If and Do give three. The other markers give
                 // two.
                 return env.lookupVariable(StatementSymbols.Segment).apply(env.lookupVariable(StatementSymbols.Segment).apply(Compound.nil, null, globals).cross(Compound.consFunc, env.lookupVariable(StatementSymbols.Segment).apply(Compound.nil, null, globals).cross(Compound.consFunc, Compound.nil)), null, globals);
             } else if ((stream = MatchConjunctionForm(head, PairFrame.nil, env, globals)) != KStream.theEmptyStream) {

@@ -80,8 +80,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfou
                     break;
                 // This branch sends GetHandle with no arguments to the expression type and applies
                 // the result to nothing. The handle is then wrapped as the single argument of
-                // IsFromUserSt. It only runs when the classification comparison in
-                // DefineRuleBindings did not already give TRUE through label 2101.
+                // IsFromUserSt. It runs when the classification comparison in DefineRuleBindings
+                // holds; otherwise label 2101 gives TRUE.
                 case 2102:
                     evalresult = env.lookupVariable(StatementSymbols.IsFromUserStSymbol).apply(
                                     MUtils.theexecuting(new Compound(
@@ -146,8 +146,8 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__puifs_tubufnfou
                             Compound.nil), 
                         null, 
                         globals)).forceAllSolutions();
-            // IsFromUser is TRUE when the type's context classification equals TypeNameSymbol.
-            // Otherwise it is the result of IsFromUserSt on the type's handle, through labels 2102
+            // IsFromUser is the result of IsFromUserSt on the type's handle when the type's context
+            // classification equals TypeNameSymbol. Otherwise it is TRUE, through labels 2102
             // and 2101.
             env.defineVariable(StatementSymbols.IsFromUserSymbol, 
                 env.lookupVariable(StatementSymbols.EqualSymbol).apply(

@@ -21,8 +21,8 @@ namespace Zenletia.JLCA.Evaluation
 	{
 		/// <summary>
 		/// Branch bodies for the ifinternalfunction chains. Each chain is built as
-		/// ifinternalfunction(falseLabel, trueLabel), so the second label runs when the test is
-		/// TRUE.
+		/// ifinternalfunction(trueLabel, falseLabel), so the first label runs when the test is
+		/// not FALSE.
 		/// </summary>
 		public override Flowable ifmethod(int label, Environment env, Globals globals)
 		{

@@ -29,9 +29,9 @@ using Zenletia.Kablok.Runtime.utils;
                 case 1695:
                      result  =   ((Environment)env).lookupVariable(((Variable)SymbolCatalog.VisualComponentPredicate));          break;
                 case 1696:
-                     // Runs only when the cached predicate equals -1: both InsideFunction and
-                     // TempInsideVisualClass must hold before the inheritance test runs, otherwise
-                     // FALSE is stored.
+                     // Runs only when the cached predicate equals -1: InsideFunction must be false
+                     // and TempInsideVisualClass must hold before the inheritance test runs,
+                     // otherwise FALSE is stored.
                      result  =   ((Environment)env).setVariable(((Variable)SymbolCatalog.VisualComponentPredicate), ((Environment)env).lookupVariable(((Variable)SymbolCatalog.InsideFunction)).flatmap(new ifinternalfunction(1692, 1691,this, env, globals)).flatmap(new ifinternalfunction(1694, 1693,this, env, globals)));          break;
                 case 1693:
                      result  =  Globals.FALSE;          break;
