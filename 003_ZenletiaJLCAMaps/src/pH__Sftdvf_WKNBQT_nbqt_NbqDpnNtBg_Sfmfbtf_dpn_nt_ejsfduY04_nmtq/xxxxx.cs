@@ -4,7 +4,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ej
 {
 	/// <summary>
 	/// Holds the named symbol atoms that the mapping runtime reads, as shared static state. These
-	/// declarations assign no value; the static constructor in xxxxx.3.cs gives the fields that the
+	/// declarations assign no value; the static constructor in xxxxx.StaticInitializer.cs gives the fields that the
 	/// rules read theirs, and every other field stays null.
 	/// </summary>
 	public partial class xxxxx

@@ -5,7 +5,7 @@ namespace Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtXjo3203_Sfmfbtf_dpn_
 {
     /// <summary>
     /// Holds the shared atoms as public static fields with no initializers. The static constructor
-    /// in the other piece of this partial class (xxxxx.2.cs) assigns every one of them before the
+    /// in the other piece of this partial class (xxxxx.StaticInitializer.cs) assigns every one of them before the
     /// first use of the class, so no reader sees null.
     /// </summary>
     public partial class xxxxx

@@ -4,16 +4,16 @@
 // be reached from the current code.
 //
 // Evidence for 24-33. Labels 23-48 form the second GetProperties rule. 23 is created by
-// MatchHeadThenFlatmapRest (PatternClosure.10.cs), 34-38 by PatternClosure.9.cs, and 39-48 by
-// PatternClosure.8.cs/.9.cs. Its twin for IEvents is labels 79-90 (PatternClosure.6.cs and
-// Evaluator/PatternClosure.2.cs):
+// MatchHeadThenFlatmapRest (PatternClosure.ParamSegmentMatchers.cs), 34-38 by PatternClosure.FormSequenceMatchers.cs, and 39-48 by
+// PatternClosure.PropertyAnalysisGoals.cs/FormSequenceMatchers.cs. Its twin for IEvents is labels 79-90 (PatternClosure.SequenceAndLambdaEvaluators.cs and
+// Evaluator/PatternClosure.KeywordFunctorMatchers.cs):
 //   79/80/81 <-> 23/24/25  parameter-list loop: (Param (IdDecl ...) ParamName ...) in ParamSlotOne/Two
 //   82/83    <-> 26/27     (Call (Dot (Super) GetProperties) (IdDecl ParamName))
 //   84/85    <-> 28/29     (Call (Dot (IdDecl ParamName) Add) (IdDecl PropertyInfoName))
 //   86-89    <-> 30-33     SlotThree rest, SlotTwo loop, SlotOne loop of the block body
 //   90       <-> 34
 // The first GetProperties rule (labels 3-16) has the same shapes, and its label-free matchers are
-// reused here. Two methods in PatternClosure.10.cs are called by nothing: MatchFunctorThenRest is
+// reused here. Two methods in PatternClosure.ParamSegmentMatchers.cs are called by nothing: MatchFunctorThenRest is
 // the Param head of loop 25, and BindWholeSegment is the ParamSlotTwo binder of label 24.
 // PropertyInfoName is read by ApplyKeywordProcedure (label 39) but bound nowhere, just as
 // EventInfoName is bound by the twin of label 29 (BindSingleElement).

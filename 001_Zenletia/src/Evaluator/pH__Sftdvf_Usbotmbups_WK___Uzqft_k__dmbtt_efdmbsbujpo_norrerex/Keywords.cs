@@ -153,7 +153,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 		/// TypeHandleName, OtherKeyword and NegatedKeyword: the three classes whose subclasses the
 		/// class rules take for servlets (QueryClosure.6 ExecuteQueryChain, in this order), as the
 		/// field declarations ask the same inherits? chain of javax.servlet.Servlet, GenericServlet
-		/// and HttpDummyBase (…gjfme_efdmbsbujpot… AmbClosureAtom.cs, AmbClosureAtom.3.cs).
+		/// and HttpDummyBase (…gjfme_efdmbsbujpot… AmbClosureAtom.cs, AmbClosureAtom.InitializerFormChecks.cs).
 		/// </summary>
 		public static StringAtom NegatedKeyword = new StringAtom("javax.servlet.HttpDummyBase");
 		public static IntegerAtom NestingLimit = ClassDeclaration.Keywords.Two;

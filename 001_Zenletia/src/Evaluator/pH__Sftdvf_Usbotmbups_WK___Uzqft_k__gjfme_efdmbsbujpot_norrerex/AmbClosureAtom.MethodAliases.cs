@@ -92,7 +92,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		// reason); closure 12 builds each group of
 		// group-decls. Not placed, for want of their place in the order: EvaluateRuleQuery,
 		// EvaluateLookup, EvaluateAndSetVariable and the final-modifier warnings of
-		// AmbClosureAtom.6.cs; labels 809/810, whose test is nowhere, give temp either way.
+		// AmbClosureAtom.RemoveFinalModifier.cs; labels 809/810, whose test is nowhere, give temp either way.
 		public Flowable DefineAndApplyFrames(Environment env, Globals globals)
 		{
 			InternalFunction cons = (InternalFunction)Compound.consFunc;

@@ -37,7 +37,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__gjfme_efdmbsbuj
 		// itself and answers (), so the field is declared without it (914). Then-branch 860 of
 		// the static-final test (EvaluateJspDeclaration) is the $call test: a static final field
 		// set by a call is moved as a static one is. The five tests were called by these names
-		// and the five matchers of AssertSpecialForm.5.cs were called by none; the call matcher
+		// and the five matchers of AssertSpecialForm.InitializerMatchers.cs were called by none; the call matcher
 		// stands right after CheckStaticFinalCondition (860's caller) there, and the second
 		// $new-array matcher right before TestHeadMatch, the test 850 goes on to (846).
 		public Flowable TestInitializerForm(Environment env, Globals globals) => MatchInitializerNewArrayExpression(env, globals);

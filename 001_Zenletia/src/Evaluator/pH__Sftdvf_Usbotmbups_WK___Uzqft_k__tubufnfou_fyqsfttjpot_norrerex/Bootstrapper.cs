@@ -32,7 +32,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__tubufnfou_fyqsf
 			// Binds this symbol directly to a procedure object built with argument 0, rather than
 			// going through a constructor helper as the neighbouring lines do.
 			env.defineVariable(TranslatorSymbols.TryToContractOp, new DefineProcedure(0, env, globals)).forceAllSolutions();
-			// components: nothing defined it. The compound assignments ($+= in QueryClosure.2.cs,
+			// components: nothing defined it. The compound assignments ($+= in QueryClosure.Run.cs,
 			// $-= in RuleClosure.cs) apply it to their contracted result and the language and match
 			// what it gives as the node (components result language); bound to itself it builds
 			// that node, as a symbol applied to arguments does (the runtime's records, epair, are

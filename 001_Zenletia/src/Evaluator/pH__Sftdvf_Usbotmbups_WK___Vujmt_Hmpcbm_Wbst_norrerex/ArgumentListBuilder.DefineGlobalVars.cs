@@ -13,7 +13,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// The module's globals, which no file of the first commit defines: the names SymbolConstants
 	/// holds that the rules read before any rule sets them. Each starts with the plainest value its
 	/// readers take: the class state and flags as the class-declaration rules reset them per class
-	/// (QueryClosure.2.cs), and the field rules' static scope and modifier flags as the #f they set
+	/// (QueryClosure.Run.cs), and the field rules' static scope and modifier flags as the #f they set
 	/// and restore (the field-declaration module); *current-package-name* as the "" a unit with no package sets (declarations
 	/// module RuleClosure.cs, case 616); *current-source-mapping-complete-name*,
 	/// *current-source-mapping-context-classification* and *current-map-complete-name-with-all-info*
@@ -27,7 +27,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// *sealed-classes* with a .NET class name: none listed; puthash on *method-modifiers-table*,
 	/// *property-table* and *map-to-non-virtual-methods* in the method-declaration rules, on
 	/// *awt-special-methods* in the invocation rules); *awt-include-getmodifier* as the
-	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.3.cs
+	/// (epair #f #f) the class rules save and set; *anonymous-param* as the #f QueryClosure.CaseOrNotLetForms.cs
 	/// sets; *awt-method-inside* as the #f the method translation resets it to;
 	/// *inside-flow-control-statement* as the #f outside any if or loop, and
 	/// *current-iterative-structure* as the () outside any loop, which the flow-control rules save,
@@ -40,7 +40,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// and JLCA/Evaluation/RuleClosure.cs tests with null?; *current-switch-type* as the () outside
 	/// any switch, which the switch rule saves, sets and restores (flow-control IndexedStream.cs
 	/// 38-54); *inside-com-declaration* as the #f outside a COM declaration, which
-	/// JLCA/ComInteropRules/AlternativeClosure.6.cs saves, sets #t and restores; *inside-finally-clause*
+	/// JLCA/ComInteropRules/AlternativeClosure.MethodDeclPredicates.cs saves, sets #t and restores; *inside-finally-clause*
 	/// as the #f of old-inside-finally-clause beside it (…puifs_tubufnfout_norrerex/PatternTypeConstructor.cs);
 	/// *inside-init-form* as the #f the method rules reset it to (JScm_DatumReader.cs), read by 012's
 	/// ResourceBundle.getBundle map; *enclosure-in-constructor* as the #f the class rules reset it to
@@ -49,7 +49,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// turns into a name with number->string and adds 1 to (TranslationRules/DefinitionRules.cs);
 	/// *interface-init*, *temp-jspfields-container*, *add-handlers-info* and *list-of-servlet-method*
 	/// as the (segment) their setters reset them to and their readers append to (…efdmbsbujpot2_norrerex
-	/// QueryClosure.cs, the class rules' QueryClosure.2.cs and ClauseClosure.cs); *import-segment* as the
+	/// QueryClosure.cs, the class rules' QueryClosure.Run.cs and ClauseClosure.cs); *import-segment* as the
 	/// (segment) a vb7 unit starts with (…efdmbsbujpot_norrerex/RuleClosure.cs 205, 614);
 	/// *current-mig-filename* and *current-class-name-for-log-instructions* as "" outside a unit or
 	/// class, which do-display-log reads (JLCA/ClosureAtoms/program.cs 11) and the unit and class
@@ -60,7 +60,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// (ConjunctionClosure.2/.3/.7), and no-label-references as 0, what it answers for a label no
 	/// statement refers to, as the rules take its other answers (1, 2, 3) for the kinds it found;
 	/// *callback-changed* (gethash/puthash on names by the field rules and JLCA/RuleEvaluation), *maps-exceptions-table* (gethash on a complete name,
-	/// JLCA/Evaluation/RuleClosure2.cs), *default-values* (gethash in the field rules' AssertSpecialForm.4.cs)
+	/// JLCA/Evaluation/RuleClosure2.cs), *default-values* (gethash in the field rules' AssertSpecialForm.RunQueryAndExecuteProgram.cs)
 	/// and *posible-default-values* (puthash there and in JLCA/DefaultValues) as empty tables, which no
 	/// rule sets; *appletvarname* as "isActiveVar": no rule sets it, the class rules give it to
 	/// get-new-var with ($boolean) for the applet flag the applet method maps return and set #t and #f
@@ -74,7 +74,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// the type handles as -1, the rules' mark for a value not yet computed (MinusOne in
 	/// TypeDeclarer), until a compilation unit sets them to st+get-type-handle-complete's answers:
 	/// not the 0 the front end answers for a type it does not know, which the class rules would
-	/// take for java.applet.Applet when they compare a parent's handle with equal? (QueryClosure.13.cs).
+	/// take for java.applet.Applet when they compare a parent's handle with equal? (QueryClosure.BlockBodyMatchers.cs).
 	/// </summary>
 	public partial class ArgumentListBuilder : FileBase
 	{

@@ -20,7 +20,7 @@ namespace Zenletia.JLCA.ComInteropRules
 		/// name to its unmanaged type, get-cs-vt a Vt name or code to its VarEnum.
 		/// The module's globals, which no file defined, start at the plainest values their readers
 		/// take: *com-class* and *com-register* are flags that $com-list's rule saves, resets to
-		/// #f for each definition and restores (AlternativeClosure.2.cs) and that $com-class and
+		/// #f for each definition and restores (AlternativeClosure.RunMatchAndRules.cs) and that $com-class and
 		/// $com-register set to #t; *definition-name* is the class name or "" that the same rule
 		/// sets, which $com-register's trans appends to the type library name;
 		/// *com-struct-map-offset* is the segment of struct-map offsets that $com-struct resets to
