@@ -22,7 +22,7 @@ namespace Zenletia.Evaluator.ClassDeclaration
 			// happens before the next step.
 			LoadDeclarations(env, globals).forceAllSolutions();
 			// The members a class body gets between its inner classes and its instance blocks
-			// (QueryClosure.3), called with no arguments and bound nowhere: where an interface body
+			// (QueryClosure.CaseOrNotLetForms), called with no arguments and bound nowhere: where an interface body
 			// puts its anonymous-classes (declarations2), which nothing of this module gathers for a
 			// class, so it answers what segment answers with no arguments, the empty segment.
 			env.defineVariable(SymbolCatalog.z19273, env.lookupVariable(SymbolCatalog.SegmentSymbol)).forceAllSolutions();

@@ -67,7 +67,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_n
 			((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp)env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols.ListenersTable, (Zenletia.Kablok.Runtime.evaluator.streams.Flowable)new global::PredicatePrimitives(2, env, globals))).forceAllSolutions();
 			// The listeners table's rules answer an event the target has no counterpart for as the
 			// node (event-missing name) (PatternMatchClosure, RuleClosure, WindowEventRules), which
-			// process-listeners matches to warn of it (JLCA/AwtEventHandling RuleClosure.3): bound to
+			// process-listeners matches to warn of it (JLCA/AwtEventHandling RuleClosure.ExecuteAndDispatchForm): bound to
 			// itself, applied it builds that node, as a tag does.
 			env.defineVariable(Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols.EventMissing, Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Bxu_ubcmf_fwfout_norrerex.KnownSymbols.EventMissing).forceAllSolutions();
 			// The only exit from the method, so it returns 1 only when every registration above

@@ -14,19 +14,19 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Hsbnnbs_Svmft_norr
 	/// a typed object (as the statement control, made by its constructor under a >> name: the
 	/// global-vars holder names >>label-search beside *search-of-label-references*) answering
 	/// three messages.
-	/// - find-label-references label code (ConjunctionClosure.2): the rules go on only when the
+	/// - find-label-references label code (ConjunctionClosure.CombinedStreamEvaluators): the rules go on only when the
 	///   answer is not no-label-references (&lt;&gt;). The references to a label in translated code
 	///   are the %break and %continue statements that carry it; the answer is no-label-references
 	///   when there is none.
-	/// - search-result (ConjunctionClosure.3, read as a value, not applied): what the last search
+	/// - search-result (ConjunctionClosure.RuleExecution, read as a value, not applied): what the last search
 	///   found, which the rules take as 1, 2 or 3. With 2 and 3 they put a label named the label
 	///   and "_brk" after the loop, the target of a break; with 1 and 3 they put the label itself
 	///   at the end of the loop's body, the target of a continue. So 1 is continue references
 	///   alone, 2 break references alone, 3 both: a continue counts 1, a break 2.
-	/// - change-label-name label new-label-name code (ConjunctionClosure.3/.7, Rules'
+	/// - change-label-name label new-label-name code (ConjunctionClosure.RuleExecution/EvaluateRules, Rules'
 	///   ConjunctionClosure): the code as it is. Every rule puts the (%label label ...) that the
 	///   references the search counted jump to under the label's own name, and the vb7 continue
-	///   rule (ConjunctionClosure.7) sends the loop with that label already in its body: renaming
+	///   rule (ConjunctionClosure.EvaluateRules) sends the loop with that label already in its body: renaming
 	///   it would leave the continue naming a label that is nowhere. Nothing else shows a name to
 	///   change (the plainest).
 	/// </summary>

@@ -17,7 +17,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// parent (the method rules' EvaluateOrMatch answers the empty string there; also the
 	/// is-dotnet-non-virtual-method rule's name of a parameter type it cannot name); ValueName and
 	/// ValueRenamedName for a setter's parameter, renamed to value as the method rules' mapped
-	/// property does (RuleClosure3.8). The 19 on the paths of closures 1 and 4 are the 19 left:
+	/// property does (RuleClosure3.SetGetPropertyForms). The 19 on the paths of closures 1 and 4 are the 19 left:
 	/// the character codes of "remove" and "add" (Number114, 101, 109, 111, 118; 97, 100), of O,
 	/// n, A and Z (Number79, 110, 65, 90) that closure 1 matches a name's characters with, and
 	/// Number304, the one code left, as the other letter it takes after "On"; AddOnPrefix and

@@ -16,7 +16,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// sharing six fields with closure 0) and get-parent-method-handle&amp;modifier (four, the last
 	/// params). z150623 and the globals, tags, messages and constants on closure 0's path are
 	/// spelled from that name list, each by the role its call shows, matched to the same call in
-	/// the method rules (nfuipe_efdmbsbujpo RuleClosure, RuleClosure2, RuleClosure3.7/3.8):
+	/// the method rules (nfuipe_efdmbsbujpo RuleClosure, RuleClosure2, RuleClosure3.RunAllSolutions/SetGetPropertyForms):
 	/// - the profiling steps (if *is-profiling?* and *is-profiling-get-set?*, start-block /
 	///   finish-block on *profiler* with the head as (format () "~A" ...) prints it, the functor
 	///   joined by string), as the other modules' same steps;
@@ -30,7 +30,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	///   ((-> *statements-control* add-pre-stats) (print-warning logm-...-1209));
 	/// - the accessor's part: the body, or (segment (%nothing)) for a member without one (in an
 	///   interface, %abstract or %extern), then (%embedded-comments (segment header pre-stats)
-	///   footer) as RuleClosure3.8 builds a mapped property's accessor; the pre-stats are those
+	///   footer) as RuleClosure3.SetGetPropertyForms builds a mapped property's accessor; the pre-stats are those
 	///   apply-changes of *statements-control* puts before a (%null-statement) in its (%temp-block
 	///   ...); a setter's body through change-var-name, its ($param type name) renamed to "value"
 	///   (as 3.8 does), and "value_Renamed" back to "value"; its type the new parameter's type of
@@ -38,7 +38,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	/// - the modifiers: in an interface, (%new-modifier) and the modifiers less %internal when
 	///   st+get-method-handle finds the member in the parent named by (-> *current-interface*
 	///   interface-extends) = ($extends ($id parent)), else none (the method rules' 1001-1004 and
-	///   EvaluateOrMatch, RuleClosure.4); otherwise the override modifier and the modifiers: as
+	///   EvaluateOrMatch, RuleClosure.EvaluateConditionalAndRuleBody); otherwise the override modifier and the modifiers: as
 	///   they stand for %abstract, with %virtual dropped for %static, else %virtual added when
 	///   neither it, an override nor %private is there (segment-includes?, segment-minus,
 	///   segment-flatten, empty-segment?); %virtual dropped in a class st+is-final? answers for
@@ -75,7 +75,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 	///   compared with the class and 0; the modifiers as closure 0's, with %override when the other
 	///   accessor is in a parent; the event (%event mods name (%id "EventHandler") (%args)
 	///   (%add-event ...) (%remove-event ...)): the method's own part its body with the parameter
-	///   renamed to value (change-var-name, rename-if-needed with method-name as RuleClosure3.8
+	///   renamed to value (change-var-name, rename-if-needed with method-name as RuleClosure3.SetGetPropertyForms
 	///   calls it), %nothing in an interface or when abstract; the other accessor's part empty
 	///   when that accessor is in the class (ins-user-event-decl joins the two) or in an
 	///   interface, (%seq) when it is nowhere, and (%seq (%+= (%dot (-&gt; ($super)) name)
@@ -117,7 +117,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom m50720 = SymbolTable.getSymbol("%abstract");
 		public static SymbolAtom m50722 = SymbolTable.getSymbol("m50722");
 		public static SymbolAtom m50724 = SymbolTable.getSymbol("%null-statement");
-		// closure 0 compares the table's 1/0/-1 answer with 0, closure 1 a parameter's type with a primitive node, ClosureDispatchAtom.2 a handle with 0.
+		// closure 0 compares the table's 1/0/-1 answer with 0, closure 1 a parameter's type with a primitive node, ClosureDispatchAtom.PartBindingsAndDispatch a handle with 0.
 		public static SymbolAtom m50730 = SymbolTable.getSymbol("equal?");
 		public static SymbolAtom m50736 = SymbolTable.getSymbol("m50736");
 		public static SymbolAtom m50746 = SymbolTable.getSymbol("m50746");
@@ -199,7 +199,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z150683 = SymbolTable.getSymbol("*is-profiling-get-set?*");
 		public static SymbolAtom z150685 = SymbolTable.getSymbol("z150685");
 		public static SymbolAtom z150687 = SymbolTable.getSymbol("z150687");
-		// closure 0 joins class, ".", method name and parameter texts into one name string (IsVirtualMethod reads "Class.Method ParamType ..."); the same call with "." in ClosureDispatchAtom.5/.8.
+		// closure 0 joins class, ".", method name and parameter texts into one name string (IsVirtualMethod reads "Class.Method ParamType ..."); the same call with "." in ClosureDispatchAtom.Run2Definitions/SegmentAndBranchMatchers.
 		public static SymbolAtom z150689 = SymbolTable.getSymbol("string-append");
 		public static SymbolAtom z150693 = SymbolTable.getSymbol("*current-method*");
 		public static SymbolAtom z150697 = SymbolTable.getSymbol("no_prop");
@@ -250,7 +250,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Nfuipe_Efdmbsbujpo
 		public static SymbolAtom z150897 = SymbolTable.getSymbol("*event-declarations*");
 		public static SymbolAtom z150899 = SymbolTable.getSymbol("%event");
 		public static SymbolAtom z150903 = SymbolTable.getSymbol("st+get-type-handle-complete");
-		// a class type in a mapped parameter, e.g. (%id "System.Object") in 003's maps; ClosureDispatchAtom.5 and .cs build (%id <string>) with it.
+		// a class type in a mapped parameter, e.g. (%id "System.Object") in 003's maps; ClosureDispatchAtom.Run2Definitions and .cs build (%id <string>) with it.
 		public static SymbolAtom z150907 = SymbolTable.getSymbol("%id");
 		public static SymbolAtom z150909 = SymbolTable.getSymbol("%args");
 		public static SymbolAtom z150911 = SymbolTable.getSymbol("%seq");

@@ -1008,7 +1008,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Usbotmbujpo_Svmft2
         /// <summary>
         /// Code3 leaves out the last case's trailing (GotoNext) run, its fall off the switch's end,
         /// as the rules that move the default behind a last case leave out its GotoN
-        /// (PatternClosure.3, SegmentMatchClosure.2): behind it the moved default would take it.
+        /// (PatternClosure.GreedySegmentEvaluators, SegmentMatchClosure.SequenceMatchers): behind it the moved default would take it.
         /// </summary>
         public Flowable BindOperandHeadRange(Compound exp, Compound iseg, Frame cframe, Environment env, Globals globals)
         {

@@ -14,14 +14,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 	/// - InstanceInitializerName, z17973: the instance initializer method (QueryClosure 152) and the
 	///   constructor's call to it (ConditionalClosure 48, 123, 196), "InitBlock", the method the field
 	///   rules' warning names when they move an initializer into it (…gjfme_efdmbsbujpot…
-	///   AssertSpecialForm.3/.4, InitBlockName). z18029, the constructor call that makes
+	///   AssertSpecialForm.RunAssertionRules/RunQueryAndExecuteProgram, InitBlockName). z18029, the constructor call that makes
 	///   dont-call-init-block true, is "this" (ConditionalClosure 34, 231-340: a constructor calling
 	///   this(…) leaves the initializer to the one it calls); z17953 the base call, "base", the token
-	///   the method rules take a constructor's first call by (…nfuipe_efdmbsbujpo… RuleClosure.6).
+	///   the method rules take a constructor's first call by (…nfuipe_efdmbsbujpo… RuleClosure.ModifierMarkerMatchers).
 	/// - m7954, z17955, PropertyTail, EnclosingInstanceName: the enclosing instance of an inner class.
-	///   ApplyRule (ConditionalClosure.3) prepends m7954 to a base call's arguments, the constructor
+	///   ApplyRule (ConditionalClosure.ConstructorCallRewrite) prepends m7954 to a base call's arguments, the constructor
 	///   gets a parameter and the getter returns EnclosingInstanceName, and the %property built
-	///   beside it (QueryClosure.12 119-123) is named PropertyTail: "enclosingInstance" and
+	///   beside it (QueryClosure.InitialQueries 119-123) is named PropertyTail: "enclosingInstance" and
 	///   "Enclosing_Instance" (a getter named as the field it returns would return itself); z17955,
 	///   the base call's argument in a class nested deeper than m7958, is the outer instance's own
 	///   enclosing instance, "enclosingInstance.Enclosing_Instance".
@@ -29,37 +29,37 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 	///   stack, which holds one name for a top-level class (ClauseClosure 146; the module tests the
 	///   same with the rest of the stack, ConditionalClosure 240). m7988 is 1: (&lt;= length 1) is a
 	///   top-level class and (&gt; length 1) an inner one (…norrerex.cs 4); it is also the flag
-	///   add-support gets for IThreadRunnable (QueryClosure.8 131). The other three are 2:
+	///   add-support gets for IThreadRunnable (QueryClosure.ClauseListEvaluators 131). The other three are 2:
 	///   NestingLimit and LengthKeyword are the alternative a JSP class has inside the inner-class
-	///   branch, where (&gt; length 1) always holds (QueryClosure 297-306 with QueryClosure.6 17-29;
-	///   QueryClosure 649-655 with QueryClosure.12 29); m7958 is the same alternative at the end of a
-	///   class (QueryClosure.2 127, QueryClosure.3 28) and picks the deeper outer instance for the
+	///   branch, where (&gt; length 1) always holds (QueryClosure 297-306 with QueryClosure.QueryChainAndFilters 17-29;
+	///   QueryClosure 649-655 with QueryClosure.InitialQueries 29); m7958 is the same alternative at the end of a
+	///   class (QueryClosure.Run 127, QueryClosure.CaseOrNotLetForms 28) and picks the deeper outer instance for the
 	///   base call above (ConditionalClosure 227).
 	/// - m7974, m7976: the applet constructor's call renamed as a method, "init" and ".init" (the
 	///   same rename-if-needed call as ConditionalClosure 37, name then class name plus ".name").
 	///   LocalClassRenameTag is 0, RenameKind's place in the same rename-if-needed call
-	///   (QueryClosure 179, 278; QueryClosure.4 358).
+	///   (QueryClosure 179, 278; QueryClosure.ModifiersAndImplements 358).
 	/// - FunctorSectionName: the section of an $instance-block, "Instance Block", beside the
-	///   $static-block's "Static Block" (QueryClosure.4 366-393). m7702: *current-section* when a class
+	///   $static-block's "Static Block" (QueryClosure.ModifiersAndImplements 366-393). m7702: *current-section* when a class
 	///   starts, "Declarations", as the declarations module sets it (…efdmbsbujpot… RuleClosure 214).
-	///   LeftTerm: the statistics entry of a class, "Class:" + name (QueryClosure.2 22).
+	///   LeftTerm: the statistics entry of a class, "Class:" + name (QueryClosure.Run 22).
 	/// - Thread and Runnable: the parent ($dot ($dot ($id NotUnitKeyword) OrUnitKeyword)
-	///   AndUnitKeyword) or ($id m8912) (QueryClosure.8/.9) gets SupportClass.ThreadClass
+	///   AndUnitKeyword) or ($id m8912) (QueryClosure.ClauseListEvaluators/AndOrNotRuleSet) gets SupportClass.ThreadClass
 	///   (ResolvedIdKeyword, ResolvedSuffixKeyword) and the thread support; the interface
-	///   (m8906.z18909.m8954 or m8954, QueryClosure.7/.8) gets (%id z18941), IThreadRunnable: java,
+	///   (m8906.z18909.m8954 or m8954, QueryClosure.PercentArgsForms/ClauseListEvaluators) gets (%id z18941), IThreadRunnable: java,
 	///   lang, Thread; java, lang, Runnable.
 	/// - The enumerator a class implementing Enumeration gets (QueryClosure 538): the field
 	///   CurrentFieldName "tempAuxObj" and the local HasMoreVarName "result", the module's two names
 	///   no other rule takes; ObjectTypeName "System.Object" and BooleanTypeName "bool" (the list's
 	///   type names).
 	/// - ISerializable: (%id SimpleInterfaceName) or System.Runtime.Serialization.ISerializable as
-	///   %dot forms (QueryClosure.4 193-347).
+	///   %dot forms (QueryClosure.ModifiersAndImplements 193-347).
 	/// - Servlets: the parent that makes a servlet direct, PatternKeyword, beside GenericServlet
-	///   (QueryClosure.6 319), "javax.servlet.http.HttpServlet"; the support classes a servlet's
-	///   %extends is checked for before warning 1198 (QueryClosure.5 226-323): (%id KeywordFive),
+	///   (QueryClosure.QueryChainAndFilters 319), "javax.servlet.http.HttpServlet"; the support classes a servlet's
+	///   %extends is checked for before warning 1198 (QueryClosure.OperandEvaluation 226-323): (%id KeywordFive),
 	///   (%dot (%id KeywordOne) KeywordThree), (%id KeywordTwo), (%dot (%id KeywordOne) KeywordArg),
 	///   SupportClass.ServletSupport and SupportClass.GenericServletSupport as the list spells them.
-	/// - JSP tags (QueryClosure.9 339-362, QueryClosure.10 19, QueryClosure 594-609): a class with no
+	/// - JSP tags (QueryClosure.AndOrNotRuleSet 339-362, QueryClosure.EvaluateWithRulePattern 19, QueryClosure 594-609): a class with no
 	///   parent that implements the tag interface DefineTypeKeyword, RedefineTypeKeyword or m8870
 	///   (BodyTag, then Iterationtag as the list spells it, then Tag: the most derived first) extends
 	///   javax.servlet.jsp.tagext. ThirdBaseTypeName, SecondBaseTypeName or FirstBaseTypeName (BodyTag,
@@ -67,16 +67,16 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 	///   package ("", the value *current-package-name* has without a package) is given the list's
 	///   SupportNamespace (QueryClosure 1002, 1046, 1057; thin evidence).
 	/// - WFC visual classes: the method initForm (QueryPrefix, MethodNameKeyword; QueryClosure2 619,
-	///   QueryClosure.11 207) becomes m8774, InitializeComponent, between this.SuspendLayout() and
+	///   QueryClosure.CommentAndDeclarationMatchers 207) becomes m8774, InitializeComponent, between this.SuspendLayout() and
 	///   this.ResumeLayout(false) (z18793, z18795), inside the region m8844 … ConstantExpressionText
-	///   (QueryClosure.10 45-79, QueryClosure 623). A user control gets the attribute AttributeName
-	///   (AttributeArgumentName) unless it has it (QueryClosure 866; QueryClosure.15 212, 233):
+	///   (QueryClosure.EvaluateWithRulePattern 45-79, QueryClosure 623). A user control gets the attribute AttributeName
+	///   (AttributeArgumentName) unless it has it (QueryClosure 866; QueryClosure.ClassAttributeChecks 212, 233):
 	///   ToolboxItem(true). The class-info separation (QueryClosure2 114-155) collects the fields of
 	///   type TrueLiteral/FalseLiteral (PropertyInfo, EventInfo: ci-propertyinfo-decls) and the methods
 	///   LiteralA/LiteralB (getProperties, getEvents), and heads them with the comment CommentText,
 	///   "ClassInfo Comments". z18369 and TruthLiteral are the right side of a parent's name that
-	///   marks a nested ClassInfo class, "ClassInfo" (QueryClosure.18 145, QueryClosure.16 36; thin).
-	/// - The imports of a visual class (QueryClosure.15 87-95 with QueryClosure 905-968,
+	///   marks a nested ClassInfo class, "ClassInfo" (QueryClosure.InheritanceChecks 145, QueryClosure.16 36; thin).
+	/// - The imports of a visual class (QueryClosure.ClassAttributeChecks 87-95 with QueryClosure 905-968,
 	///   QueryClosure.16/.17): each check m8396, m8416, m8436, m8456, NegatedLiteral, UnaryLiteral
 	///   looks for the import ImportName1…6 it adds. The list's six namespaces, in the order of the
 	///   .NET user-control template: System, System.Collections, System.ComponentModel,
@@ -86,14 +86,14 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 	///   when *is-profiling-get-set* holds, "Get/Set Feature" (QueryClosure 381-388).
 	/// - Callback classes: z19065 is the method looked up and matched (…norrerex.cs 4, 95),
 	///   "callback" as CallbackMethodName; m9090 and NewVarPrefix the prefix of the delegate's new
-	///   parameter names, "p"; z19285 the value a boolean callback returns, "false" (QueryClosure.3
+	///   parameter names, "p"; z19285 the value a boolean callback returns, "false" (QueryClosure.CaseOrNotLetForms
 	///   136, beside 0 for the others); ExpectedClassPackage the package a callback class is
 	///   checked for, "com.ms.win32" (QueryClosure 513, *inherits-from-callback-and-inside-package-
 	///   win32*).
-	/// - EvaluateCallForm (QueryClosure.7 103-291): a parent (%id m8994) warns 1151 with m9002,
+	/// - EvaluateCallForm (QueryClosure.PercentArgsForms 103-291): a parent (%id m8994) warns 1151 with m9002,
 	///   System.Windows.Forms.Help and Help (a class without a public constructor; thin), a parent
 	///   (%id z19003) or (%id m9004) warns 1155, System.Delegate and System.MulticastDelegate.
-	/// ThreadRunnableKeyword, the flag of the second add-support of a Thread subclass (QueryClosure.9
+	/// ThreadRunnableKeyword, the flag of the second add-support of a Thread subclass (QueryClosure.AndOrNotRuleSet
 	/// 129-131), keeps its own name: nothing shows which of the list's numbers it is (add-support's
 	/// flag, QueryClosure5 in JLCA/ClosureAtoms, is handed on to the front end unread).
 	/// </remarks>
@@ -151,7 +151,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__dmbtt_efdmbsbuj
 		public static StringAtom NameSuffix = ClassDeclaration.Keywords.ClassSuffix;
 		/// <summary>
 		/// TypeHandleName, OtherKeyword and NegatedKeyword: the three classes whose subclasses the
-		/// class rules take for servlets (QueryClosure.6 ExecuteQueryChain, in this order), as the
+		/// class rules take for servlets (QueryClosure.QueryChainAndFilters ExecuteQueryChain, in this order), as the
 		/// field declarations ask the same inherits? chain of javax.servlet.Servlet, GenericServlet
 		/// and HttpDummyBase (…gjfme_efdmbsbujpot… AmbClosureAtom.cs, AmbClosureAtom.InitializerFormChecks.cs).
 		/// </summary>

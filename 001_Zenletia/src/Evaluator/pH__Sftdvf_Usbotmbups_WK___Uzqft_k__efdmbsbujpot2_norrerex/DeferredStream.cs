@@ -15,7 +15,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__efdmbsbujpot2_n
 	/// Trans closure of the anonymous class rule (SegmentPattern2 binds NewName, MethodRef, the
 	/// Params segment and Body). Id 0 takes one argument, like the module's other Trans closures.
 	/// Written for the build from its callers and names: the new-calls module's $new and $new-dot
-	/// rules (MatchClosure.3 ApplyRuleQuery, RelationalClosure) take its result apart as
+	/// rules (MatchClosure.ApplyRuleQuery ApplyRuleQuery, RelationalClosure) take its result apart as
 	/// (epair params name), the parameters put before the call's own and the name of the class to
 	/// create. The names the module's holder lists beside $anonymous-class-trans and reads nowhere
 	/// else show the rest: the base type's handle (the-type-handle, st+get-type-handle-complete of

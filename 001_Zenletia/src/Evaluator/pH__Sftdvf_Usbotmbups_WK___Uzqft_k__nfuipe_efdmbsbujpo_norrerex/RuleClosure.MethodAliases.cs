@@ -23,7 +23,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 		// The modifier segment of EvaluateSegmentAtom: a leading segment and a static form.
 		public Flowable EvaluateSegmentValue(Compound exp, Frame cframe, Environment env, Globals globals) => MatchModifiers(exp, cframe, env, globals);
 		// The segment of MatchSegmentValue (EvaluateBooleanTest, an overriding method's shadows
-		// test): the search for a private or static form that RuleClosure.9 starts with, which
+		// test): the search for a private or static form that RuleClosure.KeywordModifierBindings starts with, which
 		// nothing else starts (labels 9, 8 and 7).
 		public Flowable z112341(Compound exp, Compound iseg, Frame cframe, Environment env, Globals globals) => InterleaveSegment(exp, iseg, cframe, env, globals);
 

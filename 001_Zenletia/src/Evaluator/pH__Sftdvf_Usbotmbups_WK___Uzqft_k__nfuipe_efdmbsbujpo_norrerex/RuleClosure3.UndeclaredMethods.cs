@@ -27,7 +27,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbu
 		// Branches 1148/1147 of cut-override's InsideInterface test. Outside an interface the mapped
 		// modifiers (NewMapMods) are kept (label 1129) or lose the override marker (label 1130, the
 		// module's pair of labels that no piece creates) as should-cut-override answers, the test the
-		// method pre-process makes of its own modifiers (RuleClosure.4's ForceEmptyRules).
+		// method pre-process makes of its own modifiers (RuleClosure.EvaluateConditionalAndRuleBody's ForceEmptyRules).
 		public Flowable EvaluateThenBranch(Environment env, Globals globals)
 		{
 			return Compound.nil;

@@ -57,7 +57,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 	/// gethash/puthash by the new-vars rules; *search-of-label-references* as the object that
 	/// >>label-search (named beside it) makes, the grammar rules' LabelSearch, to which their
 	/// %label-statement rules send find-label-references, search-result and change-label-name
-	/// (ConjunctionClosure.2/.3/.7), and no-label-references as 0, what it answers for a label no
+	/// (ConjunctionClosure.CombinedStreamEvaluators/RuleExecution/EvaluateRules), and no-label-references as 0, what it answers for a label no
 	/// statement refers to, as the rules take its other answers (1, 2, 3) for the kinds it found;
 	/// *callback-changed* (gethash/puthash on names by the field rules and JLCA/RuleEvaluation), *maps-exceptions-table* (gethash on a complete name,
 	/// JLCA/Evaluation/RuleClosure2.cs), *default-values* (gethash in the field rules' AssertSpecialForm.RunQueryAndExecuteProgram.cs)
@@ -188,7 +188,7 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Vujmt_Hmpcbm_Wbst_norrer
 			((Sexp)env.defineVariable(SymbolConstants.AwtMethodInside, Globals.FALSE)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.GlobalSender, GlobalSenderName)).forceAllSolutions();
 			// An event method's event parameter, sender and event argument, () outside one: the
-			// method rules (RuleClosure3.6) reset the first two to () after a method, the AWT rules
+			// method rules (RuleClosure3.RunRuleAndExpandTemplate) reset the first two to () after a method, the AWT rules
 			// (JLCA/AwtEventHandling/RuleClosure2.cs ClearEventVariables) all three, and read them.
 			((Sexp)env.defineVariable(SymbolConstants.AwtVarEventName, Compound.nil)).forceAllSolutions();
 			((Sexp)env.defineVariable(SymbolConstants.AwtMethodSender, Compound.nil)).forceAllSolutions();

@@ -41,8 +41,8 @@ namespace Zenletia.JLCA.AwtEventHandling
 			tempexp = ksenv.defineVariable(Zenletia.JLCA.AwtEventHandling.AwtSymbols.SmapAwtCallHandlingSymbol, new Zenletia.JLCA.AwtEventHandling.RuleClosure2(1, ksenv, ksglobals)).forceAllSolutions();
 			tempexp = ksenv.defineVariable(Zenletia.JLCA.AwtEventHandling.AwtSymbols.IncludeEventModifierMethodsSymbol, new Zenletia.JLCA.AwtEventHandling.RuleClosure2(2, ksenv, ksglobals)).forceAllSolutions();
 			// The listener-name dispatch answers the node (listener (segment handler-names...)
-			// event-class) (RuleClosure.6), which get-methods-of-class and its caller match
-			// (RuleClosure.5, RuleClosure.6): bound to itself, applied it builds that node, as a tag does.
+			// event-class) (RuleClosure.ListenerFormMatchers), which get-methods-of-class and its caller match
+			// (RuleClosure.PatternListMatchers, RuleClosure.ListenerFormMatchers): bound to itself, applied it builds that node, as a tag does.
 			tempexp = ksenv.defineVariable(Zenletia.JLCA.AwtEventHandling.AwtSymbols.ListenerSymbol, Zenletia.JLCA.AwtEventHandling.AwtSymbols.ListenerSymbol).forceAllSolutions();
 
 			return 1;

@@ -36,13 +36,13 @@ namespace Zenletia.JLCA.pH__Sftdvf_Usbotmbups_WK___Uzqft_k__nfuipe_efdmbsbujpo_n
 			// leaving it to run lazily later.
 			RelationType.Install(TranslationSymbols.MethodDeclKeyword, env, globals).forceAllSolutions();
 			// The rules apply NotMapArrow to no arguments and match the node it heads
-			// (RuleClosure3.9); bound to itself, applied it builds that node, as a tag does.
+			// (RuleClosure3.FilterQueryAndRuleDefinitions); bound to itself, applied it builds that node, as a tag does.
 			env.defineVariable(TranslationSymbols.NotMapArrow, TranslationSymbols.NotMapArrow).forceAllSolutions();
 			// So are the nodes of a declaration map: the rules apply >>old-params to a method's
-			// parameters and hand the node to the map (RuleClosure3.3), which answers a node built by
+			// parameters and hand the node to the map (RuleClosure3.RunQuery), which answers a node built by
 			// >>new-decl of >>new-mods and >>new-params (the AWT special maps, JLCA/Closures6) that the
 			// rules match; new-decl is the marker the mapped method's translation ends with
-			// (RuleClosure3.6), compared as not-map is (RuleClosure.4), and bound to itself as not-map is.
+			// (RuleClosure3.RunRuleAndExpandTemplate), compared as not-map is (RuleClosure.EvaluateConditionalAndRuleBody), and bound to itself as not-map is.
 			env.defineVariable(TranslationSymbols.OldParamsArrow, TranslationSymbols.OldParamsArrow).forceAllSolutions();
 			env.defineVariable(TranslationSymbols.NewDeclArrow, TranslationSymbols.NewDeclArrow).forceAllSolutions();
 			env.defineVariable(TranslationSymbols.NewModsArrow, TranslationSymbols.NewModsArrow).forceAllSolutions();

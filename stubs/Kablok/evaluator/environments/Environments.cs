@@ -38,7 +38,7 @@ namespace Zenletia.Kablok.Runtime.evaluator.environments
 
     /// <summary>A frame as a chain of bindings; PairFrame.nil is the empty frame every match starts from.
     /// It is a Compound, as the rules cast a match's solution to one before they adjoin its head
-    /// (the method module's RuleClosure3.6, JLCA/StreamClosures' QueryClosure); it is equal to itself only.</summary>
+    /// (the method module's RuleClosure3.RunRuleAndExpandTemplate, JLCA/StreamClosures' QueryClosure); it is equal to itself only.</summary>
     public class PairFrame : Compound, Frame
     {
         public static readonly PairFrame nil = new PairFrame(null, null);
