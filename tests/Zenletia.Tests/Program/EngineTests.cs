@@ -569,6 +569,7 @@ namespace Zenletia.Tests.Program
                 Assert.Contains(" (%method \"start\" (%void) (%args) (%seq) (%public)", translated);
                 Assert.Contains(" (%method \"stop\" (%void) (%args) (%seq) (%public)", translated);
                 Assert.Contains(" (%method \"getParameterInfo\" (%array (%id \"java.lang.String\") 2) (%args) (%seq) (%public)", translated);
+                Assert.Contains(" (%method \"getDocumentBase\" (%id \"java.net.URL\") (%args) (%seq) (%public)", translated);
                 Assert.DoesNotContain("($", translated);
                 Assert.Contains("(%imports (%import \"System\") (%import \"System.Collections\") (%import \"System.ComponentModel\") (%import \"System.Drawing\") (%import \"System.Data\") (%import \"System.Windows.Forms\"))", translated);
                 Assert.Contains(" (%method \"InitBlock\" (%void) (%args) (%seq (%= (%id \"isActiveVar\") (%id \"true\")) (%+= (%dot (%this) \"Load\") (%new (%call (%dot (%id \"System\") \"EventHandler\") (%param (%dot (%this) \"Hello_StartEventHandler\")))))"

@@ -42,5 +42,15 @@ namespace Zenletia.Tests.Program
             program.evaluate("($dot r \"Threading\")");
             Assert.Equal("ambiguous-name", MUtils.theexecuting(classification, reference).getHead().ToString());
         }
+
+        [Fact]
+        public void ExtractAssignmentsKeepsAnElementThatIsNoFieldDeclarationWhole()
+        {
+            mainclass program = Started();
+            Compound message = new Compound(SymbolTable.getSymbol("extract-assignments"), Compound.nil);
+            Sexp none = program.evaluate("(segment)");
+            Compound args = new Compound(none, new Compound(none, new Compound(none, new Compound(program.evaluate("(segment '(1 2) ($integer))"), Compound.nil))));
+            Assert.Equal("(epair [] [(1 2) ($integer)])", MUtils.theexecuting(message, program.evaluate("*statements-control*")).getHead().apply(args, null, null).getHead().ToString());
+        }
     }
 }

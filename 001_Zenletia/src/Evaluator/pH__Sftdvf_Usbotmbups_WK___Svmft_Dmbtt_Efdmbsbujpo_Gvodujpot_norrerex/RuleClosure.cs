@@ -62,9 +62,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 				
 				case 4024: 
 				{
-					// Taken only when MHandle is not zero and the method is not the is-active
-					// method. StIsFromUser decides the last branch: if it holds, 4020 ends with
-					// FALSE; otherwise 4019 gives TRUE and then 4026 adds the wrapper method.
+					// Taken only when MHandle is not zero. StIsFromUser decides the last branch: if
+					// it holds, 4020 ends with FALSE; otherwise 4019 gives TRUE and then 4026 adds
+					// the wrapper method.
 					result = env.lookupVariable(SymbolConstants.StIsFromUser).apply(env.lookupVariable(SymbolConstants.MHandle).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil), (Flowable) null, globals).flatmap((InternalFunction) new ifinternalfunction(4020, 4019, (Ifable) this, env, globals));
 					break;
 				}
@@ -101,9 +101,9 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 				
 				case 4018: 
 				{
-					// Reached only when MHandle equals zero and the method is the no-argument
+					// Reached only when MHandle is not zero and the method is the no-argument
 					// boolean is-active method. In that case the public flag field is added
-					// instead of a wrapper.
+					// beside the wrapper.
 					result = AddAppletField(env, globals);
 					break;
 				}
@@ -310,11 +310,11 @@ namespace Zenletia.Evaluator.pH__Sftdvf_Usbotmbups_WK___Svmft_Dmbtt_Efdmbsbujpo_
 			// giving the type list that StGetMethodHandle uses.
 			env.setVariable(SymbolConstants.Parameters, env.lookupVariable(SymbolConstants.MapSegment).apply(((Sexp) new RuleClosure(6, env, globals)).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.Params).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) null, globals)).forceAllSolutions();
 			((Sexp) env.defineVariable(SymbolConstants.MHandle, env.lookupVariable(SymbolConstants.StGetMethodHandle).apply(env.lookupVariable(SymbolConstants.MethodNameKey).cross((InternalFunction) Compound.consFunc, env.lookupVariable(SymbolConstants.Parameters).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) null, globals))).forceAllSolutions();
-			// First pass, for the flag field: handle == 0 → name check → zero-param boolean check
+			// First pass, for the flag field: handle != 0 → name check → zero-param boolean check
 			// → AddAppletField. Its result is discarded; only the ClassBody side effect counts.
 			env.lookupVariable(SymbolConstants.EqualPredicate).apply(env.lookupVariable(SymbolConstants.MHandle).cross((InternalFunction) Compound.consFunc, ((Sexp) AppletStrings.IntegerZero).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) null, globals).flatmap((InternalFunction) new ifinternalfunction(4014, 4013, (Ifable) this, env, globals)).flatmap((InternalFunction) new ifinternalfunction(4016, 4015, (Ifable) this, env, globals)).flatmap((InternalFunction) new ifinternalfunction(4018, 4017, (Ifable) this, env, globals)).forceAllSolutions();
-			// Second pass, for the wrapper: handle != 0 → not the is-active name → not from the
-			// user → AddAppletMethod. When both passes fail, FALSE is returned.
+			// Second pass, for the wrapper: handle != 0 → not from the user → AddAppletMethod.
+			// When it fails, FALSE is returned.
 			return env.lookupVariable(SymbolConstants.EqualPredicate).apply(env.lookupVariable(SymbolConstants.MHandle).cross((InternalFunction) Compound.consFunc, ((Sexp) AppletStrings.IntegerZero).cross((InternalFunction) Compound.consFunc, (Flowable) Compound.nil)), (Flowable) null, globals).flatmap((InternalFunction) new ifinternalfunction(4022, 4021, (Ifable) this, env, globals)).flatmap((InternalFunction) new ifinternalfunction(4024, 4023, (Ifable) this, env, globals)).flatmap((InternalFunction) new ifinternalfunction(4026, 4025, (Ifable) this, env, globals));
 		}
 		
