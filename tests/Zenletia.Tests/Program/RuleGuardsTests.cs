@@ -1,8 +1,13 @@
 using Xunit;
 using Zenletia.Evaluator;
+using Zenletia.JLCA.Closures4;
+using Zenletia.Kablok.Runtime.evaluator;
+using Zenletia.Kablok.Runtime.evaluator.environments;
+using Zenletia.Kablok.Runtime.evaluator.streams;
 using Zenletia.Kablok.Runtime.matcher;
 using Zenletia.Kablok.Runtime.parser;
 using Zenletia.Kablok.Runtime.parser.sexpressions;
+using Zenletia.Kablok.Runtime.parser.sexpressions.atoms;
 using Zenletia.Kablok.Runtime.parser.sexpressions.compounds;
 
 namespace Zenletia.Tests.Program
@@ -41,6 +46,32 @@ namespace Zenletia.Tests.Program
             // On the left of a dot the expression name may also name a type.
             program.evaluate("($dot r \"Threading\")");
             Assert.Equal("ambiguous-name", MUtils.theexecuting(classification, reference).getHead().ToString());
+        }
+
+        /// <summary>A test procedure that answers each of its answers in turn, whatever its arguments.</summary>
+        class Answers : ClosureAtom
+        {
+            readonly Flowable answers;
+            public Answers(params Sexp[] a) : base(null) { Compound l = Compound.nil; for (int i = a.Length - 1; i >= 0; i--) l = new Compound(a[i], l); answers = KStream.FromList(l); }
+            public override Flowable apply(Compound args, Flowable exp, Globals globals) { return answers; }
+        }
+
+        [Fact]
+        public void AGuardWhoseTestAnswersSeveralTimesKeepsTheFrameOnceForEachTrueAnswer()
+        {
+            // $generated-cast's guards on a matched right-side (RuleClosureAtom labels 6 and 15),
+            // with st+is-activex answering twice: true then false, or false twice.
+            mainclass program = Started();
+            Frame frame = PairFrame.nil.addBinding(new Binding(SymbolTable.getSymbol("right-side"), program.evaluate("(lambda x \"A.B\")")))
+                .addBinding(new Binding(SymbolTable.getSymbol("st+get-type-handle"), program.evaluate("(lambda (n) 0)")))
+                .addBinding(new Binding(SymbolTable.getSymbol("st+inherits?"), program.evaluate("(lambda (a b) #t)")));
+            Frame mixed = frame.addBinding(new Binding(SymbolTable.getSymbol("st+is-activex"), new Answers(Globals.TRUE, Globals.FALSE)));
+            Frame falses = frame.addBinding(new Binding(SymbolTable.getSymbol("st+is-activex"), new Answers(Globals.FALSE, Globals.FALSE)));
+            RuleClosureAtom rule = new RuleClosureAtom(1, program.env, program.globals);
+            Flowable kept = rule.call(6, new object[] { program.env, program.globals }, (Sexp)mixed);
+            Assert.True(kept.isSingletonStream());
+            Assert.Same(mixed, kept.getHead());
+            Assert.Same(KStream.theEmptyStream, rule.call(15, new object[] { program.env, program.globals }, (Sexp)falses));
         }
     }
 }

@@ -39,6 +39,14 @@ namespace Zenletia.Tests.Program
                 Sexp value = program.env.lookupVariable(name).getHead();
                 Assert.False(ReferenceEquals(value, SymbolTable.getSymbol(name)), name + " is not defined");
             }
+            // Each id of a Closures2 closure hands m1970 (bound by no module; here it answers its
+            // arguments) its own list.
+            program.evaluate("(define (m1970 . x) x)");
+            foreach (string pair in new[] { "AccessorClosureBSymbol1 AccessorClosureBSymbol2", "AccessorClosureCSymbol2 AccessorClosureCSymbol3", "m2222 m2226" })
+            {
+                string[] ids = pair.Split(' ');
+                Assert.NotEqual(program.evaluate("(" + ids[0] + ")").ToString(), program.evaluate("(" + ids[1] + ")").ToString());
+            }
         }
     }
 }

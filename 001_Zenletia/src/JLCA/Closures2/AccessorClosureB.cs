@@ -36,7 +36,7 @@ namespace Zenletia.JLCA.Closures2
 
 		public Flowable ApplyChainThree(Environment env, Globals globals)
 		{
-			return env.lookupVariable(EmptyRecord.m1970).apply(Placeholder.z12249.cross(Compound.consFunc, Placeholder.z12525.cross(Compound.consFunc, Compound.nil)), null, globals);
+			return env.lookupVariable(EmptyRecord.m1970).apply(Placeholder.z12249.cross(Compound.consFunc, Placeholder.z12521.cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 
 		public Flowable ApplyChainFour(Environment env, Globals globals)

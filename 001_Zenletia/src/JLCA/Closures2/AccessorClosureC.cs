@@ -21,12 +21,12 @@ namespace Zenletia.JLCA.Closures2
 		}
 
 		/// <summary>
-		/// Builds the list (z12249 z12513) by consing onto Compound.nil, then applies it with no
+		/// Builds the list (z12249 z12519) by consing onto Compound.nil, then applies it with no
 		/// expression.
 		/// </summary>
 		public Flowable ApplyChainOne(Environment env, Globals globals)
 		{
-			return env.lookupVariable(EmptyRecord.m1970).apply(Placeholder.z12249.cross(Compound.consFunc, Placeholder.z12513.cross(Compound.consFunc, Compound.nil)), null, globals);
+			return env.lookupVariable(EmptyRecord.m1970).apply(Placeholder.z12249.cross(Compound.consFunc, Placeholder.z12519.cross(Compound.consFunc, Compound.nil)), null, globals);
 		}
 
 		public Flowable ApplyChainTwo(Environment env, Globals globals)

@@ -20,10 +20,7 @@ namespace Zenletia.JLCA.Closures2 {
         /// </summary>
         public Flowable NestStep3 ( Environment env , Globals globals ) { return env . lookupVariable ( EmptyRecord . m1970 ) . apply ( ( (Sexp ) ( Placeholder . z12249 ) . cross ( ( InternalFunction ) Compound . consFunc , ( (Sexp ) ( Placeholder . m2250 ) . cross ( ( InternalFunction ) Compound . consFunc , ( Flowable ) Compound . nil ) ) ) ) , null , globals ) ; }
         public Flowable NestStep2 ( Environment env , Globals globals ) { return env . lookupVariable ( EmptyRecord . m1970 ) . apply ( ( (Sexp ) ( Placeholder . z11971 ) . cross ( ( InternalFunction ) Compound . consFunc , ( (Sexp ) ( Placeholder . z12231 ) . cross ( ( InternalFunction ) Compound . consFunc , ( Flowable ) Compound . nil ) ) ) ) , null , globals ) ; }
-        /// <summary>
-        /// Steps 1 and 0 build the same list (z11971 m2224), so ids 1 and 0 give identical results.
-        /// </summary>
-        public Flowable NestStep1 ( Environment env , Globals globals ) { return env . lookupVariable ( EmptyRecord . m1970 ) . apply ( ( (Sexp ) ( Placeholder . z11971 ) . cross ( ( InternalFunction ) Compound . consFunc , ( (Sexp ) ( Placeholder . m2224 ) . cross ( ( InternalFunction ) Compound . consFunc , ( Flowable ) Compound . nil ) ) ) ) , null , globals ) ; }
+        public Flowable NestStep1 ( Environment env , Globals globals ) { return env . lookupVariable ( EmptyRecord . m1970 ) . apply ( ( (Sexp ) ( Placeholder . z11971 ) . cross ( ( InternalFunction ) Compound . consFunc , ( (Sexp ) ( Placeholder . m2228 ) . cross ( ( InternalFunction ) Compound . consFunc , ( Flowable ) Compound . nil ) ) ) ) , null , globals ) ; }
         public Flowable NestStep0 ( Environment env , Globals globals ) { return env . lookupVariable ( EmptyRecord . m1970 ) . apply ( ( (Sexp ) ( Placeholder . z11971 ) . cross ( ( InternalFunction ) Compound . consFunc , ( (Sexp ) ( Placeholder . m2224 ) . cross ( ( InternalFunction ) Compound . consFunc , ( Flowable ) Compound . nil ) ) ) ) , null , globals ) ; }
         int closureid = 0 ;
         /// <summary>

@@ -53,6 +53,7 @@ namespace Zenletia.JLCA.Closures2
 		public static SymbolAtom m2214 = SymbolTable.getSymbol("m2214");
 		public static SymbolAtom m2220 = SymbolTable.getSymbol("m2220");
 		public static SymbolAtom m2224 = SymbolTable.getSymbol("m2224");
+		public static SymbolAtom m2228 = SymbolTable.getSymbol("m2228");
 		public static SymbolAtom m2250 = SymbolTable.getSymbol("m2250");
 		public static SymbolAtom m2254 = SymbolTable.getSymbol("m2254");
 		public static SymbolAtom m2258 = SymbolTable.getSymbol("m2258");
@@ -85,6 +86,8 @@ namespace Zenletia.JLCA.Closures2
 		public static SymbolAtom z12505 = SymbolTable.getSymbol("z12505");
 		public static SymbolAtom z12509 = SymbolTable.getSymbol("z12509");
 		public static SymbolAtom z12513 = SymbolTable.getSymbol("z12513");
+		public static SymbolAtom z12519 = SymbolTable.getSymbol("z12519");
+		public static SymbolAtom z12521 = SymbolTable.getSymbol("z12521");
 		public static SymbolAtom z12525 = SymbolTable.getSymbol("z12525");
 		public static SymbolAtom z12541 = SymbolTable.getSymbol("z12541");
 		public static SymbolAtom z12545 = SymbolTable.getSymbol("z12545");

@@ -56,7 +56,7 @@ namespace Zenletia.JLCA.Closures4 {
           break;
         case 5:
           // Filter continuation for label 6. A FALSE test result drops the frame by giving the
-          // empty stream. Any other value passes on the stream kept in state[0]. The comparison is
+          // empty stream. Any other value passes on the frame kept in state[0]. The comparison is
           // by reference, so only the shared FALSE object counts as failure.
           if ((object) arg != (object) Globals.FALSE) ret = (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) state[0]; else return KStream.theEmptyStream;
           break;
@@ -74,13 +74,13 @@ namespace Zenletia.JLCA.Closures4 {
                 if ((object) l6 != (object) Globals.FALSE) return arg;
                 return KStream.theEmptyStream;
               } else {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable l7 = ret;
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable l7 = l6;
                 RuleClosureAtom l8 = this;
                 // Results with more than one value go through label 5, which keeps or drops the
                 // frame for each result.
                 int l9 = 5;
                 object[] l10 = new object [1];
-                l10[0] = l6;
+                l10[0] = arg;
                 return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) l7.flatmap((InternalFunction) new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(l8, l9, l10)));
               }
             }
@@ -124,7 +124,7 @@ namespace Zenletia.JLCA.Closures4 {
           break;
         case 14:
           // Filter continuation for label 15. It follows the same rule as label 5: a FALSE result
-          // gives the empty stream, and anything else gives the stream in state[0].
+          // gives the empty stream, and anything else gives the frame in state[0].
           if ((object) arg != (object) Globals.FALSE) ret = (Zenletia.Kablok.Runtime.evaluator.streams.Flowable) state[0]; else return KStream.theEmptyStream;
           break;
         case 15:
@@ -140,12 +140,12 @@ namespace Zenletia.JLCA.Closures4 {
                 if ((object) l20 != (object) Globals.FALSE) return arg;
                 return KStream.theEmptyStream;
               } else {
-                Zenletia.Kablok.Runtime.evaluator.streams.Flowable l21 = ret;
+                Zenletia.Kablok.Runtime.evaluator.streams.Flowable l21 = l20;
                 RuleClosureAtom l22 = this;
                 // Results with more than one value are handed to label 14, one at a time.
                 int l23 = 14;
                 object[] l24 = new object [1];
-                l24[0] = l20;
+                l24[0] = arg;
                 return ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) l21.flatmap((InternalFunction) new Zenletia.Kablok.Runtime.utils.GenericInternalFunction(l22, l23, l24)));
               }
             }
