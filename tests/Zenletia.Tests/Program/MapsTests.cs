@@ -38,6 +38,10 @@ namespace Zenletia.Tests.Program
                 Assert.Equal("(%upgrade-todo 1174 \"a\")", program.evaluate("(print-warning logm-binary-file-load-different-1174 \"a\")").ToString());
                 // A map that applies a tag no module binds (%id), as a function that builds its node.
                 Assert.Equal("(%dot (%id \"Support\") \"LOGFONT\")", program.evaluate("((utils-get-map \"com_ms_win32_LOGFONT\") ($dot \"x\" \"LOGFONT\"))").ToString());
+                // A callback declaration's five parameters keep their order, each with its call's type.
+                Assert.Equal("(>>new-decl #t (>>new-mods (%public)) \"z163987\" (>>new-params (%variable (%byval) (%var \"a\") (%id \"DIRECTLib._dxj_Direct3dRMUserVisual\")) (%variable (%byval) (%var \"b\") (%id \"System.Object\")) (%variable (%byref) (%var \"c\") (%id \"System.UInt32\")) (%variable (%byval) (%var \"d\") (%id \"DIRECTLib._dxj_Direct3dRMDevice\")) (%variable (%byval) (%var \"e\") (%id \"DIRECTLib._dxj_Direct3dRMViewport\"))) (%id \"System.Void\"))", program.evaluate("((utils-get-map \"com.ms.directX.IUserVisualCallback.callbackUserVisual\") (>>old-params ($id \"a\") ($id \"b\") ($id \"c\") ($id \"d\") ($id \"e\")))").ToString());
+                // getDecalOrigin on a non-base target lists both out-parameters in its call.
+                Assert.Equal("(%call (%dot (%id \"t\") \"getDecalOrigin\") (%param (%out-param (%cast (%id \"System.Int32\") (%valinarray (%id \"a\") (%param 0)))) (%out-param (%cast (%id \"System.Int32\") (%valinarray (%id \"b\") (%param 0))))))", program.evaluate("((utils-get-map \"com.ms.directX.IDirect3dRMTexture.getDecalOrigin\") ($call ($dot ($id \"t\") \"getDecalOrigin\") ($id \"a\") ($id \"b\")))").ToString());
                 Assert.Equal("()", program.evaluate("(get-map \"no.such.Class\")").ToString());
                 Assert.Equal("\"NOMAP\"", program.evaluate("(utils-get-map \"no.such.Class\")").ToString());
             }
