@@ -18,7 +18,7 @@ namespace Zenletia.JLCA.Maps {
 		public override Flowable apply( Compound args, Flowable exp, Globals globals )
 		{
 			Environment env = null;
-			env = MUtils.mmpat( xxxx.m13096,args,env );
+			env = MUtils.mmpat( xxxx.m13096,args,this.env );
 			return Translate( env,globals );
 		}
 		public Flowable Translate( Environment env, Globals globals )

@@ -21,13 +21,13 @@ namespace Zenletia.JLCA.Maps
         {
         }
         /// <summary>
-        /// Entry point. Matches args against the pattern m18968, starting from no environment, and
+        /// Entry point. Matches args against the pattern m18968, starting from the closure's environment, and
         /// then runs the rule chain on the environment this produces.
         /// </summary>
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             Environment env = null;
-            env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn01_nmtq.xxxx.m18968, args, env);
+            env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_dpn01_nmtq.xxxx.m18968, args, this.env);
             return m20096(env, globals);
         }
         /// <summary>

@@ -20,15 +20,15 @@ namespace Zenletia.JLCA.Maps
 		
 		/// <summary>
 		/// Entry point for one rewrite. The caller's arguments are bound to m33076 by mmpat,
-		/// starting from a null environment, and the bound value is then dispatched through the
-		/// alternatives in z135955.
+		/// starting from the closure's environment, and the bound value is then dispatched
+		/// through the alternatives in z135955.
 		/// </summary>
 		public override Flowable apply(Compound args, Flowable exp, Zenletia.Kablok.Runtime.evaluator.Globals globals)
 		{
 			Zenletia.Kablok.Runtime.evaluator.environments.Environment env = null;
-			// mmpat starts from a null environment, so every variable the alternatives look up
-			// later must come from this binding or from the frames their matchers build.
-			env = Zenletia.Kablok.Runtime.matcher.MUtils.mmpat(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq.xxxx.m33076, args, env);
+			// mmpat starts from the closure's environment, so every variable the alternatives look
+			// up later comes from there, from this binding or from the frames their matchers build.
+			env = Zenletia.Kablok.Runtime.matcher.MUtils.mmpat(Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_ejsfduY02_nmtq.xxxx.m33076, args, this.env);
 			return z135955(env, globals);
 		}
 		/// <summary>

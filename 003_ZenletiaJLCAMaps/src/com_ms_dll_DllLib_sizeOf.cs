@@ -23,7 +23,7 @@ namespace Zenletia.JLCA.Maps
 			Environment env = null;
 			// Binds the whole argument list to a single pattern variable; Rewrite reads it back
 			// from that variable.
-			env = Zenletia.Kablok.Runtime.matcher.MUtils.mmpat((Sexp)Symbols.m64544, args, env);
+			env = Zenletia.Kablok.Runtime.matcher.MUtils.mmpat((Sexp)Symbols.m64544, args, this.env);
 			return this.Rewrite(env, globals);
 		}
 

@@ -27,7 +27,7 @@ namespace Zenletia.JLCA.Maps
             Environment env = null;
             // Binds the whole argument list under one name so that MatchArguments can read it back
             // from the environment.
-            env = MUtils.mmpat(xxxx.m77840, args, env);
+            env = MUtils.mmpat(xxxx.m77840, args, this.env);
             return this.MatchArguments(env, globals);
         }
 

@@ -17,9 +17,9 @@ namespace Zenletia.JLCA.Maps
         public override Zenletia.Kablok.Runtime.evaluator.streams.Flowable apply(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound args, Zenletia.Kablok.Runtime.evaluator.streams.Flowable exp, Zenletia.Kablok.Runtime.evaluator.Globals globals)
         {
             Zenletia.Kablok.Runtime.evaluator.environments.Environment env = null;
-            // mmpat starts from a null environment, so every name looked up later must come from
-            // this binding or from the frames adjoined below.
-            env = Zenletia.Kablok.Runtime.matcher.MUtils.mmpat( Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxx.z166705 , args, env);
+            // mmpat starts from the closure's environment, so every name looked up later comes from
+            // there, from this binding or from the frames adjoined below.
+            env = Zenletia.Kablok.Runtime.matcher.MUtils.mmpat( Zenletia.JLCA.Maps.pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_eynfejb00_nmtq.xxxx.z166705 , args, this.env);
             return m74196(env,globals);}
         /// <summary>
         /// Tries five alternatives strictly in order and takes the first one whose match stream is

@@ -26,7 +26,7 @@ namespace Zenletia.JLCA.Maps
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             Environment env = null;
-            env = MUtils.mmpat(xxxx.m77840, args, env);
+            env = MUtils.mmpat(xxxx.m77840, args, this.env);
             return this.MatchArguments(env, globals);
         }
 

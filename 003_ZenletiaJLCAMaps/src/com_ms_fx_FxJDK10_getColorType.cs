@@ -26,7 +26,7 @@ namespace Zenletia.JLCA.Maps
 			Environment env = null;
 			// All arguments are matched against the m8 pattern, and evaluateClauses reads its
 			// head. This assumes mmpat binds m8.
-			env = MUtils.mmpat(xxxx.m8, args, env);
+			env = MUtils.mmpat(xxxx.m8, args, this.env);
 			return evaluateClauses(env , globals);
 		}
 		public Flowable evaluateClauses(Environment env , Globals globals)

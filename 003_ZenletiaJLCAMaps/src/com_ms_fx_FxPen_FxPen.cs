@@ -19,7 +19,7 @@ namespace Zenletia.JLCA.Maps
         public override Flowable apply(Compound args, Flowable exp, Globals globals)
         {
             Environment env = null;
-            env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8, args, env);
+            env = MUtils.mmpat(pH__Sftdvf_WKNBQT_nbqt_NbqDpnNtBg_Sfmfbtf_dpn_nt_gy01_nmtq.xxxx.m8, args, this.env);
             return z11967(env, globals);
         }
         /// <summary>
