@@ -62,7 +62,7 @@ namespace Zenletia.Tests.Program
         class Answers : ClosureAtom
         {
             readonly Flowable answers;
-            public Answers(params Sexp[] a) : base(null) { Compound l = Compound.nil; for (int i = a.Length - 1; i >= 0; i--) l = new Compound(a[i], l); answers = KStream.FromList(l); }
+            public Answers(params Sexp[] a) : base(null) { answers = KStream.FromList(Builtins.list(a)); }
             public override Flowable apply(Compound args, Flowable exp, Globals globals) { return answers; }
         }
 
