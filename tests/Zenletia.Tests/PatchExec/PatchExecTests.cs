@@ -69,14 +69,15 @@ namespace Zenletia.Tests.PatchExec
         }
 
         [Fact]
-        public void ListOptionsShowDetailsThenProducts()
+        public void ListOptionsShowDetailsThenProductsThenFiles()
         {
-            using(PatchExecRun run = Run(Path.Combine(PatchExecRun.Sample, "installed-products.ini"), "/LD", "/LP"))
+            using(PatchExecRun run = Run(Path.Combine(PatchExecRun.Sample, "installed-products.ini"), "/LD", "/LP", "/LF"))
             {
                 Assert.Contains("SamplePatch  {11111111-2222-4333-8444-000000000001}", run.ReadBox(Title));
                 string products = run.ReadBox(Title);
                 Assert.Contains(ProductA + "\nSample Product\nTargetVersions=1.0\nTargetLanguages=1033\nInstalledVersion=16781216", products);
                 Assert.Contains(ProductB + "\nSample Tools\nTargetVersions=1.0\nTargetLanguages=1033\n\n", products);
+                Assert.Contains("\nsample.txt  ", run.ReadBox(Title));
                 Assert.Equal(0, run.Exit());
             }
         }
