@@ -191,8 +191,8 @@ namespace Zenletia.JLCA.Closures4 {
           ret = EvaluateSingleForm((Compound) state[0], (Frame) (object) arg, (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[1], (Globals) state[2]);
           break;
         case 24:
-          // End of the pattern chain: the default pattern is the last alternative. It is reached
-          // only after the seventh alternative's promise is forced.
+          // The deferred second alternative of InterleaveWithBranch (keyword fifteen, then
+          // fourteen), reached only through the promise built there.
           ret = RequireKeywordFourteen((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           break;
         case 25:
@@ -202,9 +202,9 @@ namespace Zenletia.JLCA.Closures4 {
           Zenletia.Kablok.Runtime.evaluator.streams.Flowable l42 = null;
           // The pattern chain is built from 31 down to 25. Each label runs one alternative and
           // defers the next one to the label below. For example, 31 runs the first alternative and
-          // defers 30. Then 30 runs the second and defers 29, and so on until 25 runs the seventh
-          // and defers 24, the default. Only the next alternative is built when a stream is
-          // forced, so later patterns cost nothing until needed.
+          // defers 30. Then 30 runs the second and defers 29, and so on until 25 runs the seventh,
+          // the last, as 33 ends the keyword chain. Only the next alternative is built when a
+          // stream is forced, so later patterns cost nothing until needed.
           l42 = RequireKeywordSix((Zenletia.Kablok.Runtime.parser.sexpressions.Sexp) state[0], (Frame) state[1], (Zenletia.Kablok.Runtime.evaluator.environments.Environment) state[2], (Globals) state[3]);
           RuleClosureAtom l43 = this;
           int l44 = 25;
