@@ -10,7 +10,8 @@ namespace Zenletia.JLCA.Maps
 {
     /// <summary>
     /// Conversion rule for a call that takes exactly one argument. It is invoked as a closure by
-    /// the rule engine, and the matched argument is bound under z15241 for the replacement to use.
+    /// the rule engine; that argument, the constructor reference, is bound under z15241 and, as in
+    /// the sibling constructor maps, left out of the replacement (the support class's twin).
     /// </summary>
     public class com_ms_win32_INITCOMMONCONTROLSEX_INITCOMMONCONTROLSEX : Zenletia.Kablok.Runtime.parser.sexpressions.atoms.ClosureAtom
     {
@@ -40,7 +41,7 @@ namespace Zenletia.JLCA.Maps
             if ((result = MatchPattern(head, emptyFrame, env, globals)) != Zenletia.Kablok.Runtime.evaluator.streams.KStream.theEmptyStream)
             {
                 // The frame of bindings produced by the match is layered over the current
-                // environment, so BuildResult can look up z15241 like any other variable.
+                // environment; BuildResult reads no binding of it.
                 env = env.adjoin((Zenletia.Kablok.Runtime.evaluator.environments.Frame)result.getHead());
                 return BuildResult(env, globals);
             }

@@ -45,8 +45,9 @@ public class com_ms_win32_LINEDDAPROC_LINEDDAPROC : ClosureAtom
 		// get translated.
 		if ((wfeOrResult = matchCall(__wfeParmAnd, aFrame = PairFrame.nil, env, globals)) != KStream.theEmptyStream)
 		{
-			// Only the first solution frame is taken, and it is adjoined before translateCall so
-			// that the single argument bound in bindArgument can be looked up there.
+			// Only the first solution frame is taken, and it is adjoined before translateCall; the
+			// single element bound in bindArgument, the constructor reference, is not read there
+			// (the sibling callback maps leave it out of the new support object alike).
 			env = env.adjoin((Frame) wfeOrResult.getHead());
             return translateCall(env, globals);
 		}
