@@ -27,7 +27,7 @@ namespace Zenletia.JLCA
 		public bool IsPrimitive() { return m_Type.IsPrimitive; }
 		public bool IsPublic() { return m_Type.IsPublic; }
 		public bool IsSealed() { return m_Type.IsSealed; }
-		public bool IsPrivate() { return m_Type.IsSealed; }
+		public bool IsPrivate() { return m_Type.IsNestedPrivate; }
 		public bool IsFinal() { return m_Type.IsSealed; }
 		public bool IsSerializable() { return m_Type.IsSerializable; }
 		public bool IsUnicodeClass() { return m_Type.IsUnicodeClass; }
@@ -39,10 +39,9 @@ namespace Zenletia.JLCA
 		/// </summary>
 		public bool IsStruct() { return (m_Type.IsValueType && !m_Type.IsEnum);}
 		/// <summary>
-		/// This needs a type that has a base type. BaseType is null for interfaces and
-		/// System.Object.
+		/// Null for a type with no base type: interfaces and System.Object.
 		/// </summary>
-		public string GetSuperClass() { return m_Type.BaseType.FullName; }
+		public string GetSuperClass() { return m_Type.BaseType == null ? null : m_Type.BaseType.FullName; }
 		public IPropertyInfo GetProperty(string FieldName) 
 		{
 			System.Reflection.PropertyInfo info = m_Type.GetProperty(FieldName);
@@ -54,9 +53,9 @@ namespace Zenletia.JLCA
 		{
 			System.Reflection.PropertyInfo info;
 			if(Exact)
-				info = m_Type.GetProperty(FieldName, System.Reflection.BindingFlags.IgnoreCase);
+				info = m_Type.GetProperty(FieldName, System.Reflection.BindingFlags.Public|System.Reflection.BindingFlags.Instance|System.Reflection.BindingFlags.Static);
 			else
-				info = m_Type.GetProperty(FieldName, System.Reflection.BindingFlags.Default);
+				info = m_Type.GetProperty(FieldName, System.Reflection.BindingFlags.Public|System.Reflection.BindingFlags.Instance|System.Reflection.BindingFlags.Static|System.Reflection.BindingFlags.IgnoreCase);
 			if(info != null)
 				return new DotNetProperty(info);
 			return null;
@@ -87,9 +86,9 @@ namespace Zenletia.JLCA
 		{
 			System.Reflection.FieldInfo info;
 			if(Exact)
-				info = m_Type.GetField(FieldName, System.Reflection.BindingFlags.IgnoreCase);
+				info = m_Type.GetField(FieldName, System.Reflection.BindingFlags.Public|System.Reflection.BindingFlags.Instance|System.Reflection.BindingFlags.Static);
 			else
-				info = m_Type.GetField(FieldName, System.Reflection.BindingFlags.Default);
+				info = m_Type.GetField(FieldName, System.Reflection.BindingFlags.Public|System.Reflection.BindingFlags.Instance|System.Reflection.BindingFlags.Static|System.Reflection.BindingFlags.IgnoreCase);
 			if(info != null)
 				return new DotNetField(info);
 			return null;

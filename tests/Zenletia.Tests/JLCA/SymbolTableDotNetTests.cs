@@ -33,6 +33,20 @@ namespace Zenletia.Tests.JLCA
             Assert.False(table.IsComClass("No.Such.Type"));
         }
 
+        [Fact]
+        public void ClassInfoAnswersPrivacyExactLookupsAndTheSuperClass()
+        {
+            Assert.False(table.GetClass("System.String").IsPrivate());
+            Assert.True(table.GetClass("System.IO.StreamReader+NullStreamReader").IsPrivate());
+            Assert.Equal("Count", table.GetClass("System.Collections.ArrayList").GetPropertyExact("Count", true).GetName());
+            Assert.Equal("Count", table.GetClass("System.Collections.ArrayList").GetPropertyExact("count", false).GetName());
+            Assert.Null(table.GetClass("System.Collections.ArrayList").GetPropertyExact("count", true));
+            Assert.Equal("Empty", table.GetClass("System.String").GetFieldExact("Empty", true).GetName());
+            Assert.Equal("Empty", table.GetClass("System.String").GetFieldExact("empty", false).GetName());
+            Assert.Null(table.GetClass("System.String").GetFieldExact("empty", true));
+            Assert.Null(table.GetClass("System.Object").GetSuperClass());
+        }
+
         [Theory]
         [InlineData("System.Object.ToString", 1)]
         [InlineData("System.Object.GetType", 0)]
