@@ -44,8 +44,14 @@ namespace Zenletia.Tests.Program
             Assert.Equal("(%nothing)", Translate(program, "(-> ($null))"));
             Assert.Equal("(%char-literal #\\a)", Translate(program, "(-> ($char-value #\\a))"));
             Assert.Equal("(%paren (%true))", Translate(program, "(-> ($parenthesis #t))"));
+            // A char's octal or hexadecimal escape keeps its digits after the vb7 literal's prefix, and
+            // an octal one up to 377 is a byte there; csharp writes its value as a four-digit \x escape.
+            Assert.Equal("(%char-oct \"&O101\")", Translate(program, "(-> ($char-oct \"101\"))"));
+            Assert.Equal("(%char-hex \"&H03A9\")", Translate(program, "(-> ($char-hex \"03A9\"))"));
+            Assert.Equal("($byte)", Translate(program, "(get-type ($char-oct \"377\"))"));
             program.evaluate("(set! *target-language* 'csharp)");
             Assert.Equal("(%null)", Translate(program, "(-> ($null))"));
+            Assert.Equal("(%char-hex \"\\\\x00FF\")", Translate(program, "(-> ($char-oct \"377\"))"));
         }
 
         [Fact]

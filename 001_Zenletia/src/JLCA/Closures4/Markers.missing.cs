@@ -89,7 +89,7 @@ namespace Zenletia.JLCA.Closures4
 		public static StringAtom NumericThreshold = new StringAtom("NumericThreshold");
 		public static IntegerAtom OctalBase => Eight;
 		public static StringAtom OctalByteLimit => ByteMaxOctal;
-		public static StringAtom OctalCharPrefix = new StringAtom("OctalCharPrefix");
+		public static StringAtom OctalCharPrefix => VbOctalPrefix;
 		public static StringAtom OctalIntLimit => IntMaxOctal;
 		public static IntegerAtom OctalPrefix = new IntegerAtom(0);
 		public static StringAtom OctalShortLimit => ShortMaxOctal;
@@ -106,7 +106,7 @@ namespace Zenletia.JLCA.Closures4
 		public static StringAtom SuffixMarker = new StringAtom("SuffixMarker");
 		public static StringAtom TrailingMarker = new StringAtom("TrailingMarker");
 		public static StringAtom ValuePrefix => VbOctalPrefix;
-		public static StringAtom Vb7CharPrefix = new StringAtom("Vb7CharPrefix");
+		public static StringAtom Vb7CharPrefix => VbHexPrefix;
 		public static StringAtom Vb7Prefix => VbHexPrefix;
 		public static StringAtom m17216 = new StringAtom("m17216");
 		public static StringAtom m17496 => IdentityName;
@@ -126,7 +126,7 @@ namespace Zenletia.JLCA.Closures4
 		public static StringAtom m17764 => Vector2BvrType;
 		public static StringAtom m18128 = new StringAtom("m18128");
 		public static StringAtom m18130 = new StringAtom("m18130");
-		public static StringAtom m18196 = new StringAtom("m18196");
+		public static IntegerAtom m18196 => UnsignedByteMaxOctal;
 		public static StringAtom z117247 = new StringAtom("z117247");
 		public static StringAtom z117499 => GetOnesComplementName;
 		public static StringAtom z117505 = new StringAtom("z117505");

@@ -72,7 +72,7 @@ namespace Zenletia.JLCA.Closures4
 					break;
 				
 				case 1956: 
-					// Converts Value to a number and compares it with the marker m18196; when the
+					// Converts Value to a number and compares it with m18196 (377, the octal digits of the largest byte); when the
 					// comparison succeeds, branch 1954 gives DollarByte, otherwise 1953 gives
 					// DollarInteger.
 					t = ((Zenletia.Kablok.Runtime.evaluator.streams.Flowable) env.lookupVariable(Zenletia.JLCA.Closures4.SymbolNames.LessOrEqual).apply(env.lookupVariable(Zenletia.JLCA.Closures4.SymbolNames.StringToNumber).apply(env.lookupVariable(Zenletia.JLCA.Closures4.SymbolNames.Value).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil), null, globals).cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.JLCA.Closures4.Markers.m18196.cross(Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.consFunc, Zenletia.Kablok.Runtime.parser.sexpressions.compounds.Compound.nil)), null, globals).flatmap(new ifinternalfunction(1954, 1953, this, env, globals)));

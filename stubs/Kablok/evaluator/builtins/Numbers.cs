@@ -23,7 +23,8 @@ namespace Zenletia.Kablok.Runtime.evaluator
             lib("<=", (a, g) => Globals.of(chain(a, c => c <= 0)));
             lib(">", (a, g) => Globals.of(chain(a, c => c > 0)));
             lib(">=", (a, g) => Globals.of(chain(a, c => c >= 0)));
-            // Scheme's: modulo takes the divisor's sign, quotient truncates.
+            // Scheme's: modulo takes the divisor's sign, remainder the dividend's, quotient truncates.
+            lib2("remainder", (x, y) => new IntegerAtom(integer(x) % integer(y)));
             lib2("modulo", (x, y) => { long n = integer(x), d = integer(y), m = n % d; return new IntegerAtom(m != 0 && (m < 0) != (d < 0) ? m + d : m); });
             lib2("quotient", (x, y) => new IntegerAtom(integer(x) / integer(y)));
             // (number->string n [radix]).
